@@ -1,0 +1,233 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+
+using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Editor.Viewport;
+using QUAMERA.HMES.EventLog;
+using QUAMERA.HMES.FileFormats.Hmes;
+using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using QUAMERA.HMES.FileIO;
+using QUAMERA.HMES.Modifier;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.Tmlib;
+
+namespace QUAMERA.HMES.Devices.Modifiers
+{
+    /// <summary>
+    /// Modifier step that hands the height adjustment to its AltitudeCenterBottom worker; this
+    /// class adds timing, edit gating and the saved name and comment.
+    /// </summary>
+    internal class AltitudeCenterBottomDevice : BModifierDevice, IModifierDevice, IDevice
+    {
+        private const string FILE_BLOCK_NAME = "DevicesModifiersAltitudeCenterBottomDevice";
+        /// <summary>
+        /// Must match on read exactly; changing it makes blocks saved earlier be skipped on load.
+        /// </summary>
+        private const uint FILE_BLOCK_VERSION = 0x01000000;
+        /// <summary>
+        /// ReadBlock checks this same constant, so the written fields and this size must change
+        /// together.
+        /// </summary>
+        private const long FILE_BLOCK_SIZE = 128;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 0;
+        private const int FILE_BLOCK_PADDING = 0;
+        private const int PROPERTIES_COUNT = 0;
+        private AltitudeCenterBottom m_cAltitudeCenterBottom = new AltitudeCenterBottom();
+
+        public AltitudeCenterBottomDevice()
+        {
+            m_eDeviceType = EDeviceType.ModifierAltitudeCenterBottom;
+            m_eDeviceIdentifier = EBlockIdentifier.DeviceModifierAltitudeCenterBottom;
+            m_eDeviceGroup = EDeviceGroup.Modifier;
+            m_zDeviceTitle = Resources.zDevices_Modifiers_AltitudeCenterBottomDevice_Title;
+            m_zDeviceName = Resources.zDevices_Modifiers_AltitudeCenterBottomDevice_Name;
+            // The comment starts out as the title text.
+            m_zDeviceComment = Resources.zDevices_Modifiers_AltitudeCenterBottomDevice_Title;
+            m_lFileBlockSizeInBytes = FILE_BLOCK_SIZE;
+            m_nDoesSupportTerrainStackMask = true;
+            m_nDoesSupportMultiThread = true;
+            Default();
+        }
+
+        public static string FileBlockName
+        {
+            get { return FILE_BLOCK_NAME; }
+        }
+
+        public static long FileBlockSize
+        {
+            get { return FILE_BLOCK_SIZE; }
+        }
+
+        public static uint FileBlockVersion
+        {
+            get { return FILE_BLOCK_VERSION; }
+        }
+
+        public override void Default()
+        {
+            m_swStopwatch.Reset();
+        }
+
+        /// <summary>
+        /// There is nothing to edit, so this only decides whether the step may go ahead.
+        /// </summary>
+        public override bool Edit(xUCViewportControl cViewportControl)
+        {
+            // Skipping edit always returns success, even when the step is on the terrain stack.
+            if (m_nDoSkipEdit)
+            { return true; }
+            // On the stack, editing is refused with a message and false is returned.
+            if (m_nIsOnTerrainStack)
+            {
+                MessageBoxx.Information(Resources.zDevices_IsOnTerrainStack_NoEdit);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Uses the device's own datamap; the reset before start makes the elapsed time cover just
+        /// this call.
+        /// </summary>
+        public override bool Execute(BackgroundWorker cBackgroundWorker)
+        {
+            m_swStopwatch.Reset();
+            m_swStopwatch.Start();
+            bool nResult = m_cAltitudeCenterBottom.Execute(m_cDatamap, cBackgroundWorker);
+            m_swStopwatch.Stop();
+            return nResult;
+        }
+
+        /// <summary>
+        /// Same timing, on a datamap given by the caller.
+        /// </summary>
+        public override bool Execute(Datamap cDatamap, BackgroundWorker cBackgroundWorker)
+        {
+            m_swStopwatch.Reset();
+            m_swStopwatch.Start();
+            bool nResult = m_cAltitudeCenterBottom.Execute(cDatamap, cBackgroundWorker);
+            m_swStopwatch.Stop();
+            return nResult;
+        }
+
+        /// <summary>
+        /// Must read in the order WriteBlock writes: start fields, name and version, two 32-width
+        /// strings, padding, end fields.
+        /// </summary>
+        public override void ReadBlock(BinaryReader binaryReader)
+        {
+            // An early return here keeps the name and comment from construction or the last load.
+            if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+            {
+                DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), (Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize));
+                return;
+            }
+            if (!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+            {
+                DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), (Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion));
+                return;
+            }
+            m_zDeviceName = Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            // Zero padding reads no bytes but keeps the layout symmetric with WritePadding.
+            binaryReader.ReadBytes(FILE_BLOCK_PADDING);
+            // An end-field failure is only logged; the values already read remain.
+            if (!Common.ReadDataBlockEndFields(binaryReader))
+            {
+                DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), (Resources.zFileFormat_TSworld_EventLog_FileBlockError));
+            }
+        }
+
+        public override void WriteBlock(BinaryWriter binaryWriter)
+        {
+            Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+            Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
+            Common.WriteDataBlockEndFields(binaryWriter);
+        }
+
+        /// <summary>
+        /// Takes only the source's Datamap and Colorset; the name and comment are not taken.
+        /// </summary>
+        public void Copy(AltitudeCenterBottomDevice cSource)
+        {
+            m_cDatamap = cSource.Datamap;
+            m_cColorset = cSource.Colorset;
+        }
+
+        /// <summary>
+        /// Builds "identifier,group,title,name,comment"; an exception gives an empty string.
+        /// </summary>
+        protected override string CreatePropertiesString()
+        {
+            try
+            {
+                StringBuilder cSB = new StringBuilder();
+                cSB.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
+                cSB.Append(",");
+                cSB.Append(Enumx.ToIntToString(m_eDeviceGroup));
+                cSB.Append(",");
+                cSB.Append(m_zDeviceTitle);
+                cSB.Append(",");
+                cSB.Append(m_zDeviceName);
+                cSB.Append(",");
+                cSB.Append(m_zDeviceComment);
+                return cSB.ToString();
+            }
+            catch
+            { return string.Empty; }
+        }
+
+        protected override bool ParsePropertiesString(string zProperties)
+        {
+            try
+            {
+                int i = 0;
+                EBlockIdentifier eDeviceIdentifier;
+                EDeviceGroup eDeviceGroup;
+                // A comma inside the name or comment makes more than five parts and fails the
+                // parse.
+                string[] zParts = zProperties.Split(',');
+                if (zParts.Length != 5)
+                { throw new FormatException(); }
+                if (Enumx.ParseIntString(zParts[i++], out eDeviceIdentifier))
+                {
+                    if (eDeviceIdentifier != m_eDeviceIdentifier)
+                    { throw new FormatException(); }
+                }
+                else
+                { throw new FormatException(); }
+                if (Enumx.ParseIntString(zParts[i++], out eDeviceGroup))
+                {
+                    if (eDeviceGroup != m_eDeviceGroup)
+                    { throw new FormatException(); }
+                }
+                else
+                { throw new FormatException(); }
+                // The title is compared with the current resource text, so it must match exactly.
+                if (!string.Equals(zParts[i++], m_zDeviceTitle))
+                { throw new FormatException(); }
+                // Truncated to 32 characters, the width used in the file block.
+                m_zDeviceName = Stringx.Left(zParts[i++], 32);
+                m_zDeviceComment = Stringx.Left(zParts[i++], 32);
+                return true;
+            }
+            catch
+            {
+                // Name and comment are set last, so a failed parse leaves them as they were; only
+                // the stopwatch resets.
+                Default();
+                return false;
+            }
+        }
+    }
+}

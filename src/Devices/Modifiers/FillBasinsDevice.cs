@@ -1,0 +1,18 @@
+using QUAMERA.HMES.WinForms.Preview;
+
+using QUAMERA.HMES.Modifier;
+using QUAMERA.HMES.Execution;
+using QUAMERA.HMES.FunctionTransformer;
+
+namespace QUAMERA.HMES.Devices.Modifiers
+{
+    /// <summary>
+    /// Holds no state or behaviour; constructing it does nothing.
+    /// </summary>
+    internal class FillBasinsDevice
+    {
+        public FillBasinsDevice()
+        {
+        }
+    }
+}

@@ -1,0 +1,312 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Text;
+
+using DevExpress.XtraEditors;
+
+using QUAMERA.HMES.Devices.Modifiers;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.DeviceExecute;
+using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using QUAMERA.HMES.Editor.Viewport;
+using QUAMERA.HMES.EventLog;
+using QUAMERA.HMES.FileFormats.Hmes;
+using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using QUAMERA.HMES.FileIO;
+using QUAMERA.HMES.Modifier;
+using QUAMERA.HMES.Properties;
+
+
+namespace QUAMERA.HMES.Devices.Modifiers
+{
+    /// <summary>
+    /// Modifier device that turns the datamap a quarter turn clockwise. It has no settings of its
+    /// own beyond its name and comment.
+    /// </summary>
+    internal class RotateClockwiseDevice : BModifierDevice
+  {
+    private const string FILE_BLOCK_NAME = "DevicesModifiersRotateClockwiseDevice";
+    private const uint FILE_BLOCK_VERSION = 16777216u;
+    private const long FILE_BLOCK_SIZE = 128;
+    private const long FILE_BLOCK_PROPERTIES_LENGTH = 0;
+    private const int FILE_BLOCK_PADDING = 0;
+    private const int PROPERTIES_COUNT = 0;
+
+
+    //----------------------------------------------------------------------
+    // Hilfsobjekte
+    //
+    private RotateClockwise             m_cRotateClockwise              = new RotateClockwise ();
+    
+
+    //----------------------------------------------------------------------
+    // Konstruktoren
+    //----------------------------------------------------------------------
+
+    public RotateClockwiseDevice () : base ()
+      {
+      //--- Membervariablen mit Defaultwerten initialisieren ------------
+      m_eDeviceType                 = EDeviceType.ModifierRotateClockwise;
+      m_eDeviceIdentifier           = EBlockIdentifier.DeviceModifierRotateClockwise;
+      m_eDeviceGroup                = EDeviceGroup.Modifier;
+      m_zDeviceTitle                = Resources.zDevices_Modifiers_RotateClockwiseDevice_Title;
+      m_zDeviceName                 = Resources.zDevices_Modifiers_RotateClockwiseDevice_Name;
+      m_zDeviceComment              = Resources.zDevices_Modifiers_RotateClockwiseDevice_Title;
+      // The terrain stack flag is not set here, unlike the 180 degree device. A quarter turn swaps
+      // width and height.
+      m_lFileBlockSizeInBytes       = FILE_BLOCK_SIZE;
+      m_lMemoryUsed                 = 1;
+      //--- Devicestatus zuruecksetzen ----------------------------------
+      Default ();
+      }
+
+    #region Eigenschaften
+
+    public static string FileBlockName
+      { get { return (FILE_BLOCK_NAME); } }
+
+    public static long FileBlockSize
+      { get { return (FILE_BLOCK_SIZE); } }
+
+    public static uint FileBlockVersion
+      { get { return (FILE_BLOCK_VERSION); } }
+
+
+    #endregion
+
+    #region BModifierDevice
+
+    public override void Default ()
+      {
+      // Only the stopwatch is reset, because there are no tuning values to restore.
+      m_swStopwatch.Reset ();
+      }
+
+    /// <summary>
+    /// On a terrain stack the user is told editing is not possible, and the method returns false. A
+    /// skipped edit or a normal call returns true.
+    /// </summary>
+    public override bool Edit (xUCViewportControl cViewportControl)
+      {
+      if (m_nDoSkipEdit)
+        return (true);
+
+      if (m_nIsOnTerrainStack)
+        {
+        MessageBoxx.Information (Resources.zDevices_IsOnTerrainStack_NoEdit);
+        return (false);
+        }
+
+      return (true);
+      }
+
+    #endregion
+
+    #region IModifierDevice
+
+    public override Boolean Execute (BackgroundWorker cBackgroundWorker)
+      {
+      // A quarter turn swaps width and height, so a 300x200 map would become 200x300 and no longer
+      // match the stack. Such a map is left untouched, and the method returns true so the stack
+      // run goes on.
+      if (m_nIsOnTerrainStack && !m_cDatamap.IsSquareAspect)
+        return (true);
+
+      // Reset comes before Start so the time covers only this run.
+      m_swStopwatch.Reset ();
+      m_swStopwatch.Start ();
+
+      Boolean             nResult = m_cRotateClockwise.Execute (m_cDatamap, cBackgroundWorker);
+
+      m_swStopwatch.Stop ();
+
+      return (nResult);
+      }
+
+    public override Boolean Execute (Datamap cDatamap, BackgroundWorker cBackgroundWorker)
+      {
+      // Same square-only rule as the parameterless overload, applied to the passed datamap instead
+      // of the device's own one.
+      if (m_nIsOnTerrainStack && !cDatamap.IsSquareAspect)
+        return (true);
+
+      m_swStopwatch.Reset ();
+      m_swStopwatch.Start ();
+
+      Boolean             nResult = m_cRotateClockwise.Execute (cDatamap, cBackgroundWorker);
+
+      m_swStopwatch.Stop ();
+
+      return (nResult);
+      }
+
+    #endregion
+
+    /// <summary>
+    /// Mirrors WriteBlock: start, name and version, name (32), comment (32), padding, end. If the
+    /// start or the version does not match, the method leaves early and keeps the current name and
+    /// comment. An end mismatch is only logged, and the values read are kept.
+    /// </summary>
+    public override void ReadBlock (BinaryReader binaryReader)
+      {
+      if (!Common.ReadDataBlockStartFields (binaryReader, FILE_BLOCK_SIZE))
+        {
+        //--- Die Blockgr??e dieses Blocks entspricht nicht der Blockgr??e, --
+        //--- die im DataBlockStart angegeben ?). ------------------------------
+        DataLog.Write (DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock,
+                       MethodInfo.GetCurrentMethod (), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
+        return;
+        }
+      if (!Common.ReadDataBlockNameVersionFields (binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+        {
+        //--- Die Blockversion dieses Blocks entspricht nicht der Blockversion die ---
+        //--- im DataBlockStart angegeben ist. --------------------------------------
+        DataLog.Write (DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock,
+                       MethodInfo.GetCurrentMethod (), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
+        return;
+        }
+
+      //--- Felder lesen ----------------------------------------------------
+      m_zDeviceName     = Binary.ReadString (binaryReader, 32);
+      m_zDeviceComment  = Binary.ReadString (binaryReader, 32);
+
+      //--- Padding lesen ---------------------------------------------------
+      binaryReader.ReadBytes (FILE_BLOCK_PADDING);
+
+      //--- Ende des DataBlocks ermitteln und ?berpr?fen -------------------
+      if (!Common.ReadDataBlockEndFields (binaryReader))
+        {
+        //--- Das Ende dieses Blocks entspricht nicht dem Ende, das im --
+        //--- DataBlockStart angegeben war. --------------------------------
+        DataLog.Write (DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock,
+                       MethodInfo.GetCurrentMethod (), Resources.zFileFormat_TSworld_EventLog_FileBlockError);
+        }
+
+      //--- Properties dieses Devices ?berpr?fen --------------------------------------
+      ValidateProperties ();
+      }
+
+    /// <summary>
+    /// The field order and 32-character widths must match ReadBlock exactly, or stored projects
+    /// fail to load.
+    /// </summary>
+    public override void WriteBlock (BinaryWriter binaryWriter)
+      {
+      Common.WriteDataBlockStartFields (binaryWriter, FILE_BLOCK_SIZE);
+      Common.WriteDataBlockNameVersionFields (binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+
+      Binary.WriteString (binaryWriter, m_zDeviceName, 32);
+      Binary.WriteString (binaryWriter, m_zDeviceComment, 32);
+
+      //--- Padding ---------------------------------------------------------
+      Binary.WritePadding (binaryWriter, FILE_BLOCK_PADDING);
+
+      //--- Abschluss -------------------------------------------------------
+      Common.WriteDataBlockEndFields (binaryWriter);
+      }
+
+    /// <summary>
+    /// Takes over the colorset and the datamap only. Name and comment are not changed.
+    /// </summary>
+    public void Copy (RotateClockwiseDevice cSource)
+      {
+      m_cColorset           = cSource.Colorset;
+
+      //--- Daten kopieren --------------------------------------------------
+      m_cDatamap            = cSource.Datamap;
+      }
+
+    #region BDevice
+
+    /// <summary>
+    /// Layout is "identifier,group,title,name,comment" and must match the 5 fields that
+    /// ParsePropertiesString checks. Text containing a comma cannot be read back.
+    /// </summary>
+    protected override String CreatePropertiesString ()
+      {
+      try
+        {
+        StringBuilder       cProperties = new StringBuilder ();
+
+        cProperties.Append (m_eDeviceIdentifier.ToIntToString ());
+        cProperties.Append (",");
+        cProperties.Append (m_eDeviceGroup.ToIntToString ());
+        cProperties.Append (",");
+        cProperties.Append (m_zDeviceTitle);
+        cProperties.Append (",");
+        cProperties.Append (m_zDeviceName);
+        cProperties.Append (",");
+        cProperties.Append (m_zDeviceComment);
+
+        return (cProperties.ToString ());
+        }
+      catch
+        {
+        return (String.Empty);
+        }
+      }
+
+    /// <summary>
+    /// Accepts the string only if identifier, group and title belong to this device type. Any
+    /// mismatch, a wrong field count or a null input goes to the catch and returns false.
+    /// </summary>
+    protected override bool ParsePropertiesString (String zProperties)
+      {
+      try
+        {
+        int             nIndex = 0;
+
+        EBlockIdentifier    eDeviceIdentifier;
+        EDeviceGroup        eDeviceGroup;
+        String[] zBuffer = zProperties.Split(',');
+
+        //--- Kontrollieren, dass die Anzahl folgenden Eigenschaften vorhanden --
+        //--- sind: ---------------------------------------------------------------
+        // DeviceIdentifier
+        // m_eDeviceGroup
+        // m_zDeviceTitle
+        // m_zDeviceName
+        // m_zDeviceComment
+        //
+        if (zBuffer.Length != 5)
+          throw new FormatException ();
+
+        if (Enumx.ParseIntString<EBlockIdentifier> (zBuffer[nIndex++], out eDeviceIdentifier))
+          {
+          if (eDeviceIdentifier != m_eDeviceIdentifier)
+            throw new FormatException ();
+          }
+        else
+          throw new FormatException ();
+
+        if (Enumx.ParseIntString<EDeviceGroup> (zBuffer[nIndex++], out eDeviceGroup))
+          {
+          if (eDeviceGroup != m_eDeviceGroup)
+            throw new FormatException ();
+          }
+        else
+          throw new FormatException ();
+
+        if (!String.Equals (zBuffer[nIndex++], m_zDeviceTitle))
+          throw new FormatException ();
+
+        // Cut to 32 characters to fit the fixed file field width.
+        m_zDeviceName     = zBuffer[nIndex++].Left (32);
+        m_zDeviceComment  = zBuffer[nIndex++].Left (32);
+
+        return (true);
+        }
+      catch
+        {
+        //--- Device zuruecksetzen ----------------------------------------
+        Default ();
+
+        return (false);
+        }
+      }
+
+    #endregion
+    }
+  }

@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace QUAMERA.HMES.Devices.Modifiers
+{
+	/// <summary>
+	/// An empty class with only a constructor.
+	/// </summary>
+	class SmoothSlopeDevice
+	{
+		public SmoothSlopeDevice()
+		{
+		}
+	}
+}

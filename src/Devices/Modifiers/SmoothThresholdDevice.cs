@@ -1,0 +1,12 @@
+namespace QUAMERA.HMES.Devices.Modifiers
+{
+	/// <summary>
+	/// An empty class with only a constructor.
+	/// </summary>
+	class SmoothThresholdDevice
+	{
+		public SmoothThresholdDevice()
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace QUAMERA.HMES
+{
+	class EditorClipboard
+	{
+		#region Constructors (1) 
+
+		public EditorClipboard()
+		{
+		}
+
+		#endregion Constructors
+	}
+}

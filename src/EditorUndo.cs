@@ -1,0 +1,13 @@
+namespace QUAMERA.HMES
+{
+	class EditorUndo
+	{
+		#region Constructors (1) 
+
+		public EditorUndo()
+		{
+		}
+
+		#endregion Constructors
+	}
+}

@@ -1,0 +1,68 @@
+namespace QUAMERA.HMES.Generator.Filled
+{
+    class Oval
+    {
+        public const int OFFSET_MINIMUM = -1000000;
+        public const int OFFSET_MAXIMUM = 1000000;
+        public const int OFFSET_DEFAULT = 0;
+        public const int SIZE_MINIMUM = 2;
+        public const int SIZE_MAXIMUM = 1000000;
+        public const int SIZE_DEFAULT = 2;
+        public const float OVALVALUE_MINIMUM = 0.0f;
+        public const float OVALVALUE_MAXIMUM = 100.0f;
+        public const float OVALVALUE_DEFAULT = 50.0f;
+        public const bool DOFILLOUTSIDE_DEFAULT = false;
+        public const float OUTSIDEVALUE_MINIMUM = 0.0f;
+        public const float OUTSIDEVALUE_MAXIMUM = 100.0f;
+        public const float OUTSIDEVALUE_DEFAULT = 50.0f;
+
+        //=====================================================================================================
+
+        public void
+        Execute(Datamap cDatamap, int iX, int iY, int iWidth, int iLength, float fOvalValue, float fOutsideValue)
+        {
+            // Validate Datamap
+            if (Datamap.IsNullOrEmpty(cDatamap)) return;
+            //-----------------------------------------------
+
+            int iMaximumX = cDatamap.Width - 1; // 0 .. X < width
+            int iMaximumY = cDatamap.Length - 1; // 0 .. Y < length
+
+            // Validate X/Y
+            if (iX < 0) iX = 0; if (iX > iMaximumX) iX = iMaximumX;
+            if (iY < 0) iY = 0; if (iY > iMaximumY) iY = iMaximumY;
+
+            // Validate iWidth
+            if (iWidth < 2) iWidth = 2;
+            if (iWidth > cDatamap.Width) iWidth = cDatamap.Width;
+            
+            // Validate iLength
+            if (iLength < 2) iLength = 2;
+            if (iLength > cDatamap.Length) iLength = cDatamap.Length;
+
+            // Validate fOvalValue
+            if (fOvalValue < 0.0f) fOvalValue = 0.0f;
+            if (fOvalValue > 100.0f) fOvalValue = 100.0f;
+
+            // Validate fOutsideValue
+            if (fOutsideValue < 0.0f) fOutsideValue = 0.0f;
+            if (fOutsideValue > 100.0f) fOutsideValue = 100.0f;
+
+
+            //-----------------------------------------------
+
+            int iRadiusX = iWidth / 2;
+            int iRadiusY = iLength / 2;
+
+            // The outside fill is always on here, so every cell outside the shape gets the outside
+            // value.
+            m_cCircle.Execute(cDatamap, iX, iY, iRadiusX, fOvalValue, true, fOutsideValue);
+        }
+
+
+        //=====================================================================================================
+
+        private Circle m_cCircle = new Circle();
+        private QUAMERA.HMES.Modifier.Resample m_cResample = new QUAMERA.HMES.Modifier.Resample();
+    }
+}

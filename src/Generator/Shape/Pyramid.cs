@@ -1,0 +1,9 @@
+namespace QUAMERA.HMES.Generator.Shape
+{
+	using System.Xml.Serialization;
+	using QUAMERA.HMES;
+
+	internal class Pyramid
+	{
+	}
+}

@@ -1,0 +1,677 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using System.Collections.Generic;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.Settings;
+
+namespace QUAMERA.HMES.ImportTileType;
+
+internal class xFormImportGeoTIF : XtraForm
+{
+	internal class GridPropertyItem : IEquatable<GridPropertyItem>
+	{
+		public int Index { get; set; }
+
+		public string Property { get; set; }
+
+		public string Value { get; set; }
+
+		public override string ToString()
+		{
+			return Property + ": " + Value;
+		}
+
+		public override bool Equals(object obj)
+		{
+			if (obj == null)
+			{
+				return false;
+			}
+			GridPropertyItem gridPropertyItem = obj as GridPropertyItem;
+			if (gridPropertyItem == null)
+			{
+				return false;
+			}
+			return Equals(gridPropertyItem);
+		}
+
+		public bool Equals(GridPropertyItem other)
+		{
+			if (other == null)
+			{
+				return false;
+			}
+			// Two items are equal when their Index matches, whatever their Property or Value text
+			// says.
+			return Index.Equals(other.Index);
+		}
+
+		public override int GetHashCode()
+		{
+			return Index;
+		}
+	}
+
+	private string m_zTilePathspec;
+
+	private bool m_nScanSuccess;
+
+	private List<GridPropertyItem> m_listTilePropertyItems;
+
+	private List<GridPropertyItem> m_listSummaryPropertyItems;
+
+	private IContainer components;
+
+	private SimpleButton simpleButtonClose;
+
+	private LabelControl labelControlAbout;
+
+	private ButtonEdit buttonEditBrowse;
+
+	private LabelControl labelControlTiles;
+
+	private SimpleButton simpleButtonScan;
+
+	private SimpleButton simpleButtonMerge;
+
+	private LabelControl labelControlTileProperties;
+
+	private GridControl gridControlProperties;
+
+	private GridView gridViewProperties;
+
+	private ComboBoxEdit comboBoxEditTiles;
+
+	private LabelControl labelControlSummary;
+
+	private GridControl gridControlSummary;
+
+	private GridView gridViewSummary;
+
+	private LabelControl labelControlStatus;
+
+	private ProgressBarControl progressBarControlProgress;
+
+	private GeoTIFMosaic m_cMosaic = new GeoTIFMosaic();
+
+	public xFormImportGeoTIF()
+	{
+		InitializeComponent();
+		InitializeFormContent();
+	}
+
+	private void InitializeFormContent()
+	{
+		// The busy cursor set here is reset to the default in the Shown handler once the form is
+		// on screen.
+		Cursor.Current = Cursors.AppStarting;
+		DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
+		DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonClose, simpleButtonClose);
+		((Control)(object)labelControlAbout).Text = "Merge GeoTIFF tile files by their TiePoint geo-location.\r\nSelect the first tile file then choose Scan.\r\nChoose Merge to merge the tile files into a single heightmap.";
+	}
+
+	private void xFormImportGeoTIF_Load(object sender, EventArgs e)
+	{
+		DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditTiles);
+		m_listTilePropertyItems = new List<GridPropertyItem>();
+		DevExpressx.GridControlx.SetGridViewDefaultProperties(gridViewProperties);
+		((GridControl)(object)gridControlProperties).DataSource = m_listTilePropertyItems;
+		DevExpressx.GridControlx.SetColumnDefaultProperties(gridViewProperties);
+		// Column 0 holds Index, which is kept for identity and ordering but hidden from view.
+		DevExpressx.GridControlx.HideColumn(gridViewProperties, 0);
+		DevExpressx.GridControlx.SetGridViewReadOnlyNoCellFocus(gridViewProperties);
+		m_listSummaryPropertyItems = new List<GridPropertyItem>();
+		DevExpressx.GridControlx.SetGridViewDefaultProperties(gridViewSummary);
+		((GridControl)(object)gridControlSummary).DataSource = m_listSummaryPropertyItems;
+		DevExpressx.GridControlx.SetColumnDefaultProperties(gridViewSummary);
+		DevExpressx.GridControlx.HideColumn(gridViewSummary, 0);
+		DevExpressx.GridControlx.SetGridViewReadOnlyNoCellFocus(gridViewSummary);
+	}
+
+	private void xFormImportGeoTIF_Shown(object sender, EventArgs e)
+	{
+		Cursor.Current = Cursors.Default;
+	}
+
+	private void buttonEditBrowse_ButtonClick(object sender, ButtonPressedEventArgs e)
+	{
+		using XtraOpenFileDialog xtraOpenFileDialog = new XtraOpenFileDialog();
+		xtraOpenFileDialog.Filter = Resources.z_FileFilter_TIF_LIB;
+		xtraOpenFileDialog.FilterIndex = 1;
+		xtraOpenFileDialog.InitialDirectory = QUAMERA.HMES.Settings.File.CurrentHeightmapFolder;
+		xtraOpenFileDialog.Title = "Open GeoTIF Tiles";
+		if (((CommonDialog)xtraOpenFileDialog).ShowDialog() == System.Windows.Forms.DialogResult.OK)
+		{
+			FileInfo fileInfo = new FileInfo(xtraOpenFileDialog.FileName);
+			QUAMERA.HMES.Settings.File.CurrentHeightmapFolder = fileInfo.DirectoryName;
+			// An empty file is rejected and the stored folder cleared before the extension is
+			// checked. The folder setting above is still updated.
+			if (fileInfo.Length == 0)
+			{
+				m_zTilePathspec = null;
+				((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+				MessageBoxx.Exclamation(Resources.z_Error_FileLengthIsZero);
+				return;
+			}
+			// The extension check ignores case, so .TIF and .Tiff are accepted too.
+			string extension = fileInfo.Extension.ToLower();
+			if (extension == ".tif" || extension == ".tiff")
+			{
+				// Only the folder of the chosen file is kept, because the scan reads every tile in
+				// that folder.
+				m_zTilePathspec = Path.GetDirectoryName(xtraOpenFileDialog.FileName);
+				((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+			}
+			else
+			{
+				m_zTilePathspec = null;
+				((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+				MessageBoxx.Exclamation(Resources.zFileDialogx_MsgBox_UnsupportedHeightmapFormat);
+			}
+		}
+		else
+		{
+			// Cancelling the dialog clears the folder, so a later Scan does nothing.
+			m_zTilePathspec = null;
+			((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+		}
+	}
+
+	private void simpleButtonClose_Click(object sender, EventArgs e)
+	{
+		((Form)(object)this).DialogResult = System.Windows.Forms.DialogResult.OK;
+		((Form)this).Close();
+	}
+
+	private void simpleButtonScan_Click(object sender, EventArgs e)
+	{
+		// Clearing the flag first means a scan step that throws leaves Merge refusing to run until
+		// a later scan finishes.
+		if (!string.IsNullOrEmpty(m_zTilePathspec))
+		{
+			m_nScanSuccess = false;
+			// Every button and editor is disabled while the work runs on the UI thread, so no
+			// second click can start a scan or merge partway through.
+			SetInterfaceEnabled(nEnabled: false);
+			progressBarControlProgress.Position = 0;
+			((Control)(object)labelControlStatus).Text = "Scanning ...";
+			((Control)(object)labelControlStatus).Update();
+			// The order matters: file list, then per-tile properties, then validation, then
+			// bounds, then offsets. Each step reads what the one before it stored in the mosaic.
+			m_cMosaic.GetTIFTileFilespecs(m_zTilePathspec);
+			m_cMosaic.GetTIFTileProperties();
+			m_cMosaic.ValidateTIFTileProperties();
+			m_cMosaic.CalculateTIFTileBounds();
+			m_cMosaic.CalculateTIFTileOffsets();
+			SetComboBoxEditTiles();
+			GetSummary();
+			((Control)(object)labelControlStatus).Text = "Scan Complete";
+			SetInterfaceEnabled(nEnabled: true);
+			m_nScanSuccess = true;
+		}
+	}
+
+	private void simpleButtonMerge_Click(object sender, EventArgs e)
+	{
+		// Merge needs both a chosen folder and a scan that reached its end, since the mosaic's
+		// bounds and offsets come only from the scan steps.
+		if (!string.IsNullOrEmpty(m_zTilePathspec) && m_nScanSuccess)
+		{
+			SetInterfaceEnabled(nEnabled: false);
+			((Control)(object)labelControlStatus).Text = "Merging ...";
+			((Control)(object)labelControlStatus).Update();
+			// The merge steps run in order. The datamap is allocated from the scanned size, tiles
+			// are copied in with progress reports, then it is finalized before the summary reads
+			// its low and high values.
+			m_cMosaic.AllocateDatamap();
+			m_cMosaic.CopyTilesToDatamap(UpdateProgress);
+			m_cMosaic.FinalizeDatamap();
+			// The summary is rebuilt here so it shows the datamap low and high that only exist
+			// after the merge.
+			GetSummary();
+			SetTerrainProperties();
+			((Control)(object)labelControlStatus).Text = "Merge Complete";
+			SetInterfaceEnabled(nEnabled: true);
+		}
+	}
+
+	private void comboBoxEditTiles_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		// The selected index is passed on as the mosaic's tile index, which works only while the
+		// combo items follow the TIFFilespecs order.
+		GetTileProperties(comboBoxEditTiles.SelectedIndex);
+	}
+
+	private void simpleButtonClose_HelpRequested(object sender, HelpEventArgs hlpevent)
+	{
+		Help.ShowPopup((Control)(object)simpleButtonClose, Resources.zForm_ContextHelp_ButtonClose, Cursor.Position);
+	}
+
+	private void simpleButtonScan_HelpRequested(object sender, HelpEventArgs hlpevent)
+	{
+		Help.ShowPopup((Control)(object)simpleButtonClose, "Scan the Tile Filespecs.", Cursor.Position);
+	}
+
+	private void simpleButtonMerge_HelpRequested(object sender, HelpEventArgs hlpevent)
+	{
+		Help.ShowPopup((Control)(object)simpleButtonClose, "Merge the Tiles.", Cursor.Position);
+	}
+
+	private void buttonEditBrowse_HelpRequested(object sender, HelpEventArgs hlpevent)
+	{
+		Help.ShowPopup((Control)(object)simpleButtonClose, "Browse for the tile files.", Cursor.Position);
+	}
+
+	private void comboBoxEditTiles_HelpRequested(object sender, HelpEventArgs hlpevent)
+	{
+		Help.ShowPopup((Control)(object)simpleButtonClose, "Select a tile file to View its properties.", Cursor.Position);
+	}
+
+	private void SetInterfaceEnabled(bool nEnabled)
+	{
+		((Control)(object)buttonEditBrowse).Enabled = nEnabled;
+		((Control)(object)buttonEditBrowse).Update();
+		((Control)(object)comboBoxEditTiles).Enabled = nEnabled;
+		((Control)(object)comboBoxEditTiles).Update();
+		((Control)(object)simpleButtonClose).Enabled = nEnabled;
+		((Control)(object)simpleButtonClose).Update();
+		((Control)(object)simpleButtonScan).Enabled = nEnabled;
+		((Control)(object)simpleButtonScan).Update();
+		((Control)(object)simpleButtonMerge).Enabled = nEnabled;
+		((Control)(object)simpleButtonMerge).Update();
+	}
+
+	private void UpdateProgress(int iProgress)
+	{
+		progressBarControlProgress.Position = iProgress;
+		((Control)(object)progressBarControlProgress).Update();
+	}
+
+	private void SetComboBoxEditTiles()
+	{
+		if (m_cMosaic.TIFFilespecs == null)
+		{
+			return;
+		}
+		// Items are only added here and never cleared, so scanning again appends a second set of
+		// names after the first.
+		for (int i = 0; i < m_cMosaic.TIFFilespecs.Length; i++)
+		{
+			// The three-digit prefix is the array position, so 7 shows as 007. It keeps the list
+			// order matching the index passed to GetTileProperties.
+			comboBoxEditTiles.Properties.Items.Add((object)Stringx.JoinWithDash(i.ToString("D3"), m_cMosaic.TIFFilespecs[i]));
+		}
+	}
+
+	private void GetTileProperties(int iIndex)
+	{
+		GeoTIFMosaic.TIFTile tIFTile = m_cMosaic.GetTIFTile(iIndex);
+		m_listTilePropertyItems.Clear();
+		((ColumnView)gridViewProperties).BeginDataUpdate();
+		// Index gives each row's position and its identity, since Equals and GetHashCode use Index
+		// alone. It starts at 0 and goes up once per row.
+		int num = 0;
+		string value = tIFTile.Filespec;
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Filespec",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.Width);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Width",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.Length);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Length",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelPixelScaleTagX);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelPixelScaleTagX",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelPixelScaleTagY);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelPixelScaleTagY",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelPixelScaleTagZ);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelPixelScaleTagZ",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelTiePointTagI);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelTiePointTagI",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelTiePointTagJ);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelTiePointTagJ",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelTiePointTagK);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelTiePointTagK",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelTiePointTagX);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelTiePointTagX",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelTiePointTagY);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelTiePointTagY",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.ModelTiePointTagZ);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "ModelTiePointTagZ",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.VoidValue);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Void Value",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.OffsetX);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Offset X",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.OffsetY);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Offset Y",
+			Value = value
+		});
+		value = Convert.ToString(tIFTile.SkipTile);
+		m_listTilePropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Skip Tile",
+			Value = value
+		});
+		((ColumnView)gridViewProperties).EndDataUpdate();
+	}
+
+	private void GetSummary()
+	{
+		m_listSummaryPropertyItems.Clear();
+		((ColumnView)gridViewSummary).BeginDataUpdate();
+		int num = 0;
+		string value = Convert.ToString(m_cMosaic.TIFTileListCount);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Tile Count",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.BoundsMinX);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Bounds Min X",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.BoundsMaxX);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Bounds Max X",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.BoundsMinY);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Bounds Min Y",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.BoundsMaxY);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Bounds Max Y",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.SizeX);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Size X",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.SizeY);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Size Y",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.DatamapLow);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Datamap Low",
+			Value = value
+		});
+		value = Convert.ToString(m_cMosaic.DatamapHigh);
+		m_listSummaryPropertyItems.Add(new GridPropertyItem
+		{
+			Index = num++,
+			Property = "Datamap High",
+			Value = value
+		});
+		((ColumnView)gridViewSummary).EndDataUpdate();
+	}
+
+	private void SetTerrainProperties()
+	{
+		TerrainProperties.SpacingX = (float)m_cMosaic.TerrainSpacingX;
+		TerrainProperties.SpacingY = (float)m_cMosaic.TerrainSpacingY;
+		// The vertical spacing is derived from the height range. For example, a low of 120 and a
+		// high of 870 pass 750.
+		TerrainProperties.CalculateSpacingH(m_cMosaic.DatamapHigh - m_cMosaic.DatamapLow);
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		simpleButtonClose = new SimpleButton();
+		labelControlAbout = new LabelControl();
+		buttonEditBrowse = new ButtonEdit();
+		labelControlTiles = new LabelControl();
+		simpleButtonScan = new SimpleButton();
+		simpleButtonMerge = new SimpleButton();
+		labelControlTileProperties = new LabelControl();
+		gridControlProperties = new GridControl();
+		gridViewProperties = new GridView();
+		comboBoxEditTiles = new ComboBoxEdit();
+		labelControlSummary = new LabelControl();
+		gridControlSummary = new GridControl();
+		gridViewSummary = new GridView();
+		labelControlStatus = new LabelControl();
+		progressBarControlProgress = new ProgressBarControl();
+		((ISupportInitialize)(object)buttonEditBrowse.Properties).BeginInit();
+		((ISupportInitialize)(object)gridControlProperties).BeginInit();
+		((ISupportInitialize)gridViewProperties).BeginInit();
+		((ISupportInitialize)(object)comboBoxEditTiles.Properties).BeginInit();
+		((ISupportInitialize)(object)gridControlSummary).BeginInit();
+		((ISupportInitialize)gridViewSummary).BeginInit();
+		((ISupportInitialize)(object)progressBarControlProgress.Properties).BeginInit();
+		((Control)(object)this).SuspendLayout();
+		((Control)(object)simpleButtonClose).Location = new System.Drawing.Point(551, 12);
+		((Control)(object)simpleButtonClose).Margin = new Padding(15, 3, 3, 3);
+		((Control)(object)simpleButtonClose).Name = "simpleButtonClose";
+		((Control)(object)simpleButtonClose).Size = new System.Drawing.Size(75, 23);
+		((Control)(object)simpleButtonClose).TabIndex = 0;
+		((Control)(object)simpleButtonClose).Text = "Close";
+		simpleButtonClose.Click += simpleButtonClose_Click;
+		((Control)(object)simpleButtonClose).HelpRequested += simpleButtonClose_HelpRequested;
+		labelControlAbout.Appearance.Options.UseTextOptions = true;
+		labelControlAbout.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+		labelControlAbout.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+		labelControlAbout.AutoSizeMode = LabelAutoSizeMode.None;
+		((Control)(object)labelControlAbout).Location = new System.Drawing.Point(18, 12);
+		((Control)(object)labelControlAbout).Margin = new Padding(9, 3, 3, 3);
+		((Control)(object)labelControlAbout).Name = "labelControlAbout";
+		((Control)(object)labelControlAbout).Size = new System.Drawing.Size(500, 50);
+		((Control)(object)labelControlAbout).TabIndex = 1;
+		((Control)(object)labelControlAbout).Text = "Steps";
+		buttonEditBrowse.EditValue = "";
+		((Control)(object)buttonEditBrowse).Location = new System.Drawing.Point(114, 68);
+		((Control)(object)buttonEditBrowse).Name = "buttonEditBrowse";
+		buttonEditBrowse.Properties.Buttons.AddRange(new EditorButton[1]
+		{
+			new EditorButton()
+		});
+		((Control)(object)buttonEditBrowse).Size = new System.Drawing.Size(404, 20);
+		((Control)(object)buttonEditBrowse).TabIndex = 3;
+		buttonEditBrowse.ButtonClick += buttonEditBrowse_ButtonClick;
+		((Control)(object)buttonEditBrowse).HelpRequested += buttonEditBrowse_HelpRequested;
+		labelControlTiles.AutoSizeMode = LabelAutoSizeMode.None;
+		((Control)(object)labelControlTiles).Location = new System.Drawing.Point(18, 70);
+		((Control)(object)labelControlTiles).Name = "labelControlTiles";
+		((Control)(object)labelControlTiles).Size = new System.Drawing.Size(70, 15);
+		((Control)(object)labelControlTiles).TabIndex = 2;
+		((Control)(object)labelControlTiles).Text = "Tiles Folder:";
+		((Control)(object)simpleButtonScan).Location = new System.Drawing.Point(551, 66);
+		((Control)(object)simpleButtonScan).Name = "simpleButtonScan";
+		((Control)(object)simpleButtonScan).Size = new System.Drawing.Size(75, 23);
+		((Control)(object)simpleButtonScan).TabIndex = 4;
+		((Control)(object)simpleButtonScan).Text = "Scan";
+		simpleButtonScan.Click += simpleButtonScan_Click;
+		((Control)(object)simpleButtonScan).HelpRequested += simpleButtonScan_HelpRequested;
+		((Control)(object)simpleButtonMerge).Location = new System.Drawing.Point(551, 95);
+		((Control)(object)simpleButtonMerge).Name = "simpleButtonMerge";
+		((Control)(object)simpleButtonMerge).Size = new System.Drawing.Size(75, 23);
+		((Control)(object)simpleButtonMerge).TabIndex = 5;
+		((Control)(object)simpleButtonMerge).Text = "Merge";
+		simpleButtonMerge.Click += simpleButtonMerge_Click;
+		((Control)(object)simpleButtonMerge).HelpRequested += simpleButtonMerge_HelpRequested;
+		labelControlTileProperties.AutoSizeMode = LabelAutoSizeMode.None;
+		((Control)(object)labelControlTileProperties).Location = new System.Drawing.Point(18, 99);
+		((Control)(object)labelControlTileProperties).Name = "labelControlTileProperties";
+		((Control)(object)labelControlTileProperties).Size = new System.Drawing.Size(90, 15);
+		((Control)(object)labelControlTileProperties).TabIndex = 6;
+		((Control)(object)labelControlTileProperties).Text = "Tile Properties";
+		((Control)(object)gridControlProperties).Location = new System.Drawing.Point(18, 123);
+		gridControlProperties.MainView = gridViewProperties;
+		((Control)(object)gridControlProperties).Name = "gridControlProperties";
+		((Control)(object)gridControlProperties).Size = new System.Drawing.Size(500, 200);
+		((Control)(object)gridControlProperties).TabIndex = 8;
+		gridControlProperties.ViewCollection.AddRange(new BaseView[1] { gridViewProperties });
+		gridViewProperties.GridControl = gridControlProperties;
+		((ColumnView)gridViewProperties).Name = "gridViewProperties";
+		((Control)(object)comboBoxEditTiles).Location = new System.Drawing.Point(114, 97);
+		((Control)(object)comboBoxEditTiles).Name = "comboBoxEditTiles";
+		((RepositoryItemButtonEdit)comboBoxEditTiles.Properties).Buttons.AddRange(new EditorButton[1]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		((Control)(object)comboBoxEditTiles).Size = new System.Drawing.Size(404, 20);
+		((Control)(object)comboBoxEditTiles).TabIndex = 7;
+		comboBoxEditTiles.SelectedIndexChanged += comboBoxEditTiles_SelectedIndexChanged;
+		((Control)(object)comboBoxEditTiles).HelpRequested += comboBoxEditTiles_HelpRequested;
+		labelControlSummary.AutoSizeMode = LabelAutoSizeMode.None;
+		((Control)(object)labelControlSummary).Location = new System.Drawing.Point(18, 332);
+		((Control)(object)labelControlSummary).Name = "labelControlSummary";
+		((Control)(object)labelControlSummary).Size = new System.Drawing.Size(90, 15);
+		((Control)(object)labelControlSummary).TabIndex = 9;
+		((Control)(object)labelControlSummary).Text = "Summary";
+		((Control)(object)gridControlSummary).Location = new System.Drawing.Point(18, 353);
+		gridControlSummary.MainView = gridViewSummary;
+		((Control)(object)gridControlSummary).Name = "gridControlSummary";
+		((Control)(object)gridControlSummary).Size = new System.Drawing.Size(500, 200);
+		((Control)(object)gridControlSummary).TabIndex = 10;
+		gridControlSummary.ViewCollection.AddRange(new BaseView[1] { gridViewSummary });
+		gridViewSummary.GridControl = gridControlSummary;
+		((ColumnView)gridViewSummary).Name = "gridViewSummary";
+		labelControlStatus.AutoSizeMode = LabelAutoSizeMode.None;
+		((Control)(object)labelControlStatus).Location = new System.Drawing.Point(551, 148);
+		((Control)(object)labelControlStatus).Name = "labelControlStatus";
+		((Control)(object)labelControlStatus).Size = new System.Drawing.Size(80, 15);
+		((Control)(object)labelControlStatus).TabIndex = 12;
+		((Control)(object)progressBarControlProgress).Location = new System.Drawing.Point(551, 124);
+		((Control)(object)progressBarControlProgress).Name = "progressBarControlProgress";
+		((Control)(object)progressBarControlProgress).Size = new System.Drawing.Size(75, 18);
+		((Control)(object)progressBarControlProgress).TabIndex = 11;
+		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+		base.AutoScaleMode = AutoScaleMode.Font;
+		((Form)this).ClientSize = new System.Drawing.Size(638, 568);
+		((Control)(object)this).Controls.Add((Control)(object)progressBarControlProgress);
+		((Control)(object)this).Controls.Add((Control)(object)labelControlStatus);
+		((Control)(object)this).Controls.Add((Control)(object)gridControlSummary);
+		((Control)(object)this).Controls.Add((Control)(object)labelControlSummary);
+		((Control)(object)this).Controls.Add((Control)(object)comboBoxEditTiles);
+		((Control)(object)this).Controls.Add((Control)(object)gridControlProperties);
+		((Control)(object)this).Controls.Add((Control)(object)labelControlTileProperties);
+		((Control)(object)this).Controls.Add((Control)(object)simpleButtonMerge);
+		((Control)(object)this).Controls.Add((Control)(object)simpleButtonScan);
+		((Control)(object)this).Controls.Add((Control)(object)labelControlTiles);
+		((Control)(object)this).Controls.Add((Control)(object)buttonEditBrowse);
+		((Control)(object)this).Controls.Add((Control)(object)labelControlAbout);
+		((Control)(object)this).Controls.Add((Control)(object)simpleButtonClose);
+		((Form)this).Name = "xFormImportGeoTIF";
+		((Form)this).Text = "Import GeoTIF Tiles";
+		((Form)this).Load += xFormImportGeoTIF_Load;
+		((Form)this).Shown += xFormImportGeoTIF_Shown;
+		((ISupportInitialize)(object)buttonEditBrowse.Properties).EndInit();
+		((ISupportInitialize)(object)gridControlProperties).EndInit();
+		((ISupportInitialize)gridViewProperties).EndInit();
+		((ISupportInitialize)(object)comboBoxEditTiles.Properties).EndInit();
+		((ISupportInitialize)(object)gridControlSummary).EndInit();
+		((ISupportInitialize)gridViewSummary).EndInit();
+		((ISupportInitialize)(object)progressBarControlProgress.Properties).EndInit();
+		((Control)(object)this).ResumeLayout(false);
+	}
+}

@@ -1,0 +1,9 @@
+namespace QUAMERA.HMES.Modifier
+{
+    /// <summary>
+    /// No members; holds no behaviour.
+    /// </summary>
+    internal class Mountain
+    {
+    }
+}

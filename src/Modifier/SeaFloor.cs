@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using QUAMERA.HMES;
+
+namespace QUAMERA.HMES.Modifier
+{
+	//**************************************************************************
+	//*	TSeaFloor
+	//*	Sea Floor Renderer
+	//***************************************************************************
+	
+	class SeaFloor
+	{
+
+
+    }
+}

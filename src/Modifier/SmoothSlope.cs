@@ -1,0 +1,10 @@
+namespace QUAMERA.HMES.Modifier {
+	/// <summary>
+	/// Holds no state or behaviour; only the parameterless constructor exists.
+	/// </summary>
+	class SmoothSlope {
+		public SmoothSlope() {
+
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using QUAMERA.RENTANO.GIS;
+
+namespace QUAMERA.RENTANO.Generator.Texture
+{
+    /// <summary>
+    /// Empty texture generator with no fields, and construction does nothing.
+    /// </summary>
+    class Caustics
+    {
+        #region Construction
+
+        public Caustics()
+        {
+        }
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,20 @@
+using QUAMERA.RENTANO.GIS;
+
+namespace QUAMERA.RENTANO.Generator.Texture
+{
+    /// <summary>
+    /// Empty texture generator with no fields, and construction does nothing.
+    /// </summary>
+    class Cellular
+    {
+        #region Construction
+
+        public Cellular()
+        {
+
+        }
+
+        #endregion
+
+    }
+}
