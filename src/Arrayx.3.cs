@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using System.Numerics;
-using QUAMERA.HMES.BaseClass;
 using QUAMERA.HMES.DataTypes;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Settings;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.FileScale;
-using QUAMERA.HMES.FileScale.Common;
 using QUAMERA.HMES.Properties;
 using Convert = QUAMERA.HMES.FileScale.Convert;
 using Stream = QUAMERA.HMES.FileIO.Stream;

@@ -14,7 +14,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with two null characters appended to the end.</returns>
-        public static string AppendDoubleNull(string value) {
+        public static string AppendDoubleNull(this string value) {
             // The text is appended as given, so a null value yields just the two null characters.
             return value + "\0\0";
         }//End of Function AppendDoubleNull(string)
@@ -25,7 +25,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with an environmental newline character(s) appended to the end.</returns>
-        public static string AppendEnvironmentNewLine(string value) {
+        public static string AppendEnvironmentNewLine(this string value) {
             // Environment.NewLine follows the running platform, unlike AppendNewLine and
             // AppendReturnNewLine, which always add fixed characters.
             return value + Environment.NewLine;
@@ -37,7 +37,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with a newline character appended to the end.</returns>
-        public static string AppendNewLine(string value) {
+        public static string AppendNewLine(this string value) {
             return value + "\n";
         }//End of Function AppendNewLine(string)
 
@@ -47,7 +47,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with a null character appended to the end.</returns>
-        public static string AppendNull(string value) {
+        public static string AppendNull(this string value) {
             return value + "\0";
         }//End of Function AppendNull(string)
 
@@ -57,7 +57,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with a period appended to the end.</returns>
-        public static string AppendPeriod(string value) {
+        public static string AppendPeriod(this string value) {
             return value + ".";
         }//End of Function AppendPeriod(string)
 
@@ -67,7 +67,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with an Windows newline character appended to the end.</returns>
-        public static string AppendReturnNewLine(string value) {
+        public static string AppendReturnNewLine(this string value) {
             return value + "\r\n";
         }//End of Function AppendReturnNewLine(string)
 
@@ -77,7 +77,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="nBool">The boolean to be converted.</param>
         /// <returns>"True" or "False. if the boolean is true or false, respectively.</returns>
-        public static string BoolTrueFalse(bool nBool) {
+        public static string BoolTrueFalse(this bool nBool) {
             if (nBool == false) {
                 // The words come from localized resources, so the text follows the UI culture
                 // rather than being fixed English.
@@ -93,7 +93,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="nBool">The boolean to be converted.</param>
         /// <returns>"Yes" or "No. if the boolean is true or false, respectively.</returns>
-        public static string BoolYesNo(bool nBool) {
+        public static string BoolYesNo(this bool nBool) {
             if (nBool == false) {
                 // The words come from localized resources, so the text follows the UI culture.
                 return Properties.Resources.z_No;
@@ -109,7 +109,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with value1 followed by a space followed by the value2 inside curly braces.</returns>
-        public static string ConcatWithBraces(string value1, string value2) {
+        public static string ConcatWithBraces(this string value1, string value2) {
             return value1 + " {" + value2 + "}";
         }//End of Function ConcatWithBraces(string, string)
 
@@ -120,7 +120,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with value1 followed by a space followed by the value2 inside square brackets.</returns>
-        public static string ConcatWithBrackets(string value1, string value2) {
+        public static string ConcatWithBrackets(this string value1, string value2) {
             return value1 + " [" + value2 + "]";
         }//End of Function ConcatWithBrackets(string, string)
 
@@ -132,7 +132,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with value1 followed by a space followed by the value2 inside parenthesis.</returns>
-        public static string ConcatWithParentheses(string value1, string value2) {
+        public static string ConcatWithParentheses(this string value1, string value2) {
             return value1 + " (" + value2 + ")";
         }//End of Function ConcatWithParentheses(string, string)
 
@@ -141,7 +141,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a length.
         /// </summary>
         /// <param name="centimeters">The length.</param>
-        public static string FormatCmsToCmsMetersKms(long centimeters) {
+        public static string FormatCmsToCmsMetersKms(this long centimeters) {
             // The thresholds are strict, so exactly 100 cm still prints as "100 cm" and exactly
             // 100000 cm as "1000.0 m". The "0.0#" format gives one or two decimals, for example
             // 150 cm gives "1.5 m" and 123456 cm gives "1.23 km".
@@ -160,7 +160,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a length.
         /// </summary>
         /// <param name="centimeters">The length.</param>
-        public static string FormatCmsToCmsMetersKms(float centimeters) {
+        public static string FormatCmsToCmsMetersKms(this float centimeters) {
             // This matches the long overload: strict thresholds, with one or two decimals once a
             // value moves into metres or kilometres.
             if (centimeters > 100000) {
@@ -179,7 +179,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an DEM resolution.
         /// </summary>
         /// <param name="arcSeconds">The resolution, in arcseconds.</param>
-        public static string FormatDemResolution(double arcSeconds) {
+        public static string FormatDemResolution(this double arcSeconds) {
             // Arcseconds and degrees use "N5", which gives five decimals with culture group
             // separators. The metre value is cast to int, so it is truncated toward zero rather
             // than rounded.
@@ -198,7 +198,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="width">The first dimension.</param>
         /// <param name="length">The second dimension.</param>
-        public static string FormatDimensions(int width, int length) {
+        public static string FormatDimensions(this int width, int length) {
             // This uses the Unicode multiplication sign, for example 1024 and 512 give "1024×512".
             return Convert.ToString(width) + "×" + Convert.ToString(length);
         }//End of Function FormatDimensions(int, int)
@@ -208,7 +208,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// This is the same as FormatDimensions but uses a plain letter x, for text that must stay
         /// ASCII, for example "1024x512".
         /// </summary>
-        public static string FormatDimensionsASCII(int width, int length) {
+        public static string FormatDimensionsASCII(this int width, int length) {
             return Convert.ToString(width) + "x" + Convert.ToString(length);
         }//End of Function FormatDimensionsASCII(int, int)
 
@@ -218,7 +218,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="width">The first dimension.</param>
         /// <param name="length">The second dimension.</param>
-        public static string FormatDimensionsSpaced(int width, int length) {
+        public static string FormatDimensionsSpaced(this int width, int length) {
             // This is the same as FormatDimensions with a space on each side of the sign, for
             // example "1024 × 512".
             return Convert.ToString(width) + " × " + Convert.ToString(length);
@@ -229,7 +229,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an error code.
         /// </summary>
         /// <param name="errorcode">The error code.</param>
-        public static string FormatErrorCode(int errorcode) {
+        public static string FormatErrorCode(this int errorcode) {
             // The result always ends with a period, for example "<resource text> 42.".
             return Properties.Resources.z_ErrorCode + " " + Convert.ToString(errorcode) + ".";
         }//End of Function FormatErrorCode(int)
@@ -239,7 +239,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a formatted exception.
         /// </summary>
         /// <param name="exception">The exception.</param>
-        public static string FormatException(string exception) {
+        public static string FormatException(this string exception) {
             // Null and empty input are returned unchanged, without the error message prefix.
             if (string.IsNullOrEmpty(exception)){
                 return exception;
@@ -263,7 +263,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="zExceptionMessage">The exception message.</param>
         /// <returns></returns>
-        public static string FormatExceptionMessage(string zExceptionMessage) {
+        public static string FormatExceptionMessage(this string zExceptionMessage) {
             // Null and empty input are returned unchanged, so no lone "." is ever produced.
             if (string.IsNullOrEmpty(zExceptionMessage)){
                 return zExceptionMessage;
@@ -282,7 +282,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an footage.
         /// </summary>
         /// <param name="feet">The length.</param>
-        public static string FormatFeetToFeetMiles(long feet) {
+        public static string FormatFeetToFeetMiles(this long feet) {
             // There are 5280 feet in a mile. The threshold is strict, so exactly 5280 ft prints as
             // "5280 ft" and 7920 ft prints as "1.5 mi".
             if (feet > 5280) {
@@ -297,7 +297,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an footage.
         /// </summary>
         /// <param name="feet">The length.</param>
-        public static string FormatFeetToFeetMiles(float feet) {
+        public static string FormatFeetToFeetMiles(this float feet) {
             // This has the same 5280 feet-per-mile rule as the long overload. Small float values
             // keep their default float formatting.
             if (feet > 5280) {
@@ -312,7 +312,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a file length.
         /// </summary>
         /// <param name="lFileLength">The file length.</param>
-        public static string FormatFileLength(long lFileLength) {
+        public static string FormatFileLength(this long lFileLength) {
             // The value is shown twice, for example 1536 gives "1.5 KiB (1,536 bytes)". The size
             // part has one decimal and the byte count has culture group separators.
             return FormatMemorySize(lFileLength, 1) + " (" + string.Format("{0:N0}", lFileLength) + " " + Properties.Resources.z_bytes + ")";
@@ -323,7 +323,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an breaklength.
         /// </summary>
         /// <param name="inches">The breaklength.</param>
-        public static string FormatInchesToInchesFeetMiles(long inches) {
+        public static string FormatInchesToInchesFeetMiles(this long inches) {
             // There are 63360 inches in a mile (5280 × 12) and 12 inches in a foot. Both
             // thresholds are strict, for example 18 in gives "1.5 ft".
             if (inches > 63360) {
@@ -340,7 +340,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an breaklength.
         /// </summary>
         /// <param name="inches">The breaklength.</param>
-        public static string FormatInchesToInchesFeetMiles(float inches) {
+        public static string FormatInchesToInchesFeetMiles(this float inches) {
             // This has the same inch, foot and mile thresholds as the long overload.
             if (inches > 63360) {
                 return string.Format("{0:0.0#} mi", (inches / 63360.0));
@@ -357,7 +357,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="iLow">The low.</param>
         /// <param name="iHigh">The high.</param>
-        public static string FormatLowToHigh(int iLow, int iHigh) {
+        public static string FormatLowToHigh(this int iLow, int iHigh) {
             // The bounds are printed as given. The order is not checked, so the low value may
             // exceed the high value.
             return Convert.ToString(iLow) + " to " + Convert.ToString(iHigh);
@@ -369,7 +369,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="fLow">The low.</param>
         /// <param name="fHigh">The high.</param>
-        public static string FormatLowToHigh(float fLow, float fHigh) {
+        public static string FormatLowToHigh(this float fLow, float fHigh) {
             // Each bound is always printed with exactly four decimals, for example 0.5 gives
             // "0.5000".
             return string.Format("{0:0.0000}", fLow) + " to " + string.Format("{0:0.0000}", fHigh);
@@ -380,7 +380,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a memory size, or file size if stored on a drive.
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
-        public static string FormatMemorySize(int value) {
+        public static string FormatMemorySize(this int value) {
             // This widens to ulong and uses the unformatted overload, where the decimal count
             // comes from the default decimal ToString.
             return FormatMemorySize((ulong)value);
@@ -392,7 +392,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
         /// <param name="iDecimalPlaces">The amount of decimal place to be shown.</param>
-        public static string FormatMemorySize(int value, int iDecimalPlaces) {
+        public static string FormatMemorySize(this int value, int iDecimalPlaces) {
             // This widens to ulong and uses the overload with a fixed decimal count.
             return FormatMemorySize((ulong)value, iDecimalPlaces);
         }//End of Function FormatMemorySize(int, int)
@@ -402,7 +402,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a memory size, or file size if stored on a drive.
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
-        public static string FormatMemorySize(uint value) {
+        public static string FormatMemorySize(this uint value) {
             return FormatMemorySize((ulong)value);
         }//End of Function FormatMemorySize(uint)
 
@@ -412,7 +412,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
         /// <param name="iDecimalPlaces">The amount of decimal place to be shown.</param>
-        public static string FormatMemorySize(uint value, int iDecimalPlaces) {
+        public static string FormatMemorySize(this uint value, int iDecimalPlaces) {
             return FormatMemorySize((ulong)value, iDecimalPlaces);
         }//End of Function FormatMemorySize(uint, int)
 
@@ -421,7 +421,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a memory size, or file size if stored on a drive.
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
-        public static string FormatMemorySize(long value) {
+        public static string FormatMemorySize(this long value) {
             // This widens to ulong. File lengths from the file system arrive here as long.
             return FormatMemorySize((ulong)value);
         }//End of Function FormatMemorySize(long)
@@ -432,7 +432,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
         /// <param name="iDecimalPlaces">The amount of decimal place to be shown.</param>
-        public static string FormatMemorySize(long value, int iDecimalPlaces) {
+        public static string FormatMemorySize(this long value, int iDecimalPlaces) {
             return FormatMemorySize((ulong)value, iDecimalPlaces);
         }//End of Function FormatMemorySize(long, int)
 
@@ -441,7 +441,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a memory size, or file size if stored on a drive.
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
-        public static string FormatMemorySize(ulong value) {
+        public static string FormatMemorySize(this ulong value) {
             // These are binary units, and each threshold is strict: exactly 1024 prints as "1024
             // bytes", and 1536 prints as "1.5 KiB". Decimal division keeps the quotient exact
             // enough to show every digit it has, so the decimal count varies with the value.
@@ -469,7 +469,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The memory size, in bytes.</param>
         /// <param name="iDecimalPlaces">The amount of decimal place to be shown.</param>
-        public static string FormatMemorySize(ulong value, int iDecimalPlaces) {
+        public static string FormatMemorySize(this ulong value, int iDecimalPlaces) {
             // The format is built at run time as "n<places>", which rounds to the requested
             // decimals and adds culture group separators. For example, 1536 with 2 places gives
             // "1.50 KiB".
@@ -497,7 +497,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="meters">The length.</param>
-        public static string FormatMeters(int meters) {
+        public static string FormatMeters(this int meters) {
             // The singular word is used only for exactly 1. Zero and every other value take the
             // plural resource.
             if (meters == 1) {
@@ -512,7 +512,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="meters">The length.</param>
-        public static string FormatMeters(float meters) {
+        public static string FormatMeters(this float meters) {
             // The float comparison is exact, so only a value of exactly 1.0 takes the singular
             // word.
             if (meters == 1) {
@@ -527,7 +527,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="meters">The length.</param>
-        public static string FormatMeters(double meters) {
+        public static string FormatMeters(this double meters) {
             // The double comparison is exact, so only a value of exactly 1.0 takes the singular
             // word.
             if (meters == 1) {
@@ -542,7 +542,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="meters">The length.</param>
-        public static string FormatMetersToMetersKms(long meters) {
+        public static string FormatMetersToMetersKms(this long meters) {
             // The threshold is strict, so 1000 prints as "1000 m" and 1500 prints as "1.5 km".
             if (meters > 1000) {
                 return string.Format("{0:0.0#} km", (meters / 1000.0));
@@ -556,7 +556,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="meters">The length.</param>
-        public static string FormatMetersToMetersKms(float meters) {
+        public static string FormatMetersToMetersKms(this float meters) {
             // This has the same strict 1000 m threshold as the long overload.
             if (meters > 1000) {
                 return string.Format("{0:0.0#} km", (meters / 1000.0));
@@ -570,7 +570,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a percentage.
         /// </summary>
         /// <param name="value">The percentage value.</param>
-        public static string FormatPercent(int value) {
+        public static string FormatPercent(this int value) {
             // The value is already a percentage here, so 25 gives "25 %". The double overload
             // instead takes a fraction.
             return Convert.ToString(value) + " %";
@@ -581,7 +581,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for a percentage.
         /// </summary>
         /// <param name="value">The percentage value.</param>
-        public static string FormatPercent(double value) {
+        public static string FormatPercent(this double value) {
             //Convert it to a value we can easily eliminate ending decimal places for.
             double dValue = value * 100;
 
@@ -605,7 +605,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// The {0} placeholder in a resource string is replaced by the platform newline. Null is
         /// not guarded here, unlike GetResxMultiLine.
         /// </summary>
-        public static string FormatResourceMultiLine(string value) {
+        public static string FormatResourceMultiLine(this string value) {
             return string.Format(value, Environment.NewLine);
         }//End of Function FormatResourceMultiLine(string)
 
@@ -614,7 +614,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="sqcentimeters">The length.</param>
-        public static string FormatSqCmsToSqCmsMetersKms(long sqcentimeters) {
+        public static string FormatSqCmsToSqCmsMetersKms(this long sqcentimeters) {
             // There are 10^10 square centimetres in a square kilometre (100000 squared) and 10^4
             // in a square metre. Both thresholds are strict.
             if (sqcentimeters > 10000000000) {
@@ -631,7 +631,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an footage.
         /// </summary>
         /// <param name="sqfeet">The length.</param>
-        public static string FormatSqFeetToSqFeetMiles(long sqfeet) {
+        public static string FormatSqFeetToSqFeetMiles(this long sqfeet) {
             // A square mile is 27878400 square feet (5280 squared). The threshold is strict.
             if (sqfeet > 27878400) {
                 return string.Format("{0:0.0#} sq mi", (sqfeet / 27878400.0));
@@ -645,7 +645,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an breaklength.
         /// </summary>
         /// <param name="sqinches">The breaklength.</param>
-        public static string FormatSqInchesToSqInchesFeetMiles(long sqinches) {
+        public static string FormatSqInchesToSqInchesFeetMiles(this long sqinches) {
             // A square mile is 4014489600 square inches (63360 squared), and a square foot is 144
             // square inches.
             if (sqinches > 4014489600) {
@@ -662,7 +662,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="sqmeters">The length.</param>
-        public static string FormatSqMetersToSqMetersKms(long sqmeters) {
+        public static string FormatSqMetersToSqMetersKms(this long sqmeters) {
             // A square kilometre is 10^6 square metres. The threshold is strict, so exactly
             // 1000000 prints in square metres.
             if (sqmeters > 1000000) {
@@ -677,7 +677,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="squnits">The length.</param>
-        public static string FormatSqUnitsToSqUKM(long squnits) {
+        public static string FormatSqUnitsToSqUKM(this long squnits) {
             // The divisors are the squares of the FormatUnitsToUKM divisors, 10^6 and 10^3, so the
             // area steps match the linear steps.
             if (squnits > 1000000000000) {
@@ -694,7 +694,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="units">The length.</param>
-        public static string FormatUnitsToUKM(long units) {
+        public static string FormatUnitsToUKM(this long units) {
             // Generic units are shortened by factors of 1000 into "k" and 10^6 into "m". Both
             // thresholds are strict, for example 1500 gives "1.5 k".
             if (units > 1000000) {
@@ -711,7 +711,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a string for an length.
         /// </summary>
         /// <param name="units">The length.</param>
-        public static string FormatUnitsToUKM(float units) {
+        public static string FormatUnitsToUKM(this float units) {
             // This has the same 1000 and 10^6 thresholds as the long overload.
             if (units > 1000000) {
                 return string.Format("{0:0.0#} m", (units / 1000000.0));
@@ -728,7 +728,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="array">The array of bytes.</param>
         /// <returns>A trimmed string if the array passed in is not null terminated. A trimmed non-null terminated string if it is.</returns>
-        public static string FromByteArray(byte[] array) {
+        public static string FromByteArray(this byte[] array) {
             // Null and zero-length arrays both give an empty string rather than throwing.
             if (array == null)
                 return string.Empty;
@@ -743,7 +743,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns a multiline string for a formatted resx string.
         /// </summary>
         /// <param name="value">The string to be used as a format string.</param>
-        public static string GetResxMultiLine(string value) {
+        public static string GetResxMultiLine(this string value) {
             // Null or empty input gives an empty string, so string.Format never receives a null
             // format.
             if (string.IsNullOrEmpty(value))
@@ -757,7 +757,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns whether a byte is an ASCII character value.
         /// </summary>
         /// <returns>True if it is, false otherwise.</returns>
-        public static bool IsASCII(byte value) {
+        public static bool IsASCII(this byte value) {
             // Only tab, LF, CR and the printable range 32 to 126 count as text. Other control
             // characters and bytes of 127 or more do not.
             if (value == 9)
@@ -777,7 +777,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns whether all the bytes of the array are ASCII character values.
         /// </summary>
         /// <returns>True if it is, false otherwise.</returns>
-        public static bool IsASCII(byte[] array) {
+        public static bool IsASCII(this byte[] array) {
             // The array is used without a null check, so the caller must pass a non-null array.
             var l = array.Length;
             // An empty array counts as not ASCII, so a zero-length buffer is never treated as
@@ -798,7 +798,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with value1 appended with a backslash and value2 appended to it.</returns>
-        public static string JoinWithBackslash(string value1, string value2) {
+        public static string JoinWithBackslash(this string value1, string value2) {
             // string.Join writes null arguments as empty strings. One side missing still leaves
             // the separator, for example "a\".
             return string.Join("\\", value1, value2);
@@ -811,7 +811,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a colon and a space.</returns>
-        public static string JoinWithColon(string value1, string value2) {
+        public static string JoinWithColon(this string value1, string value2) {
             // This is a plain join, so the colon and space sit between the two values even if
             // either one is empty.
             return string.Join(": ", value1, value2);
@@ -824,7 +824,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the first string with a comma and a space appended to it followed by the second string.</returns>
-        public static string JoinWithComma(string value1, string value2) {
+        public static string JoinWithComma(this string value1, string value2) {
             return string.Join(", ", value1, value2);
         }//End of Function JoinWithComma(string, string)
 
@@ -835,7 +835,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a dash and a space.</returns>
-        public static string JoinWithDash(string value1, string value2) {
+        public static string JoinWithDash(this string value1, string value2) {
             return string.Join(" - ", value1, value2);
         }//End of Function JoinWithDash(string, string)
 
@@ -846,7 +846,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a space, equal symbol, and a space.</returns>
-        public static string JoinWithEqual(string value1, string value2) {
+        public static string JoinWithEqual(this string value1, string value2) {
             return string.Join(" = ", value1, value2);
         }//End of Function JoinWithEqual(string, string)
 
@@ -857,7 +857,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a space, a multiply symbol, and a space.</returns>
-        public static string JoinWithMultiply(string value1, string value2) {
+        public static string JoinWithMultiply(this string value1, string value2) {
             return string.Join(" × ", value1, value2);
         }//End of Function JoinWithMultiply(string, string)
 
@@ -868,7 +868,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a space, a multiply symbol, and a space.</returns>
-        public static string JoinWithMultiply(int value1, int value2) {
+        public static string JoinWithMultiply(this int value1, int value2) {
             return string.Join(" × ", Convert.ToString(value1), Convert.ToString(value2));
         }//End of Function JoinWithMultiply(int, int)
 
@@ -879,7 +879,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a newline character.</returns>
-        public static string JoinWithNewline(string value1, string value2) {
+        public static string JoinWithNewline(this string value1, string value2) {
             return string.Join("\n", value1, value2);
         }//End of Function JoinWithNewline(string, string)
 
@@ -890,7 +890,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a period.</returns>
-        public static string JoinWithPeriod(string value1, string value2) {
+        public static string JoinWithPeriod(this string value1, string value2) {
             return string.Join(".", value1, value2);
         }//End of Function JoinWithPeriod(string, string)
 
@@ -901,7 +901,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a pipe.</returns>
-        public static string JoinWithPipe(string value1, string value2) {
+        public static string JoinWithPipe(this string value1, string value2) {
             return string.Join("|", value1, value2);
         }//End of Function JoinWithPipe(string, string)
 
@@ -912,7 +912,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a Windows newline character.</returns>
-        public static string JoinWithReturnNewLine(string value1, string value2) {
+        public static string JoinWithReturnNewLine(this string value1, string value2) {
             return string.Join("\r\n", value1, value2);
         }//End of Function JoinWithReturnNewLine(string, string)
 
@@ -923,7 +923,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value1">The first string.</param>
         /// <param name="value2">The second string.</param>
         /// <returns>A new string with the second string appended to the first string followed by a space.</returns>
-        public static string JoinWithSpace(string value1, string value2) {
+        public static string JoinWithSpace(this string value1, string value2) {
             return string.Join(" ", value1, value2);
         }//End of Function JoinWithSpace(string, string)
 
@@ -932,7 +932,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Null or empty input is returned as it is, so null stays null. A negative length gives an
         /// empty string, and a length past the end returns the whole string.
         /// </summary>
-        public static string Left(string value, int length) {
+        public static string Left(this string value, int length) {
             if (string.IsNullOrEmpty(value)) {
                 return value;
             }//End of if
@@ -952,7 +952,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The original string.</param>
         /// <param name="startIndex">The index to start copying characters from.</param>
         /// <returns>A new string from startIndex to the end of the string.</returns>
-        public static string Mid(string value, int startIndex) {
+        public static string Mid(this string value, int startIndex) {
             // Null or empty input is returned as it is. A start outside the string gives an empty
             // string instead of throwing.
             if (string.IsNullOrEmpty(value)) {
@@ -975,7 +975,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="startIndex">The index to start copying characters from.</param>
         /// <param name="length">The number of characters to copy.</param>
         /// <returns>A new string of the values requested.</returns>
-        public static string Mid(string value, int startIndex, int length) {
+        public static string Mid(this string value, int startIndex, int length) {
             if (string.IsNullOrEmpty(value)) {
                 return value;
             }//End of if
@@ -1003,7 +1003,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The value to have any non-letters and non-digits removed from.</param>
         /// <returns>A new string with only letters and digits that were contained in the provided string.</returns>
-        public static string OnlyLettersAndDigits(string value) {
+        public static string OnlyLettersAndDigits(this string value) {
             // Null or empty input is returned as it is. Char.IsLetterOrDigit accepts Unicode
             // letters and digits, not only ASCII ones.
             if (string.IsNullOrEmpty(value)) {
@@ -1025,7 +1025,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The value to be made into a string padded with zeros.</param>
         /// <param name="length">The overall length of the string.</param>
         /// <returns>A new string with the value located at the end of the string, padded with zeros to meet the indicated length.</returns>
-        public static string PadLeftNumber(int value, int length) {
+        public static string PadLeftNumber(this int value, int length) {
             // The "D" format pads with zeros to at least the given length, for example 42 with
             // length 4 gives "0042".
             string zFormat = "D" + Convert.ToString(length);
@@ -1047,7 +1047,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The value to be made into a string padded with zeros.</param>
         /// <param name="length">The overall length of the string.</param>
         /// <returns>A new string with the value located at the end of the string, padded with zeros to meet the indicated length.</returns>
-        public static string PadLeftNumber(long value, int length) {
+        public static string PadLeftNumber(this long value, int length) {
             // This has the same padding and "-1" overflow result as the int overload.
             string zFormat = "D" + Convert.ToString(length);
             string z = value.ToString(zFormat);
@@ -1064,7 +1064,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The string.</param>
         /// <returns>A new string with all commas replaced with a space.</returns>
-        public static string RemoveCommas(string value) {
+        public static string RemoveCommas(this string value) {
             if (string.IsNullOrEmpty(value)) {
                 return value;
             }//End of If
@@ -1079,7 +1079,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="value">The original string.</param>
         /// <returns>A new string with all space characters removed.</returns>
-        public static string RemoveSpaceChars(string value) {
+        public static string RemoveSpaceChars(this string value) {
             if (string.IsNullOrEmpty(value)) {
                 return value;
             }//End of If
@@ -1094,7 +1094,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The string to be repeated.</param>
         /// <param name="count">The number of times the string is to be repeated.</param>
         /// <returns>A new string with the provided string repeated the indicated number of times with no spaces between.</returns>
-        public static string Repeat(string value, int count) {
+        public static string Repeat(this string value, int count) {
             // An empty string is returned for null or empty input, for a count of zero or less,
             // and for a count above 1000, which caps the size of the result.
             if (string.IsNullOrEmpty(value)) {
@@ -1123,7 +1123,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The string to be repeated.</param>
         /// <param name="count">The number of times the string is to be repeated.</param>
         /// <returns>A new string with the provided string repeated the indicated number of times with a space between each word.</returns>
-        public static string RepeatWithSpace(string value, int count) {
+        public static string RepeatWithSpace(this string value, int count) {
             // This has the same guards as Repeat, including the cap of 1000.
             if (string.IsNullOrEmpty(value)) {
                 return string.Empty;
@@ -1151,7 +1151,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The original string.</param>
         /// <param name="length">The number of characters to copy.</param>
         /// <returns>A new string of the values requested.</returns>
-        public static string Right(string value, int length) {
+        public static string Right(this string value, int length) {
             // Null or empty input is returned as it is. A length past the end returns the whole
             // string.
             if (string.IsNullOrEmpty(value)) {
@@ -1170,7 +1170,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the provided string contains an integer value.
         /// </summary>
-        public static bool GetValue(string zString, out int iValue) {
+        public static bool GetValue(this string zString, out int iValue) {
             // The input is trimmed before parsing, so it must not be null. Parsing uses the
             // current culture.
             return int.TryParse(zString.Trim(), out iValue);
@@ -1182,7 +1182,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="fValue">The value retrieved from the string. If the conversion failed, this will be set to zero.</param>
         /// <returns>True if the conversion was successful, False if there was an error.</returns>
-        public static bool GetValue(string zString, out float fValue) {
+        public static bool GetValue(this string zString, out float fValue) {
             // This parses with the current culture, so the decimal separator depends on the user's
             // settings.
             return float.TryParse(zString.Trim(), out fValue);
@@ -1194,7 +1194,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// </summary>
         /// <param name="dValue">The value retrieved from the string. If the conversion failed, this will be set to zero.</param>
         /// <returns>True if the conversion was successful, False if there was an error.</returns>
-        public static bool GetValue(string zString, out double dValue) {
+        public static bool GetValue(this string zString, out double dValue) {
             // This parses with the current culture, like the float overload.
             return double.TryParse(zString.Trim(), out dValue);
         }//End of Function GetValue(string, out double)
@@ -1203,7 +1203,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitValuePair(string zString, out string zValue1, out string zValue2) {
+        public static bool SplitValuePair(this string zString, out string zValue1, out string zValue2) {
             // Both outputs are set first, so a failed split leaves them empty rather than unset.
             zValue1 = string.Empty;       
             zValue2 = string.Empty;
@@ -1226,7 +1226,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitValuePair(string zString, out int iValue1, out int iValue2) {
+        public static bool SplitValuePair(this string zString, out int iValue1, out int iValue2) {
             iValue1 = 0;       
             iValue2 = 0;
 
@@ -1253,7 +1253,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitValuePair(string zString, out double iValue1, out double iValue2) {
+        public static bool SplitValuePair(this string zString, out double iValue1, out double iValue2) {
             iValue1 = 0d;       
             iValue2 = 0d;
 
@@ -1280,7 +1280,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitKeyValuePair(string zString, out string zKey, out string zValue) {
+        public static bool SplitKeyValuePair(this string zString, out string zKey, out string zValue) {
             zKey = string.Empty;       
             zValue = string.Empty;
 
@@ -1302,7 +1302,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitKeyValuePair(string zString, out string zKey, out int iValue) {
+        public static bool SplitKeyValuePair(this string zString, out string zKey, out int iValue) {
             // Both outputs are set first, so a failed split leaves the key empty and the value 0.
             zKey = string.Empty;
             iValue = 0;
@@ -1324,7 +1324,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitKeyValuePair(string zString, out string zKey, out double dValue) {
+        public static bool SplitKeyValuePair(this string zString, out string zKey, out double dValue) {
             zKey = string.Empty;
             dValue = 0d;
 
@@ -1345,7 +1345,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitKeyValuePair(string zString, out string zKey, out string zValue, out int iValue) {
+        public static bool SplitKeyValuePair(this string zString, out string zKey, out string zValue, out int iValue) {
             zKey = string.Empty;
             zValue = string.Empty;
             iValue = 0;
@@ -1373,7 +1373,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitKeyValuePair(string zString, out string zKey, out string zValue, out double dValue) {
+        public static bool SplitKeyValuePair(this string zString, out string zKey, out string zValue, out double dValue) {
             zKey = string.Empty;
             zValue = string.Empty;
             dValue = 0;
@@ -1402,7 +1402,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// Returns the top line of the string.
         /// </summary>
         /// <remarks>This method terminates the string at a carriage return or newline. If either are used, the rest of the string is discarded.</remarks>
-        public static string GetTopLine(string zString) {
+        public static string GetTopLine(this string zString) {
             if (String.IsNullOrEmpty(zString)) {
                 return zString;
             }//End if
@@ -1422,7 +1422,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns the string with the top line trimmed off.
         /// </summary>
-        public static string RemoveTopLine(string zString) {
+        public static string RemoveTopLine(this string zString) {
             if (string.IsNullOrEmpty(zString)) {
                 return zString;
             }//End if
@@ -1447,7 +1447,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns the next token in the string (starting at the beginning), up to the next space or tab character.
         /// </summary>
-        public static string GetNextToken(string zString) {
+        public static string GetNextToken(this string zString) {
             if (string.IsNullOrEmpty(zString)) {
                 return zString;
             }//End if
@@ -1466,7 +1466,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns the string with the next token trimmed off (starting at the beginning), up to and including the next space or tab character.
         /// </summary>
-        public static string TrimNextToken(string zString) {
+        public static string TrimNextToken(this string zString) {
             if (string.IsNullOrEmpty(zString)) {
                 return zString;
             }//End if
@@ -1486,7 +1486,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the token is an Int32.
         /// </summary>
-        public static bool IsTokenNumericInt32(string zToken) {
+        public static bool IsTokenNumericInt32(this string zToken) {
             // Nothing is trimmed here, so a token with spaces around it fails the check. Parsing
             // uses the current culture.
             return int.TryParse(zToken, out _);
@@ -1496,7 +1496,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the token is a Double.
         /// </summary>
-        public static bool IsTokenNumericDouble(string zToken) {
+        public static bool IsTokenNumericDouble(this string zToken) {
             // Parsing uses the current culture, so "1,5" and "1.5" are judged by the user's
             // decimal separator.
             return double.TryParse(zToken, out _);
@@ -1509,7 +1509,7 @@ using System.Linq; namespace QUAMERA.HMES
         /// <param name="value">The string to be truncated if it is longer than the maximum length.</param>
         /// <param name="maximumLength">The maximum length for the string.</param>
         /// <returns>A new string up to the provided maximum length.</returns>
-        public static string Truncate(string value, int maximumLength) {
+        public static string Truncate(this string value, int maximumLength) {
             // Null or empty input is returned as it is. A negative maximum gives an empty string.
             if (string.IsNullOrEmpty(value)) {
                 return value;

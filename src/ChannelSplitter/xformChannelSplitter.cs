@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using QUAMERA.HMES.IO;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.DevExpressx;

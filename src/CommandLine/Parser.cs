@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.IO;
 
 using QUAMERA.HMES.FileFormats;
-using QUAMERA.HMES.Filespec;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Platform;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using QUAMERA.HMES.Datamap;
+using static QUAMERA.HMES.Datamap;
 using System.Drawing.Drawing2D;
-using QUAMERA.HMES.GeneralTypes;
-using QUAMERA.HMES.Utility;
 
 namespace QUAMERA.HMES.ContourCreator
 {

@@ -10,7 +10,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Locks the bar layout so users cannot customise or move the bars, and always shows full
         /// menus.
         /// </summary>
-        public static void DefaultProperties(BarManager barManager)
+        public static void DefaultProperties(this BarManager barManager)
         {
             barManager.AllowCustomization = false;
             barManager.AllowMoveBarOnToolbar = false;

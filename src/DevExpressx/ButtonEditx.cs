@@ -10,7 +10,7 @@ namespace QUAMERA.HMES.DevExpressx
 {
     internal static class ButtonEditx
     {
-        public static void AddButtonDelete(ButtonEdit buttonEdit)
+        public static void AddButtonDelete(this ButtonEdit buttonEdit)
         {
             EditorButton eButtonDelete = new EditorButton();
             eButtonDelete.Kind = ButtonPredefines.Delete;
@@ -18,7 +18,7 @@ namespace QUAMERA.HMES.DevExpressx
             buttonEdit.Properties.Buttons.Add(eButtonDelete);
         }
 
-        public static void AddButtonDisk(ButtonEdit buttonEdit)
+        public static void AddButtonDisk(this ButtonEdit buttonEdit)
         {
             EditorButton eButtonDisk = new EditorButton();
             eButtonDisk.Kind = ButtonPredefines.Glyph;
@@ -27,7 +27,7 @@ namespace QUAMERA.HMES.DevExpressx
             buttonEdit.Properties.Buttons.Add(eButtonDisk);
         }
 
-        public static void AddButtonOK(ButtonEdit buttonEdit)
+        public static void AddButtonOK(this ButtonEdit buttonEdit)
         {
             buttonEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.OK));
         }
@@ -35,7 +35,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// An index outside the buttons collection is ignored silently instead of throwing.
         /// </summary>
-        public static void ButtonToolTip(ButtonEdit buttonEdit, Int32 iButtonIndex, String zToolTipText)
+        public static void ButtonToolTip(this ButtonEdit buttonEdit, Int32 iButtonIndex, String zToolTipText)
         {
             if (iButtonIndex < 0)
             {
@@ -53,7 +53,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// Use for displaying only fields
         /// </summary>
-        public static void Readonly(ButtonEdit buttonEdit)
+        public static void Readonly(this ButtonEdit buttonEdit)
         {
             buttonEdit.Properties.ReadOnly = true;
         }
@@ -61,22 +61,22 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// These four helpers cap input length at 256, 260, 127 and 255 characters respectively.
         /// </summary>
-        public static void SetMaxLengthToFileSpecMaximum(ButtonEdit buttonEdit)
+        public static void SetMaxLengthToFileSpecMaximum(this ButtonEdit buttonEdit)
         {
             buttonEdit.Properties.MaxLength = 256;
         }
 
-        public static void SetMaxLengthToPathMaximum(ButtonEdit buttonEdit)
+        public static void SetMaxLengthToPathMaximum(this ButtonEdit buttonEdit)
         {
             buttonEdit.Properties.MaxLength = 260;
         }
 
-        public static void SetMaxLengthToPathNameMaximum(ButtonEdit buttonEdit)
+        public static void SetMaxLengthToPathNameMaximum(this ButtonEdit buttonEdit)
         {
             buttonEdit.Properties.MaxLength = 127;
         }
 
-        public static void SetMaxLengthToPathSpecMaximum(ButtonEdit buttonEdit)
+        public static void SetMaxLengthToPathSpecMaximum(this ButtonEdit buttonEdit)
         {
             buttonEdit.Properties.MaxLength = 255;
         }

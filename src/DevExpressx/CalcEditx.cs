@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Calculator;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
@@ -16,7 +15,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Controls are picked by their position in the popup, so a different calculator layout
         /// would disable the wrong buttons.
         /// </summary>
-        public static void DisableCalcPopupUnusedButtons(IPopupControl iPopupControl)
+        public static void DisableCalcPopupUnusedButtons(this IPopupControl iPopupControl)
         {
             Boolean bEnabled;
             Control.ControlCollection cContols = iPopupControl.PopupWindow.Controls;
@@ -69,7 +68,7 @@ namespace QUAMERA.HMES.DevExpressx
             }
         }
 
-        public static void SetMaskToNumericDecimal(CalcEdit calcEdit)
+        public static void SetMaskToNumericDecimal(this CalcEdit calcEdit)
         {
             calcEdit.Properties.Mask.MaskType = MaskType.Numeric;
             // The "D" mask accepts whole numbers only.

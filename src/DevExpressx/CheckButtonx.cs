@@ -9,17 +9,17 @@ namespace QUAMERA.HMES.DevExpressx
 {
     internal static class CheckButtonx
     {
-        public static void Group(CheckButton checkButton, Int32 iGroup)
+        public static void Group(this CheckButton checkButton, Int32 iGroup)
         {
             checkButton.GroupIndex = iGroup;
         }
 
-        public static void Image(CheckButton checkButton, Image oImage)
+        public static void Image(this CheckButton checkButton, Image oImage)
         {
             checkButton.ImageOptions.Image = oImage;
         }
 
-        public static void SetHotFlatButtonProperties(CheckButton checkButton)
+        public static void SetHotFlatButtonProperties(this CheckButton checkButton)
         {
             checkButton.AllowFocus = false;
             checkButton.ButtonStyle = BorderStyles.HotFlat;
@@ -28,7 +28,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// This clears the caption so only the centred image is shown.
         /// </summary>
-        public static void SetHotFlatButtonProperties(CheckButton checkButton, Image oImage)
+        public static void SetHotFlatButtonProperties(this CheckButton checkButton, Image oImage)
         {
             checkButton.AllowFocus = false;
             checkButton.ButtonStyle = BorderStyles.HotFlat;

@@ -10,7 +10,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// The parameter is a plain Boolean, so it can't carry an indeterminate state.
         /// </summary>
-        public static void Checked(CheckEdit checkEdit, Boolean nChecked)
+        public static void Checked(this CheckEdit checkEdit, Boolean nChecked)
         {
             checkEdit.Checked = nChecked;
         }
@@ -18,12 +18,12 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// Check edits that share a group index behave as mutually exclusive radio buttons.
         /// </summary>
-        public static void SetRadioGroup(CheckEdit checkEdit, Int32 iGroupNumber)
+        public static void SetRadioGroup(this CheckEdit checkEdit, Int32 iGroupNumber)
         {
             checkEdit.Properties.RadioGroupIndex = iGroupNumber;
         }
 
-        public static void SetToRadioStyle(CheckEdit checkEdit)
+        public static void SetToRadioStyle(this CheckEdit checkEdit)
         {
             checkEdit.Properties.CheckStyle = CheckStyles.Radio;
         }

@@ -6,7 +6,7 @@ namespace QUAMERA.HMES.DevExpressx
 {
     internal static class CheckedListBoxControlx
     {
-        public static void AddRange(CheckedListBoxControl checkedListBoxControl, Object[] oaItems)
+        public static void AddRange(this CheckedListBoxControl checkedListBoxControl, Object[] oaItems)
         {
             checkedListBoxControl.Items.AddRange(oaItems);
         }
@@ -14,7 +14,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// Checks every item by index, and does nothing on an empty list.
         /// </summary>
-        public static void SelectAllItems(CheckedListBoxControl checkedListBoxControl)
+        public static void SelectAllItems(this CheckedListBoxControl checkedListBoxControl)
         {
             for (Int32 ii = 0; ii < checkedListBoxControl.ItemCount; ii++)
             {
@@ -22,7 +22,7 @@ namespace QUAMERA.HMES.DevExpressx
             }
         }
 
-        public static void SelectNoItems(CheckedListBoxControl checkedListBoxControl)
+        public static void SelectNoItems(this CheckedListBoxControl checkedListBoxControl)
         {
             for (Int32 ii = 0; ii < checkedListBoxControl.ItemCount; ii++)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ColorPickEditControl;
 using DevExpress.XtraEditors.Repository;
 
 
@@ -14,7 +13,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// colour at column 0. For example, 5 columns from 255 to 0 gives 0, 64, 128, 191, 255 for
         /// columns 0 to 4.
         /// </summary>
-        public static void AddStandardColors(ColorPickEdit colorPickEdit, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bEndingR, Byte bEndingG, Byte bEndingB)
+        public static void AddStandardColors(this ColorPickEdit colorPickEdit, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bEndingR, Byte bEndingG, Byte bEndingB)
         {
             Int32 iR;
             Int32 iG;
@@ -67,7 +66,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// rightmost chosen column to the left. Three columns of 6 rows use a step of (start - end)
         /// / 17.
         /// </summary>
-        public static void AddThemeColorsMultiColumn(ColorPickEdit colorPickEdit, Int32 iStartingColumnNumber, Int32 iNumberOfColumns, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bEndingR, Byte bEndingG, Byte bEndingB)
+        public static void AddThemeColorsMultiColumn(this ColorPickEdit colorPickEdit, Int32 iStartingColumnNumber, Int32 iNumberOfColumns, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bEndingR, Byte bEndingG, Byte bEndingB)
         {
             Int32 iR;
             Int32 iG;
@@ -145,7 +144,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// toward an end colour. For example, a start of 200 and a step of 30 gives 200, 170, 140
         /// and so on, held at 0 by the clamp.
         /// </summary>
-        public static void AddThemeColorsMultiColumn(ColorPickEdit colorPickEdit, Int32 iStartingColumnNumber, Int32 iNumberOfColumns, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bDecrement)
+        public static void AddThemeColorsMultiColumn(this ColorPickEdit colorPickEdit, Int32 iStartingColumnNumber, Int32 iNumberOfColumns, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bDecrement)
         {
             Int32 iR;
             Int32 iG;
@@ -211,7 +210,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Fills one column top to bottom from the start colour to the end colour, with the column
         /// index limited to the matrix.
         /// </summary>
-        public static void AddThemeColorsOneColumn(ColorPickEdit colorPickEdit, Int32 iColumnNumber, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bEndingR, Byte bEndingG, Byte bEndingB)
+        public static void AddThemeColorsOneColumn(this ColorPickEdit colorPickEdit, Int32 iColumnNumber, Byte bStartingR, Byte bStartingG, Byte bStartingB, Byte bEndingR, Byte bEndingG, Byte bEndingB)
         {
             Int32 iR;
             Int32 iG;
@@ -266,12 +265,12 @@ namespace QUAMERA.HMES.DevExpressx
             }
         }
 
-        public static void AllowDrop(ColorPickEdit colorPickEdit)
+        public static void AllowDrop(this ColorPickEdit colorPickEdit)
         {
             colorPickEdit.AllowDrop = true;
         }
 
-        public static void ShowWebSafeColors(ColorPickEdit colorPickEdit)
+        public static void ShowWebSafeColors(this ColorPickEdit colorPickEdit)
         {
             colorPickEdit.Properties.ShowWebSafeColors = true;
         }

@@ -12,7 +12,7 @@ namespace QUAMERA.HMES.DevExpressx {
     /// </summary>
     internal static class DateEditx {
 
-        public static void LongDate(DateEdit dateEdit) {
+        public static void LongDate(this DateEdit dateEdit) {
             // Display, edit and mask share one pattern so the text does not change when the editor
             // gains or loses focus.
             dateEdit.Properties.DisplayFormat.FormatString = "dddd, MMMM dd, yyyy";

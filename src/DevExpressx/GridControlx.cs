@@ -16,19 +16,19 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// The columns are cleared with the source so a new source builds a fresh column set.
         /// </summary>
-        public static void ClearDataSource(DevExpress.XtraGrid.GridControl gridControl, GridView gridView) {
+        public static void ClearDataSource(this DevExpress.XtraGrid.GridControl gridControl, GridView gridView) {
             gridControl.DataSource = null;
             gridView.Columns.Clear();
         }
 
-        public static void HideColumn(GridView gridView, int iColumnIndex) {
+        public static void HideColumn(this GridView gridView, int iColumnIndex) {
             gridView.Columns[iColumnIndex].Visible = false;
         }
 
         /// <summary>
         /// Sets focus and scroll back to the first row after clearing filters and selection.
         /// </summary>
-        public static void ResetGridView(GridView gridView) {
+        public static void ResetGridView(this GridView gridView) {
             gridView.ClearColumnsFilter();
             gridView.ClearSelection();
             gridView.FocusedRowHandle = 0;
@@ -39,7 +39,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// Sorting and filtering are turned off before the columns are best-fitted to their
         /// content.
         /// </summary>
-        public static void SetColumnDefaultProperties(GridView gridView) {
+        public static void SetColumnDefaultProperties(this GridView gridView) {
             foreach (GridColumn column in gridView.Columns) {
                 column.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
                 column.OptionsFilter.AllowFilter = false;
@@ -50,7 +50,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// The column is read-only and cannot be edited or focused, so tabbing skips it.
         /// </summary>
-        public static void SetColumnReadOnlyNoFocus(GridView gridView, int iColumnIndex) {
+        public static void SetColumnReadOnlyNoFocus(this GridView gridView, int iColumnIndex) {
             gridView.Columns[iColumnIndex].OptionsColumn.ReadOnly = true;
             gridView.Columns[iColumnIndex].OptionsColumn.AllowEdit = false;
             gridView.Columns[iColumnIndex].OptionsColumn.AllowFocus = false;
@@ -60,7 +60,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// Column resizing is locked, then every column gets the summed width divided by one less
         /// than the column count.
         /// </summary>
-        public static void SetColumnWidthsEqual(GridView gridView) {
+        public static void SetColumnWidthsEqual(this GridView gridView) {
             Int32 iTotalWidth = 0;
             Int32 iColumnWidth;
 
@@ -81,7 +81,7 @@ namespace QUAMERA.HMES.DevExpressx {
             }
         }
 
-        public static void SetGridViewDefaultProperties(GridView gridView) {
+        public static void SetGridViewDefaultProperties(this GridView gridView) {
             gridView.FocusRectStyle = DrawFocusRectStyle.RowFocus;
             gridView.OptionsView.EnableAppearanceOddRow = true;
             gridView.OptionsView.ShowFooter = false;
@@ -90,16 +90,16 @@ namespace QUAMERA.HMES.DevExpressx {
             gridView.OptionsBehavior.EditorShowMode = EditorShowMode.Click;
         }
 
-        public static void SetGridViewMultiSelectRow(GridView gridView) {
+        public static void SetGridViewMultiSelectRow(this GridView gridView) {
             gridView.OptionsSelection.MultiSelect = true;
             gridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
         }
 
-        public static void SetGridViewReadOnly(GridView gridView) {
+        public static void SetGridViewReadOnly(this GridView gridView) {
             gridView.OptionsBehavior.ReadOnly = true;
         }
 
-        public static void SetGridViewReadOnlyNoCellFocus(GridView gridView) {
+        public static void SetGridViewReadOnlyNoCellFocus(this GridView gridView) {
             gridView.OptionsBehavior.ReadOnly = true;
             gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
         }

@@ -16,14 +16,14 @@ namespace QUAMERA.HMES.DevExpressx {
         /// Each item's text is also its value, and its position in the array is its image index, so
         /// the images must follow the order of the items.
         /// </summary>
-        public static void AddRange(ImageComboBoxEdit imageComboBoxEdit, string[] zaItems, ImageCollection imageCollection) {
+        public static void AddRange(this ImageComboBoxEdit imageComboBoxEdit, string[] zaItems, ImageCollection imageCollection) {
             imageComboBoxEdit.Properties.SmallImages = imageCollection;
             for (Int32 i = 0; i < zaItems.Length; i++) {
                 imageComboBoxEdit.Properties.Items.Add(zaItems[i], zaItems[i], i);
             }
         }
 
-        public static void DisableTextEditor(ImageComboBoxEdit imageComboBoxEdit) {
+        public static void DisableTextEditor(this ImageComboBoxEdit imageComboBoxEdit) {
             imageComboBoxEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         }
 

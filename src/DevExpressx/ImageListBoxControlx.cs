@@ -13,7 +13,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Removes all items from the list.
         /// </summary>
-        public static void Clear(ImageListBoxControl imageListBoxControl) {
+        public static void Clear(this ImageListBoxControl imageListBoxControl) {
             imageListBoxControl.Items.Clear();
         }
 

@@ -11,20 +11,20 @@ namespace QUAMERA.HMES.DevExpressx {
     /// </summary>
     internal static class ListBoxControlx {
 
-        public static void AddRange(ListBoxControl listBoxControl, Object[] oaItems) {
+        public static void AddRange(this ListBoxControl listBoxControl, Object[] oaItems) {
             listBoxControl.Items.AddRange(oaItems);
         }
 
-        public static void Clear(ListBoxControl listBoxControl) {
+        public static void Clear(this ListBoxControl listBoxControl) {
             listBoxControl.Items.Clear();
         }
 
-        public static void SelectIndexLast(ListBoxControl listBoxControl) {
+        public static void SelectIndexLast(this ListBoxControl listBoxControl) {
             // On an empty list this sets -1.
             listBoxControl.SelectedIndex = listBoxControl.ItemCount - 1;
         }
 
-        public static void SelectIndexZero(ListBoxControl listBoxControl) {
+        public static void SelectIndexZero(this ListBoxControl listBoxControl) {
             listBoxControl.SelectedIndex = 0;
         }
 

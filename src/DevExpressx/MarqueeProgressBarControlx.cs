@@ -8,18 +8,18 @@ namespace QUAMERA.HMES.DevExpressx {
 
         #region Methods...
 
-        public static void MarqueeWidth(MarqueeProgressBarControl marqueeProgressBarControl, int iWidth) {
+        public static void MarqueeWidth(this MarqueeProgressBarControl marqueeProgressBarControl, int iWidth) {
             marqueeProgressBarControl.Properties.MarqueeWidth = iWidth;
         }
 
-        public static void Stop(MarqueeProgressBarControl marqueeProgressBarControl) {
+        public static void Stop(this MarqueeProgressBarControl marqueeProgressBarControl) {
             marqueeProgressBarControl.Properties.Stopped = true;
         }
 
         /// <summary>
         /// Passing false restarts the marquee animation and true stops it.
         /// </summary>
-        public static void Stopped(MarqueeProgressBarControl marqueeProgressBarControl, bool nStopped) {
+        public static void Stopped(this MarqueeProgressBarControl marqueeProgressBarControl, bool nStopped) {
             marqueeProgressBarControl.Properties.Stopped = nStopped;
         }
 

@@ -10,7 +10,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// Creates a button item on the manager, names it for later lookup and attaches the click
         /// handler. Placing it on a bar or menu is left to the caller.
         /// </summary>
-        public static BarButtonItem AddBarButtonItem(BarManager barManager, string zBarButtonItemIDName, string zCaption, ItemClickEventHandler itemClickEventHandler) {
+        public static BarButtonItem AddBarButtonItem(this BarManager barManager, string zBarButtonItemIDName, string zCaption, ItemClickEventHandler itemClickEventHandler) {
             BarButtonItem barButtonItem;
 
             barButtonItem = new BarButtonItem(barManager, zCaption);
@@ -23,7 +23,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Same as above, with an image index from the manager's image list.
         /// </summary>
-        public static BarButtonItem AddBarButtonItem(BarManager barManager, string zBarButtonItemIDName, string zCaption, int iImageIndex, ItemClickEventHandler itemClickEventHandler) {
+        public static BarButtonItem AddBarButtonItem(this BarManager barManager, string zBarButtonItemIDName, string zCaption, int iImageIndex, ItemClickEventHandler itemClickEventHandler) {
             BarButtonItem barButtonItem;
 
             barButtonItem = new BarButtonItem(barManager, zCaption, iImageIndex);
@@ -36,7 +36,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Same as above, plus a keyboard shortcut.
         /// </summary>
-        public static BarButtonItem AddBarButtonItem(BarManager barManager, string zBarButtonItemIDName, string zCaption, int iImageIndex, BarShortcut barShortCut, ItemClickEventHandler itemClickEventHandler) {
+        public static BarButtonItem AddBarButtonItem(this BarManager barManager, string zBarButtonItemIDName, string zCaption, int iImageIndex, BarShortcut barShortCut, ItemClickEventHandler itemClickEventHandler) {
             BarButtonItem barButtonItem;
 
             barButtonItem = new BarButtonItem(barManager, zCaption, iImageIndex, barShortCut);
@@ -49,7 +49,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// The check item starts unchecked.
         /// </summary>
-        public static BarCheckItem AddBarCheckItem(BarManager barManager, string zBarCheckItemIDName, string zCaption, ItemClickEventHandler itemClickEventHandler) {
+        public static BarCheckItem AddBarCheckItem(this BarManager barManager, string zBarCheckItemIDName, string zCaption, ItemClickEventHandler itemClickEventHandler) {
             BarCheckItem barCheckItem;
 
             barCheckItem = new BarCheckItem(barManager, false);
@@ -63,7 +63,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Unchecked check item with a caption, a name, an image index and a click handler.
         /// </summary>
-        public static BarCheckItem AddBarCheckItem(BarManager barManager, string zBarCheckItemIDName, string zCaption, int iImageIndex, ItemClickEventHandler itemClickEventHandler) {
+        public static BarCheckItem AddBarCheckItem(this BarManager barManager, string zBarCheckItemIDName, string zCaption, int iImageIndex, ItemClickEventHandler itemClickEventHandler) {
             BarCheckItem barCheckItem;
 
             barCheckItem = new BarCheckItem(barManager, false);
@@ -78,7 +78,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Creates a submenu item with a name. Its links are added by the caller.
         /// </summary>
-        public static BarSubItem AddBarSubItem(BarManager barManager, string zBarSubName, string zCaption) {
+        public static BarSubItem AddBarSubItem(this BarManager barManager, string zBarSubName, string zCaption) {
             BarSubItem barSubItem;
 
             barSubItem = new BarSubItem(barManager, zCaption);
@@ -87,7 +87,7 @@ namespace QUAMERA.HMES.DevExpressx {
             return barSubItem;
         }
 
-        public static BarSubItem AddBarSubItem(BarManager barManager, string zBarSubName, string zCaption, int iImageIndex) {
+        public static BarSubItem AddBarSubItem(this BarManager barManager, string zBarSubName, string zCaption, int iImageIndex) {
             BarSubItem barSubItem;
 
             barSubItem = new BarSubItem(barManager, zCaption, iImageIndex);
@@ -99,14 +99,14 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Finds the item by Name, so the name must match what was given when it was created.
         /// </summary>
-        public static void Caption(BarManager barManager, string zBarItemIDName, string zCaption) {
+        public static void Caption(this BarManager barManager, string zBarItemIDName, string zCaption) {
             barManager.Items[zBarItemIDName].Caption = zCaption;
         }
 
         /// <summary>
         /// The named item must be a BarCheckItem or the cast throws.
         /// </summary>
-        public static void Checked(BarManager barManager, string zBarItemIDName, bool nChecked) {
+        public static void Checked(this BarManager barManager, string zBarItemIDName, bool nChecked) {
             ((BarCheckItem)barManager.Items[zBarItemIDName]).Down = nChecked;
         }
 
@@ -114,7 +114,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// Docks the menu bar at the top across the whole row and turns off user customization and
         /// dragging.
         /// </summary>
-        public static void DefaultProperties(Bar menuBar) {
+        public static void DefaultProperties(this Bar menuBar) {
             menuBar.CanDockStyle = BarCanDockStyle.Top;
             menuBar.OptionsBar.AllowQuickCustomization = false;
             menuBar.OptionsBar.DisableCustomization = true;
@@ -122,7 +122,7 @@ namespace QUAMERA.HMES.DevExpressx {
             menuBar.OptionsBar.UseWholeRow = true;
         }
 
-        public static void Enabled(BarManager barManager, string zBarItemIDName, bool nEnabled) {
+        public static void Enabled(this BarManager barManager, string zBarItemIDName, bool nEnabled) {
             barManager.Items[zBarItemIDName].Enabled = nEnabled;
         }
 
@@ -130,21 +130,21 @@ namespace QUAMERA.HMES.DevExpressx {
         /// The named item must be a BarButtonItem. Any visibility other than Never counts as
         /// visible.
         /// </summary>
-        public static bool Visible(BarManager barManager, string zBarItemIDName) {
+        public static bool Visible(this BarManager barManager, string zBarItemIDName) {
             if (((BarButtonItem)barManager.Items[zBarItemIDName]).Visibility == BarItemVisibility.Never)
                 return false;
             else
                 return true;
         }
 
-        public static void Visible(BarManager barManager, string zBarItemIDName, BarItemVisibility eVisibility) {
+        public static void Visible(this BarManager barManager, string zBarItemIDName, BarItemVisibility eVisibility) {
             ((BarButtonItem)barManager.Items[zBarItemIDName]).Visibility = eVisibility;
         }
 
         /// <summary>
         /// true maps to Always and false to Never.
         /// </summary>
-        public static void Visible(BarManager barManager, string zBarItemIDName, bool nVisibility) {
+        public static void Visible(this BarManager barManager, string zBarItemIDName, bool nVisibility) {
             BarButtonItem barButtonItem = ((BarButtonItem)barManager.Items[zBarItemIDName]);
             if (!nVisibility)
                 barButtonItem.Visibility = BarItemVisibility.Never;

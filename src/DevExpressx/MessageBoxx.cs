@@ -14,7 +14,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// The dialog is disposed when it closes.
         /// </summary>
-        public static void Details(string zMessage, string zDetails) {
+        public static void Details(this string zMessage, string zDetails) {
             using (xformMessageBoxDetails x = new xformMessageBoxDetails()) {
                 x.dlgMessage = zMessage;
                 x.dlgDetails = zDetails;
@@ -22,29 +22,29 @@ namespace QUAMERA.HMES.DevExpressx {
             }
         }
 
-        public static void Exclamation(string zMessage) {
+        public static void Exclamation(this string zMessage) {
             XtraMessageBox.Show(zMessage, Application.Name, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        public static void Information(string zMessage) {
+        public static void Information(this string zMessage) {
             XtraMessageBox.Show(zMessage, Application.Name, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        public static void Information(string zMessage, string zCaption) {
+        public static void Information(this string zMessage, string zCaption) {
             XtraMessageBox.Show(zMessage, zCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
         /// Returns true unless No is chosen, so closing the dialog without No also gives true.
         /// </summary>
-        public static bool Question(string zMessage) {
+        public static bool Question(this string zMessage) {
             return (XtraMessageBox.Show(zMessage, Application.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No);
         }
 
         /// <summary>
         /// Returns the result so the caller can tell Cancel apart from No.
         /// </summary>
-        public static DialogResult YesNoCancel(string zMessage) {
+        public static DialogResult YesNoCancel(this string zMessage) {
             return XtraMessageBox.Show(zMessage, Application.Name, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
 

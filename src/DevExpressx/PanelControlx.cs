@@ -10,7 +10,7 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// The border is removed and UseImage is set so the image appears as the panel background.
         /// </summary>
-        public static void BackgroundImage(PanelControl panelControl, Image image) {
+        public static void BackgroundImage(this PanelControl panelControl, Image image) {
             panelControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             panelControl.Appearance.Options.UseImage = true;
             panelControl.Appearance.Image = image;
@@ -19,11 +19,11 @@ namespace QUAMERA.HMES.DevExpressx {
         /// <summary>
         /// Only the image changes, UseImage is left as it is.
         /// </summary>
-        public static void Image(PanelControl panelControl, System.Drawing.Image oImage) {
+        public static void Image(this PanelControl panelControl, System.Drawing.Image oImage) {
             panelControl.Appearance.Image = oImage;
         }
 
-        public static void NoBorder(PanelControl panelControl) {
+        public static void NoBorder(this PanelControl panelControl) {
             panelControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
         }
 

@@ -17,14 +17,14 @@ namespace QUAMERA.HMES.DevExpressx
     /// </summary>
     internal static class PictureEditx
     {
-        public static void AllowMouseScrollAndZoom(PictureEdit pictureEdit)
+        public static void AllowMouseScrollAndZoom(this PictureEdit pictureEdit)
         {
             pictureEdit.Properties.AllowScrollViaMouseDrag = true;
             pictureEdit.Properties.AllowZoomOnMouseWheel = DefaultBoolean.True;
             pictureEdit.Properties.ZoomingOperationMode = ZoomingOperationMode.MouseWheel;
         }
 
-        public static void BackgroundImage(PictureEdit pictureEdit, Bitmap image)
+        public static void BackgroundImage(this PictureEdit pictureEdit, Bitmap image)
         {
             pictureEdit.BackColor = Color.Transparent;
             pictureEdit.BorderStyle = BorderStyles.NoBorder;
@@ -34,20 +34,20 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// Zoom size mode scales the whole image into the control while keeping its aspect ratio.
         /// </summary>
-        public static void CenterAndZoom(PictureEdit pictureEdit)
+        public static void CenterAndZoom(this PictureEdit pictureEdit)
         {
             pictureEdit.Properties.PictureAlignment = ContentAlignment.MiddleCenter;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Zoom;
         }
 
-        public static void CenterAndZoomAndHidePopupMenu(PictureEdit pictureEdit)
+        public static void CenterAndZoomAndHidePopupMenu(this PictureEdit pictureEdit)
         {
             pictureEdit.Properties.PictureAlignment = ContentAlignment.MiddleCenter;
             pictureEdit.Properties.ShowMenu = false;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Zoom;
         }
 
-        public static void ClearImage(PictureEdit pictureEdit)
+        public static void ClearImage(this PictureEdit pictureEdit)
         {
             pictureEdit.Image = null;
         }
@@ -56,7 +56,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Pan and wheel zoom with the context menu hidden. Nearest-neighbour interpolation keeps
         /// pixels sharp when zoomed in instead of blurring them.
         /// </summary>
-        public static void DefaultProperties(PictureEdit pictureEdit)
+        public static void DefaultProperties(this PictureEdit pictureEdit)
         {
             pictureEdit.Properties.AllowScrollViaMouseDrag = true;
             pictureEdit.Properties.AllowZoomOnMouseWheel = DefaultBoolean.True;
@@ -73,7 +73,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Fixed view with no drag or wheel zoom, so bicubic interpolation gives a smoother scaled
         /// image.
         /// </summary>
-        public static void DefaultPropertiesNoPanZoom(PictureEdit pictureEdit)
+        public static void DefaultPropertiesNoPanZoom(this PictureEdit pictureEdit)
         {
             pictureEdit.Properties.AllowScrollViaMouseDrag = false;
             pictureEdit.Properties.AllowZoomOnMouseWheel = DefaultBoolean.False;
@@ -90,7 +90,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Returns screen width over source width, e.g. 800 / 400 = 2. Returns -1 when there is no
         /// image or the source width is 0, so callers must treat negatives as no zoom.
         /// </summary>
-        public static double GetActualZoomFactor(PictureEdit pictureEdit)
+        public static double GetActualZoomFactor(this PictureEdit pictureEdit)
         {
             // Obtain the ViewInfo PictureEditViewInfo object.
             PictureEditViewInfo pictureEditInfo = pictureEdit.GetViewInfo() as PictureEditViewInfo;
@@ -109,7 +109,7 @@ namespace QUAMERA.HMES.DevExpressx
             return -1;
         }
 
-        public static Point GetMouseClickCoordinates(PictureEdit pictureEdit, Point pointScreen)
+        public static Point GetMouseClickCoordinates(this PictureEdit pictureEdit, Point pointScreen)
         {
             return pictureEdit.ViewportToImage(pointScreen);
         }
@@ -118,7 +118,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Meant for the PopupMenuShowing event: hides every top-level item and lifts the zoom
         /// submenu's items up to the top level.
         /// </summary>
-        public static void PopupMenuShowZoomItemsOnly(PopupMenuShowingEventArgs e)
+        public static void PopupMenuShowZoomItemsOnly(this PopupMenuShowingEventArgs e)
         {
             DXSubMenuItem dxSubMenuItemZoom = null;
             bool boolItemsVisible = true;
@@ -162,7 +162,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// A single space hides the placeholder text shown when there is no image, while null
         /// restores the editor's default text.
         /// </summary>
-        public static void ShowNullText(PictureEdit pictureEdit, bool nDoShow)
+        public static void ShowNullText(this PictureEdit pictureEdit, bool nDoShow)
         {
             if (nDoShow == false)
             {
@@ -178,21 +178,21 @@ namespace QUAMERA.HMES.DevExpressx
         /// Switches to Clip first so the fixed ZoomPercent is used instead of being overridden by
         /// automatic fitting.
         /// </summary>
-        public static void Zoom100Percent(PictureEdit pictureEdit)
+        public static void Zoom100Percent(this PictureEdit pictureEdit)
         {
             if (pictureEdit.Image == null) return;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Clip;
             pictureEdit.Properties.ZoomPercent = 100;
         }
 
-        public static void Zoom200Percent(PictureEdit pictureEdit)
+        public static void Zoom200Percent(this PictureEdit pictureEdit)
         {
             if (pictureEdit.Image == null) return;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Clip;
             pictureEdit.Properties.ZoomPercent = 200;
         }
 
-        public static void Zoom50Percent(PictureEdit pictureEdit)
+        public static void Zoom50Percent(this PictureEdit pictureEdit)
         {
             if (pictureEdit.Image == null) return;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Clip;
@@ -203,7 +203,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// The check runs before the step, so the zoom can reach 505: the last step starts from
         /// 500.
         /// </summary>
-        public static void ZoomIn(PictureEdit pictureEdit)
+        public static void ZoomIn(this PictureEdit pictureEdit)
         {
             if (pictureEdit.Image == null) return;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Clip;
@@ -215,7 +215,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// The check runs before the step, so from 10 it drops to 5 and stops there.
         /// </summary>
-        public static void ZoomOut(PictureEdit pictureEdit)
+        public static void ZoomOut(this PictureEdit pictureEdit)
         {
             if (pictureEdit.Image == null) return;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Clip;
@@ -228,7 +228,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Resets to 100 in Clip mode first, then Squeeze shrinks large images to fit but never
         /// enlarges small ones.
         /// </summary>
-        public static void ZoomToFit(PictureEdit pictureEdit)
+        public static void ZoomToFit(this PictureEdit pictureEdit)
         {
             if (pictureEdit.Image == null) return;
             pictureEdit.Properties.SizeMode = PictureSizeMode.Clip;

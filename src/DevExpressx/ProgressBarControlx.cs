@@ -11,7 +11,7 @@ namespace QUAMERA.HMES.DevExpressx
     /// </summary>
     internal static class ProgressBarControlx
     {
-        public static void ShowProgressInTaskBar(ProgressBarControl progressBarControl)
+        public static void ShowProgressInTaskBar(this ProgressBarControl progressBarControl)
         {
             // Mirrors the user's taskbar progress preference.
             progressBarControl.ShowProgressInTaskBar = Interface.DoShowProgressInTaskbar;

@@ -11,24 +11,24 @@ namespace QUAMERA.HMES.DevExpressx
     /// </summary>
     internal static class ProgressPanelx
     {
-        public static void ContentCentered(ProgressPanel progressPanel)
+        public static void ContentCentered(this ProgressPanel progressPanel)
         {
             progressPanel.ContentAlignment = ContentAlignment.MiddleCenter;
         }
 
-        public static void Description(ProgressPanel progressPanel, string zDescription)
+        public static void Description(this ProgressPanel progressPanel, string zDescription)
         {
             progressPanel.Description = zDescription;
         }
 
-        public static void SimpleBorderStyle(ProgressPanel progressPanel)
+        public static void SimpleBorderStyle(this ProgressPanel progressPanel)
         {
             progressPanel.BorderStyle = BorderStyles.Simple;
         }
         /// <summary>
         /// Line gives a thin bar animation instead of the default indicator.
         /// </summary>
-        public static void WaitAnimationLine(ProgressPanel progressPanel)
+        public static void WaitAnimationLine(this ProgressPanel progressPanel)
         {
             progressPanel.WaitAnimationType = WaitingAnimatorType.Line;
         }

@@ -9,7 +9,7 @@ namespace QUAMERA.HMES.DevExpressx
     /// </summary>
     internal static class SearchControlx
     {
-        public static void ClearFilter(SearchControl searchControl)
+        public static void ClearFilter(this SearchControl searchControl)
         {
             searchControl.ClearFilter();
         }
@@ -17,7 +17,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// The client is the control the search box filters; without it typing filters nothing.
         /// </summary>
-        public static void Client(SearchControl searchControl, ISearchControlClient searchClient)
+        public static void Client(this SearchControl searchControl, ISearchControlClient searchClient)
         {
             searchControl.Client = searchClient;
         }

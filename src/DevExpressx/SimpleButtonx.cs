@@ -15,34 +15,34 @@ namespace QUAMERA.HMES.DevExpressx
         /// Setting DialogResult makes a click close a modal form with that result without a click
         /// handler.
         /// </summary>
-        public static void DialogResult(SimpleButton simpleButtonOK, SimpleButton simpleButtonCancel)
+        public static void DialogResult(this SimpleButton simpleButtonOK, SimpleButton simpleButtonCancel)
         {
             simpleButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             simpleButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
-        public static void DialogResultCancel(SimpleButton simpleButtonCancel)
+        public static void DialogResultCancel(this SimpleButton simpleButtonCancel)
         {
             simpleButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
-        public static void DialogResultOK(SimpleButton simpleButton)
+        public static void DialogResultOK(this SimpleButton simpleButton)
         {
             simpleButton.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
-        public static void Image(SimpleButton simpleButton, Image image)
+        public static void Image(this SimpleButton simpleButton, Image image)
         {
             simpleButton.ImageOptions.Image = image;
         }
 
-        public static void Image(SimpleButton simpleButton, Image image, ImageLocation imageLocation)
+        public static void Image(this SimpleButton simpleButton, Image image, ImageLocation imageLocation)
         {
             simpleButton.ImageOptions.Image = image;
             simpleButton.ImageLocation = imageLocation;
         }
 
-        public static void ImageLocation(SimpleButton simpleButton, ImageLocation imageLocation)
+        public static void ImageLocation(this SimpleButton simpleButton, ImageLocation imageLocation)
         {
             simpleButton.ImageLocation = imageLocation;
         }
@@ -51,7 +51,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Glyph skinning recolours the image to match the skin. The text is cleared so the button
         /// shows the icon only, and it does not take focus from the editor.
         /// </summary>
-        public static void SetCameraButtonProperties(SimpleButton simpleButton, Image oImage)
+        public static void SetCameraButtonProperties(this SimpleButton simpleButton, Image oImage)
         {
             simpleButton.AllowFocus = false;
             simpleButton.ButtonStyle = BorderStyles.HotFlat;
@@ -60,7 +60,7 @@ namespace QUAMERA.HMES.DevExpressx
             simpleButton.Text = string.Empty;
         }
 
-        public static void SetHotFlatButtonProperties(SimpleButton simpleButton)
+        public static void SetHotFlatButtonProperties(this SimpleButton simpleButton)
         {
             simpleButton.AllowFocus = false;
             simpleButton.ButtonStyle = BorderStyles.HotFlat;
@@ -70,7 +70,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Uses the button's Image property instead of ImageOptions as the other overloads do; the
         /// result is an icon-only flat button.
         /// </summary>
-        public static void SetHotFlatButtonProperties(SimpleButton simpleButton, Image oImage)
+        public static void SetHotFlatButtonProperties(this SimpleButton simpleButton, Image oImage)
         {
             simpleButton.AllowFocus = false;
             simpleButton.ButtonStyle = BorderStyles.HotFlat;
@@ -82,7 +82,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// <summary>
         /// Image on top and text at the bottom gives a tall, ribbon-like button.
         /// </summary>
-        public static void SetNewButtonProperties(SimpleButton simpleButton, Image oImage, string zText)
+        public static void SetNewButtonProperties(this SimpleButton simpleButton, Image oImage, string zText)
         {
             simpleButton.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Bottom;
             simpleButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.TopCenter;
@@ -92,7 +92,7 @@ namespace QUAMERA.HMES.DevExpressx
             simpleButton.Text = zText;
         }
 
-        public static void ToolTip(SimpleButton simpleButton, string zToolTip)
+        public static void ToolTip(this SimpleButton simpleButton, string zToolTip)
         {
             simpleButton.ToolTip = zToolTip;
         }

@@ -22,7 +22,7 @@ namespace QUAMERA.HMES.DevExpressx
         /// Expects a wait form to be showing already; Default is not checked here. Empty messages
         /// keep the current text.
         /// </summary>
-        public static void SetWaitFormDescription(string zWaitMessage)
+        public static void SetWaitFormDescription(this string zWaitMessage)
         {
             if (!string.IsNullOrEmpty(zWaitMessage))
             {
@@ -30,13 +30,13 @@ namespace QUAMERA.HMES.DevExpressx
             }
         }
 
-        public static void ShowWaitForm(Form formParent)
+        public static void ShowWaitForm(this Form formParent)
         {
             // The three false flags turn off fade-in, fade-out and pinning to the parent.
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(formParent, typeof(Formx.xformWait), false, false, false);
         }
 
-        public static void ShowWaitForm(Form formParent, string zWaitMessage)
+        public static void ShowWaitForm(this Form formParent, string zWaitMessage)
         {
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(formParent, typeof(Formx.xformWait), false, false, false);
 
@@ -46,14 +46,14 @@ namespace QUAMERA.HMES.DevExpressx
             }
         }
 
-        public static void ShowWaitFormDelay(Form formParent)
+        public static void ShowWaitFormDelay(this Form formParent)
         {
             // The wait form appears only if it is still open after 500 ms, so quick operations
             // never show it flashing up.
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(formParent, typeof(Formx.xformWait), false, false, false, 500);
         }
 
-        public static void ShowWaitFormDelay(Form formParent, string zWaitMessage)
+        public static void ShowWaitFormDelay(this Form formParent, string zWaitMessage)
         {
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(formParent, typeof(Formx.xformWait), false, false, false, 500);
 

@@ -43,7 +43,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="iWidth">
 		/// The width of the item, if not in auto size mode.
 		/// </param>
-		public static void AddBarStaticItem(BarManager barManager, Bar statusBar,
+		public static void AddBarStaticItem(this BarManager barManager, Bar statusBar,
 			string zBarStaticItemIDName, BarItemLinkAlignment eAlignment,
 			bool nAutoSize, string zCaption, StringAlignment eTextAlign,
 			string zToolTip, int iWidth)
@@ -89,7 +89,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="zCaption">
 		/// The new caption to apply to the item.
 		/// </param>
-		public static void Caption(Bar statusBar, int iItemIndex, string zCaption)
+		public static void Caption(this Bar statusBar, int iItemIndex, string zCaption)
 		{
 			(statusBar.ItemLinks[iItemIndex]).Caption = zCaption;
 		}
@@ -106,7 +106,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="zCaption">
 		/// The new caption to apply to the item.
 		/// </param>
-		public static void Caption(BarManager barManager, string zBarStaticItemIDName,
+		public static void Caption(this BarManager barManager, string zBarStaticItemIDName,
 			string zCaption)
 		{
 			(barManager.Items[zBarStaticItemIDName] as BarStaticItem).Caption = zCaption;
@@ -124,7 +124,7 @@ namespace QUAMERA.HMES.DevExpressx
 		///	 0 - use normal docking behavior
 		///	 1 - use full width docking
 		/// </remarks>
-		public static void DefaultProperties(Bar statusBar)
+		public static void DefaultProperties(this Bar statusBar)
 		{
 			// The status bar may only dock at the bottom edge, and all user customization is
 			// turned off.
@@ -148,7 +148,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The specific name of the status item that you need to refresh the
 		/// visual appearance of.
 		/// </param>
-		public static void Refresh(BarManager barManager, string zBarStaticItemIDName)
+		public static void Refresh(this BarManager barManager, string zBarStaticItemIDName)
 		{
 			(barManager.Items[zBarStaticItemIDName] as BarStaticItem).Refresh();
 		}
@@ -163,7 +163,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The text string containing the ID Name of the item in question.
 		/// </param>
 		/// <returns></returns>
-		public static bool Visible(BarManager barManager, string zBarItemIDName)
+		public static bool Visible(this BarManager barManager, string zBarItemIDName)
 		{
 			// The lookup is by Name, and the as-cast gives null for an item that is not a
 			// BarStaticItem, so a missing or wrong-type name throws here.
@@ -194,7 +194,7 @@ namespace QUAMERA.HMES.DevExpressx
 		///		BarItemVisibility.Always (Always visible.)
 		///		BarItemVisibility.Never  (Never visible.)
 		/// </param>
-		public static void Visible(BarManager barManager, string zBarItemIDName,
+		public static void Visible(this BarManager barManager, string zBarItemIDName,
 			BarItemVisibility eVisibility)
 		{
 			(barManager.Items[zBarItemIDName] as BarStaticItem).Visibility
@@ -213,7 +213,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="nVisibility">
 		/// Use true for always visible, or false for never visible.
 		/// </param>
-		public static void Visible(BarManager barManager, string zBarItemIDName,
+		public static void Visible(this BarManager barManager, string zBarItemIDName,
 			bool nVisibility)
 		{
 			// A name that is missing or not a BarStaticItem leaves this null, and the assignments

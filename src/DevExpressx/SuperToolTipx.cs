@@ -29,7 +29,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The image that appears on the left of the ToolTip balloon.
 		/// Typically an 18 x 18 icon.
 		/// </param>
-		public static void Setup(SuperToolTip superToolTip, string zTitleText,
+		public static void Setup(this SuperToolTip superToolTip, string zTitleText,
 			string zContentsText, Image imageContents)
 		{
 			// Set the content for the SuperToolTip.

@@ -21,7 +21,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="taskbarAssistant">
 		/// Pointer to the TaskBar Assistant object.
 		/// </param>
-		public static void Initialize(TaskbarAssistant taskbarAssistant)
+		public static void Initialize(this TaskbarAssistant taskbarAssistant)
 		{
 			// A null assistant is ignored, so callers need not check for one.
 			if (taskbarAssistant != null)
@@ -50,7 +50,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="taskbarAssistant">
 		/// Pointer to the TaskBar Assistant object.
 		/// </param>
-		public static void NoProgress(TaskbarAssistant taskbarAssistant)
+		public static void NoProgress(this TaskbarAssistant taskbarAssistant)
 		{
 			if (taskbarAssistant != null)
 			{
@@ -70,7 +70,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="iProgressValue">
 		/// A value between 0 and 100 that represents the percent complete.
 		/// </param>
-		public static void SetProgressCurrentValue(TaskbarAssistant taskbarAssistant, int iProgressValue)
+		public static void SetProgressCurrentValue(this TaskbarAssistant taskbarAssistant, int iProgressValue)
 		{
 			if (taskbarAssistant != null)
 			{
@@ -86,7 +86,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="taskbarAssistant">
 		/// Pointer to the TaskBar Assistant object.
 		/// </param>
-		public static void SetProgressMode(TaskbarAssistant taskbarAssistant)
+		public static void SetProgressMode(this TaskbarAssistant taskbarAssistant)
 		{
 			if (taskbarAssistant != null)
 			{

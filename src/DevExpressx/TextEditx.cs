@@ -18,7 +18,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Set up the TextEdit control showing a masked numeric list.
 		/// </summary>
 		/// <param name="textEdit">A pointer to the control.</param>
-		public static void MaskNumericDecimal(TextEdit textEdit)
+		public static void MaskNumericDecimal(this TextEdit textEdit)
 		{
 			// Numeric mask with format "D" accepts whole numbers only.
 			textEdit.Properties.Mask.MaskType = MaskType.Numeric;
@@ -30,7 +30,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// </summary>
 		/// <param name="textEdit">A pointer to the control.</param>
 		/// <param name="iMaxLength">The number of allowed characters.</param>
-		public static void MaxLength(TextEdit textEdit, int iMaxLength)
+		public static void MaxLength(this TextEdit textEdit, int iMaxLength)
 		{
 			textEdit.Properties.MaxLength = iMaxLength;
 		}
@@ -40,13 +40,13 @@ namespace QUAMERA.HMES.DevExpressx
 		/// This is the default filename length in HMES
 		/// </summary>
 		/// <param name="textEdit">A pointer to the control.</param>
-		public static void MaxLengthToFileNameMaximum(TextEdit textEdit)
+		public static void MaxLengthToFileNameMaximum(this TextEdit textEdit)
 		{
 			// 31 characters is the filename length used throughout HMES.
 			textEdit.Properties.MaxLength = 31;
 		}
 
-		public static void ReadOnly(TextEdit textEdit)
+		public static void ReadOnly(this TextEdit textEdit)
 		{
 			textEdit.ReadOnly = true;
 		}
@@ -55,7 +55,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Set the text of the control to align to the right hand of the box.
 		/// </summary>
 		/// <param name="textEdit">A pointer to the control.</param>
-		public static void TextRightAlign(TextEdit textEdit)
+		public static void TextRightAlign(this TextEdit textEdit)
 		{
 			// Right align the text.
 			textEdit.Properties.Appearance.TextOptions.HAlignment

@@ -11,7 +11,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Do not show the ON or OFF text in the toggle switch.
 		/// </summary>
 		/// <param name="toggleSwitch">A pointer to the control.</param>
-		public static void NoText(ToggleSwitch toggleSwitch)
+		public static void NoText(this ToggleSwitch toggleSwitch)
 		{
 			toggleSwitch.Properties.ShowText = false;
 		}

@@ -44,7 +44,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The function that gets called when the button is pressed.
 		/// </param>
 		/// <returns>barButtonItem</returns>
-		public static BarButtonItem AddBarButtonDropDownItem(BarManager barManager,
+		public static BarButtonItem AddBarButtonDropDownItem(this BarManager barManager,
 			Bar toolBar, string zBarButtonItemIDName, int iImageIndex,
 			string zToolTip, bool nBeginGroup, PopupControl popupControl,
 			ItemClickEventHandler itemClickEventHandler)
@@ -105,7 +105,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The function that gets called when the button is pressed.
 		/// </param>
 		/// <returns>barButtonItem</returns>
-		public static BarButtonItem AddBarButtonDropDownItem(BarManager barManager,
+		public static BarButtonItem AddBarButtonDropDownItem(this BarManager barManager,
 			Bar toolBar, string zBarButtonItemIDName, int iImageIndex,
 			string zToolTip, bool nSplitDropButton, bool nBeginGroup, PopupControl popupControl,
 			ItemClickEventHandler itemClickEventHandler)
@@ -153,7 +153,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="itemClickEventHandler">
 		/// The function that gets called when the button is pressed.
 		/// </param>
-		public static void AddBarButtonItem(BarManager barManager, Bar toolBar,
+		public static void AddBarButtonItem(this BarManager barManager, Bar toolBar,
 			string zBarButtonItemIDName, int iImageIndex, string zToolTip,
 			bool nBeginGroup, ItemClickEventHandler itemClickEventHandler)
 		{
@@ -194,7 +194,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="itemClickEventHandler">
 		/// The function that gets called when the button is pressed.
 		/// </param>
-		public static void AddBarButtonItemAlignRight(BarManager barManager, Bar toolBar,
+		public static void AddBarButtonItemAlignRight(this BarManager barManager, Bar toolBar,
 			string zBarButtonItemIDName, int iImageIndex, string zToolTip,
 			bool nBeginGroup, ItemClickEventHandler itemClickEventHandler)
 		{
@@ -238,7 +238,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="itemClickEventHandler">
 		/// The function that gets called when the button is pressed.
 		/// </param>
-		public static void AddBarCheckItem(BarManager barManager, Bar toolBar,
+		public static void AddBarCheckItem(this BarManager barManager, Bar toolBar,
 			string zBarCheckItemIDName, int iGroupIndex, int iImageIndex,
 			string zToolTip, bool nBeginGroup,
 			ItemClickEventHandler itemClickEventHandler)
@@ -278,7 +278,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="nBeginGroup">
 		/// The Boolean state if this button is the last fellow in a group of buttons.
 		/// </param>
-		public static void AddBarLabelItem(BarManager barManager, Bar toolBar,
+		public static void AddBarLabelItem(this BarManager barManager, Bar toolBar,
 			string zBarButtonItemIDName, string zCaption, string zToolTip,
 			bool nBeginGroup)
 		{
@@ -306,7 +306,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The text that will display in the balloon when the mouse hovers over
 		/// the button.
 		/// </param>
-		public static void Caption(BarManager barManager, string zBarItemIDName,
+		public static void Caption(this BarManager barManager, string zBarItemIDName,
 			string zCaption)
 		{
 			// Lookup is by Name; a name that was never registered with the manager throws here.
@@ -326,7 +326,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="zCaption">
 		/// The text displayed on the button.
 		/// </param>
-		public static void CaptionGlyph(BarManager barManager, string zBarItemIDName,
+		public static void CaptionGlyph(this BarManager barManager, string zBarItemIDName,
 			string zCaption)
 		{
 			barManager.Items[zBarItemIDName].Caption = zCaption;
@@ -348,7 +348,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="nChecked">
 		/// Check status = true, unChecked = false.
 		/// </param>
-		public static void Checked(BarManager barManager, string zBarCheckItemIDName,
+		public static void Checked(this BarManager barManager, string zBarCheckItemIDName,
 			bool nChecked)
 		{
 			(barManager.Items[zBarCheckItemIDName] as BarCheckItem).Checked = nChecked;
@@ -366,7 +366,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// </param>
 		/// <returns>True or False</returns>
 		/// Check status = true, unChecked = false.
-		public static bool Checked(BarManager barManager, string zBarCheckItemIDName)
+		public static bool Checked(this BarManager barManager, string zBarCheckItemIDName)
 		{
 			// The as-cast gives null for an item that is not a BarCheckItem, and reading Checked
 			// then throws.
@@ -386,7 +386,7 @@ namespace QUAMERA.HMES.DevExpressx
 		///	 1 - use full width docking
 		/// </remarks>
 		/// <param name="toolBar">A pointer to the toolbar.</param>
-		public static void DefaultProperties(Bar toolBar)
+		public static void DefaultProperties(this Bar toolBar)
 		{
 			// The toolbar may only dock at the top edge, and all user customization is turned off.
 			toolBar.CanDockStyle = BarCanDockStyle.Top;
@@ -409,7 +409,7 @@ namespace QUAMERA.HMES.DevExpressx
 		///	 1 - use full width docking
 		/// </remarks>
 		/// <param name="toolBar">A pointer to the toolbar.</param>
-		public static void DefaultStandaloneProperties(Bar toolBar)
+		public static void DefaultStandaloneProperties(this Bar toolBar)
 		{
 			// Standalone lets the bar live in its own container instead of a docking edge.
 			toolBar.CanDockStyle = BarCanDockStyle.Standalone;
@@ -431,7 +431,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="nEnabled">
 		/// Enabled is true, Disabled is false.
 		/// </param>
-		public static void Enabled(BarManager barManager, string zBarItemIDName, bool nEnabled)
+		public static void Enabled(this BarManager barManager, string zBarItemIDName, bool nEnabled)
 		{
 			// This works for any BarItem type, because no cast is done.
 			barManager.Items[zBarItemIDName].Enabled = nEnabled;
@@ -449,7 +449,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="iImageIndex">
 		/// The new image index to use.
 		/// </param>
-		public static void ImageIndex(BarManager barManager, string zBarButtonItemIDName,
+		public static void ImageIndex(this BarManager barManager, string zBarButtonItemIDName,
 			int iImageIndex)
 		{
 			// The index points into the image collection assigned to the manager.
@@ -468,7 +468,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="superToolTip">
 		/// A pointer to the SuperTip object, the ToolTip balloon's delivery vehicle.
 		/// </param>
-		public static void SuperToolTip(BarManager barManager, string zBarButtonItemIDName,
+		public static void SuperToolTip(this BarManager barManager, string zBarButtonItemIDName,
 			SuperToolTip superToolTip)
 		{
 			// Both a SuperTip and a Hint may be set on the same item.
@@ -489,7 +489,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// The text that will display in the ToolTip balloon when the mouse hovers over
 		/// the button.
 		/// </param>
-		public static void ToolTip(BarManager barManager, string zBarButtonItemIDName,
+		public static void ToolTip(this BarManager barManager, string zBarButtonItemIDName,
 			string zToolTip)
 		{
 			barManager.Items[zBarButtonItemIDName].Hint = zToolTip;
@@ -507,7 +507,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <returns>
 		/// Visible is true, Not Visible is false.
 		/// </returns>
-		public static bool Visible(BarManager barManager, string zBarItemIDName)
+		public static bool Visible(this BarManager barManager, string zBarItemIDName)
 		{
 			// Only BarBaseButtonItem types pass the cast, so a static or label item of another
 			// type throws here.
@@ -536,7 +536,7 @@ namespace QUAMERA.HMES.DevExpressx
 		///		BarItemVisibility.Always (Always visible.)
 		///		BarItemVisibility.Never  (Never visible.)
 		/// </param>
-		public static void Visible(BarManager barManager, string zBarItemIDName,
+		public static void Visible(this BarManager barManager, string zBarItemIDName,
 			BarItemVisibility eVisibility)
 		{
 			(barManager.Items[zBarItemIDName] as BarBaseButtonItem).Visibility = eVisibility;
@@ -556,7 +556,7 @@ namespace QUAMERA.HMES.DevExpressx
 		///		true  - Always visible.
 		///		false - Never visible.
 		/// </param>
-		public static void Visible(BarManager barManager, string zBarItemIDName,
+		public static void Visible(this BarManager barManager, string zBarItemIDName,
 			bool nVisibility)
 		{
 			// A missing name or an item of another type leaves this null, and the assignments

@@ -25,7 +25,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// bar or pressed the 'Page Up' or 'Page Down' buttons.  Default value
 		/// is 10.
 		/// </param>
-		public static void LargeChange(TrackBarControl trackBarControl, int iLargeChange)
+		public static void LargeChange(this TrackBarControl trackBarControl, int iLargeChange)
 		{
 			// The value is not checked against the current range.
 			trackBarControl.Properties.LargeChange = iLargeChange;
@@ -39,7 +39,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="trackBarControl">
 		/// A pointer to the trackbar control.
 		/// </param>
-		public static void LargeChange(TrackBarControl trackBarControl)
+		public static void LargeChange(this TrackBarControl trackBarControl)
 		{
 			// Call this after the range is set, because the step is worked out from Maximum minus
 			// Minimum.
@@ -108,7 +108,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="iMaximum">
 		/// An integer containing the maximum value for Track Bar. Default value is 10.
 		/// </param>
-		public static void MinimumMaximum(TrackBarControl trackBarControl,
+		public static void MinimumMaximum(this TrackBarControl trackBarControl,
 			int iMinimum, int iMaximum)
 		{
 			// Maximum is set before Minimum, so raising both above the old maximum goes through a
@@ -127,7 +127,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// An integer containing the tick frequency for Track Bar. The default
 		/// value is 1.
 		/// </param>
-		public static void TickFrequency(TrackBarControl trackBarControl, int iTickFrequency)
+		public static void TickFrequency(this TrackBarControl trackBarControl, int iTickFrequency)
 		{
 			trackBarControl.Properties.TickFrequency = iTickFrequency;
 		}
@@ -140,7 +140,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="trackBarControl">
 		/// A pointer to the TrackBarControl control.
 		/// </param>
-		public static void TickFrequency(TrackBarControl trackBarControl)
+		public static void TickFrequency(this TrackBarControl trackBarControl)
 		{
 			if (trackBarControl == null)
 			{

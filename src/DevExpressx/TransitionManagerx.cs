@@ -23,7 +23,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="control">
 		/// Pointer to the control.
 		/// </param>
-		public static void FadeProperties(TransitionManager transitionManager, Control control)
+		public static void FadeProperties(this TransitionManager transitionManager, Control control)
 		{
 			// Each call adds a new transition, so calling this twice for one control registers it
 			// twice.

@@ -26,7 +26,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="formToCenter">
 		/// The new form to be centered around the button.
 		/// </param>
-		public static void CenterFormOnButton(XtraForm parentForm,
+		public static void CenterFormOnButton(this XtraForm parentForm,
 			SimpleButton buttonToCenterOn, XtraForm formToCenter)
 		{
 			// The border is added to move from screen coordinates to the client area; the extra 2
@@ -51,7 +51,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Center a form on the screen.
 		/// </summary>
 		/// <param name="form">The form to center on screen.</param>
-		public static void CenterFormOnScreen(XtraForm form)
+		public static void CenterFormOnScreen(this XtraForm form)
 		{
 			int iScreenTopEdge, iScreenLeftEdge, iWidthLocation, iHeightLocation;
 			int iMonitorWidth, iMonitorHeight, iScreenNumber;
@@ -141,7 +141,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="xtraForm">The xtra form it will apply to.</param>
 		/// <param name="simpleButtonOK">The simple button to make the Enter key.</param>
 		/// <param name="simpleButtonCancel">The simple button to make the Escape key.</param>
-		public static void SetAcceptCancelButtons(XtraForm xtraForm,
+		public static void SetAcceptCancelButtons(this XtraForm xtraForm,
 			SimpleButton simpleButtonOK, SimpleButton simpleButtonCancel)
 		{
 			// With these set, Enter clicks OK and Escape clicks Cancel.
@@ -153,7 +153,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Set the form's location to being the center of the screen.
 		/// </summary>
 		/// <param name="xtraForm">A pointer to the form.</param>
-		public static void SetCenterScreen(XtraForm xtraForm)
+		public static void SetCenterScreen(this XtraForm xtraForm)
 		{
 			xtraForm.StartPosition = FormStartPosition.CenterScreen;
 		}
@@ -162,7 +162,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Configure the default dialog box for a form. No resizing or client changing.
 		/// </summary>
 		/// <param name="xtraForm">Pointer to the XtraForm.</param>
-		public static void SetFixedDialogHelpProperties(XtraForm xtraForm)
+		public static void SetFixedDialogHelpProperties(this XtraForm xtraForm)
 		{
 			xtraForm.FormBorderStyle = FormBorderStyle.FixedDialog;
 			// The help button only shows because both maximize and minimize are off.
@@ -179,7 +179,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Configure the default dialog box for a form. No resizing or client changing.
 		/// </summary>
 		/// <param name="xtraForm">Pointer to the XtraForm.</param>
-		public static void SetFixedDialogProperties(XtraForm xtraForm)
+		public static void SetFixedDialogProperties(this XtraForm xtraForm)
 		{
 			xtraForm.FormBorderStyle = FormBorderStyle.FixedDialog;
 			xtraForm.HelpButton = false;
@@ -195,7 +195,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// only for the focused control.
 		/// </summary>
 		/// <param name="xtraForm">Pointer to the XtraForm.</param>
-		public static void SetKeyPreview(XtraForm xtraForm)
+		public static void SetKeyPreview(this XtraForm xtraForm)
 		{
 			// KeyPreview lets the form see key events before the focused control does.
 			xtraForm.KeyPreview = true;
@@ -205,7 +205,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Configure the default dialog box for a form. No resizing or client changing.
 		/// </summary>
 		/// <param name="xtraForm">Pointer to the XtraForm.</param>
-		public static void SetModelessFixedDialogHelpProperties(XtraForm xtraForm)
+		public static void SetModelessFixedDialogHelpProperties(this XtraForm xtraForm)
 		{
 			// This is a non-modal dialog form.
 			xtraForm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -222,7 +222,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// Configure the default dialog box for a form. No resizing or client changing.
 		/// </summary>
 		/// <param name="xtraForm">Pointer to the XtraForm.</param>
-		public static void SetSizableDialogProperties(XtraForm xtraForm)
+		public static void SetSizableDialogProperties(this XtraForm xtraForm)
 		{
 			xtraForm.FormBorderStyle = FormBorderStyle.Sizable;
 			xtraForm.HelpButton = false;
@@ -240,7 +240,7 @@ namespace QUAMERA.HMES.DevExpressx
 		/// <param name="xtraForm">Pointer to the XtraForm.</param>
 		/// <param name="iMinimumWidth">The minimum width of the form.</param>
 		/// <param name="iMinimumHeight">The minimum height of the form.</param>
-		public static void SetSizableDialogProperties(XtraForm xtraForm, int iMinimumWidth, int iMinimumHeight)
+		public static void SetSizableDialogProperties(this XtraForm xtraForm, int iMinimumWidth, int iMinimumHeight)
 		{
 			xtraForm.FormBorderStyle = FormBorderStyle.Sizable;
 			xtraForm.HelpButton = false;

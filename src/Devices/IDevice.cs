@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.Material;
 using System;
 using System.ComponentModel;

@@ -5,14 +5,15 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
-using ColorComponents;
+using static QUAMERA.HMES.ColorComponents;
 
 namespace QUAMERA.HMES.Devices
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Extractor device producing one result mask from the source heightmap; settings persist both
     /// as a fixed-size binary block and as a comma-separated properties string.

@@ -12,13 +12,10 @@ using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout;
 
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.Matrix;
 
 
 namespace QUAMERA.HMES.Editor

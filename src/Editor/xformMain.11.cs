@@ -5,29 +5,14 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
-using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.OpenGL.Scene;
-using QUAMERA.HMES.OpenGL.MathTools;
 
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Editor.Actions;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Editor.Forms;
-using QUAMERA.HMES.Editor.Viewport.Camera;
-using QUAMERA.HMES.Editor.Scene;
-using QUAMERA.HMES.Editor.Tools;
-using QUAMERA.HMES.Editor.Tools.PrefabTool;
-using QUAMERA.HMES.Editor.Tools.TextureTool;
-using QUAMERA.HMES.Editor.Tools.SculptingTool;
-using QUAMERA.HMES.Editor.Tools.PaintingTool;
-using QUAMERA.HMES.Editor.Tools.HolesTool;
-using QUAMERA.HMES.Editor.TOM;
-using QUAMERA.HMES.Editor.TOM.Prefab;
 
 namespace QUAMERA.HMES.Editor
 {

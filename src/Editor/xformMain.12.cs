@@ -1,14 +1,9 @@
 namespace QUAMERA.HMES.Editor
 {
-    using QUAMERA.HMES.Editor.Properties;
 
     using DevExpress.Utils;
     using DevExpress.Utils.Menu;
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Docking;
-    using DevExpress.XtraBars.Docking2010;
-    using DevExpress.XtraBars.Docking2010.Views;
-    using DevExpress.XtraBars.Docking2010.Views.Tabbed;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Drawing;
@@ -16,7 +11,6 @@ namespace QUAMERA.HMES.Editor
     using DevExpress.XtraTab;
     using DevExpress.XtraVerticalGrid;
 
-    using DevExpress.XtraBars.Docking.Helpers;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
 

@@ -6,7 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.OpenGL.Scene.Camera;
+using static QUAMERA.HMES.OpenGL.Scene.Camera;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileFormats.Hmes;

@@ -19,7 +19,6 @@ using QUAMERA.HMES.MaskEditor;
 using QUAMERA.HMES.TopographyExplorer;
 using QUAMERA.HMES.Painter;
 using QUAMERA.HMES.TerrainStack;
-using QUAMERA.HMES.SatmapSplatmap;
 using QUAMERA.HMES.SplatmapCreator;
 
 namespace QUAMERA.HMES.Editor

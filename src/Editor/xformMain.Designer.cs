@@ -11,34 +11,26 @@ using System.Management;
 using System.Drawing.Drawing2D;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Function;
-using QUAMERA.HMES.Editor.FunctionUtility;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.Exceptionx;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileGIS;
 using QUAMERA.HMES.FileScale;
 using QUAMERA.HMES.GIS;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.OpenGL.Scene;
-using QUAMERA.HMES.OpenGL.Scene.World;
-using QUAMERA.HMES.OpenGL.Terrain.Noise;
+using static QUAMERA.HMES.OpenGL.Scene.World;
 using QUAMERA.HMES.Planner;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Reporting;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Splash;
 using QUAMERA.HMES.WhiteBox;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraVerticalGrid;
-using QUAMERA.HMES.FileFormats.Common;
-using QUAMERA.HMES.ReportGIS;
+using static QUAMERA.HMES.FileFormats.Common;
 
 #endregion
 

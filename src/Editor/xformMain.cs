@@ -3,12 +3,10 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
-using DevExpress.Utils.Serializing;
-using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWaitForm;
-using QUAMERA.HMES.OpenGL.Scene.Camera;
+using static QUAMERA.HMES.OpenGL.Scene.Camera;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;

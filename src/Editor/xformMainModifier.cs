@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.Terrain;
 using QUAMERA.HMES.Editor;
 using static QUAMERA.HMES.DeviceExecute.DeviceManager;
-using QUAMERA.HMES.DeviceSequence;
 
 namespace QUAMERA.HMES.Editor;
 

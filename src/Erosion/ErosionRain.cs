@@ -248,7 +248,7 @@ namespace QUAMERA.HMES.Erosion
 					if (fDirectionLength <= 0.1f)
 					{
 						// Random direction
-						float angle = (float)rng.NextDouble() * 2 * MathF.PI;
+						float angle = (float)rng.NextDouble() * 2 * (float)Math.PI;
 						fDirectionX = (float)Math.Cos((double)angle);
 						fDirectionZ = (float)Math.Sin((double)angle);
 					}
@@ -323,7 +323,7 @@ namespace QUAMERA.HMES.Erosion
 					float fHeightGradientAmount = fCurrentHeightAt_Erosion - fNewHeightAt_Erosion;
 					// Capacity is max(drop, minimum slope) * speed * water * capacity factor. At
 					// the first step the speed is 0, so capacity is 0 and any load deposits.
-					float fSedimentCarryingAmount = MathF.Max(fHeightGradientAmount, fMinimumSlope) * fSedimentSpeedX * fWaterAmount * fSoilCarryCapacity;
+					float fSedimentCarryingAmount = Math.Max(fHeightGradientAmount, fMinimumSlope) * fSedimentSpeedX * fWaterAmount * fSoilCarryCapacity;
 					fSedimentAmountChange = fSedimentAmount - fSedimentCarryingAmount;
 
 					// A load at or above capacity deposits a fraction of the excess. For example,
@@ -343,7 +343,7 @@ namespace QUAMERA.HMES.Erosion
 					{
 						// Erode some ground acquiring more sediment.
 						fSedimentAmountChange *= -fErosionSpeed;
-						fSedimentAmountChange = MathF.Min(fSedimentAmountChange, fHeightGradientAmount * 0.99f);
+						fSedimentAmountChange = Math.Min(fSedimentAmountChange, fHeightGradientAmount * 0.99f);
 
 						switch (iErosionVariance)
 						{
@@ -1032,7 +1032,7 @@ namespace QUAMERA.HMES.Erosion
 						if (fDirectionLength <= 0.1f)
 						{
 							// Random direction
-							float angle = (float)rng.NextDouble() * 2f * MathF.PI;
+							float angle = (float)rng.NextDouble() * 2f * (float)Math.PI;
 							fDirectionX = (float)Math.Cos((double)angle);
 							fDirectionZ = (float)Math.Sin((double)angle);
 						}
@@ -1091,7 +1091,7 @@ namespace QUAMERA.HMES.Erosion
 						}
 
 						float fHeightGradientAmount = fCurrentHeightAt_Erosion - fNewHeightAt_Erosion;
-						float fSedimentCarryingAmount = MathF.Max(fHeightGradientAmount, m_fMinimumSlope) * fSedimentSpeedX * fWaterAmount * m_fSoilCarryCapacity;
+						float fSedimentCarryingAmount = Math.Max(fHeightGradientAmount, m_fMinimumSlope) * fSedimentSpeedX * fWaterAmount * m_fSoilCarryCapacity;
 						float fSedimentAmountChange = fSedimentAmount - fSedimentCarryingAmount;
 
 						if (fSedimentAmountChange >= 0)
@@ -1109,7 +1109,7 @@ namespace QUAMERA.HMES.Erosion
 						{
 							// Erode some ground acquiring more sediment.
 							fSedimentAmountChange *= -m_fErosionSpeed;
-							fSedimentAmountChange = MathF.Min(fSedimentAmountChange, fHeightGradientAmount * 0.99f);
+							fSedimentAmountChange = Math.Min(fSedimentAmountChange, fHeightGradientAmount * 0.99f);
 
 							switch (iErosionVariance)
 							{

@@ -4,16 +4,11 @@ namespace QUAMERA.HMES.FileFormats
 
     using Path = System.IO.Path;
 
-    using QUAMERA.HMES.Draw;
-    using QUAMERA.HMES.Draw.Storage;
     using QUAMERA.HMES.DevExpressx;
-    using QUAMERA.HMES.DevExpressx.Interface;
     using QUAMERA.HMES.FileFormats.Dem;
     using QUAMERA.HMES.FileFormats.Heightmap;
     using QUAMERA.HMES.FileFormats.Image;
     using QUAMERA.HMES.FileFormats.Mesh;
-    using QUAMERA.HMES.GoogleMaps;
-    using QUAMERA.HMES.ImageMaps;
     using QUAMERA.HMES.Material;
 
     using TXT = QUAMERA.HMES.FileFormats.Heightmap.TXT;

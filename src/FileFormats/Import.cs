@@ -1,8 +1,6 @@
 namespace QUAMERA.HMES.FileFormats
 {
-    using QUAMERA.HMES.Draw;
     using QUAMERA.HMES.DevExpressx;
-    using QUAMERA.HMES.DevExpressx.Interface;
     using QUAMERA.HMES.FileFormats.Dem;
     using QUAMERA.HMES.FileFormats.Heightmap;
     using QUAMERA.HMES.FileFormats.Image;

@@ -1,6 +1,6 @@
 using QUAMERA.HMES;
-using QUAMERA.HMES.LibPNG.Image;
-using QUAMERA.HMES.LibTIF.Image;
+using static QUAMERA.HMES.LibPNG.Image;
+using static QUAMERA.HMES.LibTIF.Image;
 using System.ComponentModel;
 
 using static QUAMERA.HMES.FileFormats.Dem;

@@ -128,7 +128,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -161,7 +161,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -195,7 +195,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -228,7 +228,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -263,7 +263,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -410,7 +410,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -446,7 +446,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -481,7 +481,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -514,7 +514,7 @@ namespace QUAMERA.HMES.Filter {
 				else
 					fC									= 0.0f;
 				faArrayOut[N]						= fC;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -545,7 +545,7 @@ namespace QUAMERA.HMES.Filter {
 				else
 					fC									= 0.0f;
 				faArrayOut[N]						= fC;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -575,7 +575,7 @@ namespace QUAMERA.HMES.Filter {
 				else
 					fC									= 0.0f;
 				faArrayOut[N]						= fC;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -605,7 +605,7 @@ namespace QUAMERA.HMES.Filter {
 				else
 					fC									= 0.0f;
 				faArrayOut[N]						= fC;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -642,7 +642,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -674,7 +674,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -707,7 +707,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -738,7 +738,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -779,7 +779,7 @@ namespace QUAMERA.HMES.Filter {
 						fA									= 100.0f;
 					faArrayOut[N]						= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -812,7 +812,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -847,7 +847,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -878,7 +878,7 @@ namespace QUAMERA.HMES.Filter {
 				else
 					fC									= 0.0f;
 				faArrayOut[N]						= fC;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -917,7 +917,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -949,7 +949,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -982,7 +982,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -1016,7 +1016,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -1045,7 +1045,7 @@ namespace QUAMERA.HMES.Filter {
 					faArrayOut[N]						= fB;
 				else
 					faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -1082,7 +1082,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -1114,7 +1114,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -1146,7 +1146,7 @@ namespace QUAMERA.HMES.Filter {
 				if(fA>100.0f)
 					fA									= 100.0f;
 				faArrayOut[N]						= fA;
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, N, nLength);
 			}
 
 			return(true);
@@ -1232,7 +1232,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1279,7 +1279,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1326,7 +1326,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1374,7 +1374,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1425,7 +1425,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 			}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1589,7 +1589,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1639,7 +1639,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1690,7 +1690,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1734,7 +1734,7 @@ namespace QUAMERA.HMES.Filter {
 						fB									= 0.0f;
 					faArrayOut[Y][X]					= fB;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1776,7 +1776,7 @@ namespace QUAMERA.HMES.Filter {
 						fC									= 0.0f;
 					faArrayOut[Y][X]					= fC;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1816,7 +1816,7 @@ namespace QUAMERA.HMES.Filter {
 						fC									= 0.0f;
 					faArrayOut[Y][X]					= fC;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1856,7 +1856,7 @@ namespace QUAMERA.HMES.Filter {
 						fC									= 0.0f;
 					faArrayOut[Y][X]					= fC;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1912,7 +1912,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -1959,7 +1959,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2009,7 +2009,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2056,7 +2056,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2112,7 +2112,7 @@ namespace QUAMERA.HMES.Filter {
 						faArrayOut[Y][X]					= fA;
 					}
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2159,7 +2159,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2209,7 +2209,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2253,7 +2253,7 @@ namespace QUAMERA.HMES.Filter {
 						fB									= 0.0f;
 					faArrayOut[Y][X]					= fB;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2309,7 +2309,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2358,7 +2358,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2407,7 +2407,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2456,7 +2456,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2497,7 +2497,7 @@ namespace QUAMERA.HMES.Filter {
 					else
 						faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2550,7 +2550,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2602,7 +2602,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2651,7 +2651,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);
@@ -2700,7 +2700,7 @@ namespace QUAMERA.HMES.Filter {
 					}
 					faArrayOut[Y][X]					= fA;
 				}
-				QUAMERA.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
+				QUAMERA.HMES.BackgroundWorkerx.ReportProgress(cBackgroundWorker, Y, nLength);
 			}
 
 			return(true);

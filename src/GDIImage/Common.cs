@@ -1,5 +1,4 @@
 using BitMiracle.LibTiff.Classic;
-using QUAMERA.HMES.FileUtil;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

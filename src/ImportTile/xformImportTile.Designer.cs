@@ -622,57 +622,6 @@ namespace QUAMERA.HMES.ImportTile
 
         #region - XtraForm Members -
 
-        private DevExpress.XtraEditors.SimpleButton simpleButtonOK;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonCancel;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonAutoFill;
-        private DevExpress.XtraEditors.LabelControl labelControlTileLayout;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditTileLayout;
-        private DevExpress.XtraEditors.CheckEdit checkEditNormalize;
-        private DevExpress.XtraEditors.CheckEdit checkEditVoidFill;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonBrowse;
-        private DevExpress.XtraEditors.TileControl tileControlMain;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonNew;
-        private DevExpress.XtraEditors.GroupControl groupControlTileControl;
-        private DevExpress.XtraEditors.GroupControl groupControlTileProperties;
-        private DevExpress.XtraEditors.LabelControl labelControlTileRange;
-        private DevExpress.XtraEditors.LabelControl labelControlTileDimensions;
-        private DevExpress.XtraEditors.LabelControl labelControlTileFilespec;
-        private DevExpress.XtraEditors.LabelControl labelControlTileRangeValue;
-        private DevExpress.XtraEditors.LabelControl labelControlTileDimensionsValue;
-        private DevExpress.XtraEditors.LabelControl labelControlTileFilespecValue;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonClear;
-        private DevExpress.XtraEditors.LabelControl labelControlTileVoids;
-        private DevExpress.XtraEditors.LabelControl labelControlAllTileRange;
-        private DevExpress.XtraEditors.LabelControl labelControlTileVoidsValue;
-        private DevExpress.XtraEditors.LabelControl labelControlAllTileRangeValue;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonSwapHorz;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonSave;
-        private DevExpress.XtraEditors.GroupControl groupControlVoidFill;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditVoidFillType;
-        private DevExpress.XtraEditors.LabelControl labelControlVoidFillType;
-        private DevExpress.XtraEditors.ButtonEdit buttonEditVoidFillProxyFilespec;
-        private DevExpress.XtraEditors.LabelControl labelControlVoidFillProxy;
-        private DevExpress.XtraEditors.LabelControl labelControlVoidCountValue;
-        private DevExpress.XtraEditors.LabelControl labelControlVoidCount;
-        private DevExpress.XtraEditors.GroupControl groupControlPostProcess;
-        private System.Windows.Forms.Panel panelLegendGrey;
-        private DevExpress.XtraEditors.LabelControl labelControlLegendGrey;
-        private System.Windows.Forms.Panel panelLegendGreen;
-        private DevExpress.XtraEditors.LabelControl labelControlLegendGreen;
-        private System.Windows.Forms.Panel panelLegendYellow;
-        private System.Windows.Forms.Panel panel2;
-        private DevExpress.XtraEditors.LabelControl labelControlLegendYellow;
-        private DevExpress.XtraEditors.LabelControl labelControlLegendOrange;
-        private System.Windows.Forms.Panel panelLegendRed;
-        private DevExpress.XtraEditors.LabelControl labelControlLegendRed;
-        private System.Windows.Forms.Panel panelLegendBlue;
-        private DevExpress.XtraEditors.LabelControl labelControlLegendBlue;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonSwapVert;
-        private DevExpress.XtraEditors.LabelControl labelControlWarningRange;
-        private DevExpress.XtraEditors.LabelControl labelControlWarningDimensions;
-        private DevExpress.XtraEditors.LabelControl labelControlTileLayoutInfo;
-        private WinForms.Controls.DoublebufferPanel doublebufferPanelPreviewTile;
-        private WinForms.Controls.DoublebufferPanel doublebufferPanelPreviewFinal;
 
         #endregion - XtraForm Members -
     }

@@ -6,8 +6,6 @@ using DevExpress.XtraEditors.Repository;
 
 using QUAMERA.HMES;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Modifier.EarthMath;
-using QUAMERA.HMES.Renderer;
 using QUAMERA.HMES.WinForms.Controls;
 
 

@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using QUAMERA.HMES.Constants;
+using static QUAMERA.HMES.Constants;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WICImage;

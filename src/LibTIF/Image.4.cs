@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using QUAMERA.HMES;
 using QUAMERA.HMES.FileScale;
-using QUAMERA.HMES.FileScale.Common;
 using BitMiracle.LibTiff.Classic;
 using QUAMERA.HMES.BackgroundWorkerProgress;
 using QUAMERA.HMES.Imagemap;

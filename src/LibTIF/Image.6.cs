@@ -2,7 +2,6 @@ using BitMiracle.LibTiff.Classic;
 using QUAMERA.HMES.BackgroundWorkerProgress;
 using QUAMERA.HMES.Imagemap;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Qualifiers;
 using System;
 using System.ComponentModel;
 
@@ -12,7 +11,7 @@ namespace QUAMERA.HMES.LibTIF
     /// Static class holding TIFF writing state; the static fields are shared, so calls from several
     /// threads at once would overwrite one another.
     /// </summary>
-    internal static class Image
+    internal static partial class Image
     {
         #region Enum and Array
         public enum ETifReadMethod
@@ -66,8 +65,6 @@ namespace QUAMERA.HMES.LibTIF
         private static int m_iVoidValueLength = 0;
         private static float m_fVoidValue = 0.0f;
 
-        public static int Width { get => m_iImageWidth; }
-        public static int Length { get => m_iImageLength; }
         #endregion
 
         #region Private Function

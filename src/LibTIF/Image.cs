@@ -8,10 +8,8 @@ using BitMiracle.LibTiff.Classic;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.Graphics;
 using QUAMERA.HMES.GIS;
 using QUAMERA.HMES.FileScale;
-using QUAMERA.HMES.Maths;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.LibTIF

@@ -73,6 +73,14 @@ internal static class LicenseKeyManager
         get => m_zLicenseKey;
     }
 
+    // net48 has no RandomNumberGenerator.GetInt32: the same from the crypto provider's bytes.
+    private static int GetInt32(int iFrom, int iTo)
+    {
+        byte[] ab = new byte[4];
+        using (var cRng = new RNGCryptoServiceProvider()) cRng.GetBytes(ab);
+        return iFrom + (int)(BitConverter.ToUInt32(ab, 0) % (uint)(iTo - iFrom));
+    }
+
     public static string GenerateLicenseKey()
     {
         int nValueAppVersionMajor = 0;
@@ -83,7 +91,7 @@ internal static class LicenseKeyManager
         // create random license key digits without sumcheck
         for (int nIndex = 0; nIndex < LICENSEKEY_LENGTH_RANDOMDIGITS; nIndex++)
         {
-            anLicenseKeyBuffer[nIndex] = RandomNumberGenerator.GetInt32(0, DIGIT_MASK);
+            anLicenseKeyBuffer[nIndex] = GetInt32(0, DIGIT_MASK);
         }
 
         // obtain encoded application version

@@ -6,12 +6,9 @@ using System.Drawing.Imaging;
 using System.Media;
 using System.Windows.Forms;
 
-using DevExpress.Data.Helpers;
 using DevExpress.Utils;
 using DevExpress.Utils.Taskbar;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraVerticalGrid.Painters;
 
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileScale;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Numerics;
 
-using HMESlib;
 
 
 namespace QUAMERA.HMES.MaskGenerator

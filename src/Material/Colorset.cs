@@ -10,11 +10,12 @@ using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 
 
 namespace QUAMERA.HMES.Material
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     // CLASS: Material Colorset
     internal class Colorset
     {

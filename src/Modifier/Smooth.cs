@@ -1,9 +1,5 @@
 using QUAMERA.HMES.BgndWorker;
-using QUAMERA.HMES.BGNlib;
-using QUAMERA.HMES.BitmapAux;
-using QUAMERA.HMES.Extensions;
 using QUAMERA.HMES.Filter;
-using QUAMERA.HMES.MyGIS;
 using System;
 using System.ComponentModel;
 using System.Threading;

@@ -3,12 +3,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using QUAMERA.HMES.BackgroundWorkerProgress;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.InformationNamespace;
-using QUAMERA.HMES.InputOutput;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Platform;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.SettingsNamespace;
 using System;
 using System.Windows.Forms;
 

@@ -9,15 +9,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using QUAMERA.HMES;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Diagnostics;
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.GDIDrawing;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.ProcessIO;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Standard.Forms;
 using QUAMERA.HMES.TerrainStack;
 
 namespace QUAMERA.HMES.NormalmapCreator

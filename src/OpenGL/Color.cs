@@ -3,7 +3,7 @@ namespace QUAMERA.HMES.OpenGL
     /// <summary>
     /// Custom class that make work easier with Color in OpenGL
     /// </summary>
-    static class Color
+    static class GLColor
     {
         public static float ColorAToOpenGLf(System.Drawing.Color colorColor)
         {

@@ -738,6 +738,16 @@ namespace QUAMERA.HMES.OpenGL
             buffers = null;
         }
 
+        /// <summary>The older nested names of the vertex buffer object calls.</summary>
+        public static class OpenGL32
+        {
+            public static void glGenBuffers(int n, uint[] buffers)                                 { OpenGL32_glGenBuffers(n, buffers); }
+            public static void glBindBuffer(int target, uint buffer)                               { OpenGL32_glBindBuffer(target, buffer); }
+            public static void glBufferData(int target, int size, ushort[] data, int usage)        { OpenGL32_glBufferData(target, size, data, usage); }
+            public static void glBufferData(int target, int size, API.VertexAttributeVN[] data, int usage) { OpenGL32_glBufferData(target, size, data, usage); }
+            public static void glDeleteBuffers(int n, ref uint[] buffers)                          { OpenGL32_glDeleteBuffers(n, ref buffers); }
+        }
+
         #endregion Methods
 
         #region Delegates

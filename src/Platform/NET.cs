@@ -1,4 +1,3 @@
-using Rallato.Frameworks.ClassLibrary;
 using Microsoft.Win32;
 using System;
 

@@ -1,4 +1,3 @@
-using Rallato.Common;
 using QUAMERA.HMES.Properties;
 using System;
 using System.Management;

@@ -1,4 +1,3 @@
-using Rallato.Frameworks.ClassLibrary;
 using QUAMERA.HMES.Properties;
 using System.Windows.Forms;
 

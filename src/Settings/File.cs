@@ -1,5 +1,5 @@
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.FileFormats.Common;
+using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.Properties;
 using System;
 using System.Reflection;

@@ -3,7 +3,6 @@ using System;
 using System.Numerics;
 
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.MathEx;
 
 namespace QUAMERA.HMES.Settings
 {

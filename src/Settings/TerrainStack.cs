@@ -1,10 +1,8 @@
 using System;
 
-using DevExpress.XtraDialogs;
 
-using QUAMERA.HMES.Dialogs;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.FileFormats.Common;
+using static QUAMERA.HMES.FileFormats.Common;
 
 namespace QUAMERA.HMES.Settings
 {

@@ -1,5 +1,3 @@
-using DevExpress.XtraDialogs;
-using QUAMERA.HMES.Dialogs;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Platform;
 

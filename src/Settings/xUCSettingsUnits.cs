@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.Repository;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.World;
-using QUAMERA.HMES.Worldx;
 using System;
 using System.Windows.Forms;
 

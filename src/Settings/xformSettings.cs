@@ -8,10 +8,8 @@ using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
-using DevExpress.Data;
 using System.Collections.Concurrent;
 using System.Drawing.Drawing2D;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace QUAMERA.HMES.Settings
 {

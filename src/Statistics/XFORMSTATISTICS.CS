@@ -14,7 +14,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 
 using QUAMERA.HMES;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 using QUAMERA.HMES.WinForms.Controls;
 
 using QUAMERA.HMES.DevExpressx;

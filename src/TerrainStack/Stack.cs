@@ -1,4 +1,3 @@
-using DevExpress.XtraDialogs.Native;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.EventLog;

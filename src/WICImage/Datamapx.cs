@@ -321,16 +321,16 @@ static internal class Datamapx
         fValue = DataArray[iIndex];
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_Byte2Single;
+        fValue *= Normalmap.Common.Normalize.s_Byte2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -398,16 +398,16 @@ static internal class Datamapx
         fValue = DataArray[iDataIndex];
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_UnsignedShort2Single;
+        fValue *= Normalmap.Common.Normalize.s_UnsignedShort2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //- Store result in datamap.
@@ -475,14 +475,14 @@ static internal class Datamapx
         //-- Normalize value and store result in datamap.
         fValue *= 100.0f;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //- Store result in datamap.
@@ -568,7 +568,7 @@ static internal class Datamapx
     }
 
     //-- Rescale image data into range {0,100} for internal use
-    if (fMin < Common.Normalize.s_MinHeight || fMax > Common.Normalize.s_MaxHeight)
+    if (fMin < Normalmap.Common.Normalize.s_MinHeight || fMax > Normalmap.Common.Normalize.s_MaxHeight)
     {
       // The range is taken before the no-data samples are replaced. A flat map (fMax == fMin)
       // gives a zero divisor below.
@@ -593,16 +593,16 @@ static internal class Datamapx
 
         // Shifting by |fMin| moves the lowest valid sample to zero. Example: fMin -20, fMax 180, a
         // sample of 80 becomes 100, then 100 / 200 = 0.5, and after the x100 below it is 50.
-        if (fMin < Common.Normalize.s_MinHeight) //-- Offset up to {0}
+        if (fMin < Normalmap.Common.Normalize.s_MinHeight) //-- Offset up to {0}
         {
-          fValue += MathF.Abs(fMin);
+          fValue += Math.Abs(fMin);
         }
 
         // The only downward shift is when the minimum is above the lower height limit. This branch
         // is reached only when fMax is above the upper limit.
-        if (fMin > Common.Normalize.s_MinHeight) //-- Offset down to {0}
+        if (fMin > Normalmap.Common.Normalize.s_MinHeight) //-- Offset down to {0}
         {
-          fValue -= MathF.Abs(fMin);
+          fValue -= Math.Abs(fMin);
         }
 
         //-- Rescale image data
@@ -626,14 +626,14 @@ static internal class Datamapx
           //-- Normalize value and store result in datamap.
           fValue *= 100.0f;
 
-          if (fValue < Common.Normalize.s_MinHeight)
+          if (fValue < Normalmap.Common.Normalize.s_MinHeight)
           {
-            fValue = Common.Normalize.s_MinHeight;
+            fValue = Normalmap.Common.Normalize.s_MinHeight;
           }
 
-          if (fValue > Common.Normalize.s_MaxHeight)
+          if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
           {
-            fValue = Common.Normalize.s_MaxHeight;
+            fValue = Normalmap.Common.Normalize.s_MaxHeight;
           }
 
           //- Store result in datamap.
@@ -655,14 +655,14 @@ static internal class Datamapx
           fValue = DataArray[iDataIndex];
 
           //-- Normalize value and store result in datamap.
-          if (fValue < Common.Normalize.s_MinHeight)
+          if (fValue < Normalmap.Common.Normalize.s_MinHeight)
           {
-            fValue = Common.Normalize.s_MinHeight;
+            fValue = Normalmap.Common.Normalize.s_MinHeight;
           }
 
-          if (fValue > Common.Normalize.s_MaxHeight)
+          if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
           {
-            fValue = Common.Normalize.s_MaxHeight;
+            fValue = Normalmap.Common.Normalize.s_MaxHeight;
           }
 
           //- Store result in datamap.
@@ -927,16 +927,16 @@ static internal class Datamapx
         fValue = bB;
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_Byte2Single;
+        fValue *= Normalmap.Common.Normalize.s_Byte2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -1004,16 +1004,16 @@ static internal class Datamapx
         fValue = bR * 256.0f + bG;
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_UnsignedShort2Single;
+        fValue *= Normalmap.Common.Normalize.s_UnsignedShort2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -1082,16 +1082,16 @@ static internal class Datamapx
         fValue = bR * 65536.0f + bG * 256.0f + bB;
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_RGB24Bit2Single;
+        fValue *= Normalmap.Common.Normalize.s_RGB24Bit2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -1160,16 +1160,16 @@ static internal class Datamapx
         fValue = bB;
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_Byte2Single;
+        fValue *= Normalmap.Common.Normalize.s_Byte2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -1238,16 +1238,16 @@ static internal class Datamapx
         fValue = bB;
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_Byte2Single;
+        fValue *= Normalmap.Common.Normalize.s_Byte2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -1319,16 +1319,16 @@ static internal class Datamapx
         fValue = bB;
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_Byte2Single;
+        fValue *= Normalmap.Common.Normalize.s_Byte2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //-- Store final result in datamap.
@@ -1402,16 +1402,16 @@ static internal class Datamapx
         fValue = ColorComponents.GetGRGB48ColorComponentValue(eColorComponent, uR, uG, uB);
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_UnsignedShort2Single;
+        fValue *= Normalmap.Common.Normalize.s_UnsignedShort2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //- Store result in datamap.
@@ -1484,16 +1484,16 @@ static internal class Datamapx
         fValue = ColorComponents.GetGRGBA64ColorComponentValue(eColorComponent, uA, uR, uG, uB);
 
         //-- Normalize value and store result in datamap.
-        fValue *= Common.Normalize.s_UnsignedShort2Single;
+        fValue *= Normalmap.Common.Normalize.s_UnsignedShort2Single;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //- Store result in datamap.
@@ -1566,14 +1566,14 @@ static internal class Datamapx
         //-- Normalize value and store result in datamap.
         fValue *= 100.0f;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //- Store result in datamap.
@@ -1645,14 +1645,14 @@ static internal class Datamapx
         //-- Normalize value and store result in datamap.
         fValue *= 100.0f;
 
-        if (fValue < Common.Normalize.s_MinHeight)
+        if (fValue < Normalmap.Common.Normalize.s_MinHeight)
         {
-          fValue = Common.Normalize.s_MinHeight;
+          fValue = Normalmap.Common.Normalize.s_MinHeight;
         }
 
-        if (fValue > Common.Normalize.s_MaxHeight)
+        if (fValue > Normalmap.Common.Normalize.s_MaxHeight)
         {
-          fValue = Common.Normalize.s_MaxHeight;
+          fValue = Normalmap.Common.Normalize.s_MaxHeight;
         }
 
         //- Store result in datamap.
@@ -1830,7 +1830,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2Byte) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           //- Check limits.
           if (iValue < Byte.MinValue)
@@ -1910,7 +1910,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           //- Check limits.
           if (iValue < UInt16.MinValue)
@@ -2088,7 +2088,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2Byte) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           //- Check limits.
           if (iValue < Byte.MinValue)
@@ -2162,7 +2162,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2Byte) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           //- Check limits.
           if (iValue < Byte.MinValue)
@@ -2236,7 +2236,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           //- Check limits.
           if (iValue < UInt16.MinValue)
@@ -2319,7 +2319,7 @@ static internal class Datamapx
           iIndex = y * iDataStride + x * iBytesPerPixel;
 
           //- Convert the Datamap range {0,100} & type Single to type UInt32(24bit).
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2RGB24Bit) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2RGB24Bit) + 0.5f);
 
           //- Check limits.
           if (iValue < 0)
@@ -2329,9 +2329,9 @@ static internal class Datamapx
 
           // The upper clamp uses the 24-bit maximum, not Byte or UInt16, because this value spans
           // three channels.
-          if (iValue > Common.Normalize.s_MaxRGB24Bit)
+          if (iValue > Normalmap.Common.Normalize.s_MaxRGB24Bit)
           {
-            iValue = Common.Normalize.s_MaxRGB24Bit;
+            iValue = Normalmap.Common.Normalize.s_MaxRGB24Bit;
           }
 
           //- Convert value into BGR bytes.
@@ -2406,7 +2406,7 @@ static internal class Datamapx
           iIndex = y * iDataStride + x * iBytesPerPixel;
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2Byte) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           //- Check limits.
           if (iValue < Byte.MinValue)
@@ -2481,7 +2481,7 @@ static internal class Datamapx
           iIndex = y * iDataStride + x * iBytesPerPixel;
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2Byte) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           //- Check limits.
           if (iValue < Byte.MinValue)
@@ -2555,7 +2555,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2Byte) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           //- Check limits.
           if (iValue < Byte.MinValue)
@@ -2634,7 +2634,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           //- Check limits.
           if (iValue < UInt16.MinValue)
@@ -2713,7 +2713,7 @@ static internal class Datamapx
 
           //- Convert the Datamap range {0,100} & type Single to type UShort.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           //- Check limits.
           if (iValue < UInt16.MinValue)
@@ -3002,7 +3002,7 @@ static internal class Datamapx
         for (x = 0; x < iWidth; x++)
         {
           //- Convert Datamap range {0,100} & type Single to {0,255} & type Byte.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2Byte) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           if (iValue < Byte.MinValue)
           {
@@ -3070,7 +3070,7 @@ static internal class Datamapx
         for (x = 0; x < iWidth; x++)
         {
           //- Convert Datamap range {0,100} & type Single to [0,65535] & type UShort.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           if (iValue < UInt16.MinValue)
           {
@@ -3196,7 +3196,7 @@ static internal class Datamapx
           iIndex = y * iDataStride + x * iPixelBytes;
           // Heights outside the range are clamped, so they land on the first or last palette
           // entry.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2Byte) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           // Here the else-if is equivalent to two separate checks, because a value cannot be both
           // below 0 and above 255.
@@ -3288,7 +3288,7 @@ static internal class Datamapx
           iIndex = y * iDataStride + x * iPixelBytes;
           // The height is rounded and clamped to a byte before the component write.
           iValue = (Int32)((cDatamap.Array[y][x] *
-            Common.Normalize.s_Single2Byte) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           if (iValue < Byte.MinValue)
           {
@@ -3359,7 +3359,7 @@ static internal class Datamapx
           iIndex = y * iDataStride + x * iPixelBytes;
           // The height is rounded and clamped to a byte before the component write.
           iValue = (Int32)((cDatamap.Array[y][x] * 
-            Common.Normalize.s_Single2Byte) + 0.5f);
+            Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           if (iValue < Byte.MinValue)
           {
@@ -3424,7 +3424,7 @@ static internal class Datamapx
           //- Convert Datamap range {0,100} & type Single to {0,255} & type Byte.
           iIndex = y * iDataStride + x * iPixelBytes;
           // The height is rounded and clamped to a byte before the component write.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2Byte) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           if (iValue < Byte.MinValue)
           {
@@ -3488,7 +3488,7 @@ static internal class Datamapx
           //- Convert Datamap range {0,100} & type Single to {0,255} & type Byte.
           iIndex = y * iDataStride + x * iPixelBytes;
           // The height is rounded and clamped to a byte before the component write.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2Byte) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2Byte) + 0.5f);
 
           if (iValue < Byte.MinValue)
           {
@@ -3558,7 +3558,7 @@ static internal class Datamapx
           //- Convert Datamap range {0,100} & type Single to [0,65535] & type UShort.
           iIndex = y * iIndexStride + x * iIndexBytes;
           // The height is rounded and clamped to 16 bits before the component write.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           if (iValue < UInt16.MinValue)
           {
@@ -3628,7 +3628,7 @@ static internal class Datamapx
           //- Convert Datamap range {0,100} & type Single to [0,65535] & type UShort.
           iIndex = y * iIndexStride + x * iIndexBytes;
           // The height is rounded and clamped to 16 bits before the component write.
-          iValue = (Int32)((cDatamap.Array[y][x] * Common.Normalize.s_Single2UnsignedShort) + 0.5f);
+          iValue = (Int32)((cDatamap.Array[y][x] * Normalmap.Common.Normalize.s_Single2UnsignedShort) + 0.5f);
 
           if (iValue < UInt16.MinValue)
           {

@@ -1,8 +1,5 @@
 using System;
-using QUAMERA.HMES.Settings.Units;
-using QUAMERA.HMES.Terre3D;
-using QUAMERA.HMES.Tools;
-using QUAMERA.HMES.Tools.Containers;
+using static QUAMERA.HMES.Settings.Units;
 
 namespace QUAMERA.HMES.World
 {

@@ -2,10 +2,10 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Splatmap.Common;
+using static QUAMERA.HMES.Splatmap.Common;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -13,6 +13,7 @@ using System.Text;
 
 namespace QUAMERA.HMES.Devices.Biome
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	/// <summary>
 	/// BeachIsland device class.
 	/// </summary>

@@ -7,18 +7,18 @@ using System.Reflection;
 using System.Text;
 
 using QUAMERA.HMES.Biome;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.Misc;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Splatmap.Common;
+using static QUAMERA.HMES.Splatmap.Common;
 
 namespace QUAMERA.HMES.Devices.Biome
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// Device that builds a beach, steep, high and flat colour layer map from a datamap. It holds the
   /// settings, keeps them within range and stores them in binary blocks and comma-separated text.

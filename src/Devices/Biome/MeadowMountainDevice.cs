@@ -36,10 +36,10 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Splatmap.Common;
+using static QUAMERA.HMES.Splatmap.Common;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -51,6 +51,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Biome
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     #region -- Class --
 
     internal class MeadowMountainDevice : BModifierDevice

@@ -13,6 +13,7 @@ using QUAMERA.HMES.Splatmap;
 
 namespace QUAMERA.HMES.Devices.Biome
 {
+    using Common = QUAMERA.HMES.Splatmap.Common;
 	internal class xformBiomeBeachIsland : DevExpress.XtraEditors.XtraForm
 	{
 		#region Members

@@ -12,7 +12,7 @@ namespace QUAMERA.HMES.Devices.Control
     using QUAMERA.HMES.Editor.Viewport;
     using QUAMERA.HMES.EventLog;
     using QUAMERA.HMES.FileFormats.Hmes;
-    using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+    using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
     using QUAMERA.HMES.FileIO;
     using QUAMERA.HMES.Properties;
     using QUAMERA.HMES.TerrainStack;

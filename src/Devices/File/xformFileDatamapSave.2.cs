@@ -13,14 +13,8 @@ namespace QUAMERA.HMES.Devices.File
     //
     ////////////////////////////////////////////////////////////////////////////////
 
-    internal class xformFileDatamapSave : XtraForm
+    internal partial class xformFileDatamapSave : XtraForm
     {
-        /// <summary>
-        /// Stays null until the owner sets dlgDatamapSaveDevice; Load, OK and the browse button all
-        /// dereference it, so the property must be set before ShowDialog.
-        /// </summary>
-        private DatamapSaveDevice m_cDatamapSaveDevice = null;
-
         // Designer fields
         private System.ComponentModel.IContainer components = null;
         private SimpleButton simpleButtonCancel;
@@ -28,130 +22,6 @@ namespace QUAMERA.HMES.Devices.File
         private LabelControl labelControlFilespec;
         private ButtonEdit buttonEditFilespec;
         private CheckEdit checkEditEnableSave;
-
-        public xformFileDatamapSave()
-        {
-            InitializeComponent();
-            InitializeFormContent();
-        }
-
-        private void InitializeFormContent()
-        {
-            // Show a wait cursor
-            Cursor.Current = Cursors.AppStarting;
-
-            // Set the dialog's fixed dialog properties
-            XtraFormx.SetFixedDialogHelpProperties(this);
-            XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
-
-            // Set the dialog buttons
-            SimpleButtonx.DialogResult(simpleButtonOK, simpleButtonCancel);
-
-            // Set the tooltip text for the button edit controls
-            ButtonEditx.ButtonToolTip(buttonEditFilespec, 0, Resources.z_ToolTip_FolderBrowse);
-
-            // Configure the maximum filename length
-            ButtonEditx.SetMaxLengthToPathSpecMaximum(buttonEditFilespec);
-        }
-
-        ////////////////////////////////////////////////////////////////////////////////
-        //
-        // Public Properties
-        //
-        ////////////////////////////////////////////////////////////////////////////////
-
-        public DatamapSaveDevice dlgDatamapSaveDevice
-        {
-            // Write-only: the dialog edits the caller's device object directly rather than
-            // returning values, so OK and the browse button change that object.
-            set
-            {
-                m_cDatamapSaveDevice = value;
-            }
-        }
-
-        private void xformFileDatamapSave_Load(object sender, EventArgs e)
-        {
-            // Show a wait cursor
-            Cursor.Current = Cursors.AppStarting;
-
-            // Load the file path and save option
-            SetControlsToProperties();
-        }
-
-        private void xformFileDatamapSave_Shown(object sender, EventArgs e)
-        {
-            // Reset the cursor
-            Cursor.Current = Cursors.Default;
-        }
-
-        /// <summary>
-        /// Filespec and the enable flag are written back only here; Cancel relies on the designer's
-        /// DialogResult and leaves the device untouched, except for a browse made earlier.
-        /// </summary>
-        private void simpleButtonOK_Click(object sender, EventArgs e)
-        {
-            // Apply properties
-            m_cDatamapSaveDevice.Filespec = buttonEditFilespec.Text;
-            m_cDatamapSaveDevice.IsEnabled = checkEditEnableSave.Checked;
-
-            // Exit
-            DialogResult = DialogResult.OK;
-            Close();
-        }
-
-        ////////////////////////////////////////////////////////////////////////////////
-        //
-        // Event handlers
-        //
-        ////////////////////////////////////////////////////////////////////////////////
-
-        private void buttonEditFilespec_ButtonClick(object sender, ButtonPressedEventArgs e)
-        {
-            // Put up a dialog box to allow the user to specify a filespec
-            m_cDatamapSaveDevice.Filespec = FileDialogx.GetHeightmapSaveFilespec(m_cDatamapSaveDevice.Filespec);
-            // The browse result goes straight into the device before OK is pressed, so a chosen
-            // path survives even if the user then cancels.
-            buttonEditFilespec.Text = m_cDatamapSaveDevice.Filespec;
-        }
-
-        private void simpleButtonOK_HelpRequested(object sender, HelpEventArgs hlpevent)
-        {
-            Help.ShowPopup(simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, Cursor.Position);
-        }
-
-        private void simpleButtonCancel_HelpRequested(object sender, HelpEventArgs hlpevent)
-        {
-            Help.ShowPopup(simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, Cursor.Position);
-        }
-
-        /// <summary>
-        /// Wired to the filespec box's HelpRequested despite the name; it shows the help text for
-        /// that box.
-        /// </summary>
-        private void buttonEditFolder_HelpRequested(object sender, HelpEventArgs hlpevent)
-        {
-            Help.ShowPopup(buttonEditFilespec, Resources.zFormFileDatamapSave_ContextHelp_ButtonEditFolder, Cursor.Position);
-        }
-
-        private void checkEditEnableSave_HelpRequested(object sender, HelpEventArgs hlpevent)
-        {
-            Help.ShowPopup(checkEditEnableSave, Resources.zFormFileDatamapSave_ContextHelp_CheckEditEnableSave, Cursor.Position);
-        }
-
-        ////////////////////////////////////////////////////////////////////////////////
-        //
-        // Methods
-        //
-        ////////////////////////////////////////////////////////////////////////////////
-
-        private void SetControlsToProperties()
-        {
-            // Copies the device's current values into the controls on Load, so the dialog always
-            // opens showing the stored path and enable state.
-            buttonEditFilespec.Text = m_cDatamapSaveDevice.Filespec;
-            checkEditEnableSave.Checked = m_cDatamapSaveDevice.IsEnabled;
-        }
 
         ////////////////////////////////////////////////////////////////////////////////
         //

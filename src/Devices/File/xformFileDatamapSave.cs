@@ -156,28 +156,28 @@ namespace QUAMERA.HMES.Devices.File
             object sender,
             HelpEventArgs hlpevent)
         {
-            Help.ShowPopup(simpleButtonOK, Properties.Resources.zForm_ContextHelp_ButtonOK, Control.MousePosition);
+            Help.ShowPopup(simpleButtonOK, Properties.Resources.zForm_ContextHelp_ButtonOK, System.Windows.Forms.Control.MousePosition);
         }
 
         private void simpleButtonCancel_HelpRequested(
             object sender,
             HelpEventArgs hlpevent)
         {
-            Help.ShowPopup(simpleButtonCancel, Properties.Resources.zForm_ContextHelp_ButtonCancel, Control.MousePosition);
+            Help.ShowPopup(simpleButtonCancel, Properties.Resources.zForm_ContextHelp_ButtonCancel, System.Windows.Forms.Control.MousePosition);
         }
 
         private void buttonEditFolder_HelpRequested(
             object sender,
             HelpEventArgs hlpevent)
         {
-            Help.ShowPopup(buttonEditFilespec, Properties.Resources.zFormFileDatamapSave_ContextHelp_ButtonEditFolder, Control.MousePosition);
+            Help.ShowPopup(buttonEditFilespec, Properties.Resources.zFormFileDatamapSave_ContextHelp_ButtonEditFolder, System.Windows.Forms.Control.MousePosition);
         }
 
         private void checkEditEnableSave_HelpRequested(
             object sender,
             HelpEventArgs hlpevent)
         {
-            Help.ShowPopup(checkEditEnableSave, Properties.Resources.zFormFileDatamapSave_ContextHelp_CheckEditEnableSave, Control.MousePosition);
+            Help.ShowPopup(checkEditEnableSave, Properties.Resources.zFormFileDatamapSave_ContextHelp_CheckEditEnableSave, System.Windows.Forms.Control.MousePosition);
         }
 
         private void SetControlsToProperties()

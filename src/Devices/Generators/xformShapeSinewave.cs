@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using QUAMERA.HMES.Devices.Generators.Shape;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Preferences;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;

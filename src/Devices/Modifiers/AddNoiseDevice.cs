@@ -1,8 +1,7 @@
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.DeviceExecute.DataEdit;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using System;
 using System.Diagnostics;
@@ -17,6 +16,7 @@ using QUAMERA.HMES.Modifier;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Modifier device that applies noise to a datamap using a size and strength, kept in range by
     /// ValidateProperties.

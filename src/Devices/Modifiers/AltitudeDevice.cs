@@ -2,7 +2,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     //#########################################################################################
 
     /// <summary>
@@ -387,7 +388,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 EDeviceGroup eDeviceGroup;
                 float fValue;
 
-                string[] zArrayProperties = zProperties.Split(',', StringSplitOptions.None);
+                string[] zArrayProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
                 if (zArrayProperties.Length != PROPERTIES_COUNT + 5) // properties count + 5
                 {
                     throw (new FormatException());

@@ -3,7 +3,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -16,6 +16,7 @@ using System.Text;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     //#########################################################################################
 
     /// <summary>
@@ -310,7 +311,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 EBlockIdentifier eBlockIdentifier;
                 EDeviceGroup eDeviceGroup;
 
-                string[] zArrayProperties = zProperties.Split(',', StringSplitOptions.None);
+                string[] zArrayProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
                 // Splitting an empty string gives one field, so an empty text is refused here.
                 if (zArrayProperties.Length != PROPERTIES_COUNT + 5) // properties count + 5
                 {

@@ -7,12 +7,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
-    using QUAMERA.HMES.DeviceExecute.DeviceManager;
+    using static QUAMERA.HMES.DeviceExecute.DeviceManager;
     using QUAMERA.HMES.Editor.Viewport;
     using QUAMERA.HMES.EventLog;
     using QUAMERA.HMES.FileFormats.Hmes;
     using QUAMERA.HMES.FileIO;
-    using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+    using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
     using QUAMERA.HMES.Properties;
     using QUAMERA.HMES.Modifier;
 

@@ -1,8 +1,8 @@
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	/// <summary>
 	/// Version 4.1 - Serialized Device Class Component - A Device is a virtual object that can be inserted into a Device Stack to perform actions on an associated elevation datamap.
 	/// <para>This Device blurs the elevations of an associated elevation datamap.</para>

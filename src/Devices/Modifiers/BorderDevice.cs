@@ -16,6 +16,7 @@ using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	internal class BorderDevice : BModifierDevice, IModifierDevice
 	{
 		private readonly Border m_cBorder = new Border();

@@ -1,6 +1,6 @@
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -15,6 +15,7 @@ using QUAMERA.HMES.EventLog;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Modifier device that shifts height data brightness by a value clamped to -100..100. The
     /// value is persisted in a binary file block and in a comma-separated properties string.

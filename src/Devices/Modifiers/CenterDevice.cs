@@ -7,11 +7,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
   using System.Text;
   using System.Windows.Forms;
 
-  using QUAMERA.HMES.DeviceExecute.DeviceManager;
+  using static QUAMERA.HMES.DeviceExecute.DeviceManager;
   using QUAMERA.HMES.Editor.Viewport;
   using QUAMERA.HMES.EventLog;
   using QUAMERA.HMES.FileFormats.Hmes;
-  using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+  using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
   using QUAMERA.HMES.FileIO;
   using QUAMERA.HMES.Modifier;
   using QUAMERA.HMES.Properties;
@@ -253,7 +253,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         EBlockIdentifier eDeviceIdentifier;
         EDeviceGroup eDeviceGroup;
 
-        String[] cProperties = zProperties.Split(',', StringSplitOptions.None);
+        String[] cProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
         // Exactly 5 fields are required; a comma inside the name or comment makes the count wrong
         // and the parse fails.
         if (cProperties.Length != (PROPERTIES_COUNT + 5))

@@ -8,11 +8,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
   using System.Text;
   using System.Windows.Forms;
 
-  using QUAMERA.HMES.DeviceExecute.DeviceManager;
+  using static QUAMERA.HMES.DeviceExecute.DeviceManager;
   using QUAMERA.HMES.Editor.Viewport;
   using QUAMERA.HMES.EventLog;
   using QUAMERA.HMES.FileFormats.Hmes;
-  using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+  using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
   using QUAMERA.HMES.FileIO;
   using QUAMERA.HMES.Modifier;
   using QUAMERA.HMES.Properties;
@@ -340,7 +340,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // The name and comment are written without escaping, so a comma in either adds a field and
         // makes the count check fail.
-        String[] cProperties = zProperties.Split(',', StringSplitOptions.None);
+        String[] cProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
         // Exactly 7 fields are accepted, for example "id,group,title,name,comment,10,90"; any
         // other count falls into the catch.
         if (cProperties.Length != (PROPERTIES_COUNT + 5))

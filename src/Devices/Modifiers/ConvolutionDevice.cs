@@ -7,13 +7,14 @@ using System.Windows.Forms;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Convolution modifier device.
     /// </summary> 
@@ -98,7 +99,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             try
             {
                 cBinaryReader = new BinaryReader(
-                    File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.ASCII);
+                    System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.ASCII);
                 bool bSuccess;
                 // A file whose header fails is reported as invalid and nothing is read from it.
                 if (Common.ReadModifierHeader(cBinaryReader))

@@ -15,6 +15,7 @@ using QUAMERA.HMES.Modifier;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     class CraterDevice: BModifierDevice, IModifierDevice
     {
         /// <summary>

@@ -8,9 +8,8 @@ using DevExpress.XtraBars;
 using QUAMERA.HMES.EventLog;
 using System.ComponentModel;
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.Preferences;
 using QUAMERA.HMES.Filter;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using DevExpress.XtraEditors;
 using QUAMERA.HMES.WinForms.Preview;
@@ -19,6 +18,7 @@ using QUAMERA.HMES.WinForms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     // DeNoisePixelRangeDevice ---------------------------------------------------
     //
     // Applies the pixel range de-noise filter to the datamap.

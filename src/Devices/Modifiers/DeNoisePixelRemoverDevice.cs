@@ -7,12 +7,13 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Filter;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers;
+using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 /// <summary>
 /// Class that defines the Modifier Device for Pixel Removing.
@@ -328,7 +329,7 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 			{
 			var nDevicePropertyIndex = 0;
 
-			var aFields = zProperties.Split(',', StringSplitOptions.None);
+			var aFields = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
 			// Five fixed header fields plus PROPERTIES_COUNT settings, so exactly 7 fields are
 			// accepted.
 			if (aFields.Length != PROPERTIES_COUNT + 5)

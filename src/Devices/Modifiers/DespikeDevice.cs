@@ -1,7 +1,7 @@
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using System;
@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers;
+using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 /// <summary>
 /// Modifier device that removes isolated height spikes. It persists three settings (minimum

@@ -1,4 +1,3 @@
-using QUAMERA.HMES.Devices.Interpolate;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -2,10 +2,8 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
-using QUAMERA.HMES.FileFormats.Shared.Block;
-using QUAMERA.HMES.Object;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.Utilities;
 using Stopwatch = QUAMERA.HMES.Utilities.Stopwatch;
 

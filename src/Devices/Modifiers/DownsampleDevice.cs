@@ -14,6 +14,7 @@ using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	internal class DownsampleDevice : BModifierDevice
 	{
 		#region Constructor

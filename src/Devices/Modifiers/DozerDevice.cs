@@ -15,6 +15,7 @@ using QUAMERA.HMES.Editor.Viewport;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// Dozer device.
   /// </summary>

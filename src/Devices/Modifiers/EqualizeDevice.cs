@@ -1,9 +1,9 @@
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.MathCurve;
 using QUAMERA.HMES.Modifier;
@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// Device that equalizes the heightfield using spline control points.
   /// </summary>
@@ -342,7 +343,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       FileStream fileStream = null;
       try
       {
-        fileStream = File.Open(zFileSpec, FileMode.Open, FileAccess.Read, FileShare.Read);
+        fileStream = System.IO.File.Open(zFileSpec, FileMode.Open, FileAccess.Read, FileShare.Read);
         using (BinaryReader binaryReader = new BinaryReader(fileStream, Encoding.ASCII))
         {
           // Once the reader owns the stream, the local is cleared so that finally does not dispose

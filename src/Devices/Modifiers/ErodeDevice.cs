@@ -1,13 +1,11 @@
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Modifier.Controls;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.UI.Events;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,6 +17,7 @@ using static QUAMERA.HMES.EventLog.DataLog;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
         /// <summary>
         /// Defines the <see cref="ErodeDevice" />
         /// </summary>

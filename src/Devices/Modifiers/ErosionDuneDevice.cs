@@ -16,6 +16,7 @@ using Xformx = QUAMERA.HMES.Xformx;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	/// <summary>
 	/// Dune-style erosion modifier. It holds the simulation settings, the three result masks and
 	/// the frame settings, and it serialises the settings to a fixed-size binary block and to a
@@ -468,7 +469,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			FileStream fsStream = null;
 			try
 			{
-				fsStream = File.Open(filespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+				fsStream = System.IO.File.Open(filespec, FileMode.Open, FileAccess.Read, FileShare.Read);
 				using (BinaryReader binaryReader = new BinaryReader(fsStream, Encoding.ASCII))
 				{
 					// The reader now owns the stream and will dispose it. Clearing the local means

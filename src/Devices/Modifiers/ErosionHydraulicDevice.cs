@@ -2,7 +2,6 @@ namespace QUAMERA.HMES.Devices.Modifiers;
 
 using DevExpress.XtraEditors;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Editor.Properties;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.DeviceExecute;

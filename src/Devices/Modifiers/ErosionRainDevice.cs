@@ -16,20 +16,16 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Erosion;
-using QUAMERA.HMES.Errors;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.Exceptions;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.FrameSequence;
-using QUAMERA.HMES.Managed;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Platform;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Validate;
 
 using DataColor = System.Drawing.Color;
 using EMaskFormat = QUAMERA.HMES.FileFormats.Common.EMaskFormat;
@@ -37,6 +33,7 @@ using ESmoothSize = QUAMERA.HMES.Modifier.Smooth.ESmoothSize;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	/// <summary>
 	/// Class used to specify device for Modifiers ErosionRain data for HMES
 	/// </summary>

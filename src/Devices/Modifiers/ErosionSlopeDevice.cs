@@ -3,9 +3,9 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Erosion;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.FileFormats.Common;
+using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.FrameSequence;
@@ -21,6 +21,7 @@ using System.Text;
 using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers;
+using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 // ___________________________________________________________________________
 //

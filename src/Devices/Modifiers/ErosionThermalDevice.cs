@@ -14,6 +14,7 @@ using QUAMERA.HMES.Properties;
 using EMaskFormat = QUAMERA.HMES.FileFormats.Common.EMaskFormat;
 
 namespace QUAMERA.HMES.Devices.Modifiers {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	internal class ErosionThermalDevice : BModifierDevice, IModifierDevice, IDevice {
 
 		public const	string		FILE_BLOCK_NAME				= "DevicesModifiersErosionThermalDevice";
@@ -290,7 +291,7 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 			FileStream nFileStream = null;
 			try {
 				bool nResult;
-				nFileStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+				nFileStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
 				using (BinaryReader cBinaryReader = new BinaryReader(nFileStream, System.Text.Encoding.ASCII)) {
 					// The reader now owns the stream and disposes it. Clearing the local keeps the
 					// finally block from disposing it a second time, while still covering a throw

@@ -18,6 +18,7 @@ using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   internal class ExponentDevice : BModifierDevice, IModifierDevice
   {
     #region Class constants

@@ -4,12 +4,11 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 
-using QUAMERA.HMES.Debug;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -19,6 +18,7 @@ using static System.Convert;
 
 namespace QUAMERA.HMES.Devices.Modifiers
   {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// The Exposure Device class is used by the HMES world modifer and task execution. It contains all the properties and utilities for dealing 
   /// with an exposure device. This inherits from the modifier device class.

@@ -8,12 +8,13 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Feeds the heightmap back onto itself through Feedback using a type and a depth kept in 0 to
     /// 100.

@@ -1,8 +1,6 @@
 using QUAMERA.HMES.WinForms.Preview;
 
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Execution;
-using QUAMERA.HMES.FunctionTransformer;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {

@@ -2,7 +2,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// FillRegionDevice Modifier Device class.
     /// This must maintain Fill Region properties and dialog call.

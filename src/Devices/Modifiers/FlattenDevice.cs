@@ -1,14 +1,12 @@
 using System.Drawing.Imaging;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.Examine;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Resources.Images;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Image;
 using static QUAMERA.HMES.Devices.BDevice;
 
 namespace QUAMERA.HMES.Devices.Modifiers

@@ -3,16 +3,16 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Text;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Resources.Images;
 
 namespace QUAMERA.HMES.Devices.Modifiers;
+using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 /// <summary>
 /// FlipHorizontal is a device modifier that flips the terrain data horizontally.

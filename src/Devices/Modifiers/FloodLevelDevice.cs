@@ -4,17 +4,17 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Resources.Images;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	/// <summary>
 	/// FloodLevelDevice is a device modifier that flattens the terrain data to a global level.
 	///     The level can be specified in actual height or as percentage (percentage of the terrains max height).

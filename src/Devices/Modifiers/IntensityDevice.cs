@@ -7,20 +7,18 @@ using System.Numerics;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using QUAMERA.HMES.Desktop;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSclass;
-using QUAMERA.HMES.FileFormats.Hmes.TSdevice;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using Properties = QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     class IntensityDevice : BModifierDevice, IModifierDevice
     {
         private const string      FILE_BLOCK_NAME              = "DevicesModifiersIntensityDevice";

@@ -9,9 +9,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using QUAMERA.HMES.Editor.Viewport;
     using QUAMERA.HMES.EventLog;
     using QUAMERA.HMES.FileFormats.Hmes;
-    using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+    using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
     using QUAMERA.HMES.FileIO;
-    using QUAMERA.HMES.FileSupport;
     using QUAMERA.HMES.Modifier;
     using QUAMERA.HMES.Properties;
 

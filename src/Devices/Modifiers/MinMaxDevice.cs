@@ -12,6 +12,7 @@ using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     class MinMaxDevice : BModifierDevice, IModifierDevice, IDevice
     {
         #region Constants

@@ -5,17 +5,18 @@ using System.Reflection;
 using System.Text;
 
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Modifier step that rescales terrain heights to the full range; it has no settings of its
     /// own, so only the name and comment are saved or serialized.

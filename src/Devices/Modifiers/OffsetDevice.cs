@@ -5,17 +5,18 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Modifier step that shifts the terrain by whole cells in X and Y and fills the cells left
     /// behind in the chosen fill style.

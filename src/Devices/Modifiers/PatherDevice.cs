@@ -9,7 +9,6 @@ using QUAMERA.HMES.EventLog;
 
 using System.Reflection;
 
-using QUAMERA.HMES.Forms;
 using QUAMERA.HMES.Editor.Viewport;
 using System.ComponentModel;
 

@@ -8,16 +8,16 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Utility;
 using File = System.IO.File;
 using Math = System.Math;
 using Convert = System.Convert;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// Peak Compressor Device (Height)
   /// </summary>

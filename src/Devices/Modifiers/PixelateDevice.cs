@@ -11,10 +11,9 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Modifier.Dialogs;
 using QUAMERA.HMES.Properties;
 using Color = System.Drawing.Color;
 
@@ -22,6 +21,7 @@ using Color = System.Drawing.Color;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {  
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class PixelateDevice : BModifierDevice
     {
         #region Private Constants

@@ -1,5 +1,5 @@
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Device that curves a heightmap into a planet-like surface using a curve style, strength,
     /// Gaussian spread and base level. Settings are saved as a fixed-size file block and exchanged

@@ -11,11 +11,12 @@ using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     class RepeatDevice : BModifierDevice, IModifierDevice
     {
 

@@ -2,7 +2,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
 using System;
@@ -16,6 +16,7 @@ using Resources = QUAMERA.HMES.Properties.Resources;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class ReplaceDevice : BModifierDevice, IModifierDevice
     {
         private const string FILE_BLOCK_NAME = "DevicesModifiersReplaceDevice";

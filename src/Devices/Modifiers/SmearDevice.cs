@@ -1,8 +1,8 @@
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// Defines the metadata and the rules for the modifier device.
   /// </summary>
@@ -435,7 +436,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         int iPropertyIndex = 0x00;
 
         // Split up the properties string into its elements.
-        string[] zProperty = zProperties.Split(',', StringSplitOptions.None);
+        string[] zProperty = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
         // The text must hold exactly six comma-separated fields: identifier, group, title, name,
         // comment and amount. A name or comment that itself contains a comma changes the count and
         // the whole parse fails.

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.Document;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Properties;
 

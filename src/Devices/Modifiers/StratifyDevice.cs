@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using QUAMERA.HMES.DeviceExecute;
-using QUAMERA.HMES.Document;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.Modifier;

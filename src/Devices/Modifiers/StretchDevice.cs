@@ -10,15 +10,15 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.FileIO.ColorFormats;
 using QUAMERA.HMES.Modifier;
 
 #pragma warning disable format // dotnet format
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class StretchDevice : BModifierDevice, IModifierDevice
     {
         #region Definitions

@@ -1,9 +1,8 @@
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Equation;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -15,6 +14,7 @@ using System.Text;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class ThresholdDevice : BModifierDevice, IModifierDevice
     {
         #region Protected Constants

@@ -16,6 +16,7 @@ using QUAMERA.HMES.Properties;
 using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 
 namespace QUAMERA.HMES.Devices.Modifiers;
+using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 internal class TileableDevice : BModifierDevice, IModifierDevice
 {

@@ -8,10 +8,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using System.Text;
     using System.Windows.Forms;
     using QUAMERA.HMES;
-    using Editor.Viewport;
     using EventLog;
     using FileFormats.Hmes;
-    using FileFormats.Hmes.TSworld;
     using FileIO;
     using DeviceExecute;
     using Modifier;

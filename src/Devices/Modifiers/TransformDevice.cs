@@ -1,10 +1,9 @@
-using QUAMERA.HMES.Datamap;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
-using QUAMERA.HMES.Editor.Device;
+using static QUAMERA.HMES.Datamap;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -20,6 +19,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Spatial transform device - offsetting a datamap in the X, Y and H axis.
     /// </summary>
@@ -326,7 +326,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // The string is split on every comma, so a name or comment containing a comma
                 // yields more than 8 parts and the whole string is rejected.
-                string[] azProperties = zProperties.Split(',', StringSplitOptions.None);
+                string[] azProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
                 // Eight fields: identifier, group, title, name, comment, X, Y, H, in the order
                 // CreatePropertiesString writes them.
                 if (azProperties.Length != 8) throw new FormatException(); 

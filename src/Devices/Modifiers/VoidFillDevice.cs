@@ -9,20 +9,15 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using QUAMERA.HMES;
-using QUAMERA.HMES.Colorsets;
 using QUAMERA.HMES.Devices.Generators;
 using QUAMERA.HMES.Devices.Modifiers;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.Library;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Modifiers;
-using QUAMERA.HMES.Modifiers.Voids;
-using QUAMERA.HMES.Selection;
 using QUAMERA.HMES.Properties;
 using Font = System.Drawing.Font;
 using Point = System.Drawing.Point;
@@ -32,6 +27,7 @@ using Color = System.Drawing.Color;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class VoidFillDevice : BModifierDevice, IModifierDevice
     { 
         private const string                        FILE_BLOCK_NAME                   = "DevicesModifiersVoidFillDevice";

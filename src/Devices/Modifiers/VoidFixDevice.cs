@@ -8,12 +8,13 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 
 namespace QUAMERA.HMES.Devices.Modifiers
   {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   internal class VoidFixDevice:BModifierDevice,IModifierDevice
     {
     private const String  FILE_BLOCK_NAME=           "DevicesModifiersVoidFixDevice";

@@ -10,6 +10,7 @@ using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Modifiers {
+    using Common = QUAMERA.HMES.FileFormats.Common;
 internal class xformModifierBeach : XtraForm {
     //=========================================================================
     // CONSTANTS

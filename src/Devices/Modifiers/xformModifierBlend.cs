@@ -7,7 +7,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using HMES.Editor.Viewport;
 
     using HMES.DevExpressx;
     using HMES.FileFormats;

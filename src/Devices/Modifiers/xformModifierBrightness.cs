@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.ProductDeliverables;
 using QUAMERA.HMES.WinForms;
 
 namespace QUAMERA.HMES.Devices.Modifiers

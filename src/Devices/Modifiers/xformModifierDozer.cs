@@ -8,7 +8,6 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Devices.Modifiers;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Preview;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;

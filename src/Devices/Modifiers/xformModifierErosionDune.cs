@@ -7,11 +7,8 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.Platform;
-using QUAMERA.HMES.Preferences;
-using QUAMERA.HMES.DatamapEditor;
 
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Devices.Colorsets;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 using DevExpress.XtraEditors;

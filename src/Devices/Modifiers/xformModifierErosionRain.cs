@@ -16,6 +16,7 @@ using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
     /// <summary>
     /// Define the screen dialog for editing the Rain Erosion modifier.
     /// </summary>

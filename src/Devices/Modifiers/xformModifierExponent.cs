@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Model;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Utility;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 

@@ -10,7 +10,6 @@ using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Editor.Command;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {

@@ -9,9 +9,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.Devices.Modifiers;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Editor.ViewportDesign;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.ThreadWorkerProgress;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 

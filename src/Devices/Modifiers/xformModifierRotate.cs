@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.IO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Graphics;
-using QUAMERA.HMES.ModelGeometry;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Modifiers

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.Intrinsics.X86;
 using System.Windows.Forms;
 
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Module;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 

@@ -7,14 +7,14 @@ using System.Windows.Forms;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.GUILoaderx;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     ////////////////////////////////////////////////////////////////////////////////
     //
     // AltitudeDevice

@@ -1,4 +1,3 @@
-using QUAMERA.HMES.Computation;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {

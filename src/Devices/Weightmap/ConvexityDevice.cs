@@ -4,19 +4,19 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using ColorComponents;
-using QUAMERA.HMES.Computation;
+using static QUAMERA.HMES.ColorComponents;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using static QUAMERA.HMES.Modifier.Smooth;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	class ConvexityDevice : BExtractorDevice, IExtractorDevice
 	{
 		private const string FILE_BLOCK_NAME = "DevicesExtractorsConvexityDevice";

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 
-using ColorComponents;
+using static QUAMERA.HMES.ColorComponents;
 using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.FileIO;

@@ -1,7 +1,7 @@
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System;
@@ -12,6 +12,7 @@ using System.Text;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   internal class DirectionDevice : BExtractorDevice, IExtractorDevice
   {
     //====================================================

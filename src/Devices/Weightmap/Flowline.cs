@@ -7,10 +7,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
     using QUAMERA.HMES.EventLog;
     using static QUAMERA.HMES.FileFormats.Common;
     using QUAMERA.HMES.FileFormats.Hmes;
-    using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+    using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
     using QUAMERA.HMES.FileIO;
-    using QUAMERA.HMES.Mathx;
-    using QUAMERA.HMES.Enumeration;
     using QUAMERA.HMES.Modifier;
     using QUAMERA.HMES.Editor.Viewport;
 

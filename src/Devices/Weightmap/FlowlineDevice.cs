@@ -10,13 +10,10 @@ using System.Windows.Forms;
 using QUAMERA.HMES.EventLog;
 using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.GFX;
-using QUAMERA.HMES.Mathx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Enumeration;
 
 //============================================================================
 // CLASSNAME: FlowlineDevice
@@ -24,6 +21,7 @@ using QUAMERA.HMES.Enumeration;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Flowline extractor device: holds slope, smoothing and mask-save settings, runs the flowline
     /// pass into result mask A, and persists its settings as a fixed-size workspace block and as a

@@ -3,7 +3,7 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileIO;
 using static QUAMERA.HMES.FileFormats.Common;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.Modifier;
 using System;
 using System.Linq;
@@ -12,11 +12,12 @@ using System.Text;
 using System.Windows.Forms;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Properties;
-using ColorComponents;
+using static QUAMERA.HMES.ColorComponents;
 using System.IO;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     class FrequencyHighDevice : BExtractorDevice, IExtractorDevice
     {
         #region New Declaration

@@ -1,11 +1,11 @@
-using ColorComponents;
+using static QUAMERA.HMES.ColorComponents;
 using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Extractor;
 using QUAMERA.HMES.FileFormats;
 using static QUAMERA.HMES.FileFormats.Common;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;

@@ -1,8 +1,6 @@
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Tool;
-using QUAMERA.HMES.Tool.Colors;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -1,7 +1,7 @@
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Extractor;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
@@ -15,6 +15,7 @@ using static QUAMERA.HMES.FileFormats.Common;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Extractor device producing one steepness weightmap in result mask A, with optional smoothing
     /// and an optional mask file save.

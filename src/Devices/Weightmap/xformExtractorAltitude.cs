@@ -13,6 +13,7 @@ using QUAMERA.HMES.FileFormats;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
     internal class xformExtractorAltitude : DevExpress.XtraEditors.XtraForm
     {
         private const int EDITORBUTTONINDEX_ELLIPSES = 0;

@@ -6,15 +6,14 @@ using DevExpress.XtraEditors;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileFormats;
-using QUAMERA.HMES.Preview;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Utility;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
 	/// <summary>
 	/// Dialog that edits a private copy of a ConcavityDevice and writes it back to the source
 	/// device only when Close is clicked. It rebuilds the mask preview on a BackgroundWorker and

@@ -16,6 +16,7 @@ using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
     /// <summary>
     /// Dialog that edits a local copy of a ConvexityDevice, previews its mask in the background,
     /// saves the mask to a file and copies the settings back to the source on Close.

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
 	internal class xformExtractorCurveMin : XtraForm
 	{
 		private IContainer components;

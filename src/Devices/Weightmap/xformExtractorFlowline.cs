@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraEditors;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Modifier;

@@ -5,16 +5,11 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
-using QUAMERA.HMES.Displacement;
-using QUAMERA.HMES.Implicit;
 
-using QUAMERA.HMES.Datamaps;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.Modifier.Flowlines;
 using QUAMERA.HMES.Noise;
-using QUAMERA.HMES.Operation;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WinForms;
@@ -22,6 +17,7 @@ using QUAMERA.HMES.WinForms.Preview;
 #endregion
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
     internal partial class xformExtractorFlowmap : DevExpress.XtraEditors.XtraForm
     {
         #region Class members

@@ -4,7 +4,6 @@ namespace QUAMERA.HMES.Devices.Weightmap
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using DevExpress.Utils;
-	using DevExpress.XtraDialogs;
 	using DevExpress.XtraEditors.Controls;
 	using QUAMERA.HMES.DevExpressx;
 	using QUAMERA.HMES.FileFormats;

@@ -13,6 +13,7 @@ using QUAMERA.HMES.WinForms.Preview;
 #nullable disable
 
 namespace QUAMERA.HMES.Devices.Weightmap;
+using Common = QUAMERA.HMES.FileFormats.Common;
 
 internal class xformExtractorSteep : XtraForm
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.FileFormats;
-using QUAMERA.HMES.Gradient;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WinForms;
@@ -15,6 +14,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Weightmap
 {
+    using Common = QUAMERA.HMES.FileFormats.Common;
     internal class xformExtractorUphill : XtraForm
     {
         #region Fields

@@ -8,7 +8,6 @@ namespace QUAMERA.HMES.Editor.Function
     using QUAMERA.HMES.OpenGL.Scene;
 
     using QUAMERA.HMES.DevExpressx;
-    using QUAMERA.HMES.Enums;
     using QUAMERA.HMES.Properties;
     using QUAMERA.HMES.Settings;
     using QUAMERA.HMES.WinForms.Utilities;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.BonusSkins;
 using QUAMERA.HMES.Editor;
 
 namespace QUAMERA.HMES.Editor.Function

@@ -6,11 +6,8 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
-using DLM.Mapack;
 
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.OpenGL.Drawing;
-using QUAMERA.HMES.OpenGL.Global;
 using QUAMERA.HMES.OpenGL.Scene;
 using QUAMERA.HMES.Properties;
 

@@ -14,7 +14,7 @@ using QUAMERA.HMES.FileFormats.Mesh;
 using QUAMERA.HMES.GIS;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Settings.Units;
+using static QUAMERA.HMES.Settings.Units;
 using QUAMERA.HMES.TerrainStack;
 using QUAMERA.HMES.OpenGL.Scene;
 using QUAMERA.HMES.WinForms.Controls;

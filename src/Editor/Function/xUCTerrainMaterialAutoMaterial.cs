@@ -8,8 +8,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.OpenGL.Scene;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Splatmap;
-using QUAMERA.HMES.Heightmap;
-using QUAMERA.HMES.FileFormats.Common;
+using static QUAMERA.HMES.FileFormats.Common;
 
 namespace QUAMERA.HMES.Editor.Function {
   internal partial class xUCTerrainMaterialAutoMaterial : XtraUserControl {

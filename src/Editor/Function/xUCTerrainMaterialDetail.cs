@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

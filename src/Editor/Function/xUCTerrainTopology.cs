@@ -1,5 +1,4 @@
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.OpenGL.Topology;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

@@ -9,14 +9,12 @@ using DevExpress.XtraSplashScreen;
 
 using QUAMERA.HMES.Generator.Filled;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Dialogs;
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.Generator.Gradient;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.TerrainStack;
-using QUAMERA.HMES.Windows;
 
 namespace QUAMERA.HMES.Editor.Function
 {

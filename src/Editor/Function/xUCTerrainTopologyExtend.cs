@@ -1,22 +1,12 @@
-using DevExpress.Utils.Frames;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using QUAMERA.HMES.Arithmetic;
-using QUAMERA.HMES.Collection;
-using QUAMERA.HMES.Configuration;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Engine;
-using QUAMERA.HMES.Factory;
-using QUAMERA.HMES.GDIPlusx;
-using QUAMERA.HMES.Interface;
-using QUAMERA.HMES.Interpolation;
 using QUAMERA.HMES.LibPNG;
 using QUAMERA.HMES.LibTIF;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Resources;
 using System;
 using System.Collections.Generic;
 
@@ -26,11 +16,9 @@ using System.IO;
 
 using System.Windows.Forms;
 
-using QUAMERA.HMES.Arithmetic.Separator;
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileSystem;
 using static QUAMERA.HMES.RawPreviewx;
-using QUAMERA.HMES.WindowsControls;
 using System.Xml.Linq;
 
 namespace QUAMERA.HMES.Editor.Function

@@ -7,7 +7,6 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.Snap;
 using QUAMERA.HMES.TerrainStack;
-using QUAMERA.HMES.Undo;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

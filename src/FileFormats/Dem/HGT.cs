@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.EventLog;

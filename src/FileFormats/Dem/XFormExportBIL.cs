@@ -7,13 +7,8 @@ using DevExpress.XtraEditors;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileScale;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.FileSystemx;
-using QUAMERA.HMES.HighMap;
-using QUAMERA.HMES.Mathx;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Rendering.Texture;
-using QUAMERA.HMES.SolidMap;
-using QUAMERA.HMES.Stringx;
+using static QUAMERA.HMES.Stringx;
 
 namespace QUAMERA.HMES.FileFormats.Dem
 {

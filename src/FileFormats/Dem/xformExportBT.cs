@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileScale;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.ProgressWindow;
 
 namespace QUAMERA.HMES.FileFormats.Dem
 {

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.Forms;
 
 namespace QUAMERA.HMES.FileFormats.Dem
 	{

@@ -11,7 +11,6 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Systemx;
 
 
 namespace QUAMERA.HMES.FileFormats.Heightmap

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.Diagnostics;
 
 namespace QUAMERA.HMES.FileFormats.Heightmap;
 

@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Windows.Media.Media3D;
 using QUAMERA.HMES.GDIDrawing;
 using QUAMERA.HMES.OpenGL;
-using QUAMERA.HMES.PointCloud.LandFXPointCloud;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraVerticalGrid;
@@ -17,7 +16,6 @@ using DevExpress.XtraGrid.Columns;
 
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;

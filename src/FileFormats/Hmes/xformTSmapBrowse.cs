@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.TextUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

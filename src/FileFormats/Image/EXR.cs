@@ -1,9 +1,7 @@
 using QUAMERA.HMES.FileSystem;
 using System.ComponentModel;
-using QUAMERA.HMES.ProgramCore;
 using System.Windows.Forms;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Terrain.Sculpting;
 
 namespace QUAMERA.HMES.FileFormats.Image
 {

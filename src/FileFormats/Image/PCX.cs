@@ -1,8 +1,5 @@
 using System.Runtime.InteropServices;
 
-using QUAMERA.HMES.Interfaces;
-using QUAMERA.HMES.Memory;
-using QUAMERA.HMES.Processing;
 using QUAMERA.HMES.WICImage;
 
 using PixelFormat = System.Drawing.Imaging.PixelFormat;

@@ -1,4 +1,3 @@
-using QUAMERA.HMES.FileFormats.Elevation;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;

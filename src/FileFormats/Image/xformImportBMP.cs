@@ -1,6 +1,5 @@
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.ProgramCore;
 using System;
 using System.Windows.Forms;
 

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Environmental;
 using QUAMERA.HMES.FileSystem;
-using QUAMERA.HMES.Processing;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WICImage;
 
@@ -16,6 +14,7 @@ using PixelFormat = System.Drawing.Imaging.PixelFormat;
 
 namespace QUAMERA.HMES.FileFormats.Image
 {
+    using Common = QUAMERA.HMES.WICImage.Common;
 	/// <summary>
 	/// Provides a form for controlling JXR/HDP/WDP file import functionality.
 	/// </summary>

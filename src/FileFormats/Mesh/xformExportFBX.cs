@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.Properties;

@@ -1,4 +1,5 @@
 using System;
+using GL = QUAMERA.HMES.OpenGL.API;
 
 namespace QUAMERA.HMES.OpenGL.Gizmos;
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 
 using QUAMERA.HMES.Math3D;
+using GL = QUAMERA.HMES.OpenGL.API;
 
 namespace QUAMERA.HMES.OpenGL.HUD;
 

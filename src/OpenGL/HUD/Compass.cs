@@ -1,6 +1,7 @@
 using System;
 
 using QUAMERA.HMES.OpenGL.Shapes;
+using GL = QUAMERA.HMES.OpenGL.API;
 
 namespace QUAMERA.HMES.OpenGL.HUD;
 

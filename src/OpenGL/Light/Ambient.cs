@@ -175,11 +175,11 @@ namespace QUAMERA.HMES.OpenGL.Light
       // ambient term has no enable switch.
       if (!m_nIsActive)
       {
-        faLightColor = Color.ColorToOpenGLf4(System.Drawing.Color.Black);
+        faLightColor = GLColor.ColorToOpenGLf4(System.Drawing.Color.Black);
       }
       else
       {
-        faLightColor = Color.ColorToOpenGLf4(m_colorLightColor);
+        faLightColor = GLColor.ColorToOpenGLf4(m_colorLightColor);
       }
       API.OpenGL32_glLightModelfv(API.OpenGL32_GL_LIGHT_MODEL_AMBIENT, faLightColor);
     }
@@ -556,17 +556,17 @@ namespace QUAMERA.HMES.OpenGL.Light
     }
     private void SetLightAmbientColor()
     {
-      float[] faLightAmbient = Color.ColorToOpenGLf4(m_colorLightAmbientColor);
+      float[] faLightAmbient = GLColor.ColorToOpenGLf4(m_colorLightAmbientColor);
       API.OpenGL32_glLightfv(API.OpenGL32_GL_LIGHT0, API.OpenGL32_GL_AMBIENT, faLightAmbient);
     }
     private void SetLightDiffuseColor()
     {
-      float[] faLightDiffuse = Color.ColorToOpenGLf4(m_colorLightDiffuseColor);
+      float[] faLightDiffuse = GLColor.ColorToOpenGLf4(m_colorLightDiffuseColor);
       API.OpenGL32_glLightfv(API.OpenGL32_GL_LIGHT0, API.OpenGL32_GL_DIFFUSE, faLightDiffuse);
     }
     private void SetLightSpecularColor()
     {
-      float[] faLightSpecular = Color.ColorToOpenGLf4(m_colorLightSpecularColor);
+      float[] faLightSpecular = GLColor.ColorToOpenGLf4(m_colorLightSpecularColor);
       API.OpenGL32_glLightfv(API.OpenGL32_GL_LIGHT0, API.OpenGL32_GL_SPECULAR, faLightSpecular);
     }
     private void SetLightVector()

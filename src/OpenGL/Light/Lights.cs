@@ -581,17 +581,17 @@ namespace QUAMERA.HMES.OpenGL.Light
 
         private void SetLightAmbientColor()
         {
-            float[] aLightAmbientColor = Color.ColorToOpenGLf4(m_colorLightAmbientColor);
+            float[] aLightAmbientColor = GLColor.ColorToOpenGLf4(m_colorLightAmbientColor);
             API.OpenGL32_glLightfv(GetOpenGLLightNumber(), API.GL_AMBIENT, aLightAmbientColor);
         }
         private void SetLightDiffuseColor()
         {
-            float[] aLightDiffuseColor = Color.ColorToOpenGLf4(m_colorLightDiffuseColor);
+            float[] aLightDiffuseColor = GLColor.ColorToOpenGLf4(m_colorLightDiffuseColor);
             API.OpenGL32_glLightfv(GetOpenGLLightNumber(), API.GL_DIFFUSE, aLightDiffuseColor);
         }
         private void SetLightSpecularColor()
         {
-            float[] aLightSpecularColor = Color.ColorToOpenGLf4(m_colorLightSpecularColor);
+            float[] aLightSpecularColor = GLColor.ColorToOpenGLf4(m_colorLightSpecularColor);
             API.OpenGL32_glLightfv(GetOpenGLLightNumber(), API.GL_SPECULAR, aLightSpecularColor);
         }
 

@@ -313,7 +313,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
     // later.
     API.OpenGL32_glVertexPointerip(3, API.OpenGL.GL_FLOAT, 6*sizeof(float), nStartPointer);  
     
-    nint nNormalsPointer = nint.Add(nStartPointer, 3*sizeof(float));
+    nint nNormalsPointer = IntPtr.Add(nStartPointer, 3*sizeof(float));
     API.OpenGL32_glNormalPointerip(API.OpenGL.GL_FLOAT, 6*sizeof(float), nNormalsPointer);  
     
     API.OpenGL32_glDrawElementsus(API.OpenGL.GL_TRIANGLES, m_iIndexCount, API.OpenGL.GL_UNSIGNED_SHORT, m_usIndex);

@@ -1,7 +1,7 @@
 using System;
 
 using QUAMERA.HMES.OpenGL.Primitives;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 
 namespace QUAMERA.HMES.OpenGL.Scene
 {

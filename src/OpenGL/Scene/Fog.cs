@@ -304,12 +304,12 @@ namespace QUAMERA.HMES.OpenGL.Scene
                 {
                     // The fog colour follows the current viewport background, so the fog blends
                     // into the backdrop colour.
-                    API.OpenGL32_glFogfv(Constants.GLFogColor, Color.ColorToOpenGLf4(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background)));
+                    API.OpenGL32_glFogfv(Constants.GLFogColor, GLColor.ColorToOpenGLf4(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background)));
                     break;
                 }
                 case EFogColorSource.Custom:
                 {
-                    API.OpenGL32_glFogfv(Constants.GLFogColor, Color.ColorToOpenGLf4(m_colorFogCustomColor));
+                    API.OpenGL32_glFogfv(Constants.GLFogColor, GLColor.ColorToOpenGLf4(m_colorFogCustomColor));
                     break;
                 }
             }

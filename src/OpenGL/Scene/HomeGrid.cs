@@ -9,7 +9,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 	using FileIO;
 	using Properties;
 	using Settings;
-	using Settings.Colors;
+	using static Settings.Colors;
 
 	internal class HomeGrid : IDisposable
 	{

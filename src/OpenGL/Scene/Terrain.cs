@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using QUAMERA.HMES.Imaging;
 using QUAMERA.HMES.Math3D;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.EventLog;
@@ -15,7 +14,6 @@ using QUAMERA.HMES.Material;
 using QUAMERA.HMES.GDIImage;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Objects;
 using QUAMERA.HMES.OpenGL.Objects;
 
 namespace QUAMERA.HMES.OpenGL.Scene

@@ -1,5 +1,5 @@
 using QUAMERA.HMES.OpenGL.Primitives;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 
 namespace QUAMERA.HMES.OpenGL.Scene
 {

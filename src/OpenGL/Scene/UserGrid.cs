@@ -3,7 +3,7 @@ using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 
 namespace QUAMERA.HMES.OpenGL.Scene
 {

@@ -5,6 +5,7 @@ using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.Generics;
 
 namespace QUAMERA.HMES.OpenGL.Scene
 {
@@ -280,25 +281,25 @@ namespace QUAMERA.HMES.OpenGL.Scene
                 // keeps CreateDisplayList's loops finite. At the maxima, 256 × 8192 = 2,097,152
                 // stays well within int range.
                 m_caUserGrid[Index].Width =
-                    Math.Clamp(m_caUserGrid[Index].Width, UserGrid.SIZE_MINIMUM, UserGrid.SIZE_MAXIMUM);
+                    Numberx.Clamp(m_caUserGrid[Index].Width, UserGrid.SIZE_MINIMUM, UserGrid.SIZE_MAXIMUM);
                 m_caUserGrid[Index].Length =
-                    Math.Clamp(m_caUserGrid[Index].Length, UserGrid.SIZE_MINIMUM, UserGrid.SIZE_MAXIMUM);
-                m_caUserGrid[Index].Spacing = Math.Clamp(m_caUserGrid[Index].Spacing, UserGrid.SPACING_MINIMUM,
+                    Numberx.Clamp(m_caUserGrid[Index].Length, UserGrid.SIZE_MINIMUM, UserGrid.SIZE_MAXIMUM);
+                m_caUserGrid[Index].Spacing = Numberx.Clamp(m_caUserGrid[Index].Spacing, UserGrid.SPACING_MINIMUM,
                     UserGrid.SPACING_MAXIMUM);
 
-                m_caUserGrid[Index].LocationX = Math.Clamp(m_caUserGrid[Index].LocationX,
+                m_caUserGrid[Index].LocationX = Numberx.Clamp(m_caUserGrid[Index].LocationX,
                     UserGrid.LOCATION_MINIMUM, UserGrid.LOCATION_MAXIMUM);
-                m_caUserGrid[Index].LocationY = Math.Clamp(m_caUserGrid[Index].LocationY,
+                m_caUserGrid[Index].LocationY = Numberx.Clamp(m_caUserGrid[Index].LocationY,
                     UserGrid.LOCATION_MINIMUM, UserGrid.LOCATION_MAXIMUM);
-                m_caUserGrid[Index].LocationZ = Math.Clamp(m_caUserGrid[Index].LocationZ,
+                m_caUserGrid[Index].LocationZ = Numberx.Clamp(m_caUserGrid[Index].LocationZ,
                     UserGrid.LOCATION_MINIMUM, UserGrid.LOCATION_MAXIMUM);
 
                 // Rotations are clamped rather than wrapped, so 370 becomes 360 and -10 becomes 0.
-                m_caUserGrid[Index].RotationX = Math.Clamp(m_caUserGrid[Index].RotationX,
+                m_caUserGrid[Index].RotationX = Numberx.Clamp(m_caUserGrid[Index].RotationX,
                     UserGrid.ROTATION_MINIMUM, UserGrid.ROTATION_MAXIMUM);
-                m_caUserGrid[Index].RotationY = Math.Clamp(m_caUserGrid[Index].RotationY,
+                m_caUserGrid[Index].RotationY = Numberx.Clamp(m_caUserGrid[Index].RotationY,
                     UserGrid.ROTATION_MINIMUM, UserGrid.ROTATION_MAXIMUM);
-                m_caUserGrid[Index].RotationZ = Math.Clamp(m_caUserGrid[Index].RotationZ,
+                m_caUserGrid[Index].RotationZ = Numberx.Clamp(m_caUserGrid[Index].RotationZ,
                     UserGrid.ROTATION_MINIMUM, UserGrid.ROTATION_MAXIMUM);
             }
         }

@@ -3,7 +3,7 @@ using System.Drawing;
 using QUAMERA.HMES.OpenGL.Primitives;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 
 namespace QUAMERA.HMES.OpenGL.Scene
 {

@@ -1,5 +1,5 @@
 using System;
-using static QUAMERA.HMES.OpenGL.Common;
+using static QUAMERA.HMES.OpenGL.Shapes.Common;
 
 namespace QUAMERA.HMES.OpenGL.Shapes
 {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using QUAMERA.RENTANO.EventLog;
+using QUAMERA.HMES.EventLog;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
     internal static partial class Arrayx
     {
@@ -759,7 +759,7 @@ namespace QUAMERA.RENTANO
             if (iLength <= 0)
             {
                 // The error is recorded for the caller, and the ref array is left as it was.
-                ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_ArrayDimensionInvalidError);
+                ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_ArrayDimensionInvalidError);
 
                 return false;  //failure
             }
@@ -771,7 +771,7 @@ namespace QUAMERA.RENTANO
             }
             catch (OutOfMemoryException ex)
             {
-                ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_ArrayMemoryAllocationFailure, ex);
+                ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_ArrayMemoryAllocationFailure, ex);
 
                 return false;  //failure
             }
@@ -896,7 +896,7 @@ namespace QUAMERA.RENTANO
             }
             catch
             {
-                ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_ArrayCopyFailure);
+                ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_ArrayCopyFailure);
 
                 return false;
             }

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
     internal static class Colorx
     {
@@ -56,11 +56,11 @@ namespace QUAMERA.RENTANO
         /// </summary>
         public static string[] GrayscaleConversionMethodList = new string[]
         {
-            QUAMERA.RENTANO.Properties.Resources.zColorx_GrayscaleConversionMethod_Intensity,
-            QUAMERA.RENTANO.Properties.Resources.zColorx_GrayscaleConversionMethod_Lightness,
-            QUAMERA.RENTANO.Properties.Resources.zColorx_GrayscaleConversionMethod_Luminance601,
-            QUAMERA.RENTANO.Properties.Resources.zColorx_GrayscaleConversionMethod_Luminance709,
-            QUAMERA.RENTANO.Properties.Resources.zColorx_GrayscaleConversionMethod_Value,
+            QUAMERA.HMES.Properties.Resources.zColorx_GrayscaleConversionMethod_Intensity,
+            QUAMERA.HMES.Properties.Resources.zColorx_GrayscaleConversionMethod_Lightness,
+            QUAMERA.HMES.Properties.Resources.zColorx_GrayscaleConversionMethod_Luminance601,
+            QUAMERA.HMES.Properties.Resources.zColorx_GrayscaleConversionMethod_Luminance709,
+            QUAMERA.HMES.Properties.Resources.zColorx_GrayscaleConversionMethod_Value,
         };
         #endregion
  

@@ -1,6 +1,6 @@
 using System;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
   /// <summary>
   /// Provides utility methods for enum manipulation.
@@ -14,7 +14,7 @@ namespace QUAMERA.RENTANO
     /// <summary>
     /// Clamp an enum to given min and max
     /// </summary>
-    public static Enum Clamp(Enum value, Enum minimum, Enum maximum)
+    public static Enum Clamp(this Enum value, Enum minimum, Enum maximum)
     {
       // Compares underlying values as Int32, so an enum whose values do not fit in Int32 throws
       // from Convert.ToInt32 rather than clamping.
@@ -64,7 +64,7 @@ namespace QUAMERA.RENTANO
     /// <summary>
     /// Clamp an enum to the given type T
     /// </summary>
-    public static T Clamp<T>(T value)
+    public static T Clamp<T>(this T value)
     {
       // Same index-based bounds as the ref overload; an enum with members 10, 20 and 30 gives a
       // range of 0 to 2.
@@ -112,7 +112,7 @@ namespace QUAMERA.RENTANO
     /// Returns true if the value is in the range of the enum and eEnumItem is valid.
     /// Returns false if the value is out of range and eEnumItem is initialized to the default
     /// </summary>
-    public static Boolean ParseInt<T>(Int32 iIntegerValue, out T eEnumItem)
+    public static Boolean ParseInt<T>(this Int32 iIntegerValue, out T eEnumItem)
     {
       try
       {
@@ -145,7 +145,7 @@ namespace QUAMERA.RENTANO
     /// Returns true if zIntegerString correctly parses into an Int32 and the value is in the range of the enum and eEnumItem is valid.
     /// Returns false if zIntegerString can't be parsed into an Int32 or the value is out of range of the enum, and eEnumItem is initialized to the default
     /// </summary>
-    public static Boolean ParseIntString<T>(String zIntegerString, out T eEnumItem)
+    public static Boolean ParseIntString<T>(this String zIntegerString, out T eEnumItem)
     {
       try
       {
@@ -179,7 +179,7 @@ namespace QUAMERA.RENTANO
     /// Returns true if the string is a valid enum value of type T and eEnumItem is valid.
     /// Returns false if the string is not valid, and eEnumItem is initialized to the default
     /// </summary>
-    public static Boolean ParseString<T>(String zStringValue, out T eEnumItem)
+    public static Boolean ParseString<T>(this String zStringValue, out T eEnumItem)
     {
       try
       {
@@ -209,7 +209,7 @@ namespace QUAMERA.RENTANO
     /// <summary>
     /// Convert an enum to an Int32
     /// </summary>
-    public static Int32 ToInt(Enum eEnumItem)
+    public static Int32 ToInt(this Enum eEnumItem)
     {
       try
       {
@@ -227,7 +227,7 @@ namespace QUAMERA.RENTANO
     /// <summary>
     /// Convert an enum to an Int32 and return the value in a string
     /// </summary>
-    public static String ToIntToString(Enum eEnumItem)
+    public static String ToIntToString(this Enum eEnumItem)
     {
       try
       {
@@ -244,7 +244,7 @@ namespace QUAMERA.RENTANO
     /// <summary>
     /// Returns the default enum value if not a valid member of the enum list
     /// </summary>
-    public static T ValidateItem<T>(T eEnumItem)
+    public static T ValidateItem<T>(this T eEnumItem)
     {
       try
       {

@@ -1,6 +1,6 @@
 using System;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
   /// <summary>
   /// This class allows the callee to cache any error that presents itself in a call. If the callee only cares about success (no error string), then they

@@ -1,6 +1,6 @@
 using System;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
   /// <summary>
   /// Provides extension methods for the Boolean class, including conversion methods Int and Bool

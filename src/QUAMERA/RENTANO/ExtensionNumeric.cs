@@ -1,6 +1,6 @@
 using System;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
   /// <summary>
   /// Provides standardized extension methods for all of the numeric data types based on the format

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
   /// <summary>
   /// Extensions for the rectangle class. This adds adjust and resize

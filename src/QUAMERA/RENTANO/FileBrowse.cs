@@ -1,6 +1,6 @@
 using System;
 
-namespace QUAMERA.RENTANO
+namespace QUAMERA.HMES
 {
   internal static class FileBrowse
   {

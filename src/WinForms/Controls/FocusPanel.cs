@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 
 namespace QUAMERA.HMES.WinForms.Controls
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Graphicsx;
 using QUAMERA;
 using QUAMERA.HMES.Properties;
 

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using QUAMERA.HMES;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Extensions;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 using QUAMERA.HMES.Material;
 
 namespace QUAMERA.HMES.WinForms.Preview

@@ -1,9 +1,7 @@
-using QUAMERA.HMES.Commons;
-using QUAMERA.HMES.DataProcessing;
 using QUAMERA.HMES.Generics;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Settings.Colors;
+using static QUAMERA.HMES.Settings.Colors;
 using System;
 using System.ComponentModel;
 using System.Drawing;

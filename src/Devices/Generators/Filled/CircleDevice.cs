@@ -2,14 +2,14 @@ using System;
 using System.Text;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.Export;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Filled;
 
 namespace QUAMERA.HMES.Devices.Generators.Filled
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     // ==================================================
 
     internal class CircleDevice : BGeneratorDevice, IGeneratorDevice

@@ -9,12 +9,13 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Filled;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Filled {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Provides the Device for drawing a Diamond in the Datamap
     /// </summary>

@@ -10,9 +10,8 @@ using System.Windows.Forms;
 using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.Extensions;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
 using static QUAMERA.HMES.EventLog.DataLog;
@@ -22,6 +21,7 @@ using DeviceManager = QUAMERA.HMES.DeviceExecute.DeviceManager;
 
 namespace QUAMERA.HMES.Devices.Generators.Filled
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   internal class RectangleDevice : BGeneratorDevice, IGeneratorDevice
   {
     #region Constants

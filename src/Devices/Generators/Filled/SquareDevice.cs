@@ -12,6 +12,7 @@ using QUAMERA.HMES.Generator.Filled;
 
 namespace QUAMERA.HMES.Devices.Generators.Filled
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   /// <summary>
   /// Square Generator Device.
   /// </summary>

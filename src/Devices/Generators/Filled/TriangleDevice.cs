@@ -10,7 +10,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Filled;
 using QUAMERA.HMES.Properties;
@@ -18,6 +18,7 @@ using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Filled
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     #region CLASS: TriangleDevice -------------------------------------------------------//
     internal class TriangleDevice : BGeneratorDevice, IGeneratorDevice
     {

@@ -7,16 +7,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
 using QUAMERA.HMES;
-using QUAMERA.HMES.AppConfig;
-using QUAMERA.HMES.Geometry;
-using QUAMERA.HMES.Hydraulicx;
 
 using QUAMERA.HMES.DevExpressx;
 
-using QUAMERA.HMES.ExceptionHandlingx;
 
-using QUAMERA.HMES.Win32.Clipboardx;
-using QUAMERA.HMES.WinForms.Controlx;
 
 #endregion
 

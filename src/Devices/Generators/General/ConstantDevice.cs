@@ -2,7 +2,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.General;
 using QUAMERA.HMES.Properties;
@@ -16,6 +16,7 @@ using static QUAMERA.HMES.EventLog.DataLog;
 
 namespace QUAMERA.HMES.Devices.Generators.General
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class ConstantDevice : BGeneratorDevice
     {
         private const String FILE_BLOCK_NAME = "DevicesGeneratorsGeneralConstantDevice";

@@ -12,12 +12,13 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   class BorderDevice : BGeneratorDevice, IGeneratorDevice, IDevice
   {
     private const string FILE_BLOCK_NAME = "DevicesGeneratorsGradientBorderDevice";

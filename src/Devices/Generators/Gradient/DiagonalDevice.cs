@@ -1,8 +1,7 @@
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.Formsx;
 using QUAMERA.HMES.Generator.Gradient;
 using System;
 using System.ComponentModel;
@@ -13,6 +12,7 @@ using System.Text;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class DiagonalDevice : BGeneratorDevice
     {
         /// <summary>

@@ -14,6 +14,7 @@ using System;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	/// <summary>
 	/// Class for HMES gradient generator device Gaussian.
 	/// </summary>

@@ -1,7 +1,7 @@
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Gradient;
 using QUAMERA.HMES.Properties;
@@ -15,6 +15,7 @@ using System.Text;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	class HorizontalDevice : BGeneratorDevice, IGeneratorDevice
 	{
 		/// <summary>

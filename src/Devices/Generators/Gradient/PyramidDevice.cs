@@ -9,16 +9,16 @@ using QUAMERA.HMES.Editor;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Gradient;
 using QUAMERA.HMES.Properties;
 using DevExpress.XtraEditors;
-using QUAMERA.HMES.DeviceProcess;
 using QUAMERA.HMES.DeviceExecute;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// A generator step that draws a pyramid gradient. Its seven properties are clamped by
     /// ValidateProperties whenever they are loaded, parsed or set through SetProperties.

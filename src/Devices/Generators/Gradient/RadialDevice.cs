@@ -10,7 +10,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Gradient;
 using QUAMERA.HMES.Properties;
@@ -18,6 +18,7 @@ using EventLog = QUAMERA.HMES.EventLog;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 	{
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	///<summary>
 	///Device for creating a Radial Gradient
 	///</summary>

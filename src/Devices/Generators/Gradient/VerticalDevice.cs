@@ -11,7 +11,7 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Gradient;
 
@@ -19,6 +19,7 @@ using Resources = QUAMERA.HMES.Properties.Resources;
 
 namespace QUAMERA.HMES.Devices.Generators.Gradient
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class VerticalDevice : BGeneratorDevice
     {
         /// <summary>

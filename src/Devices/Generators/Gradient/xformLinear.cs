@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QUAMERA.HMES.WinForms.Preview;
-using QUAMERA.HMES.HelpersDialog;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Properties;

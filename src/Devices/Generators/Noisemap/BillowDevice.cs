@@ -3,7 +3,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.Noise.Noisemap;
@@ -19,6 +19,7 @@ using Warp = QUAMERA.HMES.Noise.Generator.Warp;
 #nullable enable
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap;
+using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 /// <summary>
 /// Billow noisemap device. m_cNoisemap holds the live settings used by Execute, and m_cNoisemapHold
@@ -228,7 +229,7 @@ internal class BillowDevice : BNoisemapDevice
 
 		try
 		{
-			fileStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+			fileStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
 			using (BinaryReader binaryReader = new BinaryReader(fileStream, Encoding.ASCII))
 			{
 				// The reader now owns the stream and disposes it. Clearing the local stops the

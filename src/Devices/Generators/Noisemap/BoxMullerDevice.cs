@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Modifier.Smooth;
+using static QUAMERA.HMES.Modifier.Smooth;
 using QUAMERA.HMES.Noise.Noisemap;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
@@ -12,6 +12,7 @@ using QUAMERA.HMES.DeviceExecute;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class BoxMullerDevice : BNoisemapDevice
     {
         //************************************************************
@@ -269,7 +270,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             try
             {
                 // Open the file
-                cFileStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+                cFileStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
                 using (cBinaryReader = new BinaryReader(cFileStream, System.Text.Encoding.ASCII))
                 {
                     // The reader now owns the stream and disposes it at the end of the using

@@ -14,11 +14,11 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Noise.Noisemap;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Modifier.Smooth;
+using static QUAMERA.HMES.Modifier.Smooth;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
@@ -379,7 +379,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             try
             {
-                xFileStream = File.Open(zPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                xFileStream = System.IO.File.Open(zPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 using (BinaryReader binaryReader = new BinaryReader(xFileStream, System.Text.Encoding.ASCII))
                 {
                     // The reader now owns the stream and disposes it. Clearing the local reference

@@ -5,6 +5,7 @@ using QUAMERA.HMES.FileFormats.Hmes;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	////////////////////////////////////////////////////////////////////////////////
 
 	// BYTES	DATA TYPE		DESCRIPTION
@@ -441,7 +442,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			try
 			{
 				// Open Device Data File into Stream
-				cFile = File.Open(zFilespec, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
+				cFile = System.IO.File.Open(zFilespec, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
 				using( BinaryReader binaryReader = new BinaryReader(cFile, System.Text.Encoding.ASCII) )
 				{
 					// The reader now owns the stream and disposes it. Clearing the local stops the

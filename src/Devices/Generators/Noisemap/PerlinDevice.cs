@@ -8,7 +8,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Noise;
 using QUAMERA.HMES.Noise.Generator;
@@ -18,6 +18,7 @@ using GeneratorPerlin = QUAMERA.HMES.Noise.Generator.Perlin;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
    // Noisemap Generator Device (Perlin)
    internal class PerlinDevice : BNoisemapDevice
@@ -324,7 +325,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
          try
             {
             // Open File Read Only
-            cStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+            cStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
             // The stream is opened read-only and shared for reading, so other readers can open the
             // same file.
             using (BinaryReader cFile = new BinaryReader(cStream, Encoding.ASCII))

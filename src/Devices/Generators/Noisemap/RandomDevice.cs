@@ -1,11 +1,10 @@
-using QUAMERA.HMES.Datamap;
+using static QUAMERA.HMES.Datamap;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.FileIO;
-using QUAMERA.HMES.Forms.Information;
-using QUAMERA.HMES.Modifier.Smooth;
+using static QUAMERA.HMES.Modifier.Smooth;
 using QUAMERA.HMES.Noise.Noisemap;
 using QUAMERA.HMES.Properties;
 using System;
@@ -18,6 +17,7 @@ using Random = QUAMERA.HMES.Noise.Noisemap.Random;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class RandomDevice : BNoisemapDevice
     {
         private const string FILE_BLOCK_NAME = "DevicesGeneratorsNoisemapRandom";
@@ -191,7 +191,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             FileStream? fileStream = null;
             try
             {
-                fileStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+                fileStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
                 bool bResult;
                 // The reader owns the stream from here on. Nulling fileStream stops the finally
                 // block from disposing it a second time. If the BinaryReader constructor throws

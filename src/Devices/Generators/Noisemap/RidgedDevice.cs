@@ -5,18 +5,19 @@ using System.Reflection;
 using System.Text;
 
 using QUAMERA.HMES;
-using QUAMERA.HMES.DeviceExecute.DeviceManager;
+using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Noise.Noisemap;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
   {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   ///////////////////////////////////////////////////////////////////////////
   // ██████╗ ██╗██████╗  ██████╗ ███████╗██████╗ ███╗   ███╗ █████╗ ██████╗
   // ██╔══██╗██║██╔══██╗██╔════╝ ██╔════╝██╔══██╗████╗ ████║██╔══██╗██╔══██╗
@@ -309,7 +310,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
       try
         {
         cFileStream =
-          File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+          System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
 
         using (BinaryReader cBinaryReader =
                             new BinaryReader(cFileStream, Encoding.ASCII))

@@ -3,7 +3,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Noise.Generator;
 using QUAMERA.HMES.Noise.Noisemap;
@@ -19,6 +19,7 @@ using static QUAMERA.HMES.Noise.Generator.Warp;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	internal class ValueDevice: BNoisemapDevice
 	{
 		// CONSTANTS
@@ -279,7 +280,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			try
 			{
 				// Open data file to read
-				fileStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+				fileStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
 
 				// Open BinaryReader and read file
 				// UTF8 reads alphabet in inconsistent lengths, but supports unicode strings.

@@ -8,7 +8,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Noise.Noisemap;
 using VoronoiGenerator = QUAMERA.HMES.Noise.Generator.Voronoi;
@@ -16,6 +16,7 @@ using Warp = QUAMERA.HMES.Noise.Generator.Warp;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Generator device that fills a datamap with Voronoi noise. Its settings live in a Voronoi
     /// noisemap, with a second instance kept as a hold buffer for A/B comparison.
@@ -264,7 +265,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             try
             {
                 // Open the file stream.
-                cFileStream = File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
+                cFileStream = System.IO.File.Open(zFilespec, FileMode.Open, FileAccess.Read, FileShare.Read);
 
                 using (BinaryReader cBinaryReader = new BinaryReader(cFileStream, Encoding.ASCII))
                 {

@@ -4,15 +4,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES;
-using QUAMERA.HMES.Errors;
-using QUAMERA.HMES.Extensions;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Devices.Generators;
 using QUAMERA.HMES.Noise.Generator;
-using QUAMERA.HMES.Noise.Generator.Gradient;
-using QUAMERA.HMES.Noise.Map;
-using QUAMERA.HMES.Noise.Modifier;
-using QUAMERA.HMES.Noise.Generator.Warp;
+using static QUAMERA.HMES.Noise.Generator.Warp;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap

@@ -6,18 +6,12 @@ using DevExpress.XtraEditors;
 
 using QUAMERA.HMES;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Images;
 using QUAMERA.HMES.Material;
-using QUAMERA.HMES.Devices.Noise.Generator;
-using QUAMERA.HMES.Math;
 using QUAMERA.HMES.WinForms.Preview;
 using QUAMERA.HMES.DevExpressx;
-using QUAMERA.HMES.Exceptions;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WindowTheme;
 using QUAMERA.HMES.WinForms;
-using QUAMERA.HMES.IO.File.Spline;
-using QUAMERA.HMES.Utility;
 using QUAMERA.HMES.Noise.Generator;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap;

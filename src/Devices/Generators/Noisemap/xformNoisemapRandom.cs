@@ -3,14 +3,10 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
-using QUAMERA.HMES.Common;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
-using QUAMERA.HMES.Exceptionx;
-using QUAMERA.HMES.IOx;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Modifier;
-using QUAMERA.HMES.OpenGLx;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WindowTheme;
 using QUAMERA.HMES.WinForms;
@@ -770,87 +766,87 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
 
     private void simpleButtonOK_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, Control.MousePosition);
+        Help.ShowPopup(this.simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, System.Windows.Forms.Control.MousePosition);
     }
 
     private void simpleButtonCancel_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, Control.MousePosition);
+        Help.ShowPopup(this.simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, System.Windows.Forms.Control.MousePosition);
     }
 
     private void simpleButtonPreview_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.simpleButtonPreview, Resources.zForm_ContextHelp_ButtonPreview, Control.MousePosition);
+        Help.ShowPopup(this.simpleButtonPreview, Resources.zForm_ContextHelp_ButtonPreview, System.Windows.Forms.Control.MousePosition);
     }
 
     private void comboBoxEditGeneratorPresets_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.comboBoxEditGeneratorPresets, Resources.zFormGeneratorNoisemap_ContextHelp_Preset, Control.MousePosition);
+        Help.ShowPopup(this.comboBoxEditGeneratorPresets, Resources.zFormGeneratorNoisemap_ContextHelp_Preset, System.Windows.Forms.Control.MousePosition);
     }
 
     private void spinEditGeneratorSeed_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.spinEditGeneratorSeed, Resources.zFormGeneratorNoisemap_ContextHelp_Seed, Control.MousePosition);
+        Help.ShowPopup(this.spinEditGeneratorSeed, Resources.zFormGeneratorNoisemap_ContextHelp_Seed, System.Windows.Forms.Control.MousePosition);
     }
 
     private void simpleButtonGeneratorRandomSeed_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.simpleButtonGeneratorRandomSeed, Resources.zFormGeneratorNoisemap_ContextHelp_SeedRandom, Control.MousePosition);
+        Help.ShowPopup(this.simpleButtonGeneratorRandomSeed, Resources.zFormGeneratorNoisemap_ContextHelp_SeedRandom, System.Windows.Forms.Control.MousePosition);
     }
 
     private void trackBarControlSize_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.trackBarControlSize, Resources.zFormGeneratorNoisemap_ContextHelp_Size, Control.MousePosition);
+        Help.ShowPopup(this.trackBarControlSize, Resources.zFormGeneratorNoisemap_ContextHelp_Size, System.Windows.Forms.Control.MousePosition);
     }
 
     private void spinEditSize_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.spinEditSize, Resources.zFormGeneratorNoisemap_ContextHelp_Size, Control.MousePosition);
+        Help.ShowPopup(this.spinEditSize, Resources.zFormGeneratorNoisemap_ContextHelp_Size, System.Windows.Forms.Control.MousePosition);
     }
 
     private void trackBarControlHeightfieldOutputRange_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.trackBarControlHeightfieldOutputRange, Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range, Control.MousePosition);
+        Help.ShowPopup(this.trackBarControlHeightfieldOutputRange, Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range, System.Windows.Forms.Control.MousePosition);
     }
 
     private void spinEditHeightfieldOutputRange_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.spinEditHeightfieldOutputRange, Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range, Control.MousePosition);
+        Help.ShowPopup(this.spinEditHeightfieldOutputRange, Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range, System.Windows.Forms.Control.MousePosition);
     }
 
     private void trackBarControlHeightfieldOutputOffset_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.trackBarControlHeightfieldOutputOffset, Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset, Control.MousePosition);
+        Help.ShowPopup(this.trackBarControlHeightfieldOutputOffset, Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset, System.Windows.Forms.Control.MousePosition);
     }
 
     private void spinEditHeightfieldOutputOffset_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.spinEditHeightfieldOutputOffset, Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset, Control.MousePosition);
+        Help.ShowPopup(this.spinEditHeightfieldOutputOffset, Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset, System.Windows.Forms.Control.MousePosition);
     }
 
     private void comboBoxEditSmoothStyle_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.comboBoxEditSmoothStyle, Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStyle, Control.MousePosition);
+        Help.ShowPopup(this.comboBoxEditSmoothStyle, Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStyle, System.Windows.Forms.Control.MousePosition);
     }
 
     private void trackBarControlSmoothStrength_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.trackBarControlSmoothStrength, Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength, Control.MousePosition);
+        Help.ShowPopup(this.trackBarControlSmoothStrength, Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength, System.Windows.Forms.Control.MousePosition);
     }
 
     private void spinEditSmoothStrength_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.spinEditSmoothStrength, Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength, Control.MousePosition);
+        Help.ShowPopup(this.spinEditSmoothStrength, Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength, System.Windows.Forms.Control.MousePosition);
     }
 
     private void trackBarControlSmoothSize_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.trackBarControlSmoothSize, Resources.zFormNoisemapRandom_ContextHelp_SmoothSize, Control.MousePosition);
+        Help.ShowPopup(this.trackBarControlSmoothSize, Resources.zFormNoisemapRandom_ContextHelp_SmoothSize, System.Windows.Forms.Control.MousePosition);
     }
 
     private void comboBoxEditSmoothSize_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-        Help.ShowPopup(this.comboBoxEditSmoothSize, Resources.zFormNoisemapRandom_ContextHelp_SmoothSize, Control.MousePosition);
+        Help.ShowPopup(this.comboBoxEditSmoothSize, Resources.zFormNoisemapRandom_ContextHelp_SmoothSize, System.Windows.Forms.Control.MousePosition);
     }
 
     private void ResetTitle()

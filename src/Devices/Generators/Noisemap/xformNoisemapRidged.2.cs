@@ -5,16 +5,12 @@ using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.Noise;
 using QUAMERA.HMES.Noise.Generator;
-using QUAMERA.HMES.Noise.Generator.Ridged;
-using QUAMERA.HMES.Noise.Generator.Warp;
-using QUAMERA.HMES.Noisemap;
+using static QUAMERA.HMES.Noise.Generator.Ridged;
+using static QUAMERA.HMES.Noise.Generator.Warp;
 using QUAMERA.HMES.Material;
-using QUAMERA.HMES.Material.Band;
 using QUAMERA.HMES.Devices.Generators;
-using QUAMERA.HMES.Project.Heightfield;
 
 using QUAMERA.HMES.Devices.Generators.Noisemap;
-using QUAMERA.HMES.Blocks.GUI.Category.Property;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {

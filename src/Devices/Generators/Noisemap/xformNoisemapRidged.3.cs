@@ -1,9 +1,7 @@
 using QUAMERA.HMES.Devices.Generators.Noisemap;
-using QUAMERA.HMES.Devices.Managers;
-using QUAMERA.HMES.GDI;
 using QUAMERA.HMES.Material;
-using QUAMERA.HMES.Noise.Generator.Ridged;
-using QUAMERA.HMES.Noise.Generator.Warp;
+using static QUAMERA.HMES.Noise.Generator.Ridged;
+using static QUAMERA.HMES.Noise.Generator.Warp;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WinForms;

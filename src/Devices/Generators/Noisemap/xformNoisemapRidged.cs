@@ -2,20 +2,17 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using QUAMERA.HMES.Datamap;
+using static QUAMERA.HMES.Datamap;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Noise.Generator;
 using QUAMERA.HMES.Settings;
-using QUAMERA.HMES.Theme;
 using QUAMERA.HMES.WinForms.Preview;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.WindowTheme;
-using QUAMERA.HMES.UserMessage;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
@@ -72,16 +69,6 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         
         private xUCViewportControl m_cViewportControl;
 
-        /// 
-        /// PresetList.
-        /// 
-        private static string[] PresetList = new string[]
-        {
-            "<None>",
-            "No Change...",
-            "Hawaii",
-            "Western US"
-        };
 
         /// <summary>
         /// Designer-owned container. It is created by InitializeComponent and holds the designer
@@ -640,8 +627,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             m_nDoBlockEvents = true;
 
             ResetTitle();
-            // Index 0 is "<None>" in PresetList, so defaults are shown with no preset selected.
-            // This relies on "<None>" staying first in the list.
+            // Index 0 is the Default preset in PresetList (EPreset.Default).
             comboBoxEditGeneratorPresets.SelectedIndex = 0;
             SelectDefault();
 

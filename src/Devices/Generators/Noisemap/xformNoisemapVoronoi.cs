@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QUAMERA.HMES.Dialog;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Noise.Generator;

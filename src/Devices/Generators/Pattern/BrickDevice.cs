@@ -10,7 +10,7 @@ using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Generator.Pattern;
 using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
@@ -18,6 +18,7 @@ using PatternCommon = QUAMERA.HMES.Generator.Pattern.Common;
 
 namespace QUAMERA.HMES.Devices.Generators.Pattern
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// This class implements a brick device.
     /// </summary>

@@ -5,7 +5,6 @@ using QUAMERA.HMES.Generator.Pattern;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
-using QUAMERA.HMES.Collections;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -15,6 +14,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Generators.Pattern
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class CheckerDevice : BGeneratorDevice, IGeneratorDevice
     {
         #region Members

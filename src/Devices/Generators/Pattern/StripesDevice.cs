@@ -14,6 +14,7 @@ using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Pattern
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     #region Class: StripesDevice
     // Stripes
     /// <summary>

@@ -1,5 +1,4 @@
 using QUAMERA.HMES;
-using QUAMERA.HMES.Definition;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -16,6 +15,7 @@ using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Generators.Pattern
 {
+    using Common = QUAMERA.HMES.Generator.Pattern.Common;
 	class xformBrick : DevExpress.XtraEditors.XtraForm 
 	{
 		private BrickDevice m_cBrickDeviceSource = null;

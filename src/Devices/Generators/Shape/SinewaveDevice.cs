@@ -10,11 +10,12 @@ using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Generator.Shape;
 using QUAMERA.HMES.FileFormats.Hmes;
-using QUAMERA.HMES.FileFormats.Hmes.TSworld;
+using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.FileIO;
 
 namespace QUAMERA.HMES.Devices.Generators.Shape
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     //*******************************************************************
     //Class
     //*******************************************************************

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace QUAMERA.RENTANO.CommandLine
+namespace QUAMERA.HMES.CommandLine
 
 {
     /// <summary>

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Formx
+namespace QUAMERA.HMES.Formx
 {
    /// <summary>
    /// Modal licence dialog: a text panel holding the licence terms, a product key line, and a
@@ -27,48 +27,48 @@ namespace QUAMERA.RENTANO.Formx
          // cursor back.
          System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.AppStarting;
 
-         QUAMERA.RENTANO.DevExpressx.XtraFormx.SetFixedDialogProperties(this);
+         QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogProperties(this);
          // Close is both accept and cancel button, so Enter and Esc both close the dialog.
-         QUAMERA.RENTANO.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonClose, this.simpleButtonClose);
+         QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonClose, this.simpleButtonClose);
 
-         QUAMERA.RENTANO.DevExpressx.SimpleButtonx.DialogResultCancel(this.simpleButtonClose);
+         QUAMERA.HMES.DevExpressx.SimpleButtonx.DialogResultCancel(this.simpleButtonClose);
 
          // The memo loses its own border below, so this panel draws a single black frame, painted
          // in the memo's colour so no seam shows.
-         this.borderPanelContainer.BorderStyleII = QUAMERA.RENTANO.WinForms.Controls.BorderPanel.EBorderPanelBorderStyle.Single;
+         this.borderPanelContainer.BorderStyleII = QUAMERA.HMES.WinForms.Controls.BorderPanel.EBorderPanelBorderStyle.Single;
          this.borderPanelContainer.BorderColorFlat = System.Drawing.Color.Black;
          this.borderPanelContainer.BackColor = this.memoEditLicense.BackColor;
 
-         QUAMERA.RENTANO.DevExpressx.MemoEditx.NoBorder(this.memoEditLicense);
-         QUAMERA.RENTANO.DevExpressx.MemoEditx.ReadOnly(this.memoEditLicense, false);
-         QUAMERA.RENTANO.DevExpressx.MemoEditx.NoScrollbars(this.memoEditLicense);
+         QUAMERA.HMES.DevExpressx.MemoEditx.NoBorder(this.memoEditLicense);
+         QUAMERA.HMES.DevExpressx.MemoEditx.ReadOnly(this.memoEditLicense, false);
+         QUAMERA.HMES.DevExpressx.MemoEditx.NoScrollbars(this.memoEditLicense);
 
          // The licence paragraphs are joined from resource strings, with empty lines between
          // groups; the order here is the order shown.
          System.Text.StringBuilder sbLicense = new System.Text.StringBuilder();
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text01);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text01);
          sbLicense.AppendLine(string.Empty);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text02);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text02);
          sbLicense.AppendLine(string.Empty);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text03);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text03);
          sbLicense.AppendLine(string.Empty);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text04);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text05);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text04);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text05);
          sbLicense.AppendLine(string.Empty);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text06);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text07);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text06);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text07);
          sbLicense.AppendLine(string.Empty);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text08);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text09);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text08);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text09);
          sbLicense.AppendLine(string.Empty);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text10);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text11);
-         sbLicense.AppendLine(QUAMERA.RENTANO.Properties.Resources.zFormLicense_Text12);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text10);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text11);
+         sbLicense.AppendLine(QUAMERA.HMES.Properties.Resources.zFormLicense_Text12);
          this.memoEditLicense.Text = sbLicense.ToString();
 
          // Product key is "TS-", the assembly version, "-", then the first 5 characters of the
          // licence key. For example, version 1.2.0 gives "TS-1.2.0-" plus those 5 characters.
-         this.labelControlProductKeyValue.Text = $"TS-{Assemblyx.Version()}-{Stringx.Left(QUAMERA.RENTANO.License.LicenseKeyManager.LicenseKey, 5)}";
+         this.labelControlProductKeyValue.Text = $"TS-{Assemblyx.Version()}-{Stringx.Left(QUAMERA.HMES.License.LicenseKeyManager.LicenseKey, 5)}";
       }
 
       #endregion
@@ -104,7 +104,7 @@ namespace QUAMERA.RENTANO.Formx
       private void InitializeComponent()
       {
          this.simpleButtonClose = new DevExpress.XtraEditors.SimpleButton();
-         this.borderPanelContainer = new QUAMERA.RENTANO.WinForms.Controls.BorderPanel();
+         this.borderPanelContainer = new QUAMERA.HMES.WinForms.Controls.BorderPanel();
          this.memoEditLicense = new DevExpress.XtraEditors.MemoEdit();
          this.labelControlProductKey = new DevExpress.XtraEditors.LabelControl();
          this.labelControlProductKeyValue = new DevExpress.XtraEditors.LabelControl();
@@ -176,7 +176,7 @@ namespace QUAMERA.RENTANO.Formx
 
       private System.ComponentModel.IContainer components = null;
       private DevExpress.XtraEditors.SimpleButton simpleButtonClose;
-      private QUAMERA.RENTANO.WinForms.Controls.BorderPanel borderPanelContainer;
+      private QUAMERA.HMES.WinForms.Controls.BorderPanel borderPanelContainer;
       private DevExpress.XtraEditors.MemoEdit memoEditLicense;
       private DevExpress.XtraEditors.LabelControl labelControlProductKey;
       private DevExpress.XtraEditors.LabelControl labelControlProductKeyValue;

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Formx
+namespace QUAMERA.HMES.Formx
 {
    /// <summary>
    /// Warning dialog with a word-wrapped message, a scrollable read-only details box and an OK
@@ -26,20 +26,20 @@ namespace QUAMERA.RENTANO.Formx
          // Reset to the default cursor in the Shown handler.
          System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.AppStarting;
 
-         QUAMERA.RENTANO.DevExpressx.XtraFormx.SetFixedDialogProperties(this);
+         QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogProperties(this);
          // OK is both accept and cancel button, so Enter and Esc both close the dialog.
-         QUAMERA.RENTANO.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonOk, this.simpleButtonOk);
-         QUAMERA.RENTANO.DevExpressx.XtraFormx.SetCenterScreen(this);
+         QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonOk, this.simpleButtonOk);
+         QUAMERA.HMES.DevExpressx.XtraFormx.SetCenterScreen(this);
 
-         QUAMERA.RENTANO.DevExpressx.PictureEditx.BackgroundImage(this.pictureEditImage, QUAMERA.RENTANO.Properties.Resources.img_Warning_32x32);
+         QUAMERA.HMES.DevExpressx.PictureEditx.BackgroundImage(this.pictureEditImage, QUAMERA.HMES.Properties.Resources.img_Warning_32x32);
 
-         QUAMERA.RENTANO.DevExpressx.LabelControlx.AlignTop(this.labelControlMessage);
-         QUAMERA.RENTANO.DevExpressx.LabelControlx.WordWrap(this.labelControlMessage);
+         QUAMERA.HMES.DevExpressx.LabelControlx.AlignTop(this.labelControlMessage);
+         QUAMERA.HMES.DevExpressx.LabelControlx.WordWrap(this.labelControlMessage);
 
-         QUAMERA.RENTANO.DevExpressx.MemoEditx.BothScrollbars(this.memoEditDetails);
+         QUAMERA.HMES.DevExpressx.MemoEditx.BothScrollbars(this.memoEditDetails);
          // Details keep their line breaks without wrapping and are reached with both scrollbars.
-         QUAMERA.RENTANO.DevExpressx.MemoEditx.NoWordWrap(this.memoEditDetails);
-         QUAMERA.RENTANO.DevExpressx.MemoEditx.ReadOnly(this.memoEditDetails);
+         QUAMERA.HMES.DevExpressx.MemoEditx.NoWordWrap(this.memoEditDetails);
+         QUAMERA.HMES.DevExpressx.MemoEditx.ReadOnly(this.memoEditDetails);
       }
 
       #endregion

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Platform;
-using QUAMERA.RENTANO.Unreal;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Platform;
+using QUAMERA.HMES.Unreal;
 
-namespace QUAMERA.RENTANO.Formx
+namespace QUAMERA.HMES.Formx
 {
     // Dialog used for the selection of the resolution of a NEW terrain. Supports: presets, power of two sizes, CryEngine, Unreal and Unity sizes
     internal class xformNew : XtraForm

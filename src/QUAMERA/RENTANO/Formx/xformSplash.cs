@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Reflection;
-using QUAMERA.RENTANO.Platform;
+using QUAMERA.HMES.Platform;
 
-namespace QUAMERA.RENTANO.Formx
+namespace QUAMERA.HMES.Formx
 {
 	class xformSplash : DevExpress.XtraEditors.XtraForm
 	{
@@ -98,7 +98,7 @@ namespace QUAMERA.RENTANO.Formx
 			progressBarControlStatus.Top= BLOCK1_HEIGHT + (i1Height - BLOCK1_HEIGHT - progressBarControlStatus.Height) / 2;
 
 			// retrieve splash info
-			m_zSplashTitle= QUAMERA.RENTANO.Platform.Application.Name + " " + Assembly.GetExecutingAssembly().GetName().Version.Major + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor;
+			m_zSplashTitle= QUAMERA.HMES.Platform.Application.Name + " " + Assembly.GetExecutingAssembly().GetName().Version.Major + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor;
 			}
 
 		/// <summary>

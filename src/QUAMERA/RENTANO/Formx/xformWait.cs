@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraWaitForm;
 
-namespace QUAMERA.RENTANO.Formx
+namespace QUAMERA.HMES.Formx
 {
     internal class xformWait : WaitForm
     {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 
-namespace QUAMERA.RENTANO.GIS
+namespace QUAMERA.HMES.GIS
 {
     /// <summary>
     /// Tag Editor
@@ -56,11 +56,11 @@ namespace QUAMERA.RENTANO.GIS
         {
             Cursor.Current = Cursors.AppStarting;
 
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
 
 
-            QUAMERA.RENTANO.DevExpressx.SpinEditx.MaskNumericFixedDecimalPlaces(spinEditTagValue, 12);
+            QUAMERA.HMES.DevExpressx.SpinEditx.MaskNumericFixedDecimalPlaces(spinEditTagValue, 12);
         }
 
 
@@ -69,7 +69,7 @@ namespace QUAMERA.RENTANO.GIS
             labelControlTagName.Text = m_zTagName;
             // The spin editor holds a decimal, so the value goes from double to decimal and back
             // to double on OK, and may come back slightly different.
-            spinEditTagValue.Value = QUAMERA.RENTANO.Mathx.ToDecimalSafe(m_dTagValue);
+            spinEditTagValue.Value = QUAMERA.HMES.Mathx.ToDecimalSafe(m_dTagValue);
         }
 
 

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.GIS
+namespace QUAMERA.HMES.GIS
 {
     partial class xformTagEditorEnum
     {

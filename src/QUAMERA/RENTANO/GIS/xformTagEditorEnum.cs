@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 
-namespace QUAMERA.RENTANO.GIS
+namespace QUAMERA.HMES.GIS
 {
     /// <summary>
     /// Tag Editor
@@ -66,11 +66,11 @@ namespace QUAMERA.RENTANO.GIS
         {
             Cursor.Current = Cursors.AppStarting;
 
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
 
             // Disable text edit in combobox
-            QUAMERA.RENTANO.DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditTagValue);
+            QUAMERA.HMES.DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditTagValue);
         }
 
 
@@ -80,7 +80,7 @@ namespace QUAMERA.RENTANO.GIS
 
             // Items are added in array order, so a combo index equals the array index. The list
             // must be set before the form loads.
-            QUAMERA.RENTANO.DevExpressx.ComboBoxEditx.AddRange(comboBoxEditTagValue, m_zaTagEnumList);
+            QUAMERA.HMES.DevExpressx.ComboBoxEditx.AddRange(comboBoxEditTagValue, m_zaTagEnumList);
         }
 
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 
-namespace QUAMERA.RENTANO.GIS
+namespace QUAMERA.HMES.GIS
 {
     /// <summary>
     /// Tag Editor
@@ -53,11 +53,11 @@ namespace QUAMERA.RENTANO.GIS
             // The busy cursor covers construction until the Shown handler restores the default.
             Cursor.Current = Cursors.AppStarting;
 
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
 
 
-            QUAMERA.RENTANO.DevExpressx.SpinEditx.MaskNumericDecimal(spinEditTagValue);
+            QUAMERA.HMES.DevExpressx.SpinEditx.MaskNumericDecimal(spinEditTagValue);
         }
 
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 
-namespace QUAMERA.RENTANO.GIS
+namespace QUAMERA.HMES.GIS
 {
     /// <summary>
     /// Tag Editor
@@ -52,8 +52,8 @@ namespace QUAMERA.RENTANO.GIS
         {
             Cursor.Current = Cursors.AppStarting;
 
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
-            QUAMERA.RENTANO.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
+            QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
         }
 
 

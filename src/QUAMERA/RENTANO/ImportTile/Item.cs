@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.ImportTile
+namespace QUAMERA.HMES.ImportTile
 {
 	/// <summary>
 	/// One tile's record in the mosaic grid: file, raster size, height range, void count and

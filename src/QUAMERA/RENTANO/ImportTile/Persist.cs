@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace QUAMERA.RENTANO.ImportTile
+namespace QUAMERA.HMES.ImportTile
 {
 	/// <summary>
 	/// Static store that lives for the whole process, so the settings carry across dialogs within a

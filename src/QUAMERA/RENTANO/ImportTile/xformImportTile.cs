@@ -4,23 +4,17 @@ using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using QUAMERA.RENTANO.Collections;
-using QUAMERA.RENTANO.Datamap;
-using QUAMERA.RENTANO.Datamaps;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Diagnosticsx;
-using QUAMERA.RENTANO.FileFormats;
-using QUAMERA.RENTANO.FileScale;
-using QUAMERA.RENTANO.FileSystem;
-using QUAMERA.RENTANO.Formx;
-using QUAMERA.RENTANO.Geometry;
-using QUAMERA.RENTANO.GIS;
-using QUAMERA.RENTANO.Property;
-using QUAMERA.RENTANO.Statistics;
+using static QUAMERA.HMES.Datamap;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.FileFormats;
+using QUAMERA.HMES.FileScale;
+using QUAMERA.HMES.FileSystem;
+using QUAMERA.HMES.Formx;
+using QUAMERA.HMES.GIS;
+using QUAMERA.HMES.Statistics;
 using Hjg.Pngcs;
-using TinyExr.Net;
 
-namespace QUAMERA.RENTANO.ImportTile
+namespace QUAMERA.HMES.ImportTile
 {
     public partial class xformImportTile : XtraForm
     {

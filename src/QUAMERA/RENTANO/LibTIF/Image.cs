@@ -4,7 +4,7 @@ using System.Drawing.Imaging;
 
 using BitMiracle.LibTiff.Classic;
 
-namespace QUAMERA.RENTANO.LibTIF
+namespace QUAMERA.HMES.LibTIF
 {
   internal static partial class Image
   {
@@ -84,7 +84,7 @@ namespace QUAMERA.RENTANO.LibTIF
              return (ReadRGBA64(zFilespec, cDatamap, cDatamapAlpha, eColorComponent, cBackgroundWorker));
 
         default:
-             ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
+             ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
              return (false);
       }
     }
@@ -151,7 +151,7 @@ namespace QUAMERA.RENTANO.LibTIF
              return (ReadRGBA64(zFilespec, cImage, cBackgroundWorker));
 
         default:
-             ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
+             ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
              return (false);
       }
     }
@@ -235,7 +235,7 @@ namespace QUAMERA.RENTANO.LibTIF
              return (WriteRGBA64(zFilespec, cDatamap, eColorComponent, eTifCompression, cBackgroundWorker));
 
         default:
-             ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
+             ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
              return (false);
       }
     }
@@ -314,7 +314,7 @@ namespace QUAMERA.RENTANO.LibTIF
              return (WriteRGBA64(zFilespec, cImage, eTifCompression, cBackgroundWorker));
 
         default:
-                ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
+                ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Unsupported_FileFormat, System.Reflection.MethodBase.GetCurrentMethod());
                 return (false);
       }
     }
@@ -516,7 +516,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                                       // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                   
@@ -556,7 +556,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                               // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                         
@@ -678,7 +678,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                                       // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                   
@@ -715,7 +715,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                                 // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                         
@@ -824,7 +824,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                                       // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                   
@@ -880,7 +880,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                               // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                   
@@ -1003,7 +1003,7 @@ namespace QUAMERA.RENTANO.LibTIF
           }
           catch                                                       // Normally OutOfMemoryException
           {
-            ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+            ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
             return (false);
           }
                   
@@ -1055,7 +1055,7 @@ namespace QUAMERA.RENTANO.LibTIF
         }
         catch                                               // Normally OutOfMemoryException
         {
-          ErrorManager.SetError(QUAMERA.RENTANO.Properties.Resources.z_Error_AllocateMemoryBufferError);
+          ErrorManager.SetError(QUAMERA.HMES.Properties.Resources.z_Error_AllocateMemoryBufferError);
           return (false);
         }
                         

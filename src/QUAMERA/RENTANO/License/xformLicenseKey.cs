@@ -1,16 +1,15 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Properties;
-using QUAMERA.RENTANO.WinForms;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.WinForms;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace QUAMERA.RENTANO.License
+namespace QUAMERA.HMES.License
 {
     /// <summary>
     /// Dialog for entering, pasting and showing the licence name and four-part key. The activation

@@ -5,7 +5,7 @@ using System;
 
 
 
-namespace QUAMERA.RENTANO.MapperExplorer
+namespace QUAMERA.HMES.MapperExplorer
 {
 	class Favorite: IComparable<Favorite>
 	{

@@ -1,11 +1,11 @@
-namespace QUAMERA.RENTANO.Material;
+namespace QUAMERA.HMES.Material;
 
 using System.Collections.Generic;
 
-using Colorset = QUAMERA.RENTANO.Graphic.Colorset;
-using Folders = QUAMERA.RENTANO.Platform.Folders;
+using Colorset = QUAMERA.HMES.Graphic.Colorset;
+using Folders = QUAMERA.HMES.Platform.Folders;
 
-using QUAMERA.RENTANO.DevExpressx;
+using QUAMERA.HMES.DevExpressx;
 
 /// <summary>
 /// Displays the gradient colors in the selected colorset.

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 
-using QUAMERA.RENTANO.WinForms;
+using QUAMERA.HMES.WinForms;
 
-namespace QUAMERA.RENTANO.MeshToDatamap
+namespace QUAMERA.HMES.MeshToDatamap
 {
     /// <summary>
 	/// Bubble sort for single dimension float array, sorts it to ascending order.

@@ -8,16 +8,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Dictionaryx;
+using QUAMERA.HMES.DevExpressx;
 
-namespace QUAMERA.RENTANO.MeshmapStatistics {
+namespace QUAMERA.HMES.MeshmapStatistics {
     /// <summary>
     /// xformMeshmapStatistics is reporting Meshmap properties within Meshmap instance in MeshmapList
     /// helper object instance (MeshmapList.RefMeshmap variable).
@@ -380,4 +377,4 @@ namespace QUAMERA.RENTANO.MeshmapStatistics {
 
     } // xformMeshmapStatistics
 
-} // QUAMERA.RENTANO.MeshmapStatistics
+} // QUAMERA.HMES.MeshmapStatistics

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Properties {
+namespace QUAMERA.HMES.Properties {
     
     internal partial class Resources {
         

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using QUAMERA.RENTANO.DevExpressx;
+using QUAMERA.HMES.DevExpressx;
 
-namespace QUAMERA.RENTANO.Settings
+namespace QUAMERA.HMES.Settings
 {
     /// <summary>
 	/// Form that allows the end user to view the application folder configuration.

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Snap
+namespace QUAMERA.HMES.Snap
 {
     /// <summary>
     /// Saved settings for defaults.
@@ -91,11 +91,11 @@ namespace QUAMERA.RENTANO.Snap
         /// </summary>
         public static void Initialize()
         {
-            m_fSnapAngle = QUAMERA.RENTANO.Settings.Snap.SnapAngle;
-            m_fSnapPercent = QUAMERA.RENTANO.Settings.Snap.SnapPercent;
-            m_nDoGridSnap = QUAMERA.RENTANO.Settings.Snap.DoGridSnap;
-            m_nDoSnapAngle = QUAMERA.RENTANO.Settings.Snap.DoSnapAngle;
-            m_nDoSnapPercent = QUAMERA.RENTANO.Settings.Snap.DoSnapPercent;
+            m_fSnapAngle = QUAMERA.HMES.Settings.Snap.SnapAngle;
+            m_fSnapPercent = QUAMERA.HMES.Settings.Snap.SnapPercent;
+            m_nDoGridSnap = QUAMERA.HMES.Settings.Snap.DoGridSnap;
+            m_nDoSnapAngle = QUAMERA.HMES.Settings.Snap.DoSnapAngle;
+            m_nDoSnapPercent = QUAMERA.HMES.Settings.Snap.DoSnapPercent;
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace QUAMERA.RENTANO.Snap
+namespace QUAMERA.HMES.Snap
 {
     /// <summary>
     /// This form allows the user to change the snap settings.

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace QUAMERA.RENTANO.Snap
+namespace QUAMERA.HMES.Snap
 {
     /// <summary>
     /// This form allows the user to change the snap settings.

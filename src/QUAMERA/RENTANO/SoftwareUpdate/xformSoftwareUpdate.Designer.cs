@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.SoftwareUpdate
+namespace QUAMERA.HMES.SoftwareUpdate
 {
     partial class xformSoftwareUpdate
     {

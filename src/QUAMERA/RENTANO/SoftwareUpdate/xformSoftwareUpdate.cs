@@ -3,13 +3,13 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.EventLog;
-using QUAMERA.RENTANO.Properties;
-using QUAMERA.RENTANO.Platform;
-using QUAMERA.RENTANO.WinForms;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.EventLog;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.Platform;
+using QUAMERA.HMES.WinForms;
 
-namespace QUAMERA.RENTANO.SoftwareUpdate
+namespace QUAMERA.HMES.SoftwareUpdate
 {
     /// <summary>Displays the current version of the application and, if an update is available, shows this information to the user.</summary>
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1812:AvoidUninstantiatedInternalClasses")]

@@ -1,12 +1,12 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.WinForms.Controls;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.WinForms.Controls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace QUAMERA.RENTANO.TerrainStack
+namespace QUAMERA.HMES.TerrainStack
 {
     class xformEditDeviceMask : XtraForm
     {
@@ -123,7 +123,7 @@ namespace QUAMERA.RENTANO.TerrainStack
             this.labelControlItemIndexValue = new DevExpress.XtraEditors.LabelControl();
             this.labelControlItemIndex = new DevExpress.XtraEditors.LabelControl();
             this.labelControlItemGroup = new DevExpress.XtraEditors.LabelControl();
-            this.thumbnailPanelDatamap = new QUAMERA.RENTANO.WinForms.Controls.ThumbnailPanel();
+            this.thumbnailPanelDatamap = new QUAMERA.HMES.WinForms.Controls.ThumbnailPanel();
             this.comboBoxEditStackItemList = new DevExpress.XtraEditors.ComboBoxEdit();
             this.checkEditIsMaskEnabled = new DevExpress.XtraEditors.CheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditStackItemList.Properties)).BeginInit();

@@ -1,15 +1,14 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.WinForms.Controls;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.WinForms.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace QUAMERA.RENTANO.TerrainStack
+namespace QUAMERA.HMES.TerrainStack
 {
     class xformInformation : XtraForm
     {

@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using DevExpress.Utils.Taskbar;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using QUAMERA.RENTANO.Imagemap;
-using QUAMERA.RENTANO.LibPNG;
-using QUAMERA.RENTANO.WinForms;
-using QUAMERA.RENTANO.WinForms.Controls;
-using Image = QUAMERA.RENTANO.Imagemap.Image;
+using QUAMERA.HMES.Imagemap;
+using QUAMERA.HMES.LibPNG;
+using QUAMERA.HMES.WinForms;
+using QUAMERA.HMES.WinForms.Controls;
+using Image = QUAMERA.HMES.Imagemap.Image;
 
-namespace QUAMERA.RENTANO.TopographyExplorer
+namespace QUAMERA.HMES.TopographyExplorer
 {
 /// <summary>
 /// Topography Explorer for viewing and downloading map tiles from online tile servers.

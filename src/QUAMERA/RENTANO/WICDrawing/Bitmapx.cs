@@ -6,11 +6,11 @@ using System.Windows.Media.Imaging;
 using System.Reflection; //For method name retrieval.
 using System.IO;
 using System.Drawing.Imaging;
-using QUAMERA.RENTANO.EventLog;
-using QUAMERA.RENTANO.FileSystem;
-using QUAMERA.RENTANO.Properties; //For resource string file use.
+using QUAMERA.HMES.EventLog;
+using QUAMERA.HMES.FileSystem;
+using QUAMERA.HMES.Properties; //For resource string file use.
 
-namespace QUAMERA.RENTANO.WICDrawing
+namespace QUAMERA.HMES.WICDrawing
 {
     internal static class Bitmapx
     {

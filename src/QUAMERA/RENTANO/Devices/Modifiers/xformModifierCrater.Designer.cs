@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.WinForms.Preview;
+using QUAMERA.HMES.WinForms.Preview;
 using System.ComponentModel;
 
-namespace QUAMERA.RENTANO.Devices.Modifiers
+namespace QUAMERA.HMES.Devices.Modifiers
 {
 
 
@@ -69,7 +69,7 @@ namespace QUAMERA.RENTANO.Devices.Modifiers
         {
             this.labelControlYCenter = new DevExpress.XtraEditors.LabelControl();
             this.labelControlXCenter = new DevExpress.XtraEditors.LabelControl();
-            this.xucPreviewOpenGLMain = new QUAMERA.RENTANO.WinForms.Preview.xUCPreviewOpenGL();
+            this.xucPreviewOpenGLMain = new QUAMERA.HMES.WinForms.Preview.xUCPreviewOpenGL();
             this.labelControlOuterRadius = new DevExpress.XtraEditors.LabelControl();
             this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonOK = new DevExpress.XtraEditors.SimpleButton();

@@ -1,15 +1,15 @@
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Editor.Viewport;
-using QUAMERA.RENTANO.Modifier;
-using QUAMERA.RENTANO.Properties;
-using QUAMERA.RENTANO.WinForms;
-using QUAMERA.RENTANO.WinForms.Preview;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Editor.Viewport;
+using QUAMERA.HMES.Modifier;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.WinForms;
+using QUAMERA.HMES.WinForms.Preview;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace QUAMERA.RENTANO.Devices.Modifiers
+namespace QUAMERA.HMES.Devices.Modifiers
 {
 
 

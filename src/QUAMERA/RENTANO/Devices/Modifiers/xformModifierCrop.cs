@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using QUAMERA.RENTANO.Unreal;
+using QUAMERA.HMES.Unreal;
 
-namespace QUAMERA.RENTANO.Devices.Modifiers
+namespace QUAMERA.HMES.Devices.Modifiers
 {
 	/// <summary>
 	/// Modal crop dialog. It edits a private copy of the caller's CropDevice and writes that copy
@@ -1073,7 +1073,7 @@ namespace QUAMERA.RENTANO.Devices.Modifiers
 			this.spinEditBottom = new DevExpress.XtraEditors.SpinEdit();
 			this.spinEditWidth = new DevExpress.XtraEditors.SpinEdit();
 			this.spinEditLength = new DevExpress.XtraEditors.SpinEdit();
-			this.xucPreviewBitmapMain = new QUAMERA.RENTANO.WinForms.Preview.xUCPreviewDatamap();
+			this.xucPreviewBitmapMain = new QUAMERA.HMES.WinForms.Preview.xUCPreviewDatamap();
 			this.labelControlNewSizeValue = new DevExpress.XtraEditors.LabelControl();
 			this.labelControlOriginalSizeValue = new DevExpress.XtraEditors.LabelControl();
 			this.labelControlNewSize = new DevExpress.XtraEditors.LabelControl();
@@ -1426,7 +1426,7 @@ namespace QUAMERA.RENTANO.Devices.Modifiers
 			// 
 			// simpleButtonUnreal
 			// 
-			this.simpleButtonUnreal.ImageOptions.Image = global::QUAMERA.RENTANO.Properties.Resources.imgLogoUnreal;
+			this.simpleButtonUnreal.ImageOptions.Image = global::QUAMERA.HMES.Properties.Resources.imgLogoUnreal;
             this.simpleButtonUnreal.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
 			this.simpleButtonUnreal.Location = new System.Drawing.Point(1171, 202);
 			this.simpleButtonUnreal.Name = "simpleButtonUnreal";

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Devices.Modifiers
+namespace QUAMERA.HMES.Devices.Modifiers
 {
     #region
 
@@ -14,7 +14,7 @@ namespace QUAMERA.RENTANO.Devices.Modifiers
         private DevExpress.XtraEditors.LabelControl labelControlStrength;
         private DevExpress.XtraEditors.LabelControl labelControlSmoothSize;
         private DevExpress.XtraEditors.LabelControl labelControlSmoothStyle;
-        private QUAMERA.RENTANO.WinForms.Preview.xUCPreviewOpenGL xucPreviewOpenGLMain;
+        private QUAMERA.HMES.WinForms.Preview.xUCPreviewOpenGL xucPreviewOpenGLMain;
         private DevExpress.XtraEditors.LabelControl labelControlPasses;
         private DevExpress.XtraEditors.LabelControl labelControlEdgeStyle;
         private DevExpress.XtraEditors.SimpleButton simpleButtonCancel;
@@ -60,7 +60,7 @@ namespace QUAMERA.RENTANO.Devices.Modifiers
             this.labelControlStrength = new DevExpress.XtraEditors.LabelControl();
             this.labelControlSmoothSize = new DevExpress.XtraEditors.LabelControl();
             this.labelControlSmoothStyle = new DevExpress.XtraEditors.LabelControl();
-            this.xucPreviewOpenGLMain = new QUAMERA.RENTANO.WinForms.Preview.xUCPreviewOpenGL();
+            this.xucPreviewOpenGLMain = new QUAMERA.HMES.WinForms.Preview.xUCPreviewOpenGL();
             this.labelControlPasses = new DevExpress.XtraEditors.LabelControl();
             this.labelControlEdgeStyle = new DevExpress.XtraEditors.LabelControl();
             this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();

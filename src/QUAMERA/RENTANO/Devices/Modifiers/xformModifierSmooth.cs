@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Devices.Modifiers
+namespace QUAMERA.HMES.Devices.Modifiers
 {
     #region
 
@@ -8,16 +8,13 @@ namespace QUAMERA.RENTANO.Devices.Modifiers
     using System.Linq;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Registrator;
-    using QUAMERA.RENTANO.DevExpressx;
-    using QUAMERA.RENTANO.Editor.Viewport;
-    using QUAMERA.RENTANO.Modifier;
-    using QUAMERA.RENTANO.WinForms;
-    using QUAMERA.RENTANO.WinForms.DevicesForms;
-    using QUAMERA.RENTANO.WinForms.Preview;
-    using QUAMERA.RENTANO.WinMediax;
-    using static QUAMERA.RENTANO.Modifier.Smooth;
-    using static QUAMERA.RENTANO.WinForms.Preview.PreviewOpenGLPanel;
+    using QUAMERA.HMES.DevExpressx;
+    using QUAMERA.HMES.Editor.Viewport;
+    using QUAMERA.HMES.Modifier;
+    using QUAMERA.HMES.WinForms;
+    using QUAMERA.HMES.WinForms.Preview;
+    using static QUAMERA.HMES.Modifier.Smooth;
+    using static QUAMERA.HMES.WinForms.Preview.PreviewOpenGLPanel;
 
     #endregion
 

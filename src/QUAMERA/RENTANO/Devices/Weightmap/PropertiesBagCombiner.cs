@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
-namespace QUAMERA.RENTANO.Devices.Weightmap
+namespace QUAMERA.HMES.Devices.Weightmap
 {
     /// <summary>
     /// Holds one float strength per blend mode for a property grid; each property's Category

@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Editor.Function {
+namespace QUAMERA.HMES.Editor.Function {
     partial class xUCCameraFree {
         /// <summary>
         /// Required designer variable.

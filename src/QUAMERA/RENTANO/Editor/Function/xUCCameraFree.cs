@@ -6,16 +6,16 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 
-using QUAMERA.RENTANO.WinForms.Utilities;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.OpenGL;
-using QUAMERA.RENTANO.OpenGL.Scene;
-using QUAMERA.RENTANO.Properties;
-using QUAMERA.RENTANO.Settings;
+using QUAMERA.HMES.WinForms.Utilities;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.OpenGL;
+using QUAMERA.HMES.OpenGL.Scene;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.Settings;
 
 #endregion Using Directives
 
-namespace QUAMERA.RENTANO.Editor.Function {
+namespace QUAMERA.HMES.Editor.Function {
     internal partial class xUCCameraFree : XtraUserControl {
 
         #region Private Enums --------------------------------------------------------

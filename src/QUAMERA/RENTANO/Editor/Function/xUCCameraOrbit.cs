@@ -4,18 +4,17 @@ using System.Windows.Forms;
 
 using DevExpress.LookAndFeel;
 
-using QUAMERA.RENTANO.FileSystem;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Editor.Viewport;
-using QUAMERA.RENTANO.Editor.Wizard;
-using QUAMERA.RENTANO.WinForms.Utilities;
-using QUAMERA.RENTANO.OpenGL.Scene;
-using QUAMERA.RENTANO.Movie;
-using QUAMERA.RENTANO.Properties;
-using QUAMERA.RENTANO.Platform;
-using QUAMERA.RENTANO.Settings;
+using QUAMERA.HMES.FileSystem;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Editor.Viewport;
+using QUAMERA.HMES.WinForms.Utilities;
+using QUAMERA.HMES.OpenGL.Scene;
+using QUAMERA.HMES.Movie;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.Platform;
+using QUAMERA.HMES.Settings;
 
-namespace QUAMERA.RENTANO.Editor.Function
+namespace QUAMERA.HMES.Editor.Function
 {
   /// <summary>
   /// Panel that drives the viewport's orbit camera. Every camera change it makes raises
@@ -62,19 +61,19 @@ namespace QUAMERA.RENTANO.Editor.Function
       CustomSkinControls();
 
       // Button icons
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonHome, QUAMERA.RENTANO.Properties.Resources.imgCameraNavHome);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonN, QUAMERA.RENTANO.Properties.Resources.imgCameraNavN);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonNE, QUAMERA.RENTANO.Properties.Resources.imgCameraNavNE);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonE, QUAMERA.RENTANO.Properties.Resources.imgCameraNavE);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonSE, QUAMERA.RENTANO.Properties.Resources.imgCameraNavSE);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonS, QUAMERA.RENTANO.Properties.Resources.imgCameraNavS);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonSW, QUAMERA.RENTANO.Properties.Resources.imgCameraNavSW);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonW, QUAMERA.RENTANO.Properties.Resources.imgCameraNavW);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonNW, QUAMERA.RENTANO.Properties.Resources.imgCameraNavNW);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonDollyIn, QUAMERA.RENTANO.Properties.Resources.imgCameraNavDollyIn);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonDollyOut, QUAMERA.RENTANO.Properties.Resources.imgCameraNavDollyOut);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonLeft, QUAMERA.RENTANO.Properties.Resources.imgCameraNavLeft);
-      SimpleButtonx.SetCameraButtonProperties(simpleButtonRight, QUAMERA.RENTANO.Properties.Resources.imgCameraNavRight);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonHome, QUAMERA.HMES.Properties.Resources.imgCameraNavHome);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonN, QUAMERA.HMES.Properties.Resources.imgCameraNavN);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonNE, QUAMERA.HMES.Properties.Resources.imgCameraNavNE);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonE, QUAMERA.HMES.Properties.Resources.imgCameraNavE);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonSE, QUAMERA.HMES.Properties.Resources.imgCameraNavSE);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonS, QUAMERA.HMES.Properties.Resources.imgCameraNavS);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonSW, QUAMERA.HMES.Properties.Resources.imgCameraNavSW);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonW, QUAMERA.HMES.Properties.Resources.imgCameraNavW);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonNW, QUAMERA.HMES.Properties.Resources.imgCameraNavNW);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonDollyIn, QUAMERA.HMES.Properties.Resources.imgCameraNavDollyIn);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonDollyOut, QUAMERA.HMES.Properties.Resources.imgCameraNavDollyOut);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonLeft, QUAMERA.HMES.Properties.Resources.imgCameraNavLeft);
+      SimpleButtonx.SetCameraButtonProperties(simpleButtonRight, QUAMERA.HMES.Properties.Resources.imgCameraNavRight);
 
       // Camera angle and repeat speed
       SpinEditx.FiringModeDefault(spinEditAngle);
@@ -650,8 +649,8 @@ namespace QUAMERA.RENTANO.Editor.Function
         {
           // The extension is split off, so the viewport receives the base path and the extension
           // as separate arguments.
-          extension = QUAMERA.RENTANO.FileSystem.Extension.GetExtension(fileSpec);
-          fileSpec = QUAMERA.RENTANO.FileSystem.Filespec.GetFilespecWithoutExtension(fileSpec);
+          extension = QUAMERA.HMES.FileSystem.Extension.GetExtension(fileSpec);
+          fileSpec = QUAMERA.HMES.FileSystem.Filespec.GetFilespecWithoutExtension(fileSpec);
         }
 
         m_cViewportControl.CameraOrbitRecord(fileSpec, extension, frameStep);

@@ -5,10 +5,10 @@ using System.ComponentModel;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.Editor.Viewport;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.Editor.Viewport;
 
-namespace QUAMERA.RENTANO.Editor.Function
+namespace QUAMERA.HMES.Editor.Function
 {
     //======================================TERRESCULPTORADD+++++++++++++++++++++++++
 

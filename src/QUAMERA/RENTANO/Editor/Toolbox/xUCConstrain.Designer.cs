@@ -1,4 +1,4 @@
-namespace QUAMERA.RENTANO.Editor.Toolbox
+namespace QUAMERA.HMES.Editor.Toolbox
 {
     partial class xUCConstrain
     {

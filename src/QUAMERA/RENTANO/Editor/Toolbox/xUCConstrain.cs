@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using QUAMERA.RENTANO.Editor.CoreLib;
-using QUAMERA.RENTANO.Editor.Viewport;
+using QUAMERA.HMES.Editor.Viewport;
 
-namespace QUAMERA.RENTANO.Editor.Toolbox
+namespace QUAMERA.HMES.Editor.Toolbox
 {
     partial class xUCConstrain : XtraUserControl
     {
@@ -36,7 +35,7 @@ namespace QUAMERA.RENTANO.Editor.Toolbox
 
             // X
             checkButtonConstrainX.GroupIndex = 0;
-            checkButtonConstrainX.Image = QUAMERA.RENTANO.Properties.Resources.imgTransformX;
+            checkButtonConstrainX.Image = QUAMERA.HMES.Properties.Resources.imgTransformX;
             // TopCenter puts the icon above the caption. All six axis buttons use the same
             // placement so the column looks uniform.
             checkButtonConstrainX.ImageLocation = ImageLocation.TopCenter;
@@ -44,31 +43,31 @@ namespace QUAMERA.RENTANO.Editor.Toolbox
 
             // Y
             checkButtonConstrainY.GroupIndex = 0;
-            checkButtonConstrainY.Image = QUAMERA.RENTANO.Properties.Resources.imgTransformY;
+            checkButtonConstrainY.Image = QUAMERA.HMES.Properties.Resources.imgTransformY;
             checkButtonConstrainY.ImageLocation = ImageLocation.TopCenter;
             checkButtonConstrainY.ImageToTextAlignment = ImageAlignToText.LeftCenter;
 
             // Z
             checkButtonConstrainZ.GroupIndex = 0;
-            checkButtonConstrainZ.Image = QUAMERA.RENTANO.Properties.Resources.imgTransformZ;
+            checkButtonConstrainZ.Image = QUAMERA.HMES.Properties.Resources.imgTransformZ;
             checkButtonConstrainZ.ImageLocation = ImageLocation.TopCenter;
             checkButtonConstrainZ.ImageToTextAlignment = ImageAlignToText.LeftCenter;
 
             // XY
             checkButtonConstrainXY.GroupIndex = 0;
-            checkButtonConstrainXY.Image = QUAMERA.RENTANO.Properties.Resources.imgTransformXY;
+            checkButtonConstrainXY.Image = QUAMERA.HMES.Properties.Resources.imgTransformXY;
             checkButtonConstrainXY.ImageLocation = ImageLocation.TopCenter;
             checkButtonConstrainXY.ImageToTextAlignment = ImageAlignToText.LeftCenter;
 
             // XZ
             checkButtonConstrainXZ.GroupIndex = 0;
-            checkButtonConstrainXZ.Image = QUAMERA.RENTANO.Properties.Resources.imgTransformXZ;
+            checkButtonConstrainXZ.Image = QUAMERA.HMES.Properties.Resources.imgTransformXZ;
             checkButtonConstrainXZ.ImageLocation = ImageLocation.TopCenter;
             checkButtonConstrainXZ.ImageToTextAlignment = ImageAlignToText.LeftCenter;
 
             // YZ
             checkButtonConstrainYZ.GroupIndex = 0;
-            checkButtonConstrainYZ.Image = QUAMERA.RENTANO.Properties.Resources.imgTransformYZ;
+            checkButtonConstrainYZ.Image = QUAMERA.HMES.Properties.Resources.imgTransformYZ;
             checkButtonConstrainYZ.ImageLocation = ImageLocation.TopCenter;
             checkButtonConstrainYZ.ImageToTextAlignment = ImageAlignToText.LeftCenter;
         }

@@ -1,10 +1,9 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using QUAMERA.RENTANO.Editor.CoreLib;
-using QUAMERA.RENTANO.Editor.Viewport;
+using QUAMERA.HMES.Editor.Viewport;
 
-namespace QUAMERA.RENTANO.Editor.Toolbox
+namespace QUAMERA.HMES.Editor.Toolbox
 {
     partial class xUCRegion : DevExpress.XtraEditors.XtraUserControl
     {

@@ -6,19 +6,17 @@ using System.Windows.Forms;
 
 
 
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.EventLog;
-using QUAMERA.RENTANO.FileFormats;
-using QUAMERA.RENTANO.FileIO;
-using QUAMERA.RENTANO.FileScale;
-using QUAMERA.RENTANO.FileSystem;
-using QUAMERA.RENTANO.GIS;
-using QUAMERA.RENTANO.GL;
-using QUAMERA.RENTANO.Material;
-using QUAMERA.RENTANO.Miscellaneous;
-using QUAMERA.RENTANO.Modifier;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.EventLog;
+using QUAMERA.HMES.FileFormats;
+using QUAMERA.HMES.FileIO;
+using QUAMERA.HMES.FileScale;
+using QUAMERA.HMES.FileSystem;
+using QUAMERA.HMES.GIS;
+using QUAMERA.HMES.Material;
+using QUAMERA.HMES.Modifier;
 
-namespace QUAMERA.RENTANO.FileFormats.Dem
+namespace QUAMERA.HMES.FileFormats.Dem
 {
     // ------------------------
     // GTOPO.cs

@@ -1,11 +1,11 @@
 using System;
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.FileSystem;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.FileSystem;
 using System.Windows.Forms;
-using QUAMERA.RENTANO.Properties;
+using QUAMERA.HMES.Properties;
 
-namespace QUAMERA.RENTANO.FileFormats.Dem;
+namespace QUAMERA.HMES.FileFormats.Dem;
 
 /// <summary>
 /// Provides a dialog box for exporting VistaPro4 DEM files.

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using QUAMERA.RENTANO.Modifier;
+using QUAMERA.HMES.Modifier;
 
-namespace QUAMERA.RENTANO.FileFormats.Dem
+namespace QUAMERA.HMES.FileFormats.Dem
 {
 	/// <summary>
 	/// This dialog edits the import settings of a GTOPO instance in place. The settings are

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.FileSystem;
-using quameraDevExpressx = QUAMERA.RENTANO.DevExpressx;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.FileSystem;
+using quameraDevExpressx = QUAMERA.HMES.DevExpressx;
 
-namespace QUAMERA.RENTANO.FileFormats.Image
+namespace QUAMERA.HMES.FileFormats.Image
 {
 	/// <summary>
 	/// Lets the user pick the JPEG XR pixel format, colour source and quality for a height map, and

@@ -3,13 +3,14 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.DevExpressx;
-using QUAMERA.RENTANO.FileSystem;
-using QUAMERA.RENTANO.Properties;
-using QUAMERA.RENTANO.WinForms.Controls;
+using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.FileSystem;
+using QUAMERA.HMES.Properties;
+using QUAMERA.HMES.WinForms.Controls;
 
-namespace QUAMERA.RENTANO.FileFormats.Rentano
+namespace QUAMERA.HMES.FileFormats.Rentano
 {
+    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Provides user interface to configure TSmap export settings.
     /// </summary>

@@ -1,6 +1,6 @@
-using QUAMERA.RENTANO.GIS;
+using QUAMERA.HMES.GIS;
 
-namespace QUAMERA.RENTANO.Generator.Texture
+namespace QUAMERA.HMES.Generator.Texture
 {
     /// <summary>
     /// Empty texture generator with no fields, and construction does nothing.

@@ -1,6 +1,6 @@
 using System;
 
-namespace QUAMERA.RENTANO.OpenGL.Primitives {
+namespace QUAMERA.HMES.OpenGL.Primitives {
 	class SolidCone {
 		public const float RADIUS_MINIMUM = 1.0f;
 		public const float RADIUS_MAXIMUM = 524288.0f;

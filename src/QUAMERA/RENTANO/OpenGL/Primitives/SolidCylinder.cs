@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace QUAMERA.RENTANO.OpenGL.Primitives
+namespace QUAMERA.HMES.OpenGL.Primitives
 {
 
     /// <summary>

@@ -1,15 +1,14 @@
-namespace QUAMERA.RENTANO.WinForms.Controls {
+namespace QUAMERA.HMES.WinForms.Controls {
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
-    using QUAMERA.RENTANO;
-    using QUAMERA.RENTANO.Material;
-    using QUAMERA.RENTANO.Properties;
-    using QUAMERA.RENTANO.Settings.Colors;
-    using QUAMERA.RENTANO.UI;
+    using QUAMERA.HMES;
+    using QUAMERA.HMES.Material;
+    using QUAMERA.HMES.Properties;
+    using static QUAMERA.HMES.Settings.Colors;
 
     [ToolboxBitmap(typeof(System.Windows.Forms.Panel))]
     [ToolboxItem(true), ToolboxItemFilter("System.Windows.Forms")]

@@ -2,14 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using QUAMERA.RENTANO.Helpers;
-using QUAMERA.RENTANO.Helpers.DateTimex;
-using QUAMERA.RENTANO.Material;
-using QUAMERA.RENTANO.Noise.Generator.Gradient;
-using QUAMERA.RENTANO.WinForms;
-using Stringx = QUAMERA.RENTANO.Helpers.Text.Stringx;
+using QUAMERA.HMES.Material;
+using QUAMERA.HMES.WinForms;
+using Stringx = QUAMERA.HMES.Helpers.Text.Stringx;
 
-namespace QUAMERA.RENTANO.Devices.Generators.Noisemap
+namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
     /// <summary>
     /// Gradient Noiseplane/Noisefield Generator.
