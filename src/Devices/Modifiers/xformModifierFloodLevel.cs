@@ -547,7 +547,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					// worker uses the working device and the preview data.
 					simpleButtonOK.Enabled = false;
 					simpleButtonCancel.Enabled = false;
-					FormCloseButton.Enable(this, enable: false);
+					FormCloseButton.Enable(this, nEnable: false);
 					xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
 					xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
 					m_nIsBackgroundWorkerBusy = true;
@@ -605,7 +605,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			xucPreviewOpenGLMain.SetEstimatedTimeToBuild(millisecondsTime2);
 			simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
-			FormCloseButton.Enable(this, enable: true);
+			FormCloseButton.Enable(this, nEnable: true);
 			// Busy is cleared before the pending check, so the DrawPreview call below actually
 			// starts a new build instead of queuing again.
 			m_nIsBackgroundWorkerBusy = false;

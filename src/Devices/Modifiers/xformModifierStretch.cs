@@ -391,7 +391,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     // still reads the local device.
                     simpleButtonOK.Enabled = false;
                     simpleButtonCancel.Enabled = false;
-                    FormCloseButton.Enable(this, enable: false);
+                    FormCloseButton.Enable(this, nEnable: false);
                     xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
                     xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
                     m_backgroundWorker.RunWorkerAsync();
@@ -449,7 +449,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
             simpleButtonOK.Enabled = true;
             simpleButtonCancel.Enabled = true;
-            FormCloseButton.Enable(this, enable: true);
+            FormCloseButton.Enable(this, nEnable: true);
             // The busy flag is cleared before the pending check. This lets the DrawPreview call
             // below actually start the queued rebuild instead of queuing it again.
             m_nIsBackgroundWorkerBusy = false;
