@@ -107,5 +107,14 @@ namespace QUAMERA.HMES
         public const int        DIRECTION_FORWARD = 4;
         public const int        DIRECTION_BACKWARD = 5;
         public const int        TEXTURE_SIZE_MAXIMUM = 16384;
+        public const int        GLFog = OpenGL.API.GL_FOG;
+        public const int        GLFogMode = OpenGL.API.GL_FOG_MODE;
+        public const int        GLLinear = OpenGL.API.GL_LINEAR;
+        public const int        GLExp = OpenGL.API.GL_EXP;
+        public const int        GLExp2 = OpenGL.API.GL_EXP2;
+        public const int        GLFogColor = OpenGL.API.GL_FOG_COLOR;
+        public const int        GLFogDensity = OpenGL.API.GL_FOG_DENSITY;
+        public const int        GLFogStart = OpenGL.API.GL_FOG_START;
+        public const int        GLFogEnd = OpenGL.API.GL_FOG_END;
     }
 }

@@ -13,7 +13,6 @@ using static QUAMERA.HMES.ColorComponents;
 
 namespace QUAMERA.HMES.Devices
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Extractor device producing one result mask from the source heightmap; settings persist both
     /// as a fixed-size binary block and as a comma-separated properties string.
@@ -170,12 +169,12 @@ namespace QUAMERA.HMES.Devices
         {
             // A size or name/version mismatch returns before any field is read, so all settings
             // stay as they were.
-            if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+            if (!FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
             {
                 DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
                 return;
             }
-            if (!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+            if (!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
             {
                 DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
                 return;
@@ -199,7 +198,7 @@ namespace QUAMERA.HMES.Devices
 
             // A bad end marker is only logged; values already read are kept and still clamped
             // below.
-            if (!Common.ReadDataBlockEndFields(binaryReader)) DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockError);
+            if (!FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader)) DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockError);
 
             // Enum values are cast straight from stored integers, so clamping here keeps them
             // within their defined ranges.
@@ -208,8 +207,8 @@ namespace QUAMERA.HMES.Devices
 
         public override void WriteBlock(BinaryWriter binaryWriter)
         {
-            Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
-            Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+            FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+            FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
@@ -225,7 +224,7 @@ namespace QUAMERA.HMES.Devices
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
-            Common.WriteDataBlockEndFields(binaryWriter);
+            FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using File = System.IO.File;
 
 namespace QUAMERA.HMES.Editor
 {

@@ -26,6 +26,7 @@ using QUAMERA.HMES.WinForms;
 using DevExpress.XtraBars;
 using System.Windows.Media;
 using QUAMERA.HMES.Settings;
+using File = System.IO.File;
 
 namespace QUAMERA.HMES.Editor
 {

@@ -6,6 +6,7 @@ using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileScale;
 using QUAMERA.HMES.BackgroundWorkerProgress;
 using Properties = QUAMERA.HMES.Properties;
+using Common = QUAMERA.HMES.Imagemap.Common;
 
 namespace QUAMERA.HMES.LibTIF
    {

@@ -15,7 +15,6 @@ using static QUAMERA.HMES.Settings.Colors;
 
 namespace QUAMERA.HMES.Material
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     // CLASS: Material Colorset
     internal class Colorset
     {
@@ -1254,9 +1253,9 @@ namespace QUAMERA.HMES.Material
                     reader = null;
 
                     // Read And Validate File Header, Data Block Start Fields, And Data Block Name And Version Fields
-                    nIsFileValid = Common.ReadColorsetHeader(binaryReader)
-                        && Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE)
-                        && Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+                    nIsFileValid = FileFormats.Hmes.Common.ReadColorsetHeader(binaryReader)
+                        && FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE)
+                        && FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
                     if (nIsFileValid == true)
                     {
@@ -1374,11 +1373,11 @@ namespace QUAMERA.HMES.Material
                     writer = null;
 
                     // Write File Header
-                    Common.WriteColorsetHeader(binaryWriter);
+                    FileFormats.Hmes.Common.WriteColorsetHeader(binaryWriter);
 
                     // Write File Data Block Fields
-                    Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
-                    Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+                    FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+                    FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
                     // Write Colorset Data
                     binaryWriter.Write(listColorset.Count);
@@ -1403,10 +1402,10 @@ namespace QUAMERA.HMES.Material
                     Binary.WritePadding(binaryWriter, FILE_PADDING + (FILE_GRADIENTLIST_SIZE - (listColorset.Count * FILE_GRADIENTLISTITEM_SIZE)));
 
                     // Write File Data Block End Fields
-                    Common.WriteDataBlockEndFields(binaryWriter);
+                    FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
 
                     // Write File Footer
-                    Common.WriteColorsetFooter(binaryWriter);
+                    FileFormats.Hmes.Common.WriteColorsetFooter(binaryWriter);
                 }
 
                 DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodInfo.GetCurrentMethod(), Stringx.JoinWithSpace(Resources.zMaterial_Colorset_SaveFile_EventLog, zFilespec));

@@ -7,6 +7,7 @@ using QUAMERA.HMES.LibTIF;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.GIS;
 using QUAMERA.HMES.EventLog;
+using Common = QUAMERA.HMES.GIS.Common;
 
 namespace QUAMERA.HMES.Modifier
 {

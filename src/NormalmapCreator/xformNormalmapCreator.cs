@@ -16,6 +16,7 @@ using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.TerrainStack;
+using Common = QUAMERA.HMES.FileFormats.Common;
 
 namespace QUAMERA.HMES.NormalmapCreator
 {

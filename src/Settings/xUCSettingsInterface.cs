@@ -11,6 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Microsoft.Win32;
 using Help = System.Windows.Forms.Help;
+using Skin = DevExpress.Skins.Skin;
 
 namespace QUAMERA.HMES.Settings
 {

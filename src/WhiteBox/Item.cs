@@ -6,6 +6,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.OpenGL.Primitives;
 using QUAMERA.HMES.OpenGL.Shapes;
+using Common = QUAMERA.HMES.OpenGL.Shapes.Common;
 
 
 namespace QUAMERA.HMES.WhiteBox

@@ -12,6 +12,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Size = System.Drawing.Size;
 
 /// <summary>
 /// A dialog which allows for changing the border size and blur of a BorderDevice.

@@ -17,6 +17,8 @@ using QUAMERA.HMES.WinForms.Controls;
 using QUAMERA.HMES.WinForms.Preview;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.WindowTheme;
+using Size = System.Drawing.Size;
+using Interpolate = QUAMERA.HMES.Filter.Interpolate;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {

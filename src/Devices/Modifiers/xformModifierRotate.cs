@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Size = System.Drawing.Size;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {

@@ -9,6 +9,7 @@ using QUAMERA.HMES.OpenGL.Scene;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Splatmap;
 using static QUAMERA.HMES.FileFormats.Common;
+using Common = QUAMERA.HMES.Splatmap.Common;
 
 namespace QUAMERA.HMES.Editor.Function {
   internal partial class xUCTerrainMaterialAutoMaterial : XtraUserControl {

@@ -15,6 +15,7 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.TerrainStack;
+using Border = QUAMERA.HMES.Generator.Gradient.Border;
 
 namespace QUAMERA.HMES.Editor.Function
 {

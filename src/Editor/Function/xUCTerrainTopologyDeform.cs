@@ -12,6 +12,7 @@ using QUAMERA.HMES.OpenGL;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.TerrainStack;
 using QUAMERA.HMES.WinForms.Controls;
+using Border = QUAMERA.HMES.Generator.Gradient.Border;
 
 namespace QUAMERA.HMES.Editor.Function
 {

@@ -20,6 +20,7 @@ using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileSystem;
 using static QUAMERA.HMES.RawPreviewx;
 using System.Xml.Linq;
+using Extension = QUAMERA.HMES.FileSystem.Extension;
 
 namespace QUAMERA.HMES.Editor.Function
 {

@@ -11,6 +11,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
+using File = System.IO.File;
 
 
 namespace QUAMERA.HMES.FileFormats.Heightmap

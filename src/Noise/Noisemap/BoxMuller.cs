@@ -18,10 +18,10 @@ internal class BoxMuller : BRandom
     public Noise.Generator.BoxMuller NoiseGenerator => this.m_cNoiseGeneratorBoxMuller;
 
     /// <summary>
-    /// Takes a Random noisemap and not a BoxMuller; its generator is copied through the BRandom
-    /// base of the generator.
+    /// The generator is copied through its BRandom base, which also takes the standard deviation
+    /// from a BoxMuller source.
     /// </summary>
-    public void Copy(Random cNoisemapBoxMuller)
+    public void Copy(BoxMuller cNoisemapBoxMuller)
     {
         base.Copy((BRandom) cNoisemapBoxMuller);
         ((Noise.Generator.BRandom) this.m_cNoiseGeneratorBoxMuller).Copy(cNoisemapBoxMuller.NoiseGenerator);

@@ -15,6 +15,7 @@ using QUAMERA.HMES.GDIImage;
 using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.OpenGL.Objects;
+using Common = QUAMERA.HMES.Material.Common;
 
 namespace QUAMERA.HMES.OpenGL.Scene
 {

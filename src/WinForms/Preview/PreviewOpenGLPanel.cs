@@ -21,6 +21,8 @@ using QUAMERA.HMES.OpenGL.Scene;
 using static QUAMERA.HMES.OpenGL.API;
 using static QUAMERA.HMES.OpenGL.Extension;
 using Common = QUAMERA.HMES.Material.Common;
+using Image = System.Drawing.Image;
+using Size = System.Drawing.Size;
 
 namespace QUAMERA.HMES.WinForms.Preview
 {

@@ -19,7 +19,6 @@ using Warp = QUAMERA.HMES.Noise.Generator.Warp;
 #nullable enable
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap;
-using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
 /// <summary>
 /// Billow noisemap device. m_cNoisemap holds the live settings used by Execute, and m_cNoisemapHold
@@ -102,13 +101,13 @@ internal class BillowDevice : BNoisemapDevice
 	{
 		// A size or name/version mismatch logs the skip and returns, leaving the current settings
 		// untouched.
-		if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+		if (!FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
 		{
 			DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), QUAMERA.HMES.Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
 			return;
 		}
 
-		if (!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+		if (!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
 		{
 			DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), QUAMERA.HMES.Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
 			return;
@@ -143,7 +142,7 @@ internal class BillowDevice : BNoisemapDevice
 		binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 		// A bad end marker is only logged. The values already read are kept and still validated.
-		if (!Common.ReadDataBlockEndFields(binaryReader))
+		if (!FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader))
 		{
 			DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), QUAMERA.HMES.Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockError);
 		}
@@ -155,8 +154,8 @@ internal class BillowDevice : BNoisemapDevice
 
 	public override void WriteBlock(BinaryWriter binaryWriter)
 	{
-		Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
-		Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+		FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+		FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 		// Names are written at a fixed 32 bytes so the block size stays constant.
 		Binary.WriteString(binaryWriter, m_zDeviceName, 32);
 		Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
@@ -180,7 +179,7 @@ internal class BillowDevice : BNoisemapDevice
 		binaryWriter.Write(m_cNoisemap.WarpGain);
 		// The padding width must match the bytes skipped in ReadBlock.
 		Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
-		Common.WriteDataBlockEndFields(binaryWriter);
+		FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
 	}
 
 	public override void CopyToHold()
@@ -239,7 +238,7 @@ internal class BillowDevice : BNoisemapDevice
 
 				// ReadBlock may skip an unmatched block silently. Only a bad noisemap header makes
 				// the file invalid here.
-				if (Common.ReadNoisemapHeader(binaryReader))
+				if (FileFormats.Hmes.Common.ReadNoisemapHeader(binaryReader))
 				{
 					ReadBlock(binaryReader);
 					nFileValid = true;
@@ -308,9 +307,9 @@ internal class BillowDevice : BNoisemapDevice
 
 				// Header, block and footer must stay in this order. ReadNoisemapHeader expects the
 				// header before the block.
-				Common.WriteNoisemapHeader(binaryWriter);
+				FileFormats.Hmes.Common.WriteNoisemapHeader(binaryWriter);
 				WriteBlock(binaryWriter);
-				Common.WriteNoisemapFooter(binaryWriter);
+				FileFormats.Hmes.Common.WriteNoisemapFooter(binaryWriter);
 			}
 
 			NoisemapFilespec = zFilespec;

@@ -12,7 +12,6 @@ using QUAMERA.HMES.DeviceExecute;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class BoxMullerDevice : BNoisemapDevice
     {
         //************************************************************
@@ -141,7 +140,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         public override void ReadBlock(BinaryReader binaryReader)
         {
             // Check the data block fields
-            if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+            if (!FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
             {
                 EventLog.DataLog.Write(
                     EventLog.DataLog.EEventLevel.Debug,
@@ -152,7 +151,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 return;
             }
 
-            if (!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+            if (!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
             {
                 EventLog.DataLog.Write(
                     EventLog.DataLog.EEventLevel.Debug,
@@ -186,7 +185,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 
             // Check the data block fields
-            if(!Common.ReadDataBlockEndFields(binaryReader))
+            if(!FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader))
             {
                 EventLog.DataLog.Write(
                     EventLog.DataLog.EEventLevel.Debug,
@@ -202,8 +201,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
         public override void WriteBlock(BinaryWriter binaryWriter)
         {
-            Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
-            Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+            FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+            FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             Binary.WriteString(binaryWriter, m_zDeviceName, (int)FILE_BLOCK_PROPERTIES_LENGTH);
             Binary.WriteString(binaryWriter, m_zDeviceComment, (int)FILE_BLOCK_PROPERTIES_LENGTH);
@@ -220,7 +219,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
 
-            Common.WriteDataBlockEndFields(binaryWriter);
+            FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
         }
 
         public override void CopyToHold()
@@ -280,7 +279,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     cFileStream = null;
 
                     // Read and check the TSnoisemap header
-                    if (Common.ReadNoisemapHeader(cBinaryReader))
+                    if (FileFormats.Hmes.Common.ReadNoisemapHeader(cBinaryReader))
                     {
                         // Read the block
                         ReadBlock(cBinaryReader);
@@ -358,13 +357,13 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     cFileStream = null;
 
                     // Write the header
-                    Common.WriteNoisemapHeader(cBinaryWriter);
+                    FileFormats.Hmes.Common.WriteNoisemapHeader(cBinaryWriter);
 
                     // Write the block
                     WriteBlock(cBinaryWriter);
 
                     // Write the footer
-                    Common.WriteNoisemapFooter(cBinaryWriter);
+                    FileFormats.Hmes.Common.WriteNoisemapFooter(cBinaryWriter);
                 }
 
                 NoisemapFilespec = zFilespec;

@@ -5,7 +5,6 @@ using QUAMERA.HMES.FileFormats.Hmes;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	////////////////////////////////////////////////////////////////////////////////
 
 	// BYTES	DATA TYPE		DESCRIPTION
@@ -233,7 +232,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		{
 			// On a size mismatch this returns before any field is assigned, so the current
 			// settings stay untouched.
-			if( !Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE) )
+			if( !FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE) )
 			{
 				QUAMERA.HMES.EventLog.DataLog.Write(QUAMERA.HMES.EventLog.DataLog.EEventLevel.Debug, QUAMERA.HMES.EventLog.DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodInfo.GetCurrentMethod(), QUAMERA.HMES.Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
 				return;
@@ -241,7 +240,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 
 			// A wrong name or version is skipped the same way, leaving settings as they were.
-			if(!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION) )
+			if(!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION) )
 			{
 				QUAMERA.HMES.EventLog.DataLog.Write(QUAMERA.HMES.EventLog.DataLog.EEventLevel.Debug, QUAMERA.HMES.EventLog.DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodInfo.GetCurrentMethod(), QUAMERA.HMES.Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
 				return;
@@ -293,7 +292,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 
 			// Read the block end fields
-			if( !Common.ReadDataBlockEndFields(binaryReader) )
+			if( !FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader) )
 			{
 				// Record error
 				QUAMERA.HMES.EventLog.DataLog.Write(QUAMERA.HMES.EventLog.DataLog.EEventLevel.Debug, QUAMERA.HMES.EventLog.DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodInfo.GetCurrentMethod(), QUAMERA.HMES.Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockError);
@@ -315,10 +314,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		/// </summary>
 		public override void WriteBlock(System.IO.BinaryWriter binaryWriter)
 		{
-			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+			FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			
 			
-			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 
 
@@ -367,7 +366,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 
 
-			Common.WriteDataBlockEndFields(binaryWriter);
+			FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
 		}
 
 
@@ -451,7 +450,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 					// The block is read only after a valid noisemap header. An invalid header
 					// shows a message and returns false without changing settings.
-					if( Common.ReadNoisemapHeader(binaryReader) )
+					if( FileFormats.Hmes.Common.ReadNoisemapHeader(binaryReader) )
 					{
 						ReadBlock(binaryReader);
 						
@@ -529,7 +528,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				{
 					// Write Header
 					cFile = null;
-					Common.WriteNoisemapHeader(binaryWriter);
+					FileFormats.Hmes.Common.WriteNoisemapHeader(binaryWriter);
 
 
 					// Write Device Data
@@ -537,7 +536,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 
 					// Write Footer
-					Common.WriteNoisemapFooter(binaryWriter);
+					FileFormats.Hmes.Common.WriteNoisemapFooter(binaryWriter);
 				}
 
 				// The filespec is recorded only after the header, block and footer were all

@@ -18,7 +18,6 @@ using GeneratorPerlin = QUAMERA.HMES.Noise.Generator.Perlin;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 
    // Noisemap Generator Device (Perlin)
    internal class PerlinDevice : BNoisemapDevice
@@ -151,7 +150,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
          #region PARSE DATA BLOCK START
          // Parse Start Fields
-         if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+         if (!FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
             {
             // Log
             DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
@@ -160,7 +159,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             }
 
          // Parse Name Version Fields
-         if (!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+         if (!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
             {
             // Log
             DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
@@ -200,7 +199,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
          binaryReader.ReadBytes(FILE_BLOCK_PADDING);  // [Padding]
 
          // Parse End Fields
-         if (!Common.ReadDataBlockEndFields(binaryReader))
+         if (!FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader))
             {
             // Log
             DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockError);
@@ -219,10 +218,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
          #region WRITE DATA BLOCK START
          // Write Start Fields
-         Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+         FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 
          // Write Name Version Fields
-         Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+         FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
          #endregion
 
          // Strings are written in fixed 32-byte fields, so longer names and comments do not fit in
@@ -252,7 +251,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
          #region WRITE DATA BLOCK END
          // Write End Fields
-         Common.WriteDataBlockEndFields(binaryWriter);
+         FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
          #endregion
          }
 
@@ -335,7 +334,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                cStream = null;
 
                // Read File Header
-               if (Common.ReadNoisemapHeader(cFile))
+               if (FileFormats.Hmes.Common.ReadNoisemapHeader(cFile))
                   {
                   // Read Datablock(s)
                   ReadBlock(cFile);
@@ -429,13 +428,13 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                cStream = null;
 
                // Write File Header
-               Common.WriteNoisemapHeader(cFile);
+               FileFormats.Hmes.Common.WriteNoisemapHeader(cFile);
 
                // Write Datablock(s)
                WriteBlock(cFile);
 
                // Write File Footer
-               Common.WriteNoisemapFooter(cFile);
+               FileFormats.Hmes.Common.WriteNoisemapFooter(cFile);
                }
 
             // Filespec

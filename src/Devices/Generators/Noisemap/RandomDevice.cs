@@ -17,7 +17,6 @@ using Random = QUAMERA.HMES.Noise.Noisemap.Random;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     internal class RandomDevice : BNoisemapDevice
     {
         private const string FILE_BLOCK_NAME = "DevicesGeneratorsNoisemapRandom";
@@ -86,7 +85,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         {
             // On a size mismatch the method returns before reading any property. The device keeps
             // whatever settings it had before the call.
-            if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+            if (!FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
             {
                 DataLog.Write(DataLog.EEventLevel.Debug,
                             DataLog.EEventID.Debug_FileBlock,
@@ -96,7 +95,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             // A name or version mismatch also returns early and leaves the current settings
             // untouched.
-            if (!Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
+            if (!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION))
             {
                 DataLog.Write(DataLog.EEventLevel.Debug,
                             DataLog.EEventID.Debug_FileBlock,
@@ -122,7 +121,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             // A bad end marker is only logged. The values already read are kept and still go
             // through ValidateProperties below.
-            if (!Common.ReadDataBlockEndFields(binaryReader))
+            if (!FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader))
             {
                 DataLog.Write(DataLog.EEventLevel.Debug,
                             DataLog.EEventID.Debug_FileBlock,
@@ -141,8 +140,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         /// </summary>
         public override void WriteBlock(BinaryWriter binaryWriter)
         {
-            Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
-            Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+            FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+            FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
@@ -156,7 +155,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             binaryWriter.Write((int)m_cNoisemap.SmoothSize);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
-            Common.WriteDataBlockEndFields(binaryWriter);
+            FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
         }
 
         public override void CopyToHold()
@@ -202,7 +201,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
                     // ReadBlock only runs after the noisemap header is accepted. A wrong header
                     // reports the file as invalid without touching any setting.
-                    if (Common.ReadNoisemapHeader(binaryReader))
+                    if (FileFormats.Hmes.Common.ReadNoisemapHeader(binaryReader))
                     {
                         ReadBlock(binaryReader);
                         bResult = true;
@@ -259,9 +258,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     fileStream = null;
                     // Header, block and footer are written in the order LoadFile expects to read
                     // them back.
-                    Common.WriteNoisemapHeader(binaryWriter);
+                    FileFormats.Hmes.Common.WriteNoisemapHeader(binaryWriter);
                     WriteBlock(binaryWriter);
-                    Common.WriteNoisemapFooter(binaryWriter);
+                    FileFormats.Hmes.Common.WriteNoisemapFooter(binaryWriter);
                 }
 
                 NoisemapFilespec = zFilespec;

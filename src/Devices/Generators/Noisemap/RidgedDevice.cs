@@ -17,7 +17,6 @@ using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
   {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
   ///////////////////////////////////////////////////////////////////////////
   // ██████╗ ██╗██████╗  ██████╗ ███████╗██████╗ ███╗   ███╗ █████╗ ██████╗
   // ██╔══██╗██║██╔══██╗██╔════╝ ██╔════╝██╔══██╗████╗ ████║██╔══██╗██╔══██╗
@@ -142,7 +141,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
       {
       // Returning early on a size or name/version mismatch leaves the current settings untouched.
       // The caller's reader position is then whatever Common left it at.
-      if (Common.ReadDataBlockStartFields(binaryReader,
+      if (FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader,
                                           FILE_BLOCK_SIZE) == false)
         {
         DataLog.Write(DataLog.EEventLevel.Debug,
@@ -153,7 +152,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         return;
         }
 
-      if (Common.ReadDataBlockNameVersionFields(binaryReader,
+      if (FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader,
                                                 FILE_BLOCK_NAME,
                                                 FILE_BLOCK_VERSION) == false)
         {
@@ -195,7 +194,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
       binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
       // A bad end marker is only logged. The values already read are kept and still clamped below.
-      if (Common.ReadDataBlockEndFields(binaryReader) == false)
+      if (FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader) == false)
         {
         DataLog.Write(DataLog.EEventLevel.Debug,
                       DataLog.EEventID.Debug_FileBlock,
@@ -215,8 +214,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
     /// </summary>
     public override void WriteBlock(BinaryWriter binaryWriter)
       {
-      Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
-      Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+      FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+      FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       Binary.WriteString(binaryWriter, m_zDeviceName, 32);
       Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
@@ -247,7 +246,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
       // add another property and change this size!
       Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
-      Common.WriteDataBlockEndFields(binaryWriter);
+      FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
       }
 
     public override Boolean Execute(Datamap cDatamap,
@@ -323,7 +322,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
           // Only a file with a valid noisemap header is passed to ReadBlock. ReadBlock itself can
           // still skip a block with the wrong size or version, and this path reports that as a
           // success.
-          if (Common.ReadNoisemapHeader(cBinaryReader) == true)
+          if (FileFormats.Hmes.Common.ReadNoisemapHeader(cBinaryReader) == true)
             {
             ReadBlock(cBinaryReader);
             nResult = true;
@@ -389,9 +388,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
           // Header, block and footer must be written in this order; LoadFile reads the header
           // before the block.
-          Common.WriteNoisemapHeader(cBinaryWriter);
+          FileFormats.Hmes.Common.WriteNoisemapHeader(cBinaryWriter);
           WriteBlock(cBinaryWriter);
-          Common.WriteNoisemapFooter(cBinaryWriter);
+          FileFormats.Hmes.Common.WriteNoisemapFooter(cBinaryWriter);
           }
 
         // Set only after the writer has been closed without an exception.

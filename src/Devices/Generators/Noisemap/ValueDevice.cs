@@ -16,10 +16,10 @@ using System.Text;
 using System.Windows.Forms;
 using static QUAMERA.HMES.Noise.Generator.Perlin;
 using static QUAMERA.HMES.Noise.Generator.Warp;
+using Perlin = QUAMERA.HMES.Noise.Generator.Perlin;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
 	internal class ValueDevice: BNoisemapDevice
 	{
 		// CONSTANTS
@@ -129,7 +129,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		public override void ReadBlock(BinaryReader binaryReader)
 		{
 			// Read data block start fields. Continue on.
-			if (Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE) == false)
+			if (FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE) == false)
 			{
 				DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(),
 					Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
@@ -139,7 +139,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			}
 
 			// Read data block name and version fields. Continue on.
-			if (Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION) == false)
+			if (FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION) == false)
 			{
 				DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(),
 					Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
@@ -175,7 +175,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// Read data block end fields. Continue on.
-			if (Common.ReadDataBlockEndFields(binaryReader) == false)
+			if (FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader) == false)
 			{
 				DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(),
 					Resources.zFileFormat_TSworld_EventLog_FileBlockError);
@@ -190,10 +190,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		public override void WriteBlock(BinaryWriter binaryWriter)
 		{
 			// Write data block start fields
-			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+			FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 
 			// Write data block name and version fields
-			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
+			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Write Device fields
 			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
@@ -225,7 +225,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
 			// Write data block end fields
-			Common.WriteDataBlockEndFields(binaryWriter);
+			FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
 		}
 
 		// Copies device to hold
@@ -291,7 +291,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 					fileStream = null;
 
 					// Read header
-					if (Common.ReadNoisemapHeader(binaryReader))
+					if (FileFormats.Hmes.Common.ReadNoisemapHeader(binaryReader))
 					{
 						// Read blocks.
 						ReadBlock(binaryReader);
@@ -373,13 +373,13 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 					fileStream = null;
 
 					// Write header
-					Common.WriteNoisemapHeader(binaryWriter);
+					FileFormats.Hmes.Common.WriteNoisemapHeader(binaryWriter);
 
 					// Write blocks
 					WriteBlock(binaryWriter);
 
 					// Write footer
-					Common.WriteNoisemapFooter(binaryWriter);
+					FileFormats.Hmes.Common.WriteNoisemapFooter(binaryWriter);
 
 					// Closed automatically when the BinaryWriter disposes.
 				}

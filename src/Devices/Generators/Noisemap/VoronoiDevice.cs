@@ -16,7 +16,6 @@ using Warp = QUAMERA.HMES.Noise.Generator.Warp;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Generator device that fills a datamap with Voronoi noise. Its settings live in a Voronoi
     /// noisemap, with a second instance kept as a hold buffer for A/B comparison.
@@ -114,7 +113,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         public override void ReadBlock(BinaryReader binaryReader)
         {
             // Check the data block start fields.
-            if (!Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
+            if (!FileFormats.Hmes.Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE))
             {
                 DataLog.Write(DataLog.EEventLevel.Debug,
                     DataLog.EEventID.Debug_FileBlock,
@@ -126,7 +125,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             }
 
             // Check the data block name and version fields.
-            if (!Common.ReadDataBlockNameVersionFields(
+            if (!FileFormats.Hmes.Common.ReadDataBlockNameVersionFields(
                     binaryReader,
                     FILE_BLOCK_NAME,
                     FILE_BLOCK_VERSION))
@@ -164,7 +163,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             binaryReader.ReadBytes(4);
 
             // Check the data block end fields.
-            if (Common.ReadDataBlockEndFields(binaryReader) == false)
+            if (FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader) == false)
             {
                 // A bad end marker is only logged. The fields already read are kept and still pass
                 // through ValidateProperties below.
@@ -183,10 +182,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         public override void WriteBlock(BinaryWriter binaryWriter)
         {
             // Write the data block start fields.
-            Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
+            FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 
             // Write the data block name and version fields.
-            Common.WriteDataBlockNameVersionFields(
+            FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(
                 binaryWriter,
                 FILE_BLOCK_NAME,
                 FILE_BLOCK_VERSION);
@@ -215,7 +214,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
             // Write the data block end fields.
-            Common.WriteDataBlockEndFields(binaryWriter);
+            FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
         }
 
         public override void CopyToHold()
@@ -275,7 +274,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     cFileStream = null;
 
                     // Check the noisemap header.
-                    if (!Common.ReadNoisemapHeader(cBinaryReader))
+                    if (!FileFormats.Hmes.Common.ReadNoisemapHeader(cBinaryReader))
                     {
                         // A file without a valid noisemap header is rejected before ReadBlock, so
                         // the current settings are not touched.
@@ -353,9 +352,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
                     // The header, block and footer must be written in this order. LoadFile checks
                     // the header before reading the block.
-                    Common.WriteNoisemapHeader(cBinaryWriter);
+                    FileFormats.Hmes.Common.WriteNoisemapHeader(cBinaryWriter);
                     WriteBlock(cBinaryWriter);
-                    Common.WriteNoisemapFooter(cBinaryWriter);
+                    FileFormats.Hmes.Common.WriteNoisemapFooter(cBinaryWriter);
                 }
 
                 NoisemapFilespec = zFilespec;

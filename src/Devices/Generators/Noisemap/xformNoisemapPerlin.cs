@@ -13,6 +13,7 @@ using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WindowTheme;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.Noise.Generator;
+using Image = System.Drawing.Image;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap;
 

@@ -13,6 +13,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Image = System.Drawing.Image;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {

@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Reflection;
 using QUAMERA.HMES.Platform;
+using Font = System.Drawing.Font;
 
 namespace QUAMERA.HMES.Formx
 {

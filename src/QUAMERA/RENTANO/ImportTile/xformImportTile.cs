@@ -13,6 +13,8 @@ using QUAMERA.HMES.Formx;
 using QUAMERA.HMES.GIS;
 using QUAMERA.HMES.Statistics;
 using Hjg.Pngcs;
+using Common = QUAMERA.HMES.GIS.Common;
+using FileInfo = System.IO.FileInfo;
 
 namespace QUAMERA.HMES.ImportTile
 {

@@ -2,7 +2,6 @@ namespace QUAMERA.HMES.Material;
 
 using System.Collections.Generic;
 
-using Colorset = QUAMERA.HMES.Graphic.Colorset;
 using Folders = QUAMERA.HMES.Platform.Folders;
 
 using QUAMERA.HMES.DevExpressx;
@@ -12,9 +11,9 @@ using QUAMERA.HMES.DevExpressx;
 /// </summary>
 internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 {
-	private Graphic.Colorset m_cColorset = new Graphic.Colorset();
-	private static System.Collections.Generic.List<Graphic.Colorset.GradientItem> m_listColorset = new System.Collections.Generic.List<Graphic.Colorset.GradientItem>();
-	private static System.Collections.Generic.List<Graphic.Colorset.GradientItem> m_listClipboard = new System.Collections.Generic.List<Graphic.Colorset.GradientItem>();
+	private Colorset m_cColorset = new Colorset();
+	private static System.Collections.Generic.List<Colorset.GradientItem> m_listColorset = new System.Collections.Generic.List<Colorset.GradientItem>();
+	private static System.Collections.Generic.List<Colorset.GradientItem> m_listClipboard = new System.Collections.Generic.List<Colorset.GradientItem>();
 
 	private bool m_nDoBlockEvents;
 
@@ -174,27 +173,27 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 		string sPrivateDataFolder = Folders.PrivateDataFolder();
 		// The combo index is cast straight to EName, so the combo items must be in the same order
 		// as the enum. Other colorsets fall through and nothing is written.
-		switch ((Graphic.Colorset.EName)comboBoxEditColorset.SelectedIndex)
+		switch ((Colorset.EName)comboBoxEditColorset.SelectedIndex)
 		{
-			case Graphic.Colorset.EName.Custom1:
+			case Colorset.EName.Custom1:
 				// The custom slot is updated in memory first and then saved to its file in the
 				// private data folder.
-				m_cColorset.CopyGradientList(m_listColorset, Graphic.Colorset.Custom1Colorset);
+				m_cColorset.CopyGradientList(m_listColorset, Colorset.Custom1Colorset);
 				m_cColorset.SaveFile(sPrivateDataFolder + Properties.Resources.zMaterial_Colorset_Filename_Custom1, m_listColorset);
 				break;
 
-			case Graphic.Colorset.EName.Custom2:
-				m_cColorset.CopyGradientList(m_listColorset, Graphic.Colorset.Custom2Colorset);
+			case Colorset.EName.Custom2:
+				m_cColorset.CopyGradientList(m_listColorset, Colorset.Custom2Colorset);
 				m_cColorset.SaveFile(sPrivateDataFolder + Properties.Resources.zMaterial_Colorset_Filename_Custom2, m_listColorset);
 				break;
 
-			case Graphic.Colorset.EName.Custom3:
-				m_cColorset.CopyGradientList(m_listColorset, Graphic.Colorset.Custom3Colorset);
+			case Colorset.EName.Custom3:
+				m_cColorset.CopyGradientList(m_listColorset, Colorset.Custom3Colorset);
 				m_cColorset.SaveFile(sPrivateDataFolder + Properties.Resources.zMaterial_Colorset_Filename_Custom3, m_listColorset);
 				break;
 
-			case Graphic.Colorset.EName.Custom4:
-				m_cColorset.CopyGradientList(m_listColorset, Graphic.Colorset.Custom4Colorset);
+			case Colorset.EName.Custom4:
+				m_cColorset.CopyGradientList(m_listColorset, Colorset.Custom4Colorset);
 				m_cColorset.SaveFile(sPrivateDataFolder + Properties.Resources.zMaterial_Colorset_Filename_Custom4, m_listColorset);
 				break;
 		}
@@ -375,10 +374,10 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 		this.NewForm();
 
 		// Lock the node drawing for the colorset_panel when user picks a colorset that is not one of the custom colorsets.
-		Graphic.Colorset.EName eName = (Graphic.Colorset.EName)this.comboBoxEditColorset.SelectedIndex;
+		Colorset.EName eName = (Colorset.EName)this.comboBoxEditColorset.SelectedIndex;
 		// Only the four custom slots can be edited. Built-in colorsets are shown read-only, with
 		// editing buttons disabled and editors set to read-only.
-		if (!(eName is Graphic.Colorset.EName.Custom1 || eName is Graphic.Colorset.EName.Custom2 || eName is Graphic.Colorset.EName.Custom3 || eName is Graphic.Colorset.EName.Custom4))
+		if (!(eName is Colorset.EName.Custom1 || eName is Colorset.EName.Custom2 || eName is Colorset.EName.Custom3 || eName is Colorset.EName.Custom4))
 		{
 			m_nCanDragNodes = false;
 
@@ -441,7 +440,7 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 			spinEditEndBlue.ReadOnly = false;
 		}
 
-		m_cColorset.CopyGradientList((Graphic.Colorset.EName)this.comboBoxEditColorset.SelectedIndex, m_listColorset);
+		m_cColorset.CopyGradientList((Colorset.EName)this.comboBoxEditColorset.SelectedIndex, m_listColorset);
 
 		this.ShowNewGradientList();
 	}
@@ -748,10 +747,10 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 	{
 		// If the selected Colorset is not one of the custom colorsets, exit the event without changing the drawing mode.
 
-		Graphic.Colorset.EName eName = (Graphic.Colorset.EName)comboBoxEditColorset.SelectedIndex;
+		Colorset.EName eName = (Colorset.EName)comboBoxEditColorset.SelectedIndex;
 		// This check is repeated in each mouse handler because the combo selection alone decides
 		// whether the panel can be edited.
-		if (!(eName is Graphic.Colorset.EName.Custom1 || eName is Graphic.Colorset.EName.Custom2 || eName is Graphic.Colorset.EName.Custom3 || eName is Graphic.Colorset.EName.Custom4))
+		if (!(eName is Colorset.EName.Custom1 || eName is Colorset.EName.Custom2 || eName is Colorset.EName.Custom3 || eName is Colorset.EName.Custom4))
 		{
 			return;
 		}
@@ -797,8 +796,8 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 
 		// If the selected Colorset is not one of the custom colorsets, exit the event without changing the drawing mode.
 
-		Graphic.Colorset.EName eName = (Graphic.Colorset.EName)comboBoxEditColorset.SelectedIndex;
-		if (!(eName is Graphic.Colorset.EName.Custom1 || eName is Graphic.Colorset.EName.Custom2 || eName is Graphic.Colorset.EName.Custom3 || eName is Graphic.Colorset.EName.Custom4))
+		Colorset.EName eName = (Colorset.EName)comboBoxEditColorset.SelectedIndex;
+		if (!(eName is Colorset.EName.Custom1 || eName is Colorset.EName.Custom2 || eName is Colorset.EName.Custom3 || eName is Colorset.EName.Custom4))
 		{
 			return;
 		}
@@ -1082,8 +1081,8 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 	private void AddNode(int iNodeIndex)
 	{
 		// Exit without adding a node if the selected Colorset is not one of the custom colorsets.
-		Graphic.Colorset.EName eName = (Graphic.Colorset.EName)comboBoxEditColorset.SelectedIndex;
-		if (!(eName is Graphic.Colorset.EName.Custom1 || eName is Graphic.Colorset.EName.Custom2 || eName is Graphic.Colorset.EName.Custom3 || eName is Graphic.Colorset.EName.Custom4))
+		Colorset.EName eName = (Colorset.EName)comboBoxEditColorset.SelectedIndex;
+		if (!(eName is Colorset.EName.Custom1 || eName is Colorset.EName.Custom2 || eName is Colorset.EName.Custom3 || eName is Colorset.EName.Custom4))
 		{
 			return;
 		}

@@ -13,6 +13,7 @@ using QUAMERA.HMES.Movie;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Platform;
 using QUAMERA.HMES.Settings;
+using Image = System.Drawing.Image;
 
 namespace QUAMERA.HMES.Editor.Function
 {

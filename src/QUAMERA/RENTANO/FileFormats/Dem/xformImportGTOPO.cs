@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.Modifier;
+using Size = System.Drawing.Size;
 
 namespace QUAMERA.HMES.FileFormats.Dem
 {
