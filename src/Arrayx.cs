@@ -935,7 +935,14 @@ namespace QUAMERA.HMES
 			return true;
 		}
 
-		public static bool IsNullOrEmpty(byte[] baArray)
+		public static bool IsNullOrEmpty(decimal[] maArray)
+		{
+			if (maArray == null) return true;
+			if (maArray.Length == 0) return true;
+			return false;
+		}
+
+		public static bool IsNullOrEmpty(this byte[] baArray)
 		{
 			if (baArray == null) return true;
 			if (baArray.Length == 0) return true;

@@ -1,3 +1,5 @@
+using System.IO;
+using System.Windows.Forms;
 using QUAMERA.HMES.DevExpressx;
 
 namespace QUAMERA.HMES;

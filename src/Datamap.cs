@@ -1181,7 +1181,7 @@ namespace QUAMERA.HMES
             }
             catch (Exception e)
             {
-                _ = ErrorManager.SetError(Resources.z_File_Error_Read, e);
+                ErrorManager.SetError(Resources.z_File_Error_Read, e);
                 return false;
             }
             finally
@@ -1238,7 +1238,7 @@ namespace QUAMERA.HMES
                     FileLoadSave.LoadBinaryDouble(binaryReader, m_faBigArray, m_iWidth, m_iLength, eByteOrder, eOrientation, cBackgroundWorker);
                     break;
                 default:
-                    _ = ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
+                    ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
                     break;
             }
         }
@@ -1272,7 +1272,7 @@ namespace QUAMERA.HMES
                     nResult = true;
                     break;
                 default:
-                    _ = ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
+                    ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
                     break;
             }
 
@@ -1338,7 +1338,7 @@ namespace QUAMERA.HMES
             }
             catch (Exception e)
             {
-                _ = ErrorManager.SetError(Resources.z_File_Error_Write, e);
+                ErrorManager.SetError(Resources.z_File_Error_Write, e);
                 return false;
             }
             finally
@@ -1393,7 +1393,7 @@ namespace QUAMERA.HMES
                     FileLoadSave.SaveBinaryDouble(binaryWriter, m_faBigArray, m_iWidth, m_iLength, eByteOrder, eFileScale, eOrientation, cBackgroundWorker);
                     break;
                 default:
-                    _ = ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
+                    ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
                     break;
             }
         }
@@ -1423,7 +1423,7 @@ namespace QUAMERA.HMES
                 case FileLoadSave.ETextFileType.RGBA64:
                     break;
                 default:
-                    _ = ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
+                    ErrorManager.SetError(Resources.z_Unsupported_FileFormat, MethodBase.GetCurrentMethod()!);
                     break;
             }
         }
@@ -2423,7 +2423,7 @@ namespace QUAMERA.HMES
             if (iWidth < 2 || iLength < 2 || iWidth > 1000000 || iLength > 1000000)
             {
                 DataLog.Write(DataLog.EEventLevel.Warning, DataLog.EEventID.Warning_General, MethodBase.GetCurrentMethod(), Resources.z_Array_InvalidDimensions);
-                _ = ErrorManager.SetError(Resources.z_Error_ArrayDimensionInvalidError);
+                ErrorManager.SetError(Resources.z_Error_ArrayDimensionInvalidError);
                 return false;
             }
 
@@ -2466,7 +2466,7 @@ namespace QUAMERA.HMES
             if (iWidth < 2 || iLength < 2 || iWidth > 1000000 || iLength > 1000000)
             {
                 DataLog.Write(DataLog.EEventLevel.Warning, DataLog.EEventID.Warning_General, MethodBase.GetCurrentMethod(), Resources.z_Array_InvalidDimensions);
-                _ = ErrorManager.SetError(Resources.z_Error_ArrayDimensionInvalidError);
+                ErrorManager.SetError(Resources.z_Error_ArrayDimensionInvalidError);
                 return false;
             }
 
@@ -2525,7 +2525,7 @@ namespace QUAMERA.HMES
             }
             catch (Exception e)
             {
-                _ = ErrorManager.SetError(Resources.z_Error_DatamapAllocationFailure, e);
+                ErrorManager.SetError(Resources.z_Error_DatamapAllocationFailure, e);
                 return false;
             }
 
@@ -4917,7 +4917,7 @@ namespace QUAMERA.HMES
             }
             catch
             {
-                _ = ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError);
+                ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError);
                 return false;
             }
 
@@ -5045,7 +5045,7 @@ namespace QUAMERA.HMES
             }
             catch
             {
-                _ = ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError);
+                ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError);
                 return false;
             }
 
@@ -5167,7 +5167,7 @@ namespace QUAMERA.HMES
             }
             catch
             {
-                _ = ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError);
+                ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError);
                 return false;
             }
 

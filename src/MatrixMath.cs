@@ -1,5 +1,6 @@
 using QUAMERA.HMES.Math3D;
 using System;
+using Math = System.Math;
 
 namespace QUAMERA.HMES
 {

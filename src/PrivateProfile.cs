@@ -1,7 +1,5 @@
 using System.Globalization;
 using System.IO;
-using System.Reflection;
-using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.Platform;
 using QUAMERA.HMES.Properties;
 
@@ -31,20 +29,20 @@ namespace QUAMERA.HMES
         }
 
         /// <summary>
-        /// Creates an empty settings file, replacing any that exists.
+        /// Creates an empty settings file, replacing any that exists. Returns false when it
+        /// can't be written.
         /// </summary>
-        public static void CreateIniFile()
+        public static bool CreateIniFile()
         {
-            string zFilespec = IniFilespec();
             try
             {
                 lock (m_oLock)
-                    File.WriteAllText(zFilespec, string.Empty);
-                DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_PrivateProfile, MethodBase.GetCurrentMethod(), string.Format(Resources.zPrivateProfile_CreateIniFile_Success_EventLog, zFilespec));
+                    File.WriteAllText(IniFilespec(), string.Empty);
+                return true;
             }
             catch (System.Exception)
             {
-                DataLog.Write(DataLog.EEventLevel.Error, DataLog.EEventID.Error_PrivateProfile, MethodBase.GetCurrentMethod(), string.Format(Resources.zPrivateProfile_CreateIniFile_Failure_EventLog, zFilespec));
+                return false;
             }
         }
 
@@ -149,7 +147,11 @@ namespace QUAMERA.HMES
             return null;
         }
 
-        private static void WriteValue(string zSection, string zKey, string zValue)
+        /// <summary>
+        /// Returns false when the file can't be written; the settings callers go on with the
+        /// value in memory, as they do after a failed read.
+        /// </summary>
+        private static bool WriteValue(string zSection, string zKey, string zValue)
         {
             string zFilespec = IniFilespec();
             try
@@ -186,10 +188,11 @@ namespace QUAMERA.HMES
                     }
                     File.WriteAllLines(zFilespec, listLines);
                 }
+                return true;
             }
             catch (System.Exception)
             {
-                DataLog.Write(DataLog.EEventLevel.Error, DataLog.EEventID.Error_PrivateProfile, MethodBase.GetCurrentMethod(), string.Format(Resources.zPrivateProfile_WriteVariableError_EventLog, zKey, zFilespec, zSection));
+                return false;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Numerics;
 using System;
 
 namespace QUAMERA.HMES
@@ -88,7 +89,7 @@ namespace QUAMERA.HMES
         {
             // A zero quaternion has a magnitude of 0, and dividing by it makes every component
             // NaN. Callers need a non-zero input.
-            double dMagnitude = Math.Sqrt(qQuat.X * qQuat.X + qQuat.Y * qQuat.Y + qQuat.Z * qQuat.Z + qQuat.W * qQuat.W);
+            float dMagnitude = (float)Math.Sqrt(qQuat.X * qQuat.X + qQuat.Y * qQuat.Y + qQuat.Z * qQuat.Z + qQuat.W * qQuat.W);
 
             // After this step the sum of the squared components is 1. For example, (0,0,3,4) has
             // magnitude 5 and becomes (0,0,0.6,0.8).

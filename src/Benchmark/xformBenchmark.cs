@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using QUAMERA.HMES.DevExpressx;

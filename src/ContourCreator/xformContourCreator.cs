@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using static QUAMERA.HMES.EventLog.DataLog;
+using Bitmapx = QUAMERA.HMES.GDIDrawing.Bitmapx;
 
 namespace QUAMERA.HMES.ContourCreator
 {

@@ -1,3 +1,5 @@
+using System.IO;
+using System.Windows.Forms;
 namespace QUAMERA.HMES.Devices
 {
     internal class BDevice : IDevice

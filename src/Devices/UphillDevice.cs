@@ -1,3 +1,5 @@
+using System.IO;
+using System.Windows.Forms;
 using System.ComponentModel;
 using System.Text;
 using QUAMERA.HMES.Devices.Weightmap;

@@ -569,9 +569,9 @@ namespace QUAMERA.HMES.Editor
 
             // The spacings written to the file come from the terrain properties, so the saved file
             // holds the current X, Y and height spacing rather than values stored in the datamap.
-            float fSpacingX = this.TerrainProperties.SpacingX;
-            float fSpacingY = this.TerrainProperties.SpacingY;
-            float fSpacingZ = this.TerrainProperties.SpacingH;
+            float fSpacingX = TerrainProperties.SpacingX;
+            float fSpacingY = TerrainProperties.SpacingY;
+            float fSpacingZ = TerrainProperties.SpacingH;
             // TerrainFileSpec changes only when the export succeeds, so a failed save keeps the
             // previous file name.
             if( exporter.Export( sName, TerrainStack.Stack.Items[this.functionControlMain.TerrainStackSelectedIndex].Datamap, fSpacingX, fSpacingY, fSpacingZ ) == true)

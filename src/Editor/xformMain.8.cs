@@ -138,7 +138,7 @@ namespace QUAMERA.HMES.Editor
                     return;
                 }
 
-                string szFilespec = FileBrowse.BrowseForSaveBitmap(Properties.Resources.zFormMain_ToolsSaveColorsetBitmap_SaveFileDialogTitle, Properties.Resources.zFormMain_ToolsSaveColorsetBitmap_Filename);
+                string szFilespec = FileBrowse.BrowseForSaveBitmap(Properties.Resources.zFormMain_ToolsSaveColorsetBitmap_SaveFileDialogTitle, Properties.Resources.zFormMain_ToolsSaveColorsetBitmap_Filename, null);
                 // An empty path means the user cancelled the save dialog. The bitmap is still
                 // disposed because the return happens inside the using block.
                 if (szFilespec.Length == 0)
@@ -189,7 +189,7 @@ namespace QUAMERA.HMES.Editor
                     return;
                 }
 
-                string szFilespec = FileBrowse.BrowseForSaveBitmap(Properties.Resources.zFormMain_ToolsSaveVertexColorsBitmap_SaveFileDialogTitle, Properties.Resources.zFormMain_ToolsSaveVertexColorsBitmap_Filename);
+                string szFilespec = FileBrowse.BrowseForSaveBitmap(Properties.Resources.zFormMain_ToolsSaveVertexColorsBitmap_SaveFileDialogTitle, Properties.Resources.zFormMain_ToolsSaveVertexColorsBitmap_Filename, null);
                 if (szFilespec.Length == 0)
                 {
                     return;
@@ -784,7 +784,7 @@ namespace QUAMERA.HMES.Editor
         {
             // A save from the toolbar passes the project's current path. How a new, unsaved
             // project's path is handled is decided by FileSaveProject.
-            FileSaveProject(m_cProject.ProjectFilespec);
+            FileSaveProject(m_cProject.ProjectFilespec, null);
         }
 
         private void toolbarButtonFileSaveProjectIncremental_ItemClick(object sender, ItemClickEventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using QUAMERA.HMES.Math3D;
+using Math = System.Math;
 
 namespace QUAMERA.HMES.Erosion
 {

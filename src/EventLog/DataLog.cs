@@ -226,7 +226,7 @@ namespace QUAMERA.HMES.EventLog
                 if (m_nBackupDeletedLogs)
                     Filex.CreateFileBackup(m_zEventLogFilespec);
                 else
-                    SafeFileDelete(m_zEventLogFilespec);
+                    Filex.SafeFileDelete(m_zEventLogFilespec);
 
                 if (m_nIsEventLogEnabled)
                     File.AppendAllText(m_zEventLogFilespec, m_zEventLogFileHeader);

@@ -152,6 +152,17 @@ namespace QUAMERA.HMES.FileFormats
 			return true;
 		}
 
+		// call these to load or save a Datamap without a progress dialog (command line)
+		public bool LoadFile(string zFilespec, Datamap cDatamap)
+		{
+			return LoadFile(zFilespec, cDatamap, (BackgroundWorker)null);
+		}
+
+		public bool SaveFile(string zFilespec, Datamap cDatamap)
+		{
+			return SaveFile(zFilespec, cDatamap, null, null);
+		}
+
 		// call this to save a Datamap/Colormap to a file
 		public virtual bool SaveFile(string zFilespec, Datamap cDatamap, Colorset cColorset, BackgroundWorker cBackgroundWorker)
 		{

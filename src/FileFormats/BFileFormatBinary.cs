@@ -30,7 +30,7 @@ namespace QUAMERA.HMES.FileFormats
 		/// Export scaling starts at Normal rather than from settings, unlike byte order and data
 		/// type.
 		/// </summary>
-		protected Common.EFileScale m_eExportFileScale;
+		protected FileScale.Common.EFileScale m_eExportFileScale;
 
 		public BFileFormatBinary()
 		{
@@ -43,7 +43,7 @@ namespace QUAMERA.HMES.FileFormats
 
 			m_eExportByteOrder = Settings.Export.Heightmap.ByteOrder;
 			m_eExportDataType = Settings.Export.Heightmap.DataType;
-			m_eExportFileScale = Common.EFileScale.Normal;
+			m_eExportFileScale = FileScale.Common.EFileScale.Normal;
 		}
 
 		public long FileOffset
@@ -81,7 +81,7 @@ namespace QUAMERA.HMES.FileFormats
 			set { m_eExportDataType = value; }
 		}
 
-		public Common.EFileScale ExportFileScale
+		public FileScale.Common.EFileScale ExportFileScale
 		{
 			get { return m_eExportFileScale; }
 			set { m_eExportFileScale = value; }

@@ -3,11 +3,11 @@ using static QUAMERA.HMES.LibPNG.Image;
 using static QUAMERA.HMES.LibTIF.Image;
 using System.ComponentModel;
 
-using static QUAMERA.HMES.FileFormats.Dem;
-using static QUAMERA.HMES.FileFormats.Hmes;
-using static QUAMERA.HMES.FileFormats.Heightmap;
-using static QUAMERA.HMES.FileFormats.Image;
-using static QUAMERA.HMES.FileFormats.Mesh;
+using QUAMERA.HMES.FileFormats.Dem;
+using QUAMERA.HMES.FileFormats.Hmes;
+using QUAMERA.HMES.FileFormats.Heightmap;
+using QUAMERA.HMES.FileFormats.Image;
+using QUAMERA.HMES.FileFormats.Mesh;
 
 namespace QUAMERA.HMES.FileFormats
 	{

@@ -1,6 +1,5 @@
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.LibPNG;
-using Datamap = QUAMERA.HMES.Datamaps.Datamap;
 using Extension = QUAMERA.HMES.FileSystem.Extension;
 
 namespace QUAMERA.HMES.FileFormats

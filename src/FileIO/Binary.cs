@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using QUAMERA.HMES.Properties;
-using static QUAMERA.HMES.FileIO.Stringx;
+using static QUAMERA.HMES.Stringx;
 
 namespace QUAMERA.HMES.FileIO
 {
@@ -488,8 +488,8 @@ namespace QUAMERA.HMES.FileIO
 
         public static Double ReadEndianDouble(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            // Any byte order other than LittleEndian is read as big-endian.
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            // Any byte order other than Intel (little-endian) is read as big-endian.
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadDouble();
             }
@@ -498,7 +498,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static Int16 ReadEndianInt16(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadInt16();
             }
@@ -507,7 +507,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static Int32 ReadEndianInt32(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadInt32();
             }
@@ -516,7 +516,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static Int64 ReadEndianInt64(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadInt64();
             }
@@ -525,7 +525,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static Single ReadEndianSingle(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadSingle();
             }
@@ -534,7 +534,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static UInt16 ReadEndianUInt16(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadUInt16();
             }
@@ -543,7 +543,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static UInt32 ReadEndianUInt32(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadUInt32();
             }
@@ -552,7 +552,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static UInt64 ReadEndianUInt64(BinaryReader binaryReader, FileLayout.EByteOrder eByteOrder)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 return binaryReader.ReadUInt64();
             }
@@ -2407,8 +2407,8 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianDouble(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, Double value)
         {
-            // Any byte order other than LittleEndian is written big-endian.
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            // Any byte order other than Intel (little-endian) is written big-endian.
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2420,7 +2420,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianInt16(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, Int16 value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2432,7 +2432,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianInt32(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, Int32 value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2444,7 +2444,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianInt64(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, Int64 value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2456,7 +2456,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianSingle(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, Single value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2468,7 +2468,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianUInt16(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, UInt16 value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2480,7 +2480,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianUInt32(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, UInt32 value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }
@@ -2492,7 +2492,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static void WriteEndianUInt64(BinaryWriter binaryWriter, FileLayout.EByteOrder eByteOrder, UInt64 value)
         {
-            if (eByteOrder == FileLayout.EByteOrder.LittleEndian)
+            if (eByteOrder == FileLayout.EByteOrder.Intel)
             {
                 binaryWriter.Write(value);
             }

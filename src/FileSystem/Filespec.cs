@@ -26,7 +26,7 @@ internal static class Filespec
     /// replaced by "..." from the front, keeping the root and the file name; a file name that is
     /// still too wide is cut at its end.
     /// </summary>
-    public static string Compact(string zFilespec, Control cControl)
+    public static string Compact(this string zFilespec, Control cControl)
     {
         if (string.IsNullOrEmpty(zFilespec) || cControl == null || cControl.Width <= 0)
             return zFilespec;

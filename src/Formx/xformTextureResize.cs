@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Bitmapx = QUAMERA.HMES.GDIDrawing.Bitmapx;
 
 namespace QUAMERA.HMES.Formx
 {

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Drawing.Imaging;
 
 namespace QUAMERA.HMES.GDIImage

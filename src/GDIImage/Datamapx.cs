@@ -32,16 +32,16 @@ namespace QUAMERA.HMES.GDIImage
             byte byteGray, byteRed, byteGreen, byteBlue;
             byte[] baBitmapArray;
 
-            if (Bitmapx.IsNullOrEmpty(ref cBitmap))
+            if (GDIDrawing.Bitmapx.IsNullOrEmpty(ref cBitmap))
             {
                 ErrorManager.SetError(Resources.z_Error_BitmapIsNullOrEmpty);
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
                 return false;
             }
             if (Datamap.IsNullOrEmpty(cDatamap))
             {
                 ErrorManager.SetError(Resources.z_Error_DatamapIsNullOrEmpty);
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
                 return false;
             }
 
@@ -50,7 +50,7 @@ namespace QUAMERA.HMES.GDIImage
             if (cBitmap.Width != iWidth || cBitmap.Height != iLength)
             {
                 ErrorManager.SetError(Resources.z_Error_DimensionsNotEqual);
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
                 return false;
             }
 
@@ -60,8 +60,8 @@ namespace QUAMERA.HMES.GDIImage
                 case PixelFormat.Format24bppRgb:
                 case PixelFormat.Format32bppArgb:
 
-                    baBitmapArray = Bitmapx.CopyBitmapToByteArray(cBitmap);
-                    iStride = Bitmapx.GetStride(cBitmap);
+                    baBitmapArray = GDIDrawing.Bitmapx.CopyBitmapToByteArray(cBitmap);
+                    iStride = GDIDrawing.Bitmapx.GetStride(cBitmap);
 
                     break;
                 default:
@@ -71,15 +71,15 @@ namespace QUAMERA.HMES.GDIImage
                     if (Common.ValidateMaxResRGBA32(cBitmap) == false)
                     {
                         ErrorManager.SetError(Resources.z_Error_BitmapResolutionTooLarge);
-                        Bitmapx.Dispose(ref cBitmap);
+                        GDIDrawing.Bitmapx.Dispose(ref cBitmap);
                         return false;
                     }
                     // Only the pixel bytes and stride are kept, so the converted bitmap can be
                     // released as soon as they are copied.
-                    using (Bitmap oFormat32Bitmap = Bitmapx.ConvertBitmapToFormat32(cBitmap))
+                    using (Bitmap oFormat32Bitmap = GDIDrawing.Bitmapx.ConvertBitmapToFormat32(cBitmap))
                     {
-                        baBitmapArray = Bitmapx.CopyBitmapToByteArray(oFormat32Bitmap);
-                        iStride = Bitmapx.GetStride(oFormat32Bitmap);
+                        baBitmapArray = GDIDrawing.Bitmapx.CopyBitmapToByteArray(oFormat32Bitmap);
+                        iStride = GDIDrawing.Bitmapx.GetStride(oFormat32Bitmap);
                     }
                     break;
             }
@@ -145,13 +145,13 @@ namespace QUAMERA.HMES.GDIImage
                 // This recomputes the datamap's derived properties only after every cell has been
                 // written.
                 cDatamap.CalculateProperties();
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
                 return true;
             }
             catch (Exception oEx)
             {
                 ErrorManager.SetError(Resources.z_Error_BitmapCopyError, oEx);
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
                 return false;
             }
         }
@@ -176,7 +176,7 @@ namespace QUAMERA.HMES.GDIImage
                 return false;
             }
 
-            Bitmapx.Dispose(ref cBitmap);
+            GDIDrawing.Bitmapx.Dispose(ref cBitmap);
 
             int w = cDatamap.Width;
             int h = cDatamap.Length;
@@ -285,7 +285,7 @@ namespace QUAMERA.HMES.GDIImage
             }
             try
             {
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
 
                 int w = cDatamap.Width;
                 int h = cDatamap.Length;
@@ -374,7 +374,7 @@ namespace QUAMERA.HMES.GDIImage
             {
                 int w = cDatamap.Width;
                 int h = cDatamap.Length;
-                Bitmapx.Dispose(ref cBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref cBitmap);
 
                 cBitmap = new Bitmap(w, h, PixelFormat.Format32bppArgb);
                 Rectangle rRectangle = new Rectangle(0, 0, w, h);
@@ -422,7 +422,7 @@ namespace QUAMERA.HMES.GDIImage
                 return false;
             }
 
-            Bitmapx.Dispose(ref cBitmap);
+            GDIDrawing.Bitmapx.Dispose(ref cBitmap);
 
             int w = cDatamap.Width;
             int h = cDatamap.Length;
@@ -439,7 +439,7 @@ namespace QUAMERA.HMES.GDIImage
                 cBitmap = new Bitmap(w, h, iStride, PixelFormat.Format8bppIndexed, pnBitmapArray);
                 // The palette is set before the pixels are written. The values written are 0..255
                 // palette indices.
-                Bitmapx.BitmapGrayscalePalette(cBitmap, eColorComponent);
+                GDIDrawing.Bitmapx.BitmapGrayscalePalette(cBitmap, eColorComponent);
 
                 bool bUseThreadMethod = Scaling.DoUseThreadMethod(w, h);
                 if (bUseThreadMethod == false)
@@ -526,14 +526,14 @@ namespace QUAMERA.HMES.GDIImage
             catch (Exception oEx)
             {
                 ErrorManager.SetError(Resources.z_File_Error_Read, oEx);
-                Bitmapx.Dispose(ref oBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref oBitmap);
                 return false;
             }
 
             if (oBitmap.Width != cDatamap.Width || oBitmap.Height != cDatamap.Length)
             {
                 ErrorManager.SetError(Resources.z_Error_DimensionsNotEqual);
-                Bitmapx.Dispose(ref oBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref oBitmap);
                 return false;
             }
             // BitmapToDatamap disposes of oBitmap.
@@ -629,7 +629,7 @@ namespace QUAMERA.HMES.GDIImage
             catch (Exception oEx)
             {
                 ErrorManager.SetError(Resources.z_File_Error_Read, oEx);
-                Bitmapx.Dispose(ref oBitmap);
+                GDIDrawing.Bitmapx.Dispose(ref oBitmap);
                 return false;
             }
 

@@ -1,6 +1,8 @@
 // Most callers use Numberx without a using of this namespace, so it is imported for the whole
 // program here.
 global using QUAMERA.HMES.Generics;
+// MathCurve/SplineCurve.cs names it Global.Numberx.
+global using Global = QUAMERA.HMES.Generics;
 
 using System;
 
@@ -13,9 +15,9 @@ namespace QUAMERA.HMES.Generics
     {
         /// <summary>
         /// Returns value limited to minimum..maximum. A value below minimum gives minimum, one above
-        /// maximum gives maximum.
+        /// maximum gives maximum. Also called as an extension: iValue.Clamp(0, 255).
         /// </summary>
-        public static T Clamp<T>(T value, T minimum, T maximum) where T : IComparable<T>
+        public static T Clamp<T>(this T value, T minimum, T maximum) where T : IComparable<T>
         {
             if (value.CompareTo(minimum) < 0) return minimum;
             if (value.CompareTo(maximum) > 0) return maximum;

@@ -18,7 +18,7 @@ namespace QUAMERA.HMES.Imagemap
         /// An Image counts as empty when it or its Array is null, or when the Array, Width or
         /// Length is zero; the other methods treat empty input as nothing to do.
         /// </summary>
-        public static bool IsNullOrEmpty(Image cImage)
+        public static bool IsNullOrEmpty(this Image cImage)
         {
             if (cImage == null) 
                 return true;

@@ -22,6 +22,7 @@ using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.TerrainStack;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Controls;
+using Convert = System.Convert;
 
 namespace QUAMERA.HMES.MapperExplorer
 {

@@ -13,6 +13,29 @@ namespace QUAMERA.HMES.Settings
     internal static class Ruler
     {
         /// <summary>
+        /// The unit the ruler ticks are labelled in; the values are stored in the profile and are
+        /// the positions in RulerUnitsList.
+        /// </summary>
+        public enum ERulerUnits
+        {
+            Pixels,
+            Meters,
+            Feet,
+            Yards
+        }
+
+        /// <summary>
+        /// Display names in the order of ERulerUnits.
+        /// </summary>
+        public static string[] RulerUnitsList = new string[]
+        {
+            Resources.zWorld_Units_Pixels,
+            Resources.zWorld_Units_Meters,
+            Resources.zWorld_Units_Feet,
+            Resources.zWorld_Units_Yards
+        };
+
+        /// <summary>
         /// Created once when the class loads and never replaced, so references obtained through
         /// WorldRuler stay current.
         /// </summary>
@@ -45,7 +68,7 @@ namespace QUAMERA.HMES.Settings
                 //
                 // World :
                 //
-                m_cWorldRuler.RulerUnit = (World.Ruler.ERulerUnits)(PrivateProfile.ReadInteger(sSection, "RulerUnit", 0, 0, 3));
+                m_cWorldRuler.RulerUnit = (ERulerUnits)(PrivateProfile.ReadInteger(sSection, "RulerUnit", 0, 0, 3));
                 // The tick division loads within 0 to 1024 and defaults to 8. A loaded zero is not
                 // rejected.
                 m_cWorldRuler.TickDivision = PrivateProfile.ReadInteger(sSection, "TickDivision", 8, 0, 1024);

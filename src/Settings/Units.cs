@@ -11,6 +11,31 @@ namespace QUAMERA.HMES.Settings
     /// </summary>
     static class Units
     {
+        /// <summary>
+        /// The unit one world unit stands for; the values are stored in the profile and are the
+        /// positions in UnitTypeList.
+        /// </summary>
+        public enum EUnitType
+        {
+            Generic,
+            Centimeters,
+            Meters,
+            Inches,
+            Feet
+        }
+
+        /// <summary>
+        /// Display names in the order of EUnitType.
+        /// </summary>
+        public static string[] UnitTypeList = new string[]
+        {
+            Properties.Resources.zWorld_Units_Generic,
+            Properties.Resources.zWorld_Units_Centimeters,
+            Properties.Resources.zWorld_Units_Meters,
+            Properties.Resources.zWorld_Units_Inches,
+            Properties.Resources.zWorld_Units_Feet
+        };
+
         #region Fields
         private static World.Units m_cWorldUnits = new World.Units();
         #endregion
@@ -26,16 +51,16 @@ namespace QUAMERA.HMES.Settings
             {
                 switch (m_cWorldUnits.Type)
                 {
-                    case World.Units.EUnitType.Centimeters:
+                    case EUnitType.Centimeters:
                         return m_cWorldUnits.Ratio * 100;
 
-                    case World.Units.EUnitType.Meters:
+                    case EUnitType.Meters:
                         return m_cWorldUnits.Ratio * 10000;
 
-                    case World.Units.EUnitType.Inches:
+                    case EUnitType.Inches:
                         return m_cWorldUnits.Ratio * 100;
 
-                    case World.Units.EUnitType.Feet:
+                    case EUnitType.Feet:
                         return m_cWorldUnits.Ratio * 1200;
                 }
                 return m_cWorldUnits.Ratio * 1;
@@ -62,7 +87,7 @@ namespace QUAMERA.HMES.Settings
             {
                 string zUnitsIniSection = Properties.Resources.zSettings_Units_SectionName;
                 // Stored types are limited to 0..4, with 1 as the fallback.
-                m_cWorldUnits.Type = (World.Units.EUnitType)PrivateProfile.ReadInteger(zUnitsIniSection, "UnitType", 1, 0, 4);
+                m_cWorldUnits.Type = (EUnitType)PrivateProfile.ReadInteger(zUnitsIniSection, "UnitType", 1, 0, 4);
                 m_cWorldUnits.Ratio = PrivateProfile.ReadSingle(zUnitsIniSection, "Ratio", 1.0f, 0.001f, 1000f);
                 m_cWorldUnits.SpacingX = PrivateProfile.ReadSingle(zUnitsIniSection, "SpacingX", 100.0f, 1.0f, 65536f);
                 m_cWorldUnits.SpacingY = PrivateProfile.ReadSingle(zUnitsIniSection, "SpacingY", 100.0f, 1.0f, 65536f);

@@ -106,7 +106,7 @@ namespace QUAMERA.HMES.TerrainStack
             Refresh();
             // The title-bar close button stays disabled for the rest of the dialog's life, so
             // Cancel is the only way to interrupt.
-            FormCloseButton.Enable(this, enabled: false);
+            FormCloseButton.Enable(this, false);
 
             m_cElapsedTime.Start();
             m_backgroundWorker.RunWorkerAsync();

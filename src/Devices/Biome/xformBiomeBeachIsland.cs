@@ -10,6 +10,7 @@ using QUAMERA.HMES.GDIDrawing;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Splatmap;
+using Bitmapx = QUAMERA.HMES.GDIDrawing.Bitmapx;
 
 namespace QUAMERA.HMES.Devices.Biome
 {

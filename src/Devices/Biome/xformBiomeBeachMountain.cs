@@ -299,13 +299,13 @@ namespace QUAMERA.HMES.Devices.Biome
 				return;
 			}
 			xucPreviewOpenGLMain.Initialize(m_cBeachMountainDeviceSource.Datamap);
-			xucPreviewOpenGLMain.DoShowToolStripColorsetButton(ShowButton: false);
-			xucPreviewOpenGLMain.DoShowToolStripSourceButton(ShowButton: false);
-			xucPreviewOpenGLMain.SetSupportedViewModes(DoSupportOrthogonalViewMode: true, DoSupportDimetricViewMode: true, DoSupportPerspectiveViewMode: true);
+			xucPreviewOpenGLMain.DoShowToolStripColorsetButton(false);
+			xucPreviewOpenGLMain.DoShowToolStripSourceButton(false);
+			xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
 			xucPreviewOpenGLMain.SetThreadsCaption(m_cBeachMountainDeviceSource.SIMDCount, m_cBeachMountainDeviceSource.ThreadCount);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.DoSupportLocalTexture = true;
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.OriginalOnly, PreviewOpenGLPanel.EViewMode.Perspective, m_cBeachMountainDeviceSource.Datamap);
-			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(Colorset.EName.Single, DoPreview: true);
+			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(Colorset.EName.Single, true);
 			// The source is copied into the local device first, so the controls show the caller's
 			// values.
 			ResetForm();
@@ -845,7 +845,7 @@ namespace QUAMERA.HMES.Devices.Biome
 				simpleButtonOK.Enabled = false;
 				simpleButtonCancel.Enabled = false;
 				simpleButtonBuild.Enabled = false;
-				QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, Visible: false);
+				QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, false);
 				xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
 				xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
 				// The flag is set before RunWorkerAsync, so a second request arriving right away
@@ -917,7 +917,7 @@ namespace QUAMERA.HMES.Devices.Biome
 			simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
 			simpleButtonBuild.Enabled = true;
-			QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, Visible: true);
+			QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, true);
 			progressBarControlBuild.Position = 0;
 			if (m_nBuildWithBuildButton)
 			{

@@ -716,9 +716,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 m_eBlendType = Brush.EBlendType.Alpha;
             }
-            // A blend type above Subtractive is set to Additive, not to Subtractive. Only values
-            // below Alpha are pulled to the nearest end.
-            if (m_eBlendType > Brush.EBlendType.Subtractive)
+            if (m_eBlendType > Brush.EBlendType.Additive)
             {
                 m_eBlendType = Brush.EBlendType.Additive;
             }

@@ -216,10 +216,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             bool bSuccess = m_cInvert.Execute(
                 cDatamap: m_cDatamap,
                 eInvertType: m_eInvertType,
-                fInvertCustomValue: m_fInvertCustomValue,
-                fInvertRangeFrom: m_fInvertRangeFrom,
-                fInvertRangeTo: m_fInvertRangeTo,
-                bgBackground: cBackgroundWorker);
+                m_fInvertCustomValue,
+                m_fInvertRangeFrom,
+                m_fInvertRangeTo,
+                cBackgroundWorker);
 
             // Stopped whether Invert succeeds or fails, so the time is recorded in both cases.
             m_swStopwatch.Stop();
@@ -243,10 +243,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             bool bSuccess = m_cInvert.Execute(
                 cDatamap: cDatamap,
                 eInvertType: m_eInvertType,
-                fInvertCustomValue: m_fInvertCustomValue,
-                fInvertRangeFrom: m_fInvertRangeFrom,
-                fInvertRangeTo: m_fInvertRangeTo,
-                bgBackground: cBackgroundWorker);
+                m_fInvertCustomValue,
+                m_fInvertRangeFrom,
+                m_fInvertRangeTo,
+                cBackgroundWorker);
 
             m_swStopwatch.Stop();
 
@@ -266,8 +266,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(
                     eEventLevel: DataLog.EEventLevel.Debug,
                     eEventID: DataLog.EEventID.Debug_FileBlock,
-                    cCallingMethod: System.Reflection.MethodBase.GetCurrentMethod()!,
-                    zEventInfo: Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
+                    System.Reflection.MethodBase.GetCurrentMethod()!,
+                    Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize);
                 
                 // Return.
                 return;
@@ -280,8 +280,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(
                     eEventLevel: DataLog.EEventLevel.Debug,
                     eEventID: DataLog.EEventID.Debug_FileBlock,
-                    cCallingMethod: System.Reflection.MethodBase.GetCurrentMethod()!,
-                    zEventInfo: Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
+                    System.Reflection.MethodBase.GetCurrentMethod()!,
+                    Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
                 
                 // Return.
                 return;
@@ -313,8 +313,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(
                     eEventLevel: DataLog.EEventLevel.Debug,
                     eEventID: DataLog.EEventID.Debug_FileBlock,
-                    cCallingMethod: System.Reflection.MethodBase.GetCurrentMethod()!,
-                    zEventInfo: Resources.zFileFormat_TSworld_EventLog_FileBlockError);
+                    System.Reflection.MethodBase.GetCurrentMethod()!,
+                    Resources.zFileFormat_TSworld_EventLog_FileBlockError);
             }
             
             // Validate properties.

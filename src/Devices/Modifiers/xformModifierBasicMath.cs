@@ -166,7 +166,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.m_nDoBlockEvents = true;
       this.GetPropertiesFromControls();
       // Copy goes from the local device into the source, the reverse of ResetForm.
-      this.m_cBasicMathDeviceSource.Copy((QUAMERA.HMES.Devices.Modifier)this.m_cBasicMathDeviceLocal);
+      this.m_cBasicMathDeviceSource.Copy(this.m_cBasicMathDeviceLocal);
       this.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.Close();
     }
@@ -304,7 +304,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
     /// </summary>
     private void ResetForm()
     {
-      this.m_cBasicMathDeviceLocal.Copy((QUAMERA.HMES.Devices.Modifier)this.m_cBasicMathDeviceSource);
+      this.m_cBasicMathDeviceLocal.Copy(this.m_cBasicMathDeviceSource);
     }
 
     private void SetControlsToProperties()

@@ -83,8 +83,8 @@ internal class xformModifierErode : XtraForm
 		else
 		{
 			xucPreviewBitmapMain.Initialize(PreviewDatamapPanel.EPanelMode.OriginalAndModified, m_cErodeDeviceSource.Datamap);
-			xucPreviewBitmapMain.DoShowToolStripNormalizeButton(nDoShow: false);
-			xucPreviewBitmapMain.DoShowToolStripRealTimeButton(nDoShow: false);
+			xucPreviewBitmapMain.DoShowToolStripNormalizeButton(false);
+			xucPreviewBitmapMain.DoShowToolStripRealTimeButton(false);
 			xucPreviewBitmapMain.SetPopsCaption(m_cErodeDeviceSource.SIMDCount, m_cErodeDeviceSource.ThreadCount);
 			// Reset must run before the controls are set, since the controls mirror the local
 			// copy.
@@ -345,7 +345,7 @@ internal class xformModifierErode : XtraForm
 		{
 			((Control)(object)simpleButtonOK).Enabled = false;
 			((Control)(object)simpleButtonCancel).Enabled = false;
-			FormCloseButton.Enable(this, nState: false);
+			FormCloseButton.Enable(this, false);
 			xucPreviewBitmapMain.SetTimeToBuildCaption(Resources.z_building);
 			m_nIsBackgroundWorkerBusy = true;
 			m_backgroundWorker.RunWorkerAsync();
@@ -390,7 +390,7 @@ internal class xformModifierErode : XtraForm
 		xucPreviewBitmapMain.SetTimeToBuildCaption(executeTime);
 		((Control)(object)simpleButtonOK).Enabled = true;
 		((Control)(object)simpleButtonCancel).Enabled = true;
-		FormCloseButton.Enable(this, nState: true);
+		FormCloseButton.Enable(this, true);
 		// Progress is cleared only after the build, so each run starts the bar from zero.
 		progressBarControlBuild.Position = 0;
 		m_nIsBackgroundWorkerBusy = false;

@@ -242,9 +242,9 @@ internal class xformModifierErosionThermal : XtraForm
             return;
         }
         xucPreviewOpenGLMain.Initialize(m_cErosionThermalDeviceSource.Datamap);
-        xucPreviewOpenGLMain.SetSupportedViewModes(nParameter: true, nRangeView: true, nElevationView: true);
-        xucPreviewOpenGLMain.DoShowAltitudePanel(nParameter: true);
-        xucPreviewOpenGLMain.DoShowToolStripSourceButton(nParameter: true);
+        xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+        xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+        xucPreviewOpenGLMain.DoShowToolStripSourceButton(true);
         xucPreviewOpenGLMain.SetThreadsCaption(m_cErosionThermalDeviceSource.SIMDCount, m_cErosionThermalDeviceSource.ThreadCount);
         xucPreviewOpenGLMain.PreviewOpenGLPanel.PreviewType = QUAMERA.HMES.WinForms.Preview.PreviewOpenGLPanel.EPreviewType.Crop;
         xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(QUAMERA.HMES.WinForms.Preview.PreviewOpenGLPanel.EPanelMode.OriginalAndModified, QUAMERA.HMES.WinForms.Preview.PreviewOpenGLPanel.EViewMode.Perspective, m_cErosionThermalDeviceSource.Datamap);

@@ -149,9 +149,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				return;
 			}
 			xucPreviewOpenGLMain.Initialize(m_cExponentDeviceSource.Datamap);
-			xucPreviewOpenGLMain.SetSupportedViewModes(bSupportBasic: true, bSupportOrthogonal: true, bSupportPerspective: true);
-			xucPreviewOpenGLMain.DoShowAltitudePanel(bShow: true);
-			xucPreviewOpenGLMain.DoShowToolStripSourceButton(bShow: true);
+			xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+			xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+			xucPreviewOpenGLMain.DoShowToolStripSourceButton(true);
 			xucPreviewOpenGLMain.SetThreadsCaption(m_cExponentDeviceSource.SIMDCount, m_cExponentDeviceSource.ThreadCount);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.OriginalAndModified, PreviewOpenGLPanel.EViewMode.Perspective, m_cExponentDeviceSource.Datamap);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(m_cExponentDeviceSource.Colorset.Name, m_cExponentDeviceSource.Colorset.IsAutoRange);
@@ -384,7 +384,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				m_nIsBackgroundWorkerBusy = true;
 				simpleButtonOK.Enabled = false;
 				simpleButtonCancel.Enabled = false;
-				FormCloseButton.Enable(this, bEnable: false);
+				FormCloseButton.Enable(this, false);
 				xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
 				xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
 				m_backgroundWorker.RunWorkerAsync();
@@ -439,7 +439,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
 			simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
-			FormCloseButton.Enable(this, bEnable: true);
+			FormCloseButton.Enable(this, true);
 			// The busy flag is cleared before the pending check, so the DrawPreview call below
 			// starts a new worker run instead of only setting the flag again.
 			m_nIsBackgroundWorkerBusy = false;

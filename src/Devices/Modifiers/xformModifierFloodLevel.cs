@@ -211,9 +211,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			altitudePanelFloodLevel.DisplayMode = QUAMERA.HMES.WinForms.Controls.AltitudePanel.EAltitudePanelDisplayMode.HighlightAltitude;
 			altitudePanelFloodLevel.Altitude(m_cFloodLevelDeviceSource.Datamap.Low, m_cFloodLevelDeviceSource.Datamap.High);
 			xucPreviewOpenGLMain.Initialize(m_cFloodLevelDeviceSource.Datamap);
-			xucPreviewOpenGLMain.SetSupportedViewModes(bIsOriginalViewModeSupported: true, bIsModifiedViewModeSupported: true, bIsOriginalAndModifiedViewModeSupported: true);
-			xucPreviewOpenGLMain.DoShowAltitudePanel(doShow: false);
-			xucPreviewOpenGLMain.DoShowToolStripSourceButton(doShow: true);
+			xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+			xucPreviewOpenGLMain.DoShowAltitudePanel(false);
+			xucPreviewOpenGLMain.DoShowToolStripSourceButton(true);
 			xucPreviewOpenGLMain.SetThreadsCaption(m_cFloodLevelDeviceSource.SIMDCount, m_cFloodLevelDeviceSource.ThreadCount);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.OriginalAndModified, PreviewOpenGLPanel.EViewMode.Perspective, m_cFloodLevelDeviceSource.Datamap);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(m_cFloodLevelDeviceSource.Colorset.Name, m_cFloodLevelDeviceSource.Colorset.IsAutoRange);

@@ -1034,20 +1034,20 @@ namespace QUAMERA.HMES.Devices.Modifiers {
         private double GetDemResampleScalar() {
             double dDemResampleScalar;
             switch (Settings.Units.WorldUnits.Type) {
-                case World.Units.EUnitType.Generic:
+                case Settings.Units.EUnitType.Generic:
                 default:
                     dDemResampleScalar = 1.0d;
                     break;
-                case World.Units.EUnitType.Centimeters:
+                case Settings.Units.EUnitType.Centimeters:
                     dDemResampleScalar = 100.0d;
                     break;
-                case World.Units.EUnitType.Meters:
+                case Settings.Units.EUnitType.Meters:
                     dDemResampleScalar = 1.0d;
                     break;
-                case World.Units.EUnitType.Inches:
+                case Settings.Units.EUnitType.Inches:
                     dDemResampleScalar = 39.370078700000002d;
                     break;
-                case World.Units.EUnitType.Feet:
+                case Settings.Units.EUnitType.Feet:
                     dDemResampleScalar = 3.2808398999999999d;
                     break;
             }

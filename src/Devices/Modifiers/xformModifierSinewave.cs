@@ -144,9 +144,9 @@ internal partial class xformModifierSinewave : XtraForm
             return;
         }
         xucPreviewOpenGLMain.Initialize(m_cSinewaveDeviceSource.Datamap);
-        xucPreviewOpenGLMain.SetSupportedViewModes(supportRotate: true, supportPan: true, supportZoom: true);
-        xucPreviewOpenGLMain.DoShowAltitudePanel(nDoShow: true);
-        xucPreviewOpenGLMain.DoShowToolStripSourceButton(nDoShow: true);
+        xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+        xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+        xucPreviewOpenGLMain.DoShowToolStripSourceButton(true);
         xucPreviewOpenGLMain.SetThreadsCaption(m_cSinewaveDeviceSource.SIMDCount, m_cSinewaveDeviceSource.ThreadCount);
         xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.OriginalAndModified, PreviewOpenGLPanel.EViewMode.Perspective, m_cSinewaveDeviceSource.Datamap);
         xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(m_cSinewaveDeviceSource.Colorset.Name, m_cSinewaveDeviceSource.Colorset.IsAutoRange);

@@ -175,9 +175,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             SpinEditx.FiringModeDefault(spinEditRadius);
             SpinEditx.MaskNumericFixedDecimalPlaces(spinEditRadius, 2);
             xucPreviewOpenGLMain.Initialize(m_cSpinDeviceSource.Datamap);
-            xucPreviewOpenGLMain.SetSupportedViewModes(nSupportConformViewMode: true, nSupportTrueScaleViewMode: true, nSupportViewDerivative: true);
-            xucPreviewOpenGLMain.DoShowAltitudePanel(nDoShowAltitudePanel: true);
-            xucPreviewOpenGLMain.DoShowToolStripSourceButton(nDoShowToolStripSourceButton: true);
+            xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+            xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+            xucPreviewOpenGLMain.DoShowToolStripSourceButton(true);
             xucPreviewOpenGLMain.SetThreadsCaption(m_cSpinDeviceSource.SIMDCount, m_cSpinDeviceSource.ThreadCount);
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.OriginalAndModified, PreviewOpenGLPanel.EViewMode.Perspective, m_cSpinDeviceSource.Datamap);
             xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(m_cSpinDeviceSource.Colorset.Name, m_cSpinDeviceSource.Colorset.IsAutoRange);

@@ -140,9 +140,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!Datamap.IsNullOrEmpty(m_cStretchDeviceSource.Datamap))
                 {
                     xucPreviewOpenGLMain.Initialize(m_cStretchDeviceSource.Datamap);
-                    xucPreviewOpenGLMain.SetSupportedViewModes(enable_original: true, enable_split: true, enable_modified: true);
-                    xucPreviewOpenGLMain.DoShowAltitudePanel(do_show: true);
-                    xucPreviewOpenGLMain.DoShowToolStripSourceButton(do_show: true);
+                    xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+                    xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+                    xucPreviewOpenGLMain.DoShowToolStripSourceButton(true);
                     xucPreviewOpenGLMain.SetThreadsCaption(m_cStretchDeviceSource.SIMDCount, m_cStretchDeviceSource.ThreadCount);
                     xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.OriginalAndModified, PreviewOpenGLPanel.EViewMode.Perspective, m_cStretchDeviceSource.Datamap);
                     xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(m_cStretchDeviceSource.Colorset.Name, m_cStretchDeviceSource.Colorset.IsAutoRange);

@@ -629,11 +629,11 @@ internal class xUCTerrainProperties : XtraUserControl
 
     // The world width is pixels times spacing, for example 1024 × 100 = 102,400.
     Single XMax = TerrainStack.Stack.Items[0].Datamap.Width * TerrainProperties.SpacingX;
-    strText = Stringx.ConcatWithParentheses(String.Format("{0:n0}", XMax), Area.GetAreaXString(XMax, Units.BaseValue));
+    strText = Stringx.ConcatWithParentheses(String.Format("{0:n0}", XMax), Area.GetAreaXString(XMax, Settings.Units.BaseValue));
     m_listTerrainPropertyItems.Add(new TerrainPropertyItem() { Index    = nIndex++, Property = "Terrain width", Value = strText });
 
     Single ZMax = TerrainStack.Stack.Items[0].Datamap.Length * TerrainProperties.SpacingY;
-    strText = Stringx.ConcatWithParentheses(String.Format("{0:n0}", ZMax), Area.GetAreaYString(ZMax, Units.BaseValue));
+    strText = Stringx.ConcatWithParentheses(String.Format("{0:n0}", ZMax), Area.GetAreaYString(ZMax, Settings.Units.BaseValue));
     m_listTerrainPropertyItems.Add(new TerrainPropertyItem() { Index = nIndex++, Property = "Terrain length", Value = strText });
 
     // 100f keeps the division in floating point. With integer division a ScaleH of 150 would give
@@ -641,7 +641,7 @@ internal class xUCTerrainProperties : XtraUserControl
     // 200,000.
     Single YMax = TerrainStack.Stack.Items[0].Datamap.Range * (TerrainProperties.ScaleH / 100f) * 
                   TerrainProperties.SpacingH;
-    strText = Stringx.ConcatWithParentheses(String.Format("{0:n0}", YMax), Area.GetAreaHString(YMax, Units.BaseValue));
+    strText = Stringx.ConcatWithParentheses(String.Format("{0:n0}", YMax), Area.GetAreaHString(YMax, Settings.Units.BaseValue));
     m_listTerrainPropertyItems.Add(new TerrainPropertyItem() { Index    = nIndex++, Property = "Terrain height", Value = strText });
 
     // The area comes from the viewport terrain, not from the spacing products computed above.

@@ -85,7 +85,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
 			SpinEditx.MinimumMaximum(spinEditFileOffset, 0, 2 << 15);
 			spinEditFileOffset.Value = (Decimal)m_cBIL.FileOffset;
 
-			ComboBoxEditx.AddRange(comboBoxEditFileScale, Common.FileScaleList);
+			ComboBoxEditx.AddRange(comboBoxEditFileScale, FileScale.Common.FileScaleList);
 			ComboBoxEditx.DisableTextEditor(comboBoxEditFileScale);
 			comboBoxEditFileScale.SelectedIndex = (int)m_cBIL.ExportFileScale;
 
@@ -113,7 +113,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
 			m_cBIL.ExportByteOrder = (FileLayout.EByteOrder)comboBoxEditByteOrder.SelectedIndex;
 			// The decimal is cast to long, so any fractional part is dropped.
 			m_cBIL.FileOffset = (long)spinEditFileOffset.Value;
-			m_cBIL.ExportFileScale = (Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
+			m_cBIL.ExportFileScale = (FileScale.Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
 			m_cBIL.ExportDoWriteHeader = checkEditWriteHeader.Checked;
 			m_cBIL.ExportHeaderType = (BIL.EBILHeaderType)comboBoxEditHeaderType.SelectedIndex;
 			DialogResult = DialogResult.OK;

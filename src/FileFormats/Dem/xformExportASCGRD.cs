@@ -128,8 +128,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
             SpinEditx.MinimumMaximum(spinEditAccuracy, 0m, 6m);
             spinEditAccuracy.Value = (decimal)m_cASCGRD.Accuracy;
             // The enum is taken from SelectedIndex in the OK handler, so FileScaleList must keep
-            // the same order as Common.EFileScale.
-            ComboBoxEditx.AddRange(comboBoxEditFileScale, Common.FileScaleList);
+            // the same order as FileScale.Common.EFileScale.
+            ComboBoxEditx.AddRange(comboBoxEditFileScale, FileScale.Common.FileScaleList);
             ComboBoxEditx.DisableTextEditor(comboBoxEditFileScale);
             // The file scale always starts at index zero. It is not loaded from m_cASCGRD.
             ComboBoxEditx.SelectIndexZero(comboBoxEditFileScale);
@@ -162,7 +162,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             m_cASCGRD.Accuracy = (int)spinEditAccuracy.Value;
             // This relies on the list order matching the enum. For example, index 2 maps to the
             // enum member whose value is 2.
-            m_cASCGRD.ExportFileScale = (Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
+            m_cASCGRD.ExportFileScale = (FileScale.Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
             base.DialogResult = DialogResult.OK;
             Close();
         }

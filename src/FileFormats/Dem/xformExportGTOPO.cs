@@ -101,7 +101,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             SpinEditx.MinimumMaximum(spinEditFileOffset, 0m, 65536);
             spinEditFileOffset.Value = m_cGTOPO.FileOffset;
 
-            ComboBoxEditx.AddRange(comboBoxEditFileScale, Common.FileScaleList);
+            ComboBoxEditx.AddRange(comboBoxEditFileScale, FileScale.Common.FileScaleList);
             ComboBoxEditx.DisableTextEditor(comboBoxEditFileScale);
             comboBoxEditFileScale.SelectedIndex = (int)m_cGTOPO.ExportFileScale;
 
@@ -144,7 +144,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             // The value stays within 0 to 65536, so the cast to long cannot overflow; any fraction
             // is dropped.
             m_cGTOPO.FileOffset = (long)spinEditFileOffset.Value;
-            m_cGTOPO.ExportFileScale = (Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
+            m_cGTOPO.ExportFileScale = (FileScale.Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
             m_cGTOPO.ExportDoWriteHeader = checkEditWriteHeader.Checked;
             m_cGTOPO.ExportHeaderType = (GTOPO.EGTOPOHeaderType)comboBoxEditHeaderType.SelectedIndex;
 

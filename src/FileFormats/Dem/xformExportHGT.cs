@@ -77,10 +77,10 @@ internal class xformExportHGT : XtraForm
 		XtraFormx.SetFixedDialogHelpProperties(this);
 		XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
 		SimpleButtonx.DialogResult(simpleButtonOK, simpleButtonCancel);
-		ComboBoxEditx.AddRange(comboBoxEditFileScale, Common.FileScaleList);
+		ComboBoxEditx.AddRange(comboBoxEditFileScale, FileScale.Common.FileScaleList);
 		ComboBoxEditx.DisableTextEditor(comboBoxEditFileScale);
 		// The combo index doubles as the file scale enum value, so the item order in
-		// Common.FileScaleList must match that enum. The OK handler casts the index back the same
+		// FileScale.Common.FileScaleList must match that enum. The OK handler casts the index back the same
 		// way.
 		comboBoxEditFileScale.SelectedIndex = (int)m_cHGT.ExportFileScale;
 		// A map that is not square always gets a header, and the user cannot turn it off.
@@ -112,7 +112,7 @@ internal class xformExportHGT : XtraForm
 	private void simpleButtonOK_Click(object sender, EventArgs e)
 	{
 		// The settings are written to the HGT object only on OK. Cancel leaves it unchanged.
-		m_cHGT.ExportFileScale = (Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
+		m_cHGT.ExportFileScale = (FileScale.Common.EFileScale)comboBoxEditFileScale.SelectedIndex;
 		m_cHGT.ExportDoWriteHeader = checkEditWriteHeader.Checked;
 		m_cHGT.ExportDoUseUnitsForResolution = checkEditUseUnits.Checked;
 		// This is stored even when the header is off and the spin is disabled.

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.FileFormats.Dem;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Controls;

@@ -213,7 +213,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                             // multiples of the spacing even though they are stored as float.
                             fVertexY = (float)(iTraverseYOriginOffset * m_iExportVertexSpacing);
                             // Get Datamap vertex Z and center with Datamap middle
-                            fVertexZ = (float)cDatamap.GetValue(iHorizontalIndex: iVertexPointerX, iVerticalIndex: iVerticalIndex);
+                            fVertexZ = (float)cDatamap.GetValue(iVertexPointerX, iVerticalIndex);
                             switch (m_eExportZOffset)
                             {
                                 case FileLayout.EMeshZOffset.RangeCenter:

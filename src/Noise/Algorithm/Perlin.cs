@@ -9,6 +9,12 @@ namespace QUAMERA.HMES.Noise.Algorithm
 	/// </summary>
 	internal static class Perlin
 	{
+		/// <summary>
+		/// The noisemaps sample the plane z = layout, often 0, a lattice plane where the edge
+		/// gradients leave straight zero lines; the fractal samples are taken off that plane.
+		/// </summary>
+		private const Double Z_OFFSET = 0.37;
+
 		private static readonly Double[] m_daGradients = new Double[]
 		{
 			1, 1, 0,	-1, 1, 0,	1, -1, 0,	-1, -1, 0,
@@ -20,7 +26,7 @@ namespace QUAMERA.HMES.Noise.Algorithm
 		public static Double
 		PerlinNoise3D(Double dX, Double dY, Double dZ, Int32 iSeed)
 		{
-			return GradientNoise3D(dX, dY, dZ, iSeed, Generator.Warp.EInterpolationType.Quintic);
+			return GradientNoise3D(dX, dY, dZ + Z_OFFSET, iSeed, Generator.Warp.EInterpolationType.Quintic);
 		}
 
 		/// <summary>
@@ -59,6 +65,7 @@ namespace QUAMERA.HMES.Noise.Algorithm
 		public static Double
 		PerlinNoise3D(Double dX, Double dY, Double dZ, Int32 iSeed, out Double dDerivativeX, out Double dDerivativeY)
 		{
+			dZ += Z_OFFSET;
 			Int32 iX0 = Hash.Floor(dX), iY0 = Hash.Floor(dY), iZ0 = Hash.Floor(dZ);
 			Double fx = dX - iX0, fy = dY - iY0, fz = dZ - iZ0;
 			Double u = Hash.Quintic(fx), v = Hash.Quintic(fy), w = Hash.Quintic(fz);

@@ -145,16 +145,17 @@ namespace QUAMERA.HMES.Noise.Generator
 				amplitude *= m_dPersistence;
 			}
 
-			// Bias and scale per type bring the folded sums back to about -1..1; Normal is unscaled.
+			// Bias and scale per type map each folded sum's range onto about -1..1; Normal is
+			// unscaled.
 			switch (m_eType)
 			{
-			case EType.Billow: total = (total * 2.6) - 1.0; break;
-			case EType.Bumpy: total = (total * 3.2) - 4.6; break;
-			case EType.Island: total = Math.Abs(total); total = Math.Cosh(total); total = (total * 3.0) - 4.0; break;
-			case EType.Lake: total = Math.Cosh(total); total = (total * 3.0) - 4.0; break;
-			case EType.Ridged: total = (total * 1.6) - 2.2; break;
-			case EType.RidgedRiver: total = Math.Cosh(total); total = (total * 1.2) - 2.6; break;
-			case EType.River: total = Math.Abs(total); total = (total * 2.6) - 1.0; break;
+			case EType.Billow: total = (total * 1.90) - 1.06; break;
+			case EType.Bumpy: total = (total * 5.80) - 12.42; break;
+			case EType.Island: total = Math.Abs(total); total = Math.Cosh(total); total = (total * 3.25) - 4.25; break;
+			case EType.Lake: total = Math.Cosh(total); total = (total * 3.09) - 4.09; break;
+			case EType.Ridged: total = (total * 1.90) - 2.68; break;
+			case EType.RidgedRiver: total = Math.Cosh(total); total = (total * 0.94) - 2.33; break;
+			case EType.River: total = Math.Abs(total); total = (total * 1.90) - 1.00; break;
 			}
 
 			return total;
@@ -196,14 +197,15 @@ namespace QUAMERA.HMES.Noise.Generator
 
 			for (Int32 i = 0; i < OCTAVES_MAXIMUM; i++)
 			{
-				Double t = i / (Double)(OCTAVES_MAXIMUM - 1);	// 0 for the coarsest octave, 1 for the finest
-				Double c = Math.Abs(2.0 * t - 1.0);				// 1 at both ends, 0 in the middle
+				// The curves run over the first eight octaves (t from 0 to 1) and hold after that.
+				Double t = Math.Min(i / 7.0, 1.0);
+				Double c = Math.Abs(2.0 * t - 1.0);	// 1 at both ends, 0 in the middle
 				Double[] w = new Double[]
 				{
 					1.0,
 					1.0 - 0.5 * t,
-					Math.Pow(0.5, i),
-					Math.Cos(t * Math.PI / 2.0),
+					0.05 + 0.95 * (1.0 - t) * (1.0 - t),
+					0.05 + 0.95 * Math.Cos(t * Math.PI / 2.0),
 					0.25 + 0.75 * c * c,
 					0.1 + 0.9 * c,
 					0.5 + 0.5 * c,
@@ -211,8 +213,8 @@ namespace QUAMERA.HMES.Noise.Generator
 					((i / 4) % 2 == 0) ? 1.0 : 0.25,
 					1.0 - (i % 4) / 4.0,
 					0.5 + 0.5 * t,
-					Math.Pow(0.5, OCTAVES_MAXIMUM - 1 - i),
-					Math.Sin(t * Math.PI / 2.0),
+					0.05 + 0.95 * t * t,
+					0.05 + 0.95 * Math.Sin(t * Math.PI / 2.0),
 					1.0 - 0.75 * c * c,
 					1.0 - 0.9 * c,
 					1.0 - 0.5 * c,

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 
 using QUAMERA.HMES.Math3D;
+using Math = System.Math;
 
 namespace QUAMERA.HMES.OpenGL.Primitives
 {

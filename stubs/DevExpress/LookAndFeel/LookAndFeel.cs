@@ -22,13 +22,11 @@ namespace DevExpress.LookAndFeel
 		private bool useDefaultLookAndFeel = true;
 		private bool useWindowsXPTheme;
 
+		private EventHandler styleChanged;
+
 		public UserLookAndFeel(object owner)
 		{
-			if (owner != null && defaultLookAndFeel != null)
-			{
-				parent = defaultLookAndFeel;
-				parent.StyleChanged += (s, e) => { if (useDefaultLookAndFeel) OnStyleChanged(); };
-			}
+			if (owner != null) parent = Default;
 		}
 
 		public static UserLookAndFeel Default
@@ -40,7 +38,26 @@ namespace DevExpress.LookAndFeel
 			}
 		}
 
-		public event EventHandler StyleChanged;
+		/// <summary>
+		/// Fires when the settings in force change, the default's too while this one follows it. Only
+		/// while someone listens does this one listen to the default, so a control's look and feel never
+		/// keeps the control alive.
+		/// </summary>
+		public event EventHandler StyleChanged
+		{
+			add
+			{
+				if (styleChanged == null && parent != null) parent.StyleChanged += OnParentStyleChanged;
+				styleChanged += value;
+			}
+			remove
+			{
+				styleChanged -= value;
+				if (styleChanged == null && parent != null) parent.StyleChanged -= OnParentStyleChanged;
+			}
+		}
+
+		private void OnParentStyleChanged(object sender, EventArgs e) { if (useDefaultLookAndFeel) OnStyleChanged(); }
 
 		/// <summary>The skin name in force (the default's while UseDefaultLookAndFeel is on).</summary>
 		public string SkinName
@@ -71,6 +88,6 @@ namespace DevExpress.LookAndFeel
 
 		string ISkinProvider.SkinName { get { return SkinName; } }
 
-		private void OnStyleChanged() { StyleChanged?.Invoke(this, EventArgs.Empty); }
+		private void OnStyleChanged() { styleChanged?.Invoke(this, EventArgs.Empty); }
 	}
 }

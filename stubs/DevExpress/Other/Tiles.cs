@@ -12,9 +12,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-	public enum TileItemSize { Default, Small, Medium, Wide, Large }
+	public enum TileItemSize { Default, Large }
 
-	public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+	/// <summary>A place in a 3 x 3 grid, numbered by rows from 1 (top left) to 9 (bottom right).</summary>
+	public enum TileItemContentAlignment { Default = 0, TopLeft = 1, TopCenter = 2, MiddleCenter = 5, BottomLeft = 7, BottomRight = 9 }
 
 	public enum TileItemImageScaleMode { Default, NoScale, Squeeze, ZoomInside }
 
@@ -104,13 +105,7 @@ namespace DevExpress.XtraEditors
 
 		internal virtual Size GetSize(TileControl control)
 		{
-			switch (itemSize)
-			{
-				case TileItemSize.Small: return new Size(56, 56);
-				case TileItemSize.Wide: return new Size(248, 120);
-				case TileItemSize.Large: return new Size(248, 248);
-				default: return new Size(120, 120);
-			}
+			return itemSize == TileItemSize.Large ? new Size(248, 248) : new Size(120, 120);
 		}
 
 		internal void Invalidate() { Control?.Invalidate(); }
@@ -147,7 +142,7 @@ namespace DevExpress.XtraEditors
 				using (Pen pen = new Pen(border, selected ? 3 : 1)) g.DrawRectangle(pen, r.X, r.Y, r.Width - 1, r.Height - 1);
 		}
 
-		/// <summary>The point of rectangle r that an alignment names, and its horizontal and vertical parts (0 near, 1 centre, 2 far).</summary>
+		/// <summary>The column and row (0 near, 1 centre, 2 far) of an alignment.</summary>
 		internal static void Split(TileItemContentAlignment alignment, TileItemContentAlignment defaultAlignment, out int column, out int row)
 		{
 			if (alignment == TileItemContentAlignment.Default) alignment = defaultAlignment;
@@ -428,10 +423,9 @@ namespace DevExpress.XtraEditors.TableLayout
 	{
 	}
 
-	/// <summary>Lets the cell at RowIndex/ColumnIndex take RowSpan rows and ColumnSpan columns.</summary>
+	/// <summary>Lets the top cell of column ColumnIndex take RowSpan rows.</summary>
 	public class TableSpan
 	{
-		public int RowIndex { get; set; }
 		public int ColumnIndex { get; set; }
 		public int RowSpan { get; set; } = 1;
 	}
@@ -502,7 +496,7 @@ namespace DevExpress.XtraEditors.TableLayout
 			{
 				int column = Math.Min(element.ColumnIndex, columns - 1), row = Math.Min(element.RowIndex, rows - 1), rowSpan = 1;
 				foreach (TableSpan span in Spans)
-					if (span.ColumnIndex == column && span.RowIndex == row) rowSpan = Math.Max(1, span.RowSpan);
+					if (span.ColumnIndex == column && row == 0) rowSpan = Math.Max(1, span.RowSpan);
 				rowSpan = Math.Min(rowSpan, rows - row);
 				int top = bounds.Top + bounds.Height * row / rows, bottom = bounds.Top + bounds.Height * (row + rowSpan) / rows;
 				Rectangle cell = Rectangle.FromLTRB(left[column], top, left[column + 1], bottom);

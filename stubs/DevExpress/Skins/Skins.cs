@@ -29,9 +29,8 @@ namespace DevExpress.Skins
 	/// <summary>A part of a skin (such as the form caption) and its colours.</summary>
 	public class SkinElement
 	{
-		internal SkinElement(string name, Color foreColor) { ElementName = name; Color = new SkinColor(foreColor); }
+		internal SkinElement(Color foreColor) { Color = new SkinColor(foreColor); }
 
-		public string ElementName { get; }
 		public SkinColor Color { get; }
 	}
 
@@ -39,13 +38,10 @@ namespace DevExpress.Skins
 	{
 		private readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
 
-		internal Skin(string name)
+		internal Skin()
 		{
-			Name = name;
-			elements[FormSkins.SkinFormCaption] = new SkinElement(FormSkins.SkinFormCaption, SystemColors.ActiveCaptionText);
+			elements[FormSkins.SkinFormCaption] = new SkinElement(SystemColors.ActiveCaptionText);
 		}
-
-		public string Name { get; }
 
 		/// <summary>The skin's version of a system colour; with no skin art that is the system colour.</summary>
 		public Color TranslateColor(Color color)
@@ -59,7 +55,7 @@ namespace DevExpress.Skins
 			{
 				SkinElement element;
 				if (!elements.TryGetValue(elementName, out element))
-					elements[elementName] = element = new SkinElement(elementName, SystemColors.ControlText);
+					elements[elementName] = element = new SkinElement(SystemColors.ControlText);
 				return element;
 			}
 		}
@@ -68,7 +64,7 @@ namespace DevExpress.Skins
 	/// <summary>A registered skin.</summary>
 	public class SkinContainer
 	{
-		internal SkinContainer(string skinName) { SkinName = skinName; Skin = new Skin(skinName); }
+		internal SkinContainer(string skinName) { SkinName = skinName; Skin = new Skin(); }
 
 		public string SkinName { get; }
 		internal Skin Skin { get; }
@@ -78,9 +74,7 @@ namespace DevExpress.Skins
 	{
 		private readonly List<SkinContainer> list = new List<SkinContainer>();
 
-		public int Count { get { return list.Count; } }
-
-		public SkinContainer this[string skinName] { get { return list.Find(s => s.SkinName == skinName); } }
+		internal SkinContainer this[string skinName] { get { return list.Find(s => s.SkinName == skinName); } }
 
 		internal void Add(string skinName) { if (this[skinName] == null) list.Add(new SkinContainer(skinName)); }
 

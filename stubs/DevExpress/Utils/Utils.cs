@@ -53,14 +53,13 @@ namespace DevExpress.Utils
 	/// <summary>Which settings of an appearance are in force.</summary>
 	public class AppearanceOptions
 	{
-		private bool useTextOptions, useFont, useBackColor, useForeColor, useImage;
+		private bool useTextOptions, useFont, useBackColor, useImage;
 
 		internal event EventHandler Changed;
 
 		public bool UseTextOptions { get { return useTextOptions; } set { useTextOptions = value; OnChanged(); } }
 		public bool UseFont { get { return useFont; } set { useFont = value; OnChanged(); } }
 		public bool UseBackColor { get { return useBackColor; } set { useBackColor = value; OnChanged(); } }
-		public bool UseForeColor { get { return useForeColor; } set { useForeColor = value; OnChanged(); } }
 		public bool UseImage { get { return useImage; } set { useImage = value; OnChanged(); } }
 
 		private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
@@ -113,8 +112,7 @@ namespace DevExpress.Utils
 		/// <summary>Puts font and colours on a WinForms control (text placement is the owner's business).</summary>
 		internal void ApplyTo(Control control)
 		{
-			if (HasFont && (Options.UseFont || font != null || fontSizeDelta != 0 || fontStyleDelta != FontStyle.Regular))
-				control.Font = GetFont(control.Parent?.Font ?? Control.DefaultFont);
+			if (HasFont) control.Font = GetFont(control.Parent?.Font ?? Control.DefaultFont);
 			if (!backColor.IsEmpty) control.BackColor = backColor;
 			if (!foreColor.IsEmpty) control.ForeColor = foreColor;
 		}
@@ -127,23 +125,11 @@ namespace DevExpress.Utils
 	{
 		private readonly List<Image> images = new List<Image>();
 
-		public ImageCollection() { }
-		public ImageCollection(IContainer container) { container?.Add(this); }
-
 		public void AddImage(Image image) { images.Add(image); }
 
 		internal int Count { get { return images.Count; } }
 
 		internal Image this[int index] { get { return index >= 0 && index < images.Count ? images[index] : null; } }
-
-		/// <summary>A WinForms image list of the images (32-bit, at the size of the first image).</summary>
-		internal ImageList ToImageList()
-		{
-			ImageList imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
-			if (images.Count > 0 && images[0] != null) imageList.ImageSize = new Size(Math.Min(256, images[0].Width), Math.Min(256, images[0].Height));
-			foreach (Image image in images) imageList.Images.Add(image ?? new Bitmap(1, 1));
-			return imageList;
-		}
 	}
 
 	public class ToolTipItem
@@ -190,20 +176,17 @@ namespace DevExpress.Utils
 	/// <summary>What a tool tip is about to show.</summary>
 	public class ToolTipControlInfo
 	{
-		public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
-		public object Object { get; }
-		public string Text { get; set; }
+		internal ToolTipControlInfo(string text) { Text = text; }
+		internal string Text { get; }
 	}
 
 	public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
 	{
-		public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, ToolTipControlInfo info)
+		internal ToolTipControllerGetActiveObjectInfoEventArgs(object selectedObject, ToolTipControlInfo info)
 		{
-			SelectedControl = control;
 			SelectedObject = selectedObject;
 			Info = info;
 		}
-		public Control SelectedControl { get; }
 		public object SelectedObject { get; }
 		public ToolTipControlInfo Info { get; set; }
 	}
@@ -218,19 +201,14 @@ namespace DevExpress.Utils
 		/// <summary>Raises GetActiveObjectInfo for an object under the mouse and shows the tip text it leaves.</summary>
 		internal void ShowFor(Control control, object selectedObject, string text, Point location)
 		{
-			ToolTipControllerGetActiveObjectInfoEventArgs e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, selectedObject, new ToolTipControlInfo(selectedObject, text));
+			ToolTipControllerGetActiveObjectInfoEventArgs e = new ToolTipControllerGetActiveObjectInfoEventArgs(selectedObject, new ToolTipControlInfo(text));
 			GetActiveObjectInfo?.Invoke(this, e);
 			if (e.Info != null && !string.IsNullOrEmpty(e.Info.Text)) Show(e.Info.Text, control, location, AutoPopDelay);
 			else Hide(control);
 		}
 	}
 
-	public class HyperlinkClickEventArgs : EventArgs
-	{
-		public string Text { get; set; }
-		public string Link { get; set; }
-		public MouseEventArgs MouseArgs { get; set; }
-	}
+	public class HyperlinkClickEventArgs : EventArgs { }
 
 	public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 }

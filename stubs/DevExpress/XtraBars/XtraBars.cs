@@ -12,10 +12,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-	public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+	public enum BarDockStyle { None, Top, Bottom, Standalone }
 
 	[Flags]
-	public enum BarCanDockStyle { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, Standalone = 16, All = 31 }
+	public enum BarCanDockStyle { Top = 1, Bottom = 2, Standalone = 4 }
 
 	public enum BarItemLinkAlignment { Default, Left, Right }
 
@@ -60,7 +60,7 @@ namespace DevExpress.XtraBars
 	{
 		private Control form;
 		private Bar mainMenu, statusBar;
-		private ImageCollection images;
+		private object images;
 		private ToolTipController toolTipController;
 		private int initCount, updateCount;
 
@@ -90,7 +90,8 @@ namespace DevExpress.XtraBars
 			set { Bar old = statusBar; statusBar = value; old?.Rebuild(); value?.Rebuild(); UpdateLayout(); }
 		}
 
-		public ImageCollection Images
+		/// <summary>The images of the items (an ImageCollection or an ImageList), taken by ImageIndex.</summary>
+		public object Images
 		{
 			get { return images; }
 			set { images = value; foreach (BarItem item in Items) item.UpdateViews(); }
@@ -129,7 +130,9 @@ namespace DevExpress.XtraBars
 
 		internal Image GetImage(int index)
 		{
-			return images == null ? null : images[index];
+			if (images is ImageCollection collection) return collection[index];
+			if (images is ImageList list && index >= 0 && index < list.Images.Count) return list.Images[index];
+			return null;
 		}
 
 		/// <summary>Puts every bar's strip into its dock control and sizes the dock controls.</summary>
@@ -155,15 +158,8 @@ namespace DevExpress.XtraBars
 		private BarDockControl FindDockControl(Bar bar)
 		{
 			if (bar.DockStyle == BarDockStyle.Standalone) return bar.StandaloneBarDockControl;
-			DockStyle dock;
-			switch (bar.DockStyle)
-			{
-				case BarDockStyle.Top: dock = DockStyle.Top; break;
-				case BarDockStyle.Bottom: dock = DockStyle.Bottom; break;
-				case BarDockStyle.Left: dock = DockStyle.Left; break;
-				case BarDockStyle.Right: dock = DockStyle.Right; break;
-				default: return null;
-			}
+			if (bar.DockStyle == BarDockStyle.None) return null;
+			DockStyle dock = bar.DockStyle == BarDockStyle.Top ? DockStyle.Top : DockStyle.Bottom;
 			foreach (BarDockControl dockControl in DockControls)
 				if (!(dockControl is StandaloneBarDockControl) && dockControl.Dock == dock) return dockControl;
 			return null;
@@ -283,7 +279,7 @@ namespace DevExpress.XtraBars
 		public BarItemLinkCollection ItemLinks { get; }
 		public string BarName { get; set; }
 		public Point FloatLocation { get; set; }
-		public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
+		public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.Top | BarCanDockStyle.Bottom | BarCanDockStyle.Standalone;
 
 		public string Text { get { return text; } set { text = value; if (strip != null) strip.Text = value; } }
 		public int DockRow { get { return dockRow; } set { dockRow = value; Manager?.UpdateLayout(); } }
@@ -454,13 +450,14 @@ namespace DevExpress.XtraBars
 			view.Available = visible;
 			separator.Available = visible && beginGroup;
 			Item.ApplyTo(view, Caption);
+			separator.Alignment = view.Alignment;
 		}
 	}
 
 	/// <summary>An item of a manager: its settings are shown by the ToolStripItems of all its links.</summary>
 	public abstract class BarItem : Component
 	{
-		private string caption = string.Empty, hint, name;
+		private string caption = string.Empty, hint;
 		private bool enabled = true;
 		private int imageIndex = -1;
 		private BarItemVisibility visibility;
@@ -480,7 +477,7 @@ namespace DevExpress.XtraBars
 		public BarManager Manager { get; internal set; }
 		internal List<BarItemLink> Links { get; } = new List<BarItemLink>();
 
-		public string Name { get { return name; } set { name = value; UpdateViews(); } }
+		public string Name { get; set; }
 		public string Caption { get { return caption; } set { caption = value ?? string.Empty; UpdateViews(); } }
 		public string Hint { get { return hint; } set { hint = value; UpdateViews(); } }
 		public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; UpdateViews(); } }

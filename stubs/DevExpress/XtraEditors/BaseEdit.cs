@@ -29,14 +29,16 @@ namespace DevExpress.XtraEditors
 		{
 			if (toolTip == null) toolTip = new ToolTip();
 			toolTip.SetToolTip(control, text ?? "");
+			// the text box of a text editor covers the editor, so it shows the tip too
+			TextEdit textEdit = control as TextEdit;
+			if (textEdit != null) toolTip.SetToolTip(textEdit.MaskBox, text ?? "");
 		}
 	}
 
 	/// <summary>
-	/// An editor: a value (EditValue, with EditValueChanging/EditValueChanged around each change), its
-	/// settings (Properties, from the editor registry by EditorTypeName) and look and feel.
+	/// An editor: a value (EditValue; EditValueChanged follows each change), its settings (Properties,
+	/// from the editor registry by EditorTypeName) and look and feel.
 	/// </summary>
-	[DesignerCategory("code")]
 	public class BaseEdit : Control
 	{
 		private readonly RepositoryItem properties;
@@ -52,7 +54,6 @@ namespace DevExpress.XtraEditors
 			properties = info?.CreateRepositoryItem() ?? CreateDefaultProperties();
 			properties.OwnerEdit = this;
 			properties.Changed += (s, e) => OnPropertiesChanged();
-			LookAndFeel.StyleChanged += (s, e) => Invalidate();
 			SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
 		}
 
@@ -65,7 +66,6 @@ namespace DevExpress.XtraEditors
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public UserLookAndFeel LookAndFeel { get; }
 
-		public event ChangingEventHandler EditValueChanging;
 		public event EventHandler EditValueChanged;
 
 		public virtual object EditValue { get { return editValue; } set { SetEditValue(value); } }
@@ -98,14 +98,11 @@ namespace DevExpress.XtraEditors
 		internal virtual BaseEditViewInfo CreateDefaultViewInfo() { return new BaseEditViewInfo(properties); }
 		internal virtual BaseEditPainter CreateDefaultPainter() { return new BaseEditPainter(); }
 
-		/// <summary>Sets the value: raises EditValueChanging (which may change or cancel it), then EditValueChanged.</summary>
+		/// <summary>Sets the value and raises EditValueChanged when it differs from the old one.</summary>
 		protected bool SetEditValue(object value)
 		{
 			if (Equals(editValue, value)) return false;
-			ChangingEventArgs e = new ChangingEventArgs(editValue, value);
-			EditValueChanging?.Invoke(this, e);
-			if (e.Cancel) { OnEditValueRejected(); return false; }
-			editValue = e.NewValue;
+			editValue = value;
 			OnEditValueChanged();
 			return true;
 		}
@@ -117,9 +114,6 @@ namespace DevExpress.XtraEditors
 			EditValueChanged?.Invoke(this, EventArgs.Empty);
 			properties.RaiseEditValueChanged(this, EventArgs.Empty);
 		}
-
-		/// <summary>A change was cancelled; an editor that took the user's input puts the old value back.</summary>
-		protected virtual void OnEditValueRejected() { }
 
 		protected virtual void OnPropertiesChanged() { Invalidate(); }
 
@@ -141,10 +135,9 @@ namespace DevExpress.XtraEditors
 		public TextEdit()
 		{
 			maskBox = CreateMaskBox();
-			maskBox.Dock = DockStyle.Fill;
 			maskBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			Controls.Add(maskBox);
-			maskBox.TextChanged += (s, e) => { if (!syncing) { syncing = true; try { EditValue = maskBox.Text; } finally { syncing = false; } } OnTextChanged(e); };
+			maskBox.TextChanged += (s, e) => { if (!syncing) { syncing = true; try { EditValue = ParseText(maskBox.Text); } finally { syncing = false; } } OnTextChanged(e); };
 			maskBox.KeyDown += (s, e) => OnKeyDown(e);
 			maskBox.KeyUp += (s, e) => OnKeyUp(e);
 			maskBox.KeyPress += (s, e) => { if (!MaskAccepts(e.KeyChar)) e.Handled = true; else OnKeyPress(e); };
@@ -172,29 +165,27 @@ namespace DevExpress.XtraEditors
 
 		public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
 
+		/// <summary>The value; setting it shows it in the text box (in the display format) before EditValueChanged fires.</summary>
 		public override object EditValue
 		{
 			get { return base.EditValue; }
 			set
 			{
-				if (!SetEditValue(value) || syncing) return;
-				syncing = true;
-				try { maskBox.Text = Properties.DisplayFormat.Format(value); }
-				finally { syncing = false; }
+				if (Equals(base.EditValue, value)) return;
+				if (!syncing)
+				{
+					syncing = true;
+					try { maskBox.Text = FormatEditValue(value); }
+					finally { syncing = false; }
+				}
+				SetEditValue(value);
 			}
 		}
 
-		protected override void OnEditValueRejected()
-		{
-			if (!syncing) return;
-			// the user's text was refused: show the value again once the text box has finished its change
-			BeginInvokeIfCreated(() => { syncing = true; try { maskBox.Text = Properties.DisplayFormat.Format(base.EditValue); } finally { syncing = false; } });
-		}
+		internal virtual string FormatEditValue(object value) { return Properties.DisplayFormat.Format(value); }
 
-		private void BeginInvokeIfCreated(Action action)
-		{
-			if (IsHandleCreated) BeginInvoke(action); else action();
-		}
+		/// <summary>The value of the text the user typed.</summary>
+		internal virtual object ParseText(string text) { return text; }
 
 		protected override void OnPropertiesChanged()
 		{
@@ -219,6 +210,16 @@ namespace DevExpress.XtraEditors
 			if (maskBox.Visible) maskBox.Focus();
 		}
 
+		/// <summary>The text box takes the space that the side buttons (docked right) leave.</summary>
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			base.OnLayout(levent);
+			int right = ClientSize.Width;
+			foreach (Control c in Controls)
+				if (c != maskBox && c.Dock == DockStyle.Right) right = Math.Min(right, c.Left);
+			maskBox.SetBounds(0, 0, Math.Max(0, right), ClientSize.Height);
+		}
+
 		protected override void OnPaint(PaintEventArgs e) { }
 
 		/// <summary>A numeric mask lets only digits, signs and the decimal separator in.</summary>
@@ -230,10 +231,10 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>A text editor with buttons at its side; pressing one raises ButtonClick and ButtonPressed.</summary>
+	/// <summary>A text editor with buttons at its side; pressing one raises ButtonClick with that button.</summary>
 	public class ButtonEdit : TextEdit
 	{
-		private readonly List<Button> buttonControls = new List<Button>();
+		private readonly List<SideButton> buttonControls = new List<SideButton>();
 
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemButtonEdit(); }
 
@@ -241,18 +242,13 @@ namespace DevExpress.XtraEditors
 		public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
 
 		public event ButtonPressedEventHandler ButtonClick;
-		public event ButtonPressedEventHandler ButtonPressed;
 
 		/// <summary>Presses a button as the user would.</summary>
-		public void PerformClick(EditorButton button)
+		internal void PerformClick(EditorButton button)
 		{
-			if (button == null || !Enabled || !button.Enabled) return;
-			ButtonPressedEventArgs e = new ButtonPressedEventArgs(button);
-			OnButtonPressed(e);
-			OnClickButton(e);
+			if (button == null || !Enabled) return;
+			OnClickButton(new ButtonPressedEventArgs(button));
 		}
-
-		protected virtual void OnButtonPressed(ButtonPressedEventArgs e) { ButtonPressed?.Invoke(this, e); }
 
 		protected virtual void OnClickButton(ButtonPressedEventArgs e) { ButtonClick?.Invoke(this, e); }
 
@@ -263,29 +259,40 @@ namespace DevExpress.XtraEditors
 			MaskBox.Visible = p.TextEditStyle != TextEditStyles.HideTextEditor;
 			if (p.TextEditStyle == TextEditStyles.DisableTextEditor) MaskBox.ReadOnly = true;
 			SuspendLayout();
-			foreach (Button b in buttonControls) { Controls.Remove(b); b.Dispose(); }
+			foreach (SideButton b in buttonControls) { Controls.Remove(b); b.Dispose(); }
 			buttonControls.Clear();
 			foreach (EditorButton editorButton in p.Buttons)
 			{
-				if (!editorButton.Visible) continue;
 				EditorButton pressed = editorButton;
-				Button b = new Button
+				SideButton b = new SideButton(editorButton.GlyphText)
 				{
 					Dock = DockStyle.Right,
 					Width = editorButton.Image != null ? Math.Max(20, editorButton.Image.Width + 6) : 20,
-					Text = editorButton.Image != null ? "" : editorButton.GlyphText,
 					Image = editorButton.Image,
-					Enabled = editorButton.Enabled,
 					TabStop = false,
-					Padding = Padding.Empty,
 				};
 				b.Click += (s, e) => PerformClick(pressed);
 				if (editorButton.ToolTip.Length > 0) EditorToolTip.Set(b, editorButton.ToolTip);
 				buttonControls.Add(b);
 				Controls.Add(b);
 			}
-			MaskBox.BringToFront();
 			ResumeLayout(true);
+		}
+	}
+
+	/// <summary>A side button of a button editor; it draws its glyph itself, centred, so it fits a narrow button.</summary>
+	internal sealed class SideButton : Button
+	{
+		private readonly string glyph;
+
+		internal SideButton(string glyph) { this.glyph = glyph ?? ""; }
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (Image != null || glyph.Length == 0) return;
+			TextRenderer.DrawText(e.Graphics, glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.SingleLine);
 		}
 	}
 
@@ -311,20 +318,16 @@ namespace DevExpress.XtraEditors
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-		public DateTime DateTime
+		internal override string FormatEditValue(object value)
 		{
-			get { DateTime d; return EditValue is DateTime ? (DateTime)EditValue : DateTime.TryParse(Text, out d) ? d : DateTime.MinValue; }
-			set { EditValue = value; }
+			return value is DateTime && Properties.DisplayFormat.FormatType == FormatType.None ? ((DateTime)value).ToShortDateString() : base.FormatEditValue(value);
 		}
 
-		public override object EditValue
+		/// <summary>Typed text that reads as a date is the date.</summary>
+		internal override object ParseText(string text)
 		{
-			get { return base.EditValue; }
-			set
-			{
-				base.EditValue = value;
-				if (value is DateTime) MaskBox.Text = Properties.DisplayFormat.FormatType == FormatType.None ? ((DateTime)value).ToShortDateString() : Properties.DisplayFormat.Format(value);
-			}
+			DateTime date;
+			return DateTime.TryParse(text, out date) ? (object)date : text;
 		}
 
 		protected override void OnClickButton(ButtonPressedEventArgs e)
@@ -332,8 +335,7 @@ namespace DevExpress.XtraEditors
 			using (Form form = new Form { FormBorderStyle = FormBorderStyle.FixedToolWindow, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, Text = "" })
 			{
 				MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
-				DateTime current = DateTime;
-				if (current != DateTime.MinValue) calendar.SetDate(current);
+				if (EditValue is DateTime) calendar.SetDate((DateTime)EditValue);
 				calendar.DateSelected += (s, a) => { form.DialogResult = DialogResult.OK; };
 				form.Controls.Add(calendar);
 				form.ClientSize = calendar.Size;
@@ -344,8 +346,8 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>A search box: its text filters its client.</summary>
-	public class SearchControl : TextEdit
+	/// <summary>A search box: its text filters its client; its clear button empties it, its search button filters again.</summary>
+	public class SearchControl : ButtonEdit
 	{
 		private ISearchControlClient client;
 
@@ -362,6 +364,13 @@ namespace DevExpress.XtraEditors
 		public ISearchControlClient Client { get { return client; } set { client = value; client?.ApplyFindFilter(Text); } }
 
 		public void ClearFilter() { Text = ""; }
+
+		protected override void OnClickButton(ButtonPressedEventArgs e)
+		{
+			if (e.Button is ClearButton) ClearFilter();
+			else if (e.Button is SearchButton) client?.ApplyFindFilter(Text);
+			base.OnClickButton(e);
+		}
 	}
 
 	/// <summary>What a search control filters (a grid).</summary>
@@ -416,7 +425,7 @@ namespace DevExpress.XtraEditors
 		public override object EditValue
 		{
 			get { return base.EditValue; }
-			set { base.EditValue = value is Color ? value : value == null ? (object)Color.Empty : value; }
+			set { base.EditValue = value ?? Color.Empty; }
 		}
 
 		protected override void OnEditValueChanged()
@@ -497,7 +506,7 @@ namespace DevExpress.XtraEditors
 		/// <summary>The colour dialog, with the project's theme and standard colours as its custom colours.</summary>
 		internal override void ShowPopup()
 		{
-			using (ColorDialog dialog = new ColorDialog { Color = DisplayColor, FullOpen = true, AnyColor = true, SolidColorOnly = Properties.ShowWebSafeColors })
+			using (ColorDialog dialog = new ColorDialog { Color = DisplayColor, FullOpen = true, AnyColor = true })
 			{
 				List<int> custom = new List<int>();
 				foreach (Matrix m in new[] { Properties.ThemeColors, Properties.StandardColors })
@@ -524,7 +533,7 @@ namespace DevExpress.XtraEditors
 
 		public PictureEdit()
 		{
-			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.Selectable, true);
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
 		}
 
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemPictureEdit(); }
@@ -587,8 +596,6 @@ namespace DevExpress.XtraEditors
 			if (image == null || r.Width == 0 || r.Height == 0) return Point.Empty;
 			return new Point((int)Math.Floor((point.X - r.X) * (double)image.Width / r.Width), (int)Math.Floor((point.Y - r.Y) * (double)image.Height / r.Height));
 		}
-
-		protected override void OnPropertiesChanged() { base.OnPropertiesChanged(); }
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
@@ -659,7 +666,7 @@ namespace DevExpress.XtraEditors
 
 		public override object EditValue { get { return base.EditValue; } set { base.EditValue = value is bool ? value : (object)Convert.ToBoolean(value); } }
 
-		public void Toggle() { IsOn = !IsOn; }
+		internal void Toggle() { IsOn = !IsOn; }
 
 		protected override void OnEditValueChanged()
 		{
@@ -701,14 +708,12 @@ namespace DevExpress.XtraEditors.ViewInfo
 	{
 		public BaseEditViewInfo(RepositoryItem item) { Item = item; }
 
-		public RepositoryItem Item { get; }
-
-		public Rectangle Bounds { get; private set; }
+		internal RepositoryItem Item { get; }
 
 		/// <summary>The owner's look and feel (the application's when the settings have no owner).</summary>
 		public UserLookAndFeel LookAndFeel { get { return Item?.OwnerEdit?.LookAndFeel ?? UserLookAndFeel.Default; } }
 
-		internal virtual void Update(BaseEdit edit) { Bounds = edit.ClientRectangle; }
+		internal virtual void Update(BaseEdit edit) { }
 	}
 
 	public class PictureEditViewInfo : BaseEditViewInfo
@@ -815,12 +820,12 @@ namespace DevExpress.XtraEditors.Registrator
 			DesignTimeVisible = designTimeVisible;
 		}
 
-		public string Name { get; }
-		public Type EditorType { get; }
-		public Type RepositoryType { get; }
-		public Type ViewInfoType { get; }
-		public BaseEditPainter Painter { get; }
-		public bool DesignTimeVisible { get; }
+		internal string Name { get; }
+		internal Type EditorType { get; }
+		internal Type RepositoryType { get; }
+		internal Type ViewInfoType { get; }
+		internal BaseEditPainter Painter { get; }
+		internal bool DesignTimeVisible { get; }
 
 		internal RepositoryItem CreateRepositoryItem() { return RepositoryType == null ? null : (RepositoryItem)Activator.CreateInstance(RepositoryType); }
 
@@ -834,7 +839,7 @@ namespace DevExpress.XtraEditors.Registrator
 		/// <summary>Registers an editor; a second registration under a name replaces the first.</summary>
 		public void Add(EditorClassInfo info) { byName[info.Name] = info; }
 
-		public EditorClassInfo this[string name] { get { EditorClassInfo info; return name != null && byName.TryGetValue(name, out info) ? info : null; } }
+		internal EditorClassInfo this[string name] { get { EditorClassInfo info; return name != null && byName.TryGetValue(name, out info) ? info : null; } }
 	}
 
 	public class EditorRegistrationInfo

@@ -29,8 +29,6 @@ namespace DevExpress.XtraEditors.Controls
 		private ButtonPredefines kind = ButtonPredefines.Ellipsis;
 		private Image image;
 		private string toolTip = "";
-		private string caption = "";
-		private bool visible = true, enabled = true;
 
 		internal event EventHandler Changed;
 
@@ -42,9 +40,6 @@ namespace DevExpress.XtraEditors.Controls
 		public ButtonPredefines Kind { get { return kind; } set { kind = value; OnChanged(); } }
 		public Image Image { get { return image; } set { image = value; OnChanged(); } }
 		public string ToolTip { get { return toolTip; } set { toolTip = value ?? ""; OnChanged(); } }
-		public string Caption { get { return caption; } set { caption = value ?? ""; OnChanged(); } }
-		public bool Visible { get { return visible; } set { visible = value; OnChanged(); } }
-		public bool Enabled { get { return enabled; } set { enabled = value; OnChanged(); } }
 
 		/// <summary>The position of the button in its editor's Buttons, or -1.</summary>
 		public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
@@ -54,7 +49,6 @@ namespace DevExpress.XtraEditors.Controls
 		{
 			get
 			{
-				if (caption.Length > 0) return caption;
 				switch (kind)
 				{
 					case ButtonPredefines.Ellipsis: return "...";
@@ -116,8 +110,7 @@ namespace DevExpress.XtraEditors.Controls
 	/// <summary>A value about to change; a handler may replace NewValue or cancel.</summary>
 	public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
 	{
-		public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-		public object OldValue { get; }
+		public ChangingEventArgs(object newValue) { NewValue = newValue; }
 		public object NewValue { get; set; }
 	}
 
@@ -138,7 +131,7 @@ namespace DevExpress.XtraEditors.Controls
 		internal Action BeginUpdateTarget, EndUpdateTarget;
 
 		public int Count { get { return store.Count; } }
-		public object this[int index] { get { return store[index]; } set { store[index] = value; OnChanged(); } }
+		public object this[int index] { get { return store[index]; } }
 
 		public int Add(object item) { int i = store.Add(item); OnChanged(); return i; }
 
@@ -212,16 +205,6 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class ImageListBoxItemCollection : ListBoxItemCollection { }
 
-	/// <summary>An item of a checked list box.</summary>
-	public class CheckedListBoxItem
-	{
-		public CheckedListBoxItem(object value) { Value = value; }
-		public CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked; }
-		public object Value { get; set; }
-		public System.Windows.Forms.CheckState CheckState { get; set; }
-		public override string ToString() { return Convert.ToString(Value); }
-	}
-
 	public class CheckedListBoxItemCollection : ListBoxItemCollection { }
 
 	public class ItemCheckEventArgs : EventArgs
@@ -235,10 +218,8 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class ItemCheckingEventArgs : System.ComponentModel.CancelEventArgs
 	{
-		public ItemCheckingEventArgs(int index, System.Windows.Forms.CheckState newValue, System.Windows.Forms.CheckState oldValue) { Index = index; NewValue = newValue; OldValue = oldValue; }
+		public ItemCheckingEventArgs(int index) { Index = index; }
 		public int Index { get; }
-		public System.Windows.Forms.CheckState NewValue { get; set; }
-		public System.Windows.Forms.CheckState OldValue { get; }
 	}
 
 	public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);

@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors
 		internal FormIconOptions(Form form) { this.form = form; }
 
 		public bool ShowIcon { get { return form.ShowIcon; } set { form.ShowIcon = value; } }
-		public Icon Icon { get { return form.Icon; } set { form.Icon = value; } }
 	}
 
 	public class XtraForm : Form
@@ -48,9 +47,7 @@ namespace DevExpress.XtraEditors
 
 	public class XtraScrollableControl : ScrollableControl
 	{
-		public XtraScrollableControl() { AutoScroll = true; LookAndFeel = new UserLookAndFeel(this); }
-
-		public UserLookAndFeel LookAndFeel { get; }
+		public XtraScrollableControl() { AutoScroll = true; }
 	}
 
 	/// <summary>A message box; returns the button the user pressed.</summary>
@@ -125,8 +122,6 @@ namespace DevExpress.XtraEditors
 		public int FilterIndex { get { return Dialog.FilterIndex; } set { Dialog.FilterIndex = value; } }
 		public string InitialDirectory { get { return Dialog.InitialDirectory; } set { Dialog.InitialDirectory = value; } }
 		public string Title { get { return Dialog.Title; } set { Dialog.Title = value; } }
-		public string DefaultExt { get { return Dialog.DefaultExt; } set { Dialog.DefaultExt = value; } }
-		public bool RestoreDirectory { get { return Dialog.RestoreDirectory; } set { Dialog.RestoreDirectory = value; } }
 
 		public new DialogResult ShowDialog() { return Dialog.ShowDialog(); }
 		public new DialogResult ShowDialog(IWin32Window owner) { return Dialog.ShowDialog(owner); }
@@ -149,7 +144,6 @@ namespace DevExpress.XtraEditors
 		internal override FileDialog Dialog { get { return dialog; } }
 
 		public bool Multiselect { get { return dialog.Multiselect; } set { dialog.Multiselect = value; } }
-		public bool CheckFileExists { get { return dialog.CheckFileExists; } set { dialog.CheckFileExists = value; } }
 	}
 
 	public class XtraSaveFileDialog : FileDialogBase
@@ -158,9 +152,8 @@ namespace DevExpress.XtraEditors
 
 		internal override FileDialog Dialog { get { return dialog; } }
 
-		/// <summary>Default and True check that the chosen file may be written (the dialog's overwrite/create checks).</summary>
+		/// <summary>Whether the dialog checks that the chosen file may be written; the WinForms dialog has no such check, so it is kept only.</summary>
 		public DevExpress.Utils.DefaultBoolean CheckWritePermission { get; set; }
-		public bool OverwritePrompt { get { return dialog.OverwritePrompt; } set { dialog.OverwritePrompt = value; } }
 	}
 
 	public class XtraFolderBrowserDialog : CommonDialog

@@ -44,7 +44,7 @@ namespace DevExpress.XtraEditors.Repository
 			}
 		}
 
-		protected internal void OnPropertiesChanged()
+		internal void OnPropertiesChanged()
 		{
 			if (IsLoading) changedWhileLoading = true;
 			else Changed?.Invoke(this, EventArgs.Empty);
@@ -173,7 +173,7 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemTrackBar : RepositoryItem
 	{
-		private int minimum, maximum = 10, largeChange = 5, smallChange = 1, tickFrequency = 1;
+		private int minimum, maximum = 10, largeChange = 5, tickFrequency = 1;
 		private Orientation orientation = Orientation.Horizontal;
 		private TickStyle tickStyle = TickStyle.BottomRight;
 		private bool autoSize = true;
@@ -187,7 +187,6 @@ namespace DevExpress.XtraEditors.Repository
 		public int Minimum { get { return minimum; } set { minimum = value; if (maximum < value) maximum = value; OnPropertiesChanged(); } }
 		public int Maximum { get { return maximum; } set { maximum = value; if (minimum > value) minimum = value; OnPropertiesChanged(); } }
 		public int LargeChange { get { return largeChange; } set { largeChange = value; OnPropertiesChanged(); } }
-		public int SmallChange { get { return smallChange; } set { smallChange = value; OnPropertiesChanged(); } }
 		public int TickFrequency { get { return tickFrequency; } set { tickFrequency = value; OnPropertiesChanged(); } }
 		public Orientation Orientation { get { return orientation; } set { orientation = value; OnPropertiesChanged(); } }
 		public TickStyle TickStyle { get { return tickStyle; } set { tickStyle = value; OnPropertiesChanged(); } }
@@ -221,6 +220,7 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public Color AutomaticColor { get; set; } = Color.Black;
 		public Color NullColor { get; set; } = Color.Empty;
+		/// <summary>Whether the popup offers web-safe colours; the WinForms colour dialog has no such page, so it is kept only.</summary>
 		public bool ShowWebSafeColors { get; set; }
 		/// <summary>The colour table the pick popup offers (10 columns, 6 rows).</summary>
 		public Matrix ThemeColors { get; } = new Matrix(6, 10);

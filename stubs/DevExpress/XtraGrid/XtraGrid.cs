@@ -82,7 +82,9 @@ namespace DevExpress.XtraGrid
 				shown = filtered;
 			}
 			if (Columns.Count == 0 && list != null) AddColumns(ListBindingHelper.GetListItemProperties(list));
-			base.DataSource = shown;
+			// The same list again (changed in place): have the binding read it anew.
+			if (shown != null && ReferenceEquals(base.DataSource, shown) && BindingContext?[shown] is CurrencyManager currency) currency.Refresh();
+			else base.DataSource = shown;
 			view?.OnRebound();
 		}
 
@@ -540,8 +542,6 @@ namespace DevExpress.XtraGrid.Columns
 			get { return columnEdit; }
 			set { columnEdit = value; Apply(); }
 		}
-
-		internal DataGridViewColumn Column { get { return column; } }
 
 		internal void Apply()
 		{

@@ -678,9 +678,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			{
 				System.Text.StringBuilder	cValue = new System.Text.StringBuilder();
 					
-				cValue.Append(QUAMERA.HMES.Generics.Enumx.ToIntToString(m_eDeviceIdentifier));
+				cValue.Append(QUAMERA.HMES.Enumx.ToIntToString(m_eDeviceIdentifier));
 				cValue.Append(",");
-				cValue.Append(QUAMERA.HMES.Generics.Enumx.ToIntToString(m_eDeviceGroup));
+				cValue.Append(QUAMERA.HMES.Enumx.ToIntToString(m_eDeviceGroup));
 				cValue.Append(",");
 				// The title is written so parsing can reject strings from other device types.
 				cValue.Append(m_zDeviceTitle);
@@ -702,7 +702,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				cValue.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.DoReseed));
 				cValue.Append(",");
 
-				cValue.Append(QUAMERA.HMES.Generics.Enumx.ToIntToString(m_cNoisemap.NoiseGenerator.GradientType));
+				cValue.Append(QUAMERA.HMES.Enumx.ToIntToString(m_cNoisemap.NoiseGenerator.GradientType));
 				cValue.Append(",");
 				cValue.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.Size));
 				cValue.Append(",");
@@ -724,7 +724,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				cValue.Append(Convert.ToString(m_cNoisemap.OutputOffset));
 				cValue.Append(",");
 					
-				cValue.Append(QUAMERA.HMES.Generics.Enumx.ToIntToString(m_cNoisemap.NoiseGenerator.AbsModifier));
+				cValue.Append(QUAMERA.HMES.Enumx.ToIntToString(m_cNoisemap.NoiseGenerator.AbsModifier));
 				cValue.Append(",");
 				cValue.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.DoAddDerivativeX));
 				cValue.Append(",");
@@ -741,7 +741,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				cValue.Append(Convert.ToString(m_cNoisemap.WarpSeed));
 				cValue.Append(",");
 
-				cValue.Append(QUAMERA.HMES.Generics.Enumx.ToIntToString(m_cNoisemap.WarpInterpolationType));
+				cValue.Append(QUAMERA.HMES.Enumx.ToIntToString(m_cNoisemap.WarpInterpolationType));
 				cValue.Append(",");
 				cValue.Append(Convert.ToString(m_cNoisemap.WarpFrequency));
 				cValue.Append(",");
@@ -793,7 +793,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				
 				// The identifier, group and title must match this device exactly, or the string is
 				// rejected.
-				if( QUAMERA.HMES.Generics.Enumx.ParseIntString(zParameter[n++], out eBlockIdentifier) )
+				if( QUAMERA.HMES.Enumx.ParseIntString(zParameter[n++], out eBlockIdentifier) )
 				{
 					if( eBlockIdentifier != m_eDeviceIdentifier )	throw new System.FormatException();
 				}
@@ -802,7 +802,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 					throw new System.FormatException();
 				}
 				
-				if( QUAMERA.HMES.Generics.Enumx.ParseIntString(zParameter[n++], out eDeviceGroup) )
+				if( QUAMERA.HMES.Enumx.ParseIntString(zParameter[n++], out eDeviceGroup) )
 				{
 					if( eDeviceGroup != m_eDeviceGroup )			throw new System.FormatException();
 				}
@@ -828,7 +828,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				if( bool.TryParse(zParameter[n++], out nValue) )		m_cNoisemap.NoiseGenerator.DoReseed = nValue;
 				else													throw new System.FormatException();
 
-				if( QUAMERA.HMES.Generics.Enumx.ParseIntString(zParameter[n++], out eGradientType) )
+				if( QUAMERA.HMES.Enumx.ParseIntString(zParameter[n++], out eGradientType) )
 																		m_cNoisemap.NoiseGenerator.GradientType = eGradientType;
 				else													throw new System.FormatException();
 				if( int.TryParse(zParameter[n++], out iValue) )			m_cNoisemap.NoiseGenerator.Size = iValue;
@@ -851,7 +851,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				if( int.TryParse(zParameter[n++], out iValue) )			m_cNoisemap.OutputOffset = iValue;
 				else													throw new System.FormatException();
 					
-				if( QUAMERA.HMES.Generics.Enumx.ParseIntString(zParameter[n++], out eAbsModifier) )
+				if( QUAMERA.HMES.Enumx.ParseIntString(zParameter[n++], out eAbsModifier) )
 																		m_cNoisemap.NoiseGenerator.AbsModifier = eAbsModifier;
 				else													throw new System.FormatException();
 				if( bool.TryParse(zParameter[n++], out nValue) )		m_cNoisemap.NoiseGenerator.DoAddDerivativeX = nValue;
@@ -869,7 +869,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				if( int.TryParse(zParameter[n++], out iValue) )			m_cNoisemap.WarpSeed = iValue;
 				else													throw new System.FormatException();
 
-				if( QUAMERA.HMES.Generics.Enumx.ParseIntString(zParameter[n++], out eInterpType) )
+				if( QUAMERA.HMES.Enumx.ParseIntString(zParameter[n++], out eInterpType) )
 																		m_cNoisemap.WarpInterpolationType = eInterpType;
 				else													throw new System.FormatException();
 				if( int.TryParse(zParameter[n++], out iValue) )			m_cNoisemap.WarpFrequency = iValue;

@@ -7,6 +7,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Noise.Generator;
+using Random = System.Random;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WinForms;
@@ -434,9 +435,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				return;
 			}
 			xucPreviewOpenGLMain.Initialize(m_cDeviceGeneratorNoisemapSource.Datamap);
-			xucPreviewOpenGLMain.SetSupportedViewModes(nHasViewFlat: true, nHasViewWireframe: true, nHasViewTopology: true);
-			xucPreviewOpenGLMain.DoShowAltitudePanel(DoShowAltitudePanel: true);
-			xucPreviewOpenGLMain.DoShowToolStripSourceButton(DoShowToolStripSourceButton: false);
+			xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+			xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+			xucPreviewOpenGLMain.DoShowToolStripSourceButton(false);
 			xucPreviewOpenGLMain.SetThreadsCaption(m_cDeviceGeneratorNoisemapSource.SIMDCount, m_cDeviceGeneratorNoisemapSource.ThreadCount);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(PreviewOpenGLPanel.EPanelMode.ModifiedOnly, PreviewOpenGLPanel.EViewMode.Perspective, m_cDeviceGeneratorNoisemapSource.Datamap);
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(Colorset.EName.Earth, true);
@@ -601,39 +602,39 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 // SetProperties takes positional values for offsets, seed, seamlessness, type,
                 // generator and noisemap values, and warp settings. The meaning of each position
                 // is defined by BillowDevice.
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type1Billow, 800, 0, 6, 42, 1, 180, 65, 540, nIsWarpEnabled: false, 0, Warp.EInterpolationType.Quintic, 0, 0);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type1Billow, 800, 0, 6, 42, 1, 180, 65, 540, false, 0, Warp.EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.Bumpy:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type3Bumpy, 500, 0, 16, 40, 1, 200, 80, 572, nIsWarpEnabled: false, 0, Warp.EInterpolationType.Quintic, 0, 0);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type3Bumpy, 500, 0, 16, 40, 1, 200, 80, 572, false, 0, Warp.EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.Coastal:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type3Bumpy, 270, 345, 8, 35, 10, 200, 76, 562, nIsWarpEnabled: true, 0, Warp.EInterpolationType.Quintic, 2000, 20);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type3Bumpy, 270, 345, 8, 35, 10, 200, 76, 562, true, 0, Warp.EInterpolationType.Quintic, 2000, 20);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.GoWithTheFlow:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type2River, 500, 1000, 16, 40, 10, 200, 72, 555, nIsWarpEnabled: true, 0, Warp.EInterpolationType.Quintic, 1000, 50);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type2River, 500, 1000, 16, 40, 10, 200, 72, 555, true, 0, Warp.EInterpolationType.Quintic, 1000, 50);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.Islands:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type5Island, 750, 760, 16, 40, 1, 200, 44, 483, nIsWarpEnabled: false, 0, Warp.EInterpolationType.Quintic, 0, 0);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type5Island, 750, 760, 16, 40, 1, 200, 44, 483, false, 0, Warp.EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.Knots:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type3Bumpy, 500, 0, 16, 50, 17, 200, 106, 636, nIsWarpEnabled: true, 0, Warp.EInterpolationType.Quintic, 2000, 50);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type3Bumpy, 500, 0, 16, 50, 17, 200, 106, 636, true, 0, Warp.EInterpolationType.Quintic, 2000, 50);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.Lakes:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type4Lake, 550, 145, 16, 40, 1, 200, 49, 494, nIsWarpEnabled: false, 0, Warp.EInterpolationType.Quintic, 0, 0);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type4Lake, 550, 145, 16, 40, 1, 200, 49, 494, false, 0, Warp.EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.PuffMountains:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type1Billow, 800, 500, 16, 40, 1, 200, 58, 518, nIsWarpEnabled: false, 0, Warp.EInterpolationType.Quintic, 0, 0);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type1Billow, 800, 500, 16, 40, 1, 200, 58, 518, false, 0, Warp.EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			case EPreset.Rivers:
-                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, nIsSeamless: true, Billow.EBillowType.Type2River, 500, 300, 16, 40, 1, 200, 89, 596, nIsWarpEnabled: false, 0, Warp.EInterpolationType.Quintic, 0, 0);
+                m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, true, Billow.EBillowType.Type2River, 500, 300, 16, 40, 1, 200, 89, 596, false, 0, Warp.EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Earth);
 				break;
 			}

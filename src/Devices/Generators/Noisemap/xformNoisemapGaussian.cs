@@ -1358,14 +1358,14 @@ internal class xformNoisemapGaussian : XtraForm
 
         case EPreset.Basic:
             m_cDeviceGeneratorNoisemapLocal.SetProperties(
-                seed: 0,
-                sizeNoisemap: 48,
-                standardDeviation: 30,
-                outputRange: 80,
-                outputOffset: 50,
-                smoothStyle: Modifier.Smooth.ESmoothStyle.Gaussian,
-                smoothStrength: 100,
-                smoothSize: Modifier.Smooth.ESmoothSize.Size9x9);
+                0,
+                48,
+                30,
+                80,
+                50,
+                Modifier.Smooth.ESmoothStyle.Gaussian,
+                100,
+                Modifier.Smooth.ESmoothSize.Size9x9);
             // The second argument is the colorset's auto-range flag. Only Default and Detail turn
             // it on.
             SelectColorset(Material.Colorset.EName.Earth, false);
@@ -1373,40 +1373,40 @@ internal class xformNoisemapGaussian : XtraForm
 
         case EPreset.Cubic:
             m_cDeviceGeneratorNoisemapLocal.SetProperties(
-                seed: 0,
-                sizeNoisemap: 48,
-                standardDeviation: 30,
-                outputRange: 50,
-                outputOffset: 50,
-                smoothStyle: Modifier.Smooth.ESmoothStyle.Median,
-                smoothStrength: 100,
-                smoothSize: Modifier.Smooth.ESmoothSize.Size9x9);
+                0,
+                48,
+                30,
+                50,
+                50,
+                Modifier.Smooth.ESmoothStyle.Median,
+                100,
+                Modifier.Smooth.ESmoothSize.Size9x9);
             SelectColorset(Material.Colorset.EName.Earth, false);
             break;
 
         case EPreset.Detail:
             m_cDeviceGeneratorNoisemapLocal.SetProperties(
-                seed: 0,
-                sizeNoisemap: 1024,
-                standardDeviation: 30,
-                outputRange: 5,
-                outputOffset: 50,
-                smoothStyle: Modifier.Smooth.ESmoothStyle.Average,
-                smoothStrength: 0,
-                smoothSize: Modifier.Smooth.ESmoothSize.Size3x3);
+                0,
+                1024,
+                30,
+                5,
+                50,
+                Modifier.Smooth.ESmoothStyle.Average,
+                0,
+                Modifier.Smooth.ESmoothSize.Size3x3);
             SelectColorset(Material.Colorset.EName.Earth, true);
             break;
 
         case EPreset.Circuit:
             m_cDeviceGeneratorNoisemapLocal.SetProperties(
-                seed: 0,
-                sizeNoisemap: 256,
-                standardDeviation: 75,
-                outputRange: 30,
-                outputOffset: 50,
-                smoothStyle: Modifier.Smooth.ESmoothStyle.Middle,
-                smoothStrength: 100,
-                smoothSize: Modifier.Smooth.ESmoothSize.Size11x11);
+                0,
+                256,
+                75,
+                30,
+                50,
+                Modifier.Smooth.ESmoothStyle.Middle,
+                100,
+                Modifier.Smooth.ESmoothSize.Size11x11);
             SelectColorset(Material.Colorset.EName.Earth, false);
             break;
         }
@@ -1697,9 +1697,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void simpleButtonOK_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: simpleButtonOK,
-                                            text: Properties.Resources.zForm_ContextHelp_ButtonOK,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(simpleButtonOK,
+                                            Properties.Resources.zForm_ContextHelp_ButtonOK,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1707,9 +1707,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void simpleButtonCancel_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: simpleButtonCancel,
-                                            text: Properties.Resources.zForm_ContextHelp_ButtonCancel,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(simpleButtonCancel,
+                                            Properties.Resources.zForm_ContextHelp_ButtonCancel,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1717,9 +1717,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void simpleButtonPreview_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: simpleButtonPreview,
-                                            text: Properties.Resources.zForm_ContextHelp_ButtonPreview,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(simpleButtonPreview,
+                                            Properties.Resources.zForm_ContextHelp_ButtonPreview,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1727,9 +1727,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void comboBoxEditGeneratorPresets_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: comboBoxEditGeneratorPresets,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Preset,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(comboBoxEditGeneratorPresets,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Preset,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1737,9 +1737,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void spinEditGeneratorSeed_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: spinEditGeneratorSeed,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Seed,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(spinEditGeneratorSeed,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Seed,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1747,9 +1747,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void simpleButtonGeneratorRandomSeed_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: simpleButtonGeneratorRandomSeed,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_SeedRandom,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(simpleButtonGeneratorRandomSeed,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_SeedRandom,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1757,9 +1757,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void trackBarControlSize_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: trackBarControlSize,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Size,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(trackBarControlSize,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Size,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1767,9 +1767,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void spinEditSize_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: spinEditSize,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Size,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(spinEditSize,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_Size,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1777,9 +1777,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void trackBarControlHeightfieldOutputRange_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: trackBarControlHeightfieldOutputRange,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(trackBarControlHeightfieldOutputRange,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1787,9 +1787,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void spinEditHeightfieldOutputRange_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: spinEditHeightfieldOutputRange,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(spinEditHeightfieldOutputRange,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_Range,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1797,9 +1797,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void trackBarControlHeightfieldStandardDeviation_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: trackBarControlHeightfieldStandardDeviation,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_StandardDeviation,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(trackBarControlHeightfieldStandardDeviation,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_StandardDeviation,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1807,9 +1807,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void spinEditHeightfieldStandardDeviation_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: spinEditHeightfieldStandardDeviation,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_StandardDeviation,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(spinEditHeightfieldStandardDeviation,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_StandardDeviation,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1817,9 +1817,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void trackBarControlHeightfieldOutputOffset_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: trackBarControlHeightfieldOutputOffset,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(trackBarControlHeightfieldOutputOffset,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1827,9 +1827,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void spinEditHeightfieldOutputOffset_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: spinEditHeightfieldOutputOffset,
-                                            text: Properties.Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(spinEditHeightfieldOutputOffset,
+                                            Properties.Resources.zFormGeneratorNoisemap_ContextHelp_OutputOffset,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1837,9 +1837,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void comboBoxEditSmoothStyle_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: comboBoxEditSmoothStyle,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStyle,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(comboBoxEditSmoothStyle,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStyle,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1847,9 +1847,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void trackBarControlSmoothStrength_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: trackBarControlSmoothStrength,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(trackBarControlSmoothStrength,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1857,9 +1857,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void spinEditSmoothStrength_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: spinEditSmoothStrength,
-                                            text: Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(spinEditSmoothStrength,
+                                            Properties.Resources.zFormGeneratorNoisemapRandom_ContextHelp_SmoothStrength,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1867,9 +1867,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void trackBarControlSmoothSize_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: trackBarControlSmoothSize,
-                                            text: Properties.Resources.zFormNoisemapRandom_ContextHelp_SmoothSize,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(trackBarControlSmoothSize,
+                                            Properties.Resources.zFormNoisemapRandom_ContextHelp_SmoothSize,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -1877,9 +1877,9 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void comboBoxEditSmoothSize_HelpRequested(object? sender, HelpEventArgs hlpevent)
     {
-        System.Windows.Forms.Help.ShowPopup(control: comboBoxEditSmoothSize,
-                                            text: Properties.Resources.zFormNoisemapRandom_ContextHelp_SmoothSize,
-                                            position: System.Windows.Forms.Cursor.Position);
+        System.Windows.Forms.Help.ShowPopup(comboBoxEditSmoothSize,
+                                            Properties.Resources.zFormNoisemapRandom_ContextHelp_SmoothSize,
+                                            System.Windows.Forms.Cursor.Position);
     }
 
     #endregion

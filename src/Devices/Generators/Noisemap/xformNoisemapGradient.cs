@@ -430,14 +430,14 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				return;
 			}
 			xucPreviewOpenGLMain.Initialize(m_cDeviceGeneratorNoisemapSource.Datamap);
-			xucPreviewOpenGLMain.SetSupportedViewModes(interactiveViewMode: true, xyzViewMode: true, altitudeViewMode: true);
-			xucPreviewOpenGLMain.DoShowAltitudePanel(doShow: true);
-			xucPreviewOpenGLMain.DoShowToolStripSourceButton(doShow: false);
+			xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+			xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+			xucPreviewOpenGLMain.DoShowToolStripSourceButton(false);
 			xucPreviewOpenGLMain.SetThreadsCaption(m_cDeviceGeneratorNoisemapSource.SIMDCount, m_cDeviceGeneratorNoisemapSource.ThreadCount);
 			// Uses the caller's datamap, so the preview matches the terrain the generator will
 			// write to.
 			xucPreviewOpenGLMain.PreviewOpenGLPanel.Initialize(QUAMERA.HMES.WinForms.Preview.PreviewOpenGLPanel.EPanelMode.ModifiedOnly, QUAMERA.HMES.WinForms.Preview.PreviewOpenGLPanel.EViewMode.Perspective, m_cDeviceGeneratorNoisemapSource.Datamap);
-			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(QUAMERA.HMES.Material.Colorset.EName.Earth, doUpdateMaterials: true);
+			xucPreviewOpenGLMain.PreviewOpenGLPanel.SelectColorset(QUAMERA.HMES.Material.Colorset.EName.Earth, true);
 			// The form is reset before the controls are filled in, so SetControlsToProperties is
 			// applied to a cleared state.
 			ResetForm();

@@ -9,6 +9,7 @@ using static QUAMERA.HMES.Datamap;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Noise.Generator;
+using Random = System.Random;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WinForms.Preview;
 using QUAMERA.HMES.DevExpressx;

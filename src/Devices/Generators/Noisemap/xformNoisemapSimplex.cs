@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Noise.Generator;
+using Random = System.Random;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WindowTheme;

@@ -4,6 +4,7 @@ using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Noise.Generator;
+using Random = System.Random;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
 using QUAMERA.HMES.WinForms;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Noise.Generator;
+using Random = System.Random;
 using static QUAMERA.HMES.Noise.Generator.Voronoi;
 using static QUAMERA.HMES.Noise.Generator.Warp;
 using QUAMERA.HMES.Properties;
@@ -411,9 +412,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				return;
 			}
 			xucPreviewOpenGLMain.Initialize(m_cDeviceGeneratorNoisemapSource.Datamap);
-			xucPreviewOpenGLMain.SetSupportedViewModes(DoShow2DButtons: true, DoShow3DButtons: true, DoUse3DDefault: true);
-			xucPreviewOpenGLMain.DoShowAltitudePanel(DoShow: true);
-			xucPreviewOpenGLMain.DoShowToolStripSourceButton(DoShow: false);
+			xucPreviewOpenGLMain.SetSupportedViewModes(true, true, true);
+			xucPreviewOpenGLMain.DoShowAltitudePanel(true);
+			xucPreviewOpenGLMain.DoShowToolStripSourceButton(false);
 			xucPreviewOpenGLMain.SetThreadsCaption(m_cDeviceGeneratorNoisemapSource.SIMDCount, m_cDeviceGeneratorNoisemapSource.ThreadCount);
 			// The preview works on a modified copy of the source datamap, which the builds write
 			// into. The source datamap is not changed by previews.
@@ -581,47 +582,47 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				SelectDefault();
 				break;
 			case EPreset.Basic:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 600, 0, 0, 55, 506, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 600, 0, 0, 55, 506, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Grayscale);
 				break;
 			case EPreset.BigDunes:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 800, 19, 0, 52, 500, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 800, 19, 0, 52, 500, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Desert, nIsAutoRange: false);
 				break;
 			case EPreset.CartoonCanyons:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Difference21, EVoronoiDistanceMethod.DM5Minkowski4, 400, 120, 0, 56, 507, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Difference21, EVoronoiDistanceMethod.DM5Minkowski4, 400, 120, 0, 56, 507, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.CanyonRiver);
 				break;
 			case EPreset.DistortionDunes:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Difference21, EVoronoiDistanceMethod.DM5Minkowski4, 500, 0, 0, 47, 485, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Difference21, EVoronoiDistanceMethod.DM5Minkowski4, 500, 0, 0, 47, 485, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Desert, nIsAutoRange: false);
 				break;
 			case EPreset.Hive:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 1000, 0, 100, 100, 624, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 1000, 0, 100, 100, 624, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.WoodlandLake);
 				break;
 			case EPreset.Ice:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM5Minkowski4, 600, 0, 200, 54, 494, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM5Minkowski4, 600, 0, 200, 54, 494, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Arctic);
 				break;
 			case EPreset.RealDunes:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 300, 0, 0, 100, 535, nIsWarpEnable: true, 0, EInterpolationType.Quintic, 1000, 50);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 300, 0, 0, 100, 535, true, 0, EInterpolationType.Quintic, 1000, 50);
 				SelectColorset(Colorset.EName.Desert, nIsAutoRange: false);
 				break;
 			case EPreset.SmallDunes:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 4000, 0, 0, 10, 500, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM1Length, 4000, 0, 0, 10, 500, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Desert, nIsAutoRange: false);
 				break;
 			case EPreset.TronCircuit:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Fourth, EVoronoiDistanceMethod.DM3Chebychev, 500, 0, 100, 25, 500, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Fourth, EVoronoiDistanceMethod.DM3Chebychev, 500, 0, 100, 25, 500, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.Arctic);
 				break;
 			case EPreset.Tutankhamun:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM2Manhattan, 400, 250, 0, 49, 492, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.First, EVoronoiDistanceMethod.DM2Manhattan, 400, 250, 0, 49, 492, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.DesertOasis, nIsAutoRange: false);
 				break;
 			case EPreset.WeirdWorld:
-				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Difference41, EVoronoiDistanceMethod.DM5Minkowski4, 400, 0, 100, 90, 600, nIsWarpEnable: false, 0, EInterpolationType.Quintic, 0, 0);
+				m_cDeviceGeneratorNoisemapLocal.SetProperties(0, 0, 0, EVoronoiType.Difference41, EVoronoiDistanceMethod.DM5Minkowski4, 400, 0, 100, 90, 600, false, 0, EInterpolationType.Quintic, 0, 0);
 				SelectColorset(Colorset.EName.SandstoneWater);
 				break;
 			}

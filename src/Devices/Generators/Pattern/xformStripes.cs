@@ -127,7 +127,7 @@ internal class xformStripes : XtraForm
         // The panel shows the original and modified maps side by side, and the worker reads both,
         // so this must run before any preview can start.
         xucPreviewBitmapMain.Initialize(PreviewDatamapPanel.EPanelMode.OriginalAndModified, m_cStripesDeviceSource.Datamap);
-        xucPreviewBitmapMain.DoShowToolStripNormalizeButton(nDoShow: false);
+        xucPreviewBitmapMain.DoShowToolStripNormalizeButton(false);
         xucPreviewBitmapMain.SetPopsCaption(m_cStripesDeviceSource.SIMDCount, m_cStripesDeviceSource.ThreadCount);
         // The local copy is filled before the controls are set from it, so the controls start out
         // at the caller's values.

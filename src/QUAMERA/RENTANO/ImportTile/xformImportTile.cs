@@ -15,6 +15,7 @@ using QUAMERA.HMES.Statistics;
 using Hjg.Pngcs;
 using Common = QUAMERA.HMES.GIS.Common;
 using FileInfo = System.IO.FileInfo;
+using Convert = System.Convert;
 
 namespace QUAMERA.HMES.ImportTile
 {

@@ -15,6 +15,7 @@ using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.GIS;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Modifier;
+using Convert = System.Convert;
 
 namespace QUAMERA.HMES.FileFormats.Dem
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.WinForms;
+using static QUAMERA.HMES.Noise.Generator.Gradient;
 using Stringx = QUAMERA.HMES.Helpers.Text.Stringx;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap

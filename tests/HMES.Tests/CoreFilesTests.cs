@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Concurrent;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+
+using QUAMERA.HMES;
+using QUAMERA.HMES.FileScale;
+using QUAMERA.HMES.FileSystem;
+
+using Xunit;
+
+using Directory = System.IO.Directory;
+using Path = System.IO.Path;
+
+namespace HMES.Tests
+{
+    /// <summary>
+    /// The file, settings, progress and colour classes that the command line, the dialogs, the
+    /// settings and every long job rest on.
+    /// </summary>
+    public class CoreFilesTests
+    {
+        // PrivateProfile writes to the private data folder, which follows XDG_DATA_HOME under
+        // Mono; the settings tests point it at a temp folder one at a time.
+        private static readonly object SettingsFolderLock = new object();
+
+        private static void WithTempSettingsFolder(Action<string> test)
+        {
+            lock (SettingsFolderLock)
+            {
+                string zSaved = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+                string zFolder = Path.Combine(Path.GetTempPath(), "hmes-settings-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(zFolder);
+                try
+                {
+                    Environment.SetEnvironmentVariable("XDG_DATA_HOME", zFolder);
+                    test(zFolder);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("XDG_DATA_HOME", zSaved);
+                    Directory.Delete(zFolder, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void CommandLinePathsGiveTheFormatAndTheOutputName()
+        {
+            // -c takes the source format from the extension and names the output after it.
+            string zSource = Path.Combine("maps", "hill.v2", "terrain.png");
+            Assert.Equal(FileFormatIndex.EIndex.PNG_LIB, FileFormatIndex.IndexFromExtension(Extension.GetExtension(zSource)));
+            Assert.Equal(Path.Combine("maps", "hill.v2", "terrain.r16"), Extension.Change(zSource, "r16"));
+
+            // A dotted folder is no extension: the name has none, so no format and the new one is added.
+            string zBare = Path.Combine("maps", "hill.v2", "terrain");
+            Assert.Equal(FileFormatIndex.EIndex.None, FileFormatIndex.IndexFromExtension(Extension.GetExtension(zBare)));
+            Assert.Equal(zBare + ".tif", Extension.Change(zBare, ".tif"));
+            Assert.Equal(zBare, Filespec.GetFilespecWithoutExtension(zBare));
+            Assert.Equal(zBare + "_Flat.png", Filespec.AppendToFileName(zSource, "_Flat"));
+
+            string zPath = null, zName = null, zExtension = null;
+            Filespec.Split(zSource, ref zPath, ref zName, ref zExtension);
+            Assert.Equal(zSource, zPath + zName + zExtension);
+            Assert.Equal("terrain", zName);
+            Assert.Equal(".png", zExtension);
+        }
+
+        [Fact]
+        public void IncrementalFilespecSkipsTakenNames()
+        {
+            string zFolder = Path.Combine(Path.GetTempPath(), "hmes-inc-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            try
+            {
+                string zProject = Path.Combine(zFolder, "Island.TSworld");
+                File.WriteAllText(Path.Combine(zFolder, "Island_001.TSworld"), "");
+                Assert.Equal(Path.Combine(zFolder, "Island_002.TSworld"), Filespec.CreateIncrementalFilespec(zProject));
+                Assert.Equal(Path.Combine(zFolder, "Island_010.TSworld"), Filespec.CreateIncrementalFilespec(Path.Combine(zFolder, "Island_009.TSworld")));
+            }
+            finally
+            {
+                Directory.Delete(zFolder, true);
+            }
+        }
+
+        [Fact]
+        public void SettingsReadBackWhatWasWritten()
+        {
+            WithTempSettingsFolder(zFolder =>
+            {
+                PrivateProfile.WriteInteger("Units", "ScaleY", 1024);
+                PrivateProfile.WriteBoolean("System", "EventLogEnabled", true);
+                PrivateProfile.WriteString("File", "CurrentHeightmapFolder", "/data/maps");
+                PrivateProfile.WriteSingle("Units", "Ratio", 0.125f);
+                PrivateProfile.WriteDouble("Scene", "FOV", 47.5);
+                // The same key in another section stays apart, and a second write replaces.
+                PrivateProfile.WriteInteger("Scene", "ScaleY", 7);
+                PrivateProfile.WriteInteger("Units", "ScaleY", 2048);
+
+                Assert.Equal(2048, PrivateProfile.ReadInteger("Units", "ScaleY", 0, 0, 4096));
+                Assert.Equal(7, PrivateProfile.ReadInteger("scene", "scaley", 0, 0, 4096));
+                Assert.True(PrivateProfile.ReadBoolean("System", "EventLogEnabled", false));
+                Assert.Equal("/data/maps", PrivateProfile.ReadString("File", "CurrentHeightmapFolder", ""));
+                Assert.Equal(0.125f, PrivateProfile.ReadSingle("Units", "Ratio", 1f, 0f, 10f));
+                Assert.Equal(47.5, PrivateProfile.ReadDouble("Scene", "FOV", 0, 0, 180));
+
+                // One plain ini file in the settings folder, one line per key.
+                string[] zaFiles = Directory.GetFiles(zFolder, "*.INI", SearchOption.AllDirectories);
+                Assert.Single(zaFiles);
+                string[] zaLines = File.ReadAllLines(zaFiles[0]);
+                Assert.Single(zaLines, "ScaleY=2048");
+                Assert.Contains("[Units]", zaLines);
+            });
+        }
+
+        [Fact]
+        public void SettingsReadsFallBackToTheDefaultAndClampToTheRange()
+        {
+            WithTempSettingsFolder(zFolder =>
+            {
+                // No file yet.
+                Assert.Equal(512, PrivateProfile.ReadInteger("Units", "ScaleY", 512, 32, 2048));
+                Assert.Equal("x", PrivateProfile.ReadString("Units", "Name", "x"));
+
+                PrivateProfile.WriteInteger("Scene", "Yaw", 360);
+                PrivateProfile.WriteString("Scene", "Pitch", "level");
+                PrivateProfile.WriteSingle("Units", "SpacingX", 0.5f);
+
+                Assert.Equal(359, PrivateProfile.ReadInteger("Scene", "Yaw", 0, 0, 359));
+                Assert.Equal(-10, PrivateProfile.ReadInteger("Scene", "Pitch", -10, -90, 0));
+                Assert.Equal(1.0f, PrivateProfile.ReadSingle("Units", "SpacingX", 100f, 1f, 65536f));
+                Assert.True(PrivateProfile.ReadBoolean("Scene", "Missing", true));
+
+                // CreateIniFile empties the file, so every read falls back again.
+                Assert.True(PrivateProfile.CreateIniFile());
+                Assert.Equal(0, PrivateProfile.ReadInteger("Scene", "Yaw", 0, 0, 359));
+            });
+        }
+
+        [Fact]
+        public void ProgressReachesTheWorkerOncePerPercent()
+        {
+            var percents = new ConcurrentQueue<int>();
+            using (var cWorker = new BackgroundWorker { WorkerReportsProgress = true })
+            {
+                cWorker.ProgressChanged += (s, e) => percents.Enqueue(e.ProgressPercentage);
+
+                QUAMERA.HMES.BackgroundWorkerProgress.Report.SetReportProgressInterval(1000);
+                for (int i = 0; i < 1000; i++)
+                    QUAMERA.HMES.BackgroundWorkerProgress.Report.ReportProgress(i, cWorker);
+
+                // A second pass after a reset reports from the start again.
+                QUAMERA.HMES.BackgroundWorkerProgress.Report.ResetReportProgress();
+                QUAMERA.HMES.BackgroundWorkerProgress.Report.ReportProgress(0, cWorker);
+
+                // A job without a worker, or with one that takes no progress, reports nothing.
+                QUAMERA.HMES.BackgroundWorkerProgress.Report.ReportProgress(5, null);
+                using (var cSilent = new BackgroundWorker())
+                    QUAMERA.HMES.BackgroundWorkerProgress.Report.ReportProgress(5, cSilent);
+
+                // The events are posted to the thread pool.
+                for (int iWait = 0; iWait < 200 && percents.Count < 101; iWait++)
+                    System.Threading.Thread.Sleep(10);
+            }
+            System.Threading.Thread.Sleep(50);
+            Assert.Equal(Enumerable.Range(0, 100).Concat(new[] { 0 }).OrderBy(i => i), percents.OrderBy(i => i));
+        }
+
+        [Fact]
+        public void DialogFiltersListTheFormatsInTheCallersOrder()
+        {
+            Func<string, int> entries = zFilter => zFilter.Split('|').Length / 2;
+            Func<string, int, string> pattern = (zFilter, iIndex) => zFilter.Split('|')[2 * iIndex - 1];
+
+            // Import: one entry per EOpenIndex, the last (35) takes every pattern.
+            Assert.Equal((int)FileFormatIndex.EOpenIndex.All, entries(FileFilter.FilterTerrainImport));
+            string zAll = pattern(FileFilter.FilterTerrainImport, 35);
+            Assert.Contains("*.bil", zAll.Split(';'));
+            Assert.Contains("*.xml", zAll.Split(';'));
+            // Export: one entry per ESaveIndex after None.
+            Assert.Equal(Enum.GetValues(typeof(FileFormatIndex.ESaveIndex)).Length - 1, entries(FileFilter.FilterTerrainExport));
+
+            // FileBrowse maps BMP, JPG, PNG, TIF to entries 1 to 4.
+            Assert.Equal("*.jpg;*.jpeg;*.jpe", pattern(FileFilter.FilterImageColor24Save, 2));
+
+            Assert.True(FileFilter.IsImageFilter(Path.Combine("a.b", "MASK.PNG")));
+            Assert.False(FileFilter.IsImageFilter("mask.tsmap"));
+            Assert.True(FileFilter.IsHeightmapFilter("hill.TSmap"));
+            Assert.Equal(FileFilter.EFileType.JPG, FileFilter.FileTypeFromExtension(".jpeg"));
+            Assert.Equal(FileFilter.EFileType.Unknown, FileFilter.FileTypeFromExtension(".xyz"));
+        }
+
+        [Fact]
+        public void FileScaleRecordsTheRangeWithoutVoidsAndConvertsBothWays()
+        {
+            ScaleValues.Default();
+            ScaleValues.VoidValue = -32768;
+            ScaleValues.Reset();
+            foreach (short s in new short[] { 120, -32768, 15, 900 })
+                ScaleValues.SetNewValue(s);
+            Assert.Equal(15.0, ScaleValues.LowValue);
+            Assert.Equal(900.0, ScaleValues.HighValue);
+            Assert.True(ScaleValues.HasVoids);
+
+            // Scale maps the map's range onto the recorded one; Normal maps 0..100 onto the type.
+            Assert.Equal(457.5, ScaleValues.GetScaledValue(50, 0, 100));
+            Assert.Equal((ushort)458, QUAMERA.HMES.FileScale.Convert.FloatToUShort(Common.EFileScale.Scale, 50f, 0f, 100f));
+            Assert.Equal((byte)128, QUAMERA.HMES.FileScale.Convert.FloatToByte(Common.EFileScale.Normal, 50f, 0f, 100f));
+            Assert.Equal(short.MinValue, QUAMERA.HMES.FileScale.Convert.FloatToShort(Common.EFileScale.Normal, 0f, 0f, 100f));
+            Assert.Equal((byte)255, QUAMERA.HMES.FileScale.Convert.FloatToByte(Common.EFileScale.Normal, 140f, 0f, 100f));
+            Assert.Equal(0.25f, QUAMERA.HMES.FileScale.Convert.FloatToSingle(Common.EFileScale.Normal, 25f, 0f, 100f));
+            Assert.Equal(Common.EFileScale.Scale, (Common.EFileScale)Array.IndexOf(Common.FileScaleList, QUAMERA.HMES.Properties.Resources.zFileScale_Scale));
+            ScaleValues.Default();
+        }
+
+        [Fact]
+        public void InterfaceColorKeysAreUniqueAndCopiesStandApart()
+        {
+            var cColors = new InterfaceColors();
+            var keys = Enum.GetValues(typeof(InterfaceColors.Group)).Cast<InterfaceColors.Group>()
+                .SelectMany(g => Enumerable.Range(0, cColors.GetGroupColorList(g).Length).Select(i => cColors.GetIniName(g, i)))
+                .ToList();
+            Assert.Equal(keys.Count, keys.Distinct(StringComparer.OrdinalIgnoreCase).Count());
+            Assert.Contains("Viewport_Background", keys);
+
+            var cCopy = new InterfaceColors();
+            cColors.SetColor(InterfaceColors.Viewport.Grid, System.Drawing.Color.Red);
+            cCopy.Copy(cColors);
+            cColors.ResetGroup(InterfaceColors.Group.Viewport);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), cCopy.GetColor(InterfaceColors.Group.Viewport, (int)InterfaceColors.Viewport.Grid).ToArgb());
+            Assert.Equal(cColors.GetColorDefault(InterfaceColors.Viewport.Grid), cColors.GetColor(InterfaceColors.Viewport.Grid));
+        }
+    }
+}

@@ -1,0 +1,296 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Numerics;
+
+using QUAMERA.HMES;
+using QUAMERA.HMES.Devices;
+using QUAMERA.HMES.GDIDrawing;
+using QUAMERA.HMES.Generics;
+using QUAMERA.HMES.Settings;
+
+using Xunit;
+
+namespace HMES.Tests
+{
+    /// <summary>
+    /// The core number, thread-strip and bitmap classes that the array, filter, device and
+    /// channel jobs rest on.
+    /// </summary>
+    public class CoreMathTests
+    {
+        // Scaling reads the shared thread setting, so the tests that change it must not overlap.
+        private static readonly object ThreadSettingLock = new object();
+
+        [Fact]
+        public void ThreadStripsCoverEveryLineOnce()
+        {
+            lock (ThreadSettingLock)
+            {
+                int iSaved = Systemx.ThreadCount;
+                try
+                {
+                    foreach (int iThreads in new[] { 0, 1, 3, 8, 64 })
+                    {
+                        Systemx.ThreadCount = iThreads;
+                        foreach (int iLines in new[] { 1, 2, 5, 7, 100, 1023, 4096 })
+                        {
+                            int iStrips = Scaling.CalculateArrayThreadStripProperties(iLines);
+                            Assert.InRange(iStrips, 1, iLines);
+                            int iNext = 0;
+                            int iSmallest = int.MaxValue, iLargest = 0;
+                            for (int i = 0; i < iStrips; i++)
+                            {
+                                Assert.Equal(iNext, Scaling.ArrayThreadStripLineStart(i));
+                                iNext = Scaling.ArrayThreadStripLineEnd(i);
+                                int iCount = Scaling.ArrayThreadStripLineCount(i);
+                                Assert.Equal(iNext - Scaling.ArrayThreadStripLineStart(i), iCount);
+                                iSmallest = Math.Min(iSmallest, iCount);
+                                iLargest = Math.Max(iLargest, iCount);
+                            }
+                            Assert.Equal(iLines, iNext);
+                            Assert.InRange(iLargest - iSmallest, 0, 1);
+                        }
+                    }
+                    Assert.Throws<ArgumentOutOfRangeException>(() => Scaling.ArrayThreadStripLineStart(64));
+                }
+                finally
+                {
+                    Systemx.ThreadCount = iSaved;
+                }
+            }
+        }
+
+        [Fact]
+        public void AlignedStripsHoldWholeVectorsAndReachTheEnd()
+        {
+            lock (ThreadSettingLock)
+            {
+                int iSaved = Systemx.ThreadCount;
+                try
+                {
+                    Systemx.ThreadCount = 3;
+                    int iVector = Vector<float>.Count;
+                    int iLength = iVector * 10 + 3;
+                    int iStrips = Scaling.CalculateArrayThreadStripPropertiesAligned(iLength);
+                    Assert.Equal(3, iStrips);
+                    int iNext = 0;
+                    for (int i = 0; i < iStrips; i++)
+                    {
+                        Assert.Equal(iNext, Scaling.ArrayThreadStripLineStart(i));
+                        Assert.Equal(0, Scaling.ArrayThreadStripLineStart(i) % iVector);
+                        iNext = Scaling.ArrayThreadStripLineEnd(i);
+                        if (i < iStrips - 1) Assert.Equal(0, Scaling.ArrayThreadStripLineCount(i) % iVector);
+                    }
+                    Assert.Equal(iLength, iNext);
+                    // The vector workers have no scalar tail, so a length that is not a whole
+                    // number of vectors must not take the thread-vector path.
+                    Assert.False(Scaling.DoUseThreadVectorMethod(Scaling.THREAD_MINIMUM_ELEMENTS + 1));
+                }
+                finally
+                {
+                    Systemx.ThreadCount = iSaved;
+                }
+            }
+        }
+
+        [Fact]
+        public void ThreadMethodNeedsSeveralThreadsAndALargeArray()
+        {
+            lock (ThreadSettingLock)
+            {
+                int iSaved = Systemx.ThreadCount;
+                try
+                {
+                    Systemx.ThreadCount = 1;
+                    Assert.Equal(1, Scaling.GetThreadCount());
+                    Assert.False(Scaling.DoUseThreadMethod(4096, 4096));
+                    Systemx.ThreadCount = 4;
+                    Assert.Equal(4, Scaling.GetThreadCount());
+                    Assert.True(Scaling.DoUseThreadMethod(4096, 4096));
+                    Assert.False(Scaling.DoUseThreadMethod(16, 16));
+                    Assert.False(Scaling.DoUseThreadMethod(Scaling.THREAD_MINIMUM_ELEMENTS, 1));
+                    Assert.True(Scaling.DoUseThreadMethod(Scaling.THREAD_MINIMUM_ELEMENTS));
+                    // Entry 0 is automatic and entry n is n threads, so every stored count is a
+                    // valid list position.
+                    Systemx.ThreadCount = 0;
+                    Assert.Equal(Environment.ProcessorCount, Scaling.GetThreadCount());
+                    Assert.Equal(Math.Max(2, Environment.ProcessorCount + 1), Scaling.GetThreadStringList().Length);
+                }
+                finally
+                {
+                    Systemx.ThreadCount = iSaved;
+                }
+            }
+        }
+
+        [Fact]
+        public void NumberRulesClampOrderAndRound()
+        {
+            Assert.Equal(0, Numberx.Clamp(-5, 0, 255));
+            Assert.Equal(255, Numberx.Clamp(300, 0, 255));
+            Assert.Equal(0.5f, Numberx.Clamp(0.5f, 0.0f, 1.0f));
+            Assert.Equal(100.0, 250.0.Clamp(0.0, 100.0));
+
+            float fLow = 60, fHigh = 20;
+            Numberx.NumericalOrder(ref fLow, ref fHigh);
+            Assert.Equal(20, fLow);
+            Assert.Equal(60, fHigh);
+
+            Assert.Equal(3, Numberx.ToIntRound(2.5));
+            Assert.Equal(-3, Numberx.DoubleToInt32(-2.5));
+            Assert.Equal(int.MaxValue, Numberx.DoubleToInt32(1e12));
+            Assert.Equal(48, Numberx.RoundUp(36, 16));
+            Assert.Equal(48, Numberx.RoundUp(48, 16));
+            Assert.Equal(4, Numberx.IntDivideWithRounding(7, 2));
+            Assert.Equal(256, Numberx.Percent(512, 50));
+            Assert.Equal(50.0, Numberx.PercentOf(256, 512));
+            Assert.False(Numberx.IsEven(3601L * 3601L * 2L + 1L));
+        }
+
+        [Fact]
+        public void MathScalarsAndSafeOperations()
+        {
+            // Low 20, high 60 onto 0..100: 40 becomes (40 - 20) * 2.5 = 50.
+            Assert.Equal(2.5f, Mathx.NormalizeScalar(20f, 60f, 0f, 100f));
+            // A flat map gives 0 rather than infinity, so (value - low) * scalar stays 0.
+            Assert.Equal(0f, Mathx.NormalizeScalar(30f, 30f, 0f, 100f));
+            Assert.Equal(255.0, Mathx.NormalizeTo8bitScalar(0, 1));
+            Assert.Equal(0f, Mathx.DivideSafe(1f, 0f));
+            Assert.Equal(0f, Mathx.SqrtSafe(-0.0001f));
+            Assert.Equal(2f, Mathx.NthRoot(8f, 3), 5);
+            Assert.Equal(-2f, Mathx.NthRoot(-8f, 3), 5);
+            Assert.Equal(270f, Mathx.NormalizeDegrees(-90f));
+            Assert.Equal(512, Mathx.GetNearestPowerOfTwo(700, 32, 16384));
+            Assert.Equal(1024, Mathx.GetNearestPowerOfTwo(800, 32, 16384));
+            Assert.Equal(16384, Mathx.GetNearestPowerOfTwo(100000, 32, 16384));
+            Assert.True(Mathx.IsPowerOfTwoMinusOne(255));
+            Assert.False(Mathx.IsPowerOfTwo(255));
+            Assert.Equal((byte)9, Mathx.Max((byte)3, (byte)9, (byte)5));
+        }
+
+        [Fact]
+        public void RandomNumbersIncludeBothBounds()
+        {
+            // Devices cast GetNumber(0, n - 1) to an enum of n values, so the maximum must be
+            // reachable and never exceeded.
+            RandomNumber cRandom = new RandomNumber();
+            bool[] naSeen = new bool[3];
+            for (int i = 0; i < 2000; i++)
+            {
+                int iValue = cRandom.GetNumber(0, 2);
+                Assert.InRange(iValue, 0, 2);
+                naSeen[iValue] = true;
+            }
+            Assert.All(naSeen, b => Assert.True(b));
+            Assert.InRange(cRandom.GetNumber(0, int.MaxValue), 0, int.MaxValue);
+            Assert.NotEqual(new RandomNumber().GetNumber(0, int.MaxValue), new RandomNumber().GetNumber(0, int.MaxValue));
+        }
+
+        [Fact]
+        public void SaveBitmapWritesTheFormatOfTheExtension()
+        {
+            // Tools > Save Colorset Bitmap / Save Vertex Color Bitmap save through this call.
+            string zFolder = Path.Combine(Path.GetTempPath(), "HMES.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            try
+            {
+                using (Bitmap cBitmap = new Bitmap(4, 3, PixelFormat.Format32bppArgb))
+                {
+                    cBitmap.SetPixel(1, 2, Color.FromArgb(255, 10, 200, 30));
+                    string zPng = Path.Combine(zFolder, "colorset.png");
+                    string zBmp = Path.Combine(zFolder, "colorset.bmp");
+                    Assert.True(Bitmapx.SaveBitmap(cBitmap, zPng));
+                    Assert.True(Bitmapx.SaveBitmap(cBitmap, zBmp));
+                    using (Bitmap cLoaded = new Bitmap(zPng))
+                    {
+                        Assert.Equal(ImageFormat.Png, cLoaded.RawFormat);
+                        Assert.Equal(Color.FromArgb(255, 10, 200, 30).ToArgb(), cLoaded.GetPixel(1, 2).ToArgb());
+                    }
+                    using (Bitmap cLoaded = new Bitmap(zBmp))
+                    {
+                        Assert.Equal(ImageFormat.Bmp, cLoaded.RawFormat);
+                    }
+                    Bitmap cNull = null;
+                    Assert.False(Bitmapx.SaveBitmap(cNull, zPng));
+                }
+            }
+            finally
+            {
+                Directory.Delete(zFolder, true);
+            }
+        }
+
+        [Fact]
+        public void BitplaneCopiesMoveOnlyTheirPlanes()
+        {
+            // The channel splitter and combiner build their outputs from these plane copies.
+            Bitmap cSource = new Bitmap(2, 2, PixelFormat.Format32bppArgb);
+            cSource.SetPixel(0, 0, Color.FromArgb(128, 200, 100, 50));
+            cSource.SetPixel(1, 1, Color.FromArgb(255, 0, 0, 0));
+            Bitmap cTarget = Bitmapx.NewBitmap(2, 2, PixelFormat.Format32bppArgb);
+            try
+            {
+                Assert.True(Bitmapx.Clear(ref cTarget));
+                Assert.True(Bitmapx.FillBitplaneA(ref cTarget, 255));
+                Assert.True(Bitmapx.CopyBitplaneR(cSource, ref cTarget));
+                Assert.Equal(Color.FromArgb(255, 200, 0, 0).ToArgb(), cTarget.GetPixel(0, 0).ToArgb());
+
+                Assert.True(Bitmapx.CopyBitplaneRtoA(cSource, ref cTarget));
+                Assert.Equal(200, cTarget.GetPixel(0, 0).A);
+
+                Assert.True(Bitmapx.FillBitplaneA(ref cTarget, 255));
+                Assert.True(Bitmapx.CopyBitplaneKtoRGB(cSource, ref cTarget));
+                // K is 255 minus the largest of R, G and B: 255 - 200 = 55; black gives 255.
+                Assert.Equal(Color.FromArgb(255, 55, 55, 55).ToArgb(), cTarget.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(255, 255, 255, 255).ToArgb(), cTarget.GetPixel(1, 1).ToArgb());
+
+                Bitmap cSmall = new Bitmap(1, 1, PixelFormat.Format32bppArgb);
+                Assert.False(Bitmapx.CopyBitplaneG(cSmall, ref cTarget));
+                cSmall.Dispose();
+            }
+            finally
+            {
+                cSource.Dispose();
+                Bitmapx.Dispose(ref cTarget);
+            }
+            Assert.Null(cTarget);
+            Assert.True(Bitmapx.IsNullOrEmpty(ref cTarget));
+        }
+
+        [Fact]
+        public void RotateAndBytesKeepThePixels()
+        {
+            Bitmap cBitmap = new Bitmap(3, 2, PixelFormat.Format32bppArgb);
+            cBitmap.SetPixel(0, 0, Color.Red);
+            cBitmap.SetPixel(2, 1, Color.Blue);
+            try
+            {
+                Assert.True(Bitmapx.Rotate90Clockwise(ref cBitmap));
+                // Clockwise: the top-left pixel goes to the top-right, the bottom-right to the
+                // bottom-left.
+                Assert.Equal(2, cBitmap.Width);
+                Assert.Equal(3, cBitmap.Height);
+                Assert.Equal(Color.Red.ToArgb(), cBitmap.GetPixel(1, 0).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), cBitmap.GetPixel(0, 2).ToArgb());
+
+                byte[] baBytes = Bitmapx.CopyBitmapToByteArray(cBitmap);
+                Assert.Equal(Bitmapx.GetStride(cBitmap) * cBitmap.Height, baBytes.Length);
+                Bitmap cCopy = Bitmapx.NewBitmap(cBitmap);
+                Assert.Equal(Color.Red.ToArgb(), cCopy.GetPixel(1, 0).ToArgb());
+                Assert.True(Bitmapx.FlipHorizontal(ref cCopy));
+                Assert.Equal(Color.Red.ToArgb(), cCopy.GetPixel(0, 0).ToArgb());
+                // The copy is independent of the original.
+                Assert.Equal(Color.Red.ToArgb(), cBitmap.GetPixel(1, 0).ToArgb());
+                Bitmapx.Dispose(ref cCopy);
+
+                Assert.False(Bitmapx.CopyByteArrayToBitmap(new byte[5], ref cBitmap));
+            }
+            finally
+            {
+                Bitmapx.Dispose(ref cBitmap);
+            }
+        }
+    }
+}
