@@ -28,7 +28,6 @@ namespace QUAMERA.HMES
             PNG,
             PRJ,
             RTF,
-            TGA,
             TIF,
             TXT,
         }
@@ -51,7 +50,6 @@ namespace QUAMERA.HMES
                 case EFileType.PNG: return R.z_FileExtension_PNG;
                 case EFileType.PRJ: return R.z_FileExtension_PRJ;
                 case EFileType.RTF: return R.z_FileExtension_RTF;
-                case EFileType.TGA: return R.z_FileExtension_TGA;
                 case EFileType.TIF: return R.z_FileExtension_TIF;
                 case EFileType.TXT: return R.z_FileExtension_TXT;
                 default: return string.Empty;
@@ -79,7 +77,6 @@ namespace QUAMERA.HMES
                 case ".png": return EFileType.PNG;
                 case ".prj": return EFileType.PRJ;
                 case ".rtf": return EFileType.RTF;
-                case ".tga": return EFileType.TGA;
                 case ".tif":
                 case ".tiff": return EFileType.TIF;
                 case ".txt": return EFileType.TXT;

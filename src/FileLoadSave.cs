@@ -9,6 +9,7 @@ using QUAMERA.HMES.FileScale;
 using QUAMERA.HMES.Properties;
 using Convert = QUAMERA.HMES.FileScale.Convert;
 using Stream = QUAMERA.HMES.FileIO.Stream;
+using static QUAMERA.HMES.FileScale.Common;
 
 #endregion
 

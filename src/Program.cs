@@ -14,6 +14,14 @@ namespace QUAMERA.HMES
         {
             if (!Parser.GetCommandLine()) return 1;
 
+            // The command-line jobs read the same settings as the main window (backup on save,
+            // export options), so they are loaded the same way first.
+            if (Parser.DoConvertFile || Parser.DoEditFile)
+            {
+                Settings.AllSettings.Defaults();
+                Settings.AllSettings.Load();
+            }
+
             if (Parser.DoConvertFile) return Parser.ConvertFile() ? 0 : 1;
             if (Parser.DoEditFile) return Parser.EditFile() ? 0 : 1;
 

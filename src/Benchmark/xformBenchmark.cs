@@ -260,7 +260,7 @@ namespace QUAMERA.HMES.Benchmark
             
             simpleButtonClose.DialogResultCancel();
             
-            viewportPanelScene.BackColor   = InterfaceColors.GetColor(InterfaceColors.Viewport.Background);
+            viewportPanelScene.BackColor   = Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background);
             viewportPanelScene.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 
             // --------------------------------------
@@ -1102,7 +1102,7 @@ namespace QUAMERA.HMES.Benchmark
             // ------------------------------------
 
             viewportPanelScene.DoPaintBackground = false;
-            Core.ClearColor(InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
+            Core.ClearColor(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
 
             OpenGL32.glDisable(OpenGL32.GL_CULL_FACE);
             OpenGL32.glEnable(OpenGL32.GL_DEPTH_TEST);

@@ -1,3 +1,4 @@
+using QUAMERA.HMES.FileSystem;
 using System.ComponentModel;
 
 namespace QUAMERA.HMES.Biome
@@ -47,7 +48,7 @@ namespace QUAMERA.HMES.Biome
 		}
 
 		public bool Execute(Datamap cDatamap,
-							Splatmap.Common.ESplatBlendMode eSplatBlendMode, Splatmap.Common.ESplatRGBAMode eSplatRGBAMode,
+							HMES.Splatmap.Common.ESplatBlendMode eSplatBlendMode, HMES.Splatmap.Common.ESplatRGBAMode eSplatRGBAMode,
 							float fBeachAltitude, float fBeachFalloff,
 						    float fSteepSlope, float fSteepFalloff, int iFlowmapIterations, int iFlowmapContrast,
 							float fFlatSlope, float fFlatFalloff,
@@ -55,10 +56,9 @@ namespace QUAMERA.HMES.Biome
 		{	//	Set limits.
 			if (Datamap.IsNullOrEmpty(cDatamap)) return false;
 
-			// Blend modes below Add fall back to Blend, not to Add, while those above Solid clamp
-			// to Solid, so the two ends are not handled alike.
-			if (eSplatBlendMode < Splatmap.Common.ESplatBlendMode.Add)	eSplatBlendMode = Splatmap.Common.ESplatBlendMode.Blend;
-			if (eSplatBlendMode > Splatmap.Common.ESplatBlendMode.Solid)eSplatBlendMode = Splatmap.Common.ESplatBlendMode.Solid;
+			// Blend modes outside the enum's range clamp to Blend below and to Solid above.
+			if (eSplatBlendMode < HMES.Splatmap.Common.SPLATBLENDMODE_MINIMUM)	eSplatBlendMode = HMES.Splatmap.Common.ESplatBlendMode.Blend;
+			if (eSplatBlendMode > HMES.Splatmap.Common.ESplatBlendMode.Solid)eSplatBlendMode = HMES.Splatmap.Common.ESplatBlendMode.Solid;
 
 			// Each parameter is clamped into its MINIMUM..MAXIMUM range rather than rejected. For
 			// example, a beach altitude of 150 runs as 100 and a steep slope of -5 runs as 0.
@@ -135,7 +135,7 @@ namespace QUAMERA.HMES.Biome
 			BackgroundWorkerx.ReportProgress(cBackgroundWorker, 48, "Blend");
 			// SplatBlendRGBA rewrites the four masks in place, so the files saved further down
 			// hold the blended masks, not the raw extractions.
-			if (!Splatmap.Datamapx.SplatBlendRGBA(eSplatBlendMode, eSplatRGBAMode, m_cDatamapBeach, m_cDatamapSteep, m_cDatamapFlowmap, m_cDatamapFlat))
+			if (!HMES.Splatmap.Datamapx.SplatBlendRGBA(eSplatBlendMode, eSplatRGBAMode, m_cDatamapBeach, m_cDatamapSteep, m_cDatamapFlowmap, m_cDatamapFlat))
 			{
 				return false;
 			}

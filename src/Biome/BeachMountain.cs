@@ -1,3 +1,4 @@
+using QUAMERA.HMES.FileSystem;
 using System.ComponentModel;
 
 namespace QUAMERA.HMES.Biome
@@ -46,7 +47,7 @@ namespace QUAMERA.HMES.Biome
 		}
 
 		public bool Execute(Datamap cDatamap,
-							Splatmap.Common.ESplatBlendMode eSplatBlendMode, Splatmap.Common.ESplatRGBAMode eSplatRGBAMode,
+							HMES.Splatmap.Common.ESplatBlendMode eSplatBlendMode, HMES.Splatmap.Common.ESplatRGBAMode eSplatRGBAMode,
 							float fBeachAltitude, float fBeachFalloff,
 						    float fSteepSlope, float fSteepFalloff,
 							float fHighAltitude, float fHighFalloff,
@@ -55,10 +56,9 @@ namespace QUAMERA.HMES.Biome
 		{	//	Set limits.
 			if (Datamap.IsNullOrEmpty(cDatamap)) return false;
 
-			// Values below Add become Blend rather than Add, while values above Solid clamp to
-			// Solid.
-			if (eSplatBlendMode < Splatmap.Common.ESplatBlendMode.Add)	eSplatBlendMode = Splatmap.Common.ESplatBlendMode.Blend;
-			if (eSplatBlendMode > Splatmap.Common.ESplatBlendMode.Solid)eSplatBlendMode = Splatmap.Common.ESplatBlendMode.Solid;
+			// Values below the minimum become Blend, while values above Solid clamp to Solid.
+			if (eSplatBlendMode < HMES.Splatmap.Common.SPLATBLENDMODE_MINIMUM)	eSplatBlendMode = HMES.Splatmap.Common.ESplatBlendMode.Blend;
+			if (eSplatBlendMode > HMES.Splatmap.Common.ESplatBlendMode.Solid)eSplatBlendMode = HMES.Splatmap.Common.ESplatBlendMode.Solid;
 
 			// Out-of-range parameters are clamped, not rejected. For example, a high altitude of
 			// 120 runs as 100.
@@ -125,7 +125,7 @@ namespace QUAMERA.HMES.Biome
 			//	Splatmap.
 			BackgroundWorkerx.ReportProgress(cBackgroundWorker, 48, "Blend");
 			// The masks are blended in place, so the saved mask files hold the blended values.
-			if (!Splatmap.Datamapx.SplatBlendRGBA(eSplatBlendMode, eSplatRGBAMode, m_cDatamapBeach, m_cDatamapSteep, m_cDatamapHigh, m_cDatamapFlat))
+			if (!HMES.Splatmap.Datamapx.SplatBlendRGBA(eSplatBlendMode, eSplatRGBAMode, m_cDatamapBeach, m_cDatamapSteep, m_cDatamapHigh, m_cDatamapFlat))
 			{
 				return false;
 			}

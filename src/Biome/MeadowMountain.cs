@@ -57,13 +57,13 @@ namespace QUAMERA.HMES.Biome
         {
             if (Datamap.IsNullOrEmpty(cDatamap)) { return false; }
 
-            // An out-of-range blend mode is remapped rather than rejected: below Solid becomes
-            // Blend, above Multiply becomes Solid.
-            if (eSplatBlendMode < ESplatBlendMode.Solid)
+            // An out-of-range blend mode is remapped rather than rejected: below the minimum
+            // becomes Blend, above the maximum becomes Solid.
+            if (eSplatBlendMode < SPLATBLENDMODE_MINIMUM)
             {
                 eSplatBlendMode = ESplatBlendMode.Blend;
             }
-            if (eSplatBlendMode > ESplatBlendMode.Multiply)
+            if (eSplatBlendMode > SPLATBLENDMODE_MAXIMUM)
             {
                 eSplatBlendMode = ESplatBlendMode.Solid;
             }

@@ -13,7 +13,7 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using static QUAMERA.HMES.ColorComponents;
 
-namespace QUAMERA.HMES.Devices
+namespace QUAMERA.HMES.Devices.Weightmap
 {
     /// <summary>
     /// Extractor device producing one result mask from the source heightmap; settings persist both

@@ -172,11 +172,11 @@ namespace QUAMERA.HMES.FileFormats
                         if (!LibPNG.Image.GetProperties(zFilespec)) { return false; }
                         if (!cDatamap.Allocate(LibPNG.Image.Width, LibPNG.Image.Length)) { return false; }
                         if (!LibPNG.Image.Read(zFilespec, cDatamap, ColorComponents.EColorComponent.Grayscale, null)) { return false; }
-                        // Only a PNG read that left ReadMethod at None gets normalized here.
+                        // Only a PNG read that left ReadMethod at Normalize (raw samples) gets normalized here.
                         // ReadMethod is shared static state on LibPNG.Image, so it is put back to
                         // Normalize afterwards; otherwise the next PNG read anywhere would skip
                         // normalization.
-                        if (LibPNG.Image.ReadMethod == LibPNG.Image.EPngReadMethod.None) { cDatamap.Normalize(); }
+                        if (LibPNG.Image.ReadMethod == LibPNG.Image.EPngReadMethod.Normalize) { cDatamap.Normalize(); }
                         // Must run after the check above and only on the success path. An early
                         // return leaves whatever ReadMethod the caller set.
                         LibPNG.Image.ReadMethod = LibPNG.Image.EPngReadMethod.Normalize;
@@ -202,7 +202,7 @@ namespace QUAMERA.HMES.FileFormats
                         if (!LibTIF.Image.Read(zFilespec, cDatamap, ColorComponents.EColorComponent.Grayscale, null)) { return false; }
                         // Same rule as for PNG: normalize only when the TIF reader was told not
                         // to, then reset the static ReadMethod to Normalize for later reads.
-                        if (LibTIF.Image.ReadMethod == LibTIF.Image.ETifReadMethod.None) { cDatamap.Normalize(); }
+                        if (LibTIF.Image.ReadMethod == LibTIF.Image.ETifReadMethod.Normalize) { cDatamap.Normalize(); }
                         LibTIF.Image.ReadMethod = LibTIF.Image.ETifReadMethod.Normalize;
                         return true;
                     }
@@ -241,7 +241,7 @@ namespace QUAMERA.HMES.FileFormats
                         // decide what to do with it.
                         if ((LibPNG.Image.PNGFormatHasAlpha) && !cAlpha.Allocate(LibPNG.Image.Width, LibPNG.Image.Length)) { return false; }
                         if (!LibPNG.Image.Read(zFilespec, cDatamap, cAlpha, ColorComponents.EColorComponent.Grayscale, null)) { return false; }
-                        if (LibPNG.Image.ReadMethod == LibPNG.Image.EPngReadMethod.None) { cDatamap.Normalize(); }
+                        if (LibPNG.Image.ReadMethod == LibPNG.Image.EPngReadMethod.Normalize) { cDatamap.Normalize(); }
                         LibPNG.Image.ReadMethod = LibPNG.Image.EPngReadMethod.Normalize;
                         return true;
                     }
@@ -268,7 +268,7 @@ namespace QUAMERA.HMES.FileFormats
                         // channel.
                         if ((LibTIF.Image.TIFFormatHasAlpha) && !cAlpha.Allocate(LibTIF.Image.Width, LibTIF.Image.Length)) { return false; }
                         if (!LibTIF.Image.Read(zFilespec, cDatamap, cAlpha, ColorComponents.EColorComponent.Grayscale, null)) { return false; }
-                        if (LibTIF.Image.ReadMethod == LibTIF.Image.ETifReadMethod.None) { cDatamap.Normalize(); }
+                        if (LibTIF.Image.ReadMethod == LibTIF.Image.ETifReadMethod.Normalize) { cDatamap.Normalize(); }
                         LibTIF.Image.ReadMethod = LibTIF.Image.ETifReadMethod.Normalize;
                         return true;
                     }

@@ -270,7 +270,7 @@ namespace QUAMERA.HMES.FileFormats
 					return cTER.LoadFile(zFilespec, cDatamap);
 
 				case FileFormatIndex.EIndex.TXT_VP4:
-					TXT cTXT = new ();
+					QUAMERA.HMES.FileFormats.Heightmap.TXT cTXT = new ();
 
 					cTXT.GetProperties(zFilespec);
 					cDatamap.Allocate(cTXT.Width, cTXT.Length);

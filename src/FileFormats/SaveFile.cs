@@ -163,14 +163,14 @@ namespace QUAMERA.HMES.FileFormats
                     // The PNG layout is taken from LoadFile.PNGFormat, so saving by extension
                     // writes whatever format that setting holds at call time. Only the grayscale
                     // component of the datamap is written.
-                    return LibPNG.Image.Write( zFilespec , cDatamap , LoadFile.PNGFormat , ColorComponents.EColorComponent.Grayscale );
+                    return LibPNG.Image.Write( zFilespec , cDatamap , LoadFile.PNGFormat , ColorComponents.EColorComponent.Grayscale , null );
 
                 case ".tif":
                 case ".tiff":
                     // As with PNG, the layout comes from LoadFile.TIFFormat. Both ".tif" and
                     // ".tiff" are written uncompressed.
                     return LibTIF.Image.Write( zFilespec , cDatamap , LoadFile.TIFFormat ,
-                        LibTIF.Image.ETifCompression.None , ColorComponents.EColorComponent.Grayscale );
+                        LibTIF.Image.ETifCompression.None , ColorComponents.EColorComponent.Grayscale , null );
 
                 // The native ".tsmap" format is reachable both by extension here and by the
                 // "tsmap" code below.

@@ -654,7 +654,7 @@ namespace QUAMERA.HMES.FileIO
             {
                 return String.Empty;
             }
-            return FromByteArray(binaryReader.ReadBytes(iLength));
+            return Stringx.FromByteArray(binaryReader.ReadBytes(iLength));
         }
 
         #endregion
@@ -933,7 +933,7 @@ namespace QUAMERA.HMES.FileIO
                 return String.Empty;
             }
 
-            return FromByteArray(inBuf);
+            return Stringx.FromByteArray(inBuf);
         }
 
         /// <summary>
@@ -994,7 +994,7 @@ namespace QUAMERA.HMES.FileIO
                 // Nothing read, return an empty string
                 return String.Empty;
             }
-            return FromByteArray(inBuf);
+            return Stringx.FromByteArray(inBuf);
         }
 
         public static Boolean IsByteALineDelimiter(Byte value)

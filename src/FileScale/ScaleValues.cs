@@ -11,7 +11,7 @@ namespace QUAMERA.HMES.FileScale
         /// <summary>
         /// The no-data value that no file has until its header gives one.
         /// </summary>
-        public const double VOIDVALUE_DEFAULT = double.NaN;
+        private const double VOIDVALUE_DEFAULT = double.NaN;
 
         public static double LowValue { get; set; }
 

@@ -49,19 +49,19 @@ internal class xformAbout : DevExpress.XtraEditors.XtraForm {
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.AppStarting;
 
 		//Dialog window.
-		SetFixedDialogProperties(this);
+		this.SetFixedDialogProperties();
 		// The close button is both the accept and the cancel button, so Enter and Escape both
 		// close the dialog.
-		SetAcceptCancelButtons(this, simpleButtonClose, simpleButtonClose);
+		this.SetAcceptCancelButtons(simpleButtonClose, simpleButtonClose);
 
 		//Window's title bar text.
-		Text = JoinWithSpace(zFormAbout_TitleText, QUAMERA.HMES.Platform.Application.Name);
+		Text = zFormAbout_TitleText.JoinWithSpace(QUAMERA.HMES.Platform.Application.Name);
 
-		DialogResultCancel(simpleButtonClose);
+		simpleButtonClose.DialogResultCancel();
 
 		QUAMERA.HMES.WinForms.Panelx.BackgroundImage(panelLogo, imgBitmapAboutImage);
 
-		FontBold(labelControlProductName);
+		labelControlProductName.FontBold();
 
 		labelControlProductName.Text = Product();
 
@@ -88,10 +88,10 @@ internal class xformAbout : DevExpress.XtraEditors.XtraForm {
 			+ Version() + bitOV + glOV + tfOV + devOV;
 
 		labelControlCopyright.Text = Copyright();
-		labelControlCompany.Text = FormatResourceMultiLine(zFormAbout_Company);
-		labelControlCredits.Text = FormatResourceMultiLine(zFormAbout_Credits);
-		labelControlNotice.Text = FormatResourceMultiLine(zFormAbout_Notice);
-		labelControlGeoInfo.Text = FormatResourceMultiLine(zFormAbout_GeoInfo);
+		labelControlCompany.Text = zFormAbout_Company.FormatResourceMultiLine();
+		labelControlCredits.Text = zFormAbout_Credits.FormatResourceMultiLine();
+		labelControlNotice.Text = zFormAbout_Notice.FormatResourceMultiLine();
+		labelControlGeoInfo.Text = zFormAbout_GeoInfo.FormatResourceMultiLine();
 	} //InitializeFormContent
 
 	private void xformAbout_Shown(

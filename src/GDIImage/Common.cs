@@ -374,7 +374,7 @@ namespace QUAMERA.HMES.GDIImage
 			        return QUAMERA.HMES.Properties.Resources.z_GDI_PixelFormat_64bppArgb;
 		        case PixelFormat.Format64bppPArgb:
 			        return QUAMERA.HMES.Properties.Resources.z_GDI_PixelFormat_64bppPArgb;
-		        case PixelFormat.GDI:
+		        case PixelFormat.Gdi:
 			        return QUAMERA.HMES.Properties.Resources.z_GDI_PixelFormat_GDI;
 		        // Max, and any value not listed, yields an empty string rather than null.
 		        case PixelFormat.Max:

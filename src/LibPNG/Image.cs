@@ -623,7 +623,7 @@ namespace QUAMERA.HMES.LibPNG
 
             // The backup is made before the format switch, so it is taken even when the switch
             // then rejects the format.
-            FileSystem.Filex.CreateFileBackup(zFilespec);
+            Filex.CreateFileBackup(zFilespec);
 
             // Only G8, G16, RGB24, RGBA32, RGB48 and RGBA64 have writers; Unknown, G16A and Index8
             // reach the default branch and fail.
@@ -667,7 +667,7 @@ namespace QUAMERA.HMES.LibPNG
             if (ePngFormat > EPngFormat.RGBA64)
                 ePngFormat = EPngFormat.RGBA64;
 
-            FileSystem.Filex.CreateFileBackup(zFilespec);
+            Filex.CreateFileBackup(zFilespec);
 
             switch (ePngFormat)
             {

@@ -83,7 +83,7 @@ namespace QUAMERA.HMES.LibTIF
                           // Track the raw 0..65535 value before any scaling, so the recorded range
                           // stays in file units whichever read method is chosen.
                           ScaleValues.SetNewValue(iWord);
-                         if(m_eTifReadMethod == ETifReadMethod.Default)
+                         if(m_eTifReadMethod == ETifReadMethod.Normalize)
                             cDatamap.Array[y_l][x_l] = (float)iWord;
                          else
                             cDatamap.Array[y_l][x_l] = (float)iWord / 655.35f;
@@ -240,7 +240,7 @@ namespace QUAMERA.HMES.LibTIF
                          int     LGray = (LGHB << 8) + LGB;
                          int     LAlpha = (LAHB << 8) + LAB;
                          ScaleValues.SetNewValue(LGray);
-                         if(m_eTifReadMethod == ETifReadMethod.Default)
+                         if(m_eTifReadMethod == ETifReadMethod.Normalize)
                             cDatamap.Array[y_l][x_l] = (float)LGray;
                          else
                             cDatamap.Array[y_l][x_l] = (float)LGray / 655.35f;

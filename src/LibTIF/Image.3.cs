@@ -286,7 +286,7 @@ namespace QUAMERA.HMES.LibTIF
 
             nGray = nByteLineBuffer[j];
 
-            if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+            if (m_eTifReadMethod == ETifReadMethod.Normalize)
             {
               // In this mode the byte value is stored unchanged.
               cDatamap.Array[k][j] = nGray;
@@ -470,7 +470,7 @@ namespace QUAMERA.HMES.LibTIF
 
               FileScale.ScaleValues.SetNewValue(nValue);
 
-              if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+              if (m_eTifReadMethod == ETifReadMethod.Normalize)
               {
                 cDatamap.Array[k][j] = nValue;
               }
@@ -556,7 +556,7 @@ namespace QUAMERA.HMES.LibTIF
                     continue;
                   }
 
-                  if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+                  if (m_eTifReadMethod == ETifReadMethod.Normalize)
                   {
                     cDatamap.Array[nLine][nPixi] = nValue;
                   }
@@ -758,7 +758,7 @@ namespace QUAMERA.HMES.LibTIF
             float nValue = ColorComponents.GetGRGB48ColorComponentValue(eColorComponent, r, g, b);
             FileScale.ScaleValues.SetNewValue(nValue);
 
-            if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+            if (m_eTifReadMethod == ETifReadMethod.Normalize)
             {
               // In this mode the 16-bit component value is stored unchanged, in 0..65535.
               cDatamap.Array[k][j] = nValue;
@@ -956,7 +956,7 @@ namespace QUAMERA.HMES.LibTIF
 
               FileScale.ScaleValues.SetNewValue(nValue);
 
-              if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+              if (m_eTifReadMethod == ETifReadMethod.Normalize)
               {
                 cDatamap.Array[k][j] = nValue;
               }
@@ -1045,7 +1045,7 @@ namespace QUAMERA.HMES.LibTIF
                     continue;
                   }
 
-                  if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+                  if (m_eTifReadMethod == ETifReadMethod.Normalize)
                   {
                     cDatamap.Array[nLine][nPixi] = nValue;
                   }
@@ -1263,7 +1263,7 @@ namespace QUAMERA.HMES.LibTIF
             float nValue = ColorComponents.GetGRGBA64ColorComponentValue(eColorComponent, a, r, g, b);
             FileScale.ScaleValues.SetNewValue(nValue);
 
-            if (m_eTifReadMethod == ETifReadMethod.As1To255Decibles)
+            if (m_eTifReadMethod == ETifReadMethod.Normalize)
             {
               cDatamap.Array[k][j] = nValue;
             }

@@ -5,6 +5,7 @@ using QUAMERA.HMES.FileScale;
 using BitMiracle.LibTiff.Classic;
 using QUAMERA.HMES.BackgroundWorkerProgress;
 using QUAMERA.HMES.Imagemap;
+using static QUAMERA.HMES.FileScale.Common;
 
 namespace QUAMERA.HMES.LibTIF
 {

@@ -981,7 +981,7 @@ namespace QUAMERA.HMES.Material
             // The Single palette is one flat color taken from the terrain wireframe interface
             // color at the time Initialize runs. It does not follow later changes to that color
             // until Initialize runs again.
-            Color color = InterfaceColors.GetColor(InterfaceColors.Editor.TerrainWireframe);
+            Color color = Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Editor.TerrainWireframe);
             redSingle = color.R;
             greenSingle = color.G;
             blueSingle = color.B;

@@ -6,6 +6,9 @@ namespace QUAMERA.HMES.Math3D
     /// </summary>
     internal static class Math
     {
+        /// <summary>Degrees to radians: PI / 180.</summary>
+        public const double DV_DEG_TO_RAD = System.Math.PI / 180.0;
+
         /// <summary>
         /// The distance at which a scene iWidth wide just fills a perspective view with a field of
         /// view of iFieldOfViewDegrees: (width / 2) / tan(fov / 2). A 90 degree view fits 384

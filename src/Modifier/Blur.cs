@@ -785,7 +785,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 // The curve weight is scaled by strength before the centre is overwritten. The
                 // centre's curve value is therefore discarded.
-                g = Interpolate.GaussianAlpha(mX, (float)m, mX, m0);
+                g = Filter.Interpolate.GaussianAlpha(mX, (float)m, mX, m0);
                 faKernel[m] = g * fStrengthAlpha;
             }
             // As in Average, the centre is forced to 1 so that the original height keeps the
@@ -937,7 +937,7 @@ namespace QUAMERA.HMES.Modifier
             m0 = mX / 2.0f;
             for (m = 0; m < iKernelSize; m++)
             {
-                g = Interpolate.GaussianAlpha(mX, (float)m, mX, m0);
+                g = Filter.Interpolate.GaussianAlpha(mX, (float)m, mX, m0);
                 faKernel[m] = g * fStrengthAlpha;
             }
             faKernel[iRadius] = 1.0f;
@@ -1253,7 +1253,7 @@ namespace QUAMERA.HMES.Modifier
             mX = iKernelSize / 2.0f;
             for (m = 0; m < iKernelSize; m++)
             {
-                g = Interpolate.RadialAlpha(mX + 0.5f, m + 0.5f, mX);
+                g = Filter.Interpolate.RadialAlpha(mX + 0.5f, m + 0.5f, mX);
                 // Values above 1 fall outside the cone and get zero weight. This keeps the weights
                 // from going negative.
                 if (g <= 1.0f)
@@ -1580,7 +1580,7 @@ namespace QUAMERA.HMES.Modifier
             mX = iKernelSize / 2.0f;
             for (m = 0; m < iKernelSize; m++)
             {
-                g = Interpolate.RadialAlpha(mX + 0.5f, m + 0.5f, mX);
+                g = Filter.Interpolate.RadialAlpha(mX + 0.5f, m + 0.5f, mX);
                 if (g <= 1.0f)
                 {
                     faKernel[m] = (1.0f - g) * fStrengthAlpha;

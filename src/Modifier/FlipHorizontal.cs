@@ -73,7 +73,7 @@ namespace QUAMERA.HMES.Modifier
         /// Returns false for a null or empty map or a failed buffer allocation. Map size decides
         /// between the single-threaded and the strip-threaded path.
         /// </summary>
-        public bool Execute(Datamap cDatamap, BackgroundWorker cBackgroundWorker)
+        public bool Execute(Datamap cDatamap, BackgroundWorker cBackgroundWorker = null)
         {
             if (Datamap.IsNullOrEmpty(cDatamap))
             {

@@ -9,7 +9,7 @@ namespace QUAMERA.HMES.Modifier
     /// </summary>
     internal class FlipVertical
     {
-        public bool Execute(Datamap cDatamap, BackgroundWorker cBackgroundWorker)
+        public bool Execute(Datamap cDatamap, BackgroundWorker cBackgroundWorker = null)
         {
             if (Datamap.IsNullOrEmpty(cDatamap))
             {

@@ -43,7 +43,7 @@ namespace QUAMERA.HMES.Modifier
 
         /// <summary>
         /// Returns false if the map is empty or flat, if the doubled size would exceed
-        /// MAPSIZE_MAXIMUM, or if an allocation fails; on success cDatamap is resized in place.
+        /// Dimensions.DIMENSION_MAXIMUM, or if an allocation fails; on success cDatamap is resized in place.
         /// </summary>
         public Boolean Execute(Datamap cDatamap
             ,EMirrorDirection eMirrorDirection
@@ -77,16 +77,16 @@ namespace QUAMERA.HMES.Modifier
             {
                 iWidthN = iWidthO;
                 // Example: a 512 by 300 map mirrored Top becomes 512 by 600; it is refused if 600
-                // exceeds MAPSIZE_MAXIMUM.
+                // exceeds Dimensions.DIMENSION_MAXIMUM.
                 iLengthN = iLengthO * 2;
-                if (iLengthN > CDatamap.MAPSIZE_MAXIMUM)
+                if (iLengthN > Dimensions.DIMENSION_MAXIMUM)
                     return false;
             }
             else
             {
                 iWidthN = iWidthO * 2;
                 iLengthN = iLengthO;
-                if (iWidthN > CDatamap.MAPSIZE_MAXIMUM)
+                if (iWidthN > Dimensions.DIMENSION_MAXIMUM)
                     return false;
             }
 
@@ -277,8 +277,8 @@ namespace QUAMERA.HMES.Modifier
                 return false;
             }
 
-            // The doubled width must stay within MAPSIZE_MAXIMUM, the same limit Execute checks.
-            if (cDatamap.Width * 2 <= CDatamap.MAPSIZE_MAXIMUM)
+            // The doubled width must stay within Dimensions.DIMENSION_MAXIMUM, the same limit Execute checks.
+            if (cDatamap.Width * 2 <= Dimensions.DIMENSION_MAXIMUM)
             {
                 return true;
             }
@@ -295,7 +295,7 @@ namespace QUAMERA.HMES.Modifier
                 return false;
             }
 
-            if (cDatamap.Length * 2 <= CDatamap.MAPSIZE_MAXIMUM)
+            if (cDatamap.Length * 2 <= Dimensions.DIMENSION_MAXIMUM)
             {
                 return true;
             }

@@ -29,19 +29,19 @@ namespace QUAMERA.HMES.Modifier
         #region Constants
 
         public const Int32 TOPOFFSET_MINIMUM = 0;
-        public const Int32 TOPOFFSET_MAXIMUM = CDatamap.MAPSIZE_MAXIMUM;
+        public const Int32 TOPOFFSET_MAXIMUM = Dimensions.DIMENSION_MAXIMUM;
         public const Int32 TOPOFFSET_DEFAULT = 0;
 
         public const Int32 LEFTOFFSET_MINIMUM = 0;
-        public const Int32 LEFTOFFSET_MAXIMUM = CDatamap.MAPSIZE_MAXIMUM;
+        public const Int32 LEFTOFFSET_MAXIMUM = Dimensions.DIMENSION_MAXIMUM;
         public const Int32 LEFTOFFSET_DEFAULT = 0;
 
         public const Int32 WIDTH_MINIMUM = 1;
-        public const Int32 WIDTH_MAXIMUM = CDatamap.MAPSIZE_MAXIMUM;
+        public const Int32 WIDTH_MAXIMUM = Dimensions.DIMENSION_MAXIMUM;
         public const Int32 WIDTH_DEFAULT = 1;
 
         public const Int32 LENGTH_MINIMUM = 1;
-        public const Int32 LENGTH_MAXIMUM = CDatamap.MAPSIZE_MAXIMUM;
+        public const Int32 LENGTH_MAXIMUM = Dimensions.DIMENSION_MAXIMUM;
         public const Int32 LENGTH_DEFAULT = 1;
 
         public const EPathType PATHTYPE_MINIMUM = EPathType.Average;

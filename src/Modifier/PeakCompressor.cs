@@ -159,7 +159,7 @@ namespace QUAMERA.HMES.Modifier
                                 // The excess above the level is expressed as a fraction of the
                                 // range and used as the curve's t parameter.
                                 fX = (fValue - fLevel) / fRange;
-                                fValue = Interpolate.Hermite(fX1, fX2, fX3, fX4, fX, 0, 0);
+                                fValue = Filter.Interpolate.Hermite(fX1, fX2, fX3, fX4, fX, 0, 0);
                                 if (fValue < 0)
                                     fValue = 0;
                                 if (fValue > 100)
@@ -193,7 +193,7 @@ namespace QUAMERA.HMES.Modifier
                             fValue = fArray[iY][iX];
                             // Curve2 remaps every cell, not only cells above the level.
                             fX = fValue / fRange;
-                            fValue = Interpolate.Hermite(fX1, fX2, fX3, fX4, fX, 0, fC);
+                            fValue = Filter.Interpolate.Hermite(fX1, fX2, fX3, fX4, fX, 0, fC);
                             if (fValue < 0)
                                 fValue = 0;
                             if (fValue > 100)

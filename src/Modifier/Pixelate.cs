@@ -23,7 +23,7 @@ namespace QUAMERA.HMES.Modifier
         #region Constants
 
         public const Int32 SIZE_MINIMUM = 1;
-        public const Int32 SIZE_MAXIMUM = CDatamap.MAPSIZE_MAXIMUM;
+        public const Int32 SIZE_MAXIMUM = Dimensions.DIMENSION_MAXIMUM;
         public const Int32 SIZE_DEFAULT = 16;
 
         public const EFillStyle FILLSTYLE_MINIMUM = EFillStyle.Low;

@@ -67,7 +67,7 @@ namespace QUAMERA.HMES.Modifier
 		#endregion
 		#region Public Methods
 		public	bool		Execute(Datamap cSourceDatamap, Datamap cTargetDatamap,
-										EQuality eQuality, BackgroundWorker cBackgroundWorker)
+										EQuality eQuality, BackgroundWorker cBackgroundWorker = null)
 		{
 			if (Datamap.IsNullOrEmpty(cSourceDatamap))
 			{
@@ -118,7 +118,7 @@ namespace QUAMERA.HMES.Modifier
 		}
 
 		public	bool		Execute(Datamap cDatamap, int iNewWidth, int iNewLength,
-										EQuality eQuality, BackgroundWorker cBackgroundWorker)
+										EQuality eQuality, BackgroundWorker cBackgroundWorker = null)
 		{
 			if (Datamap.IsNullOrEmpty(cDatamap))
 			{

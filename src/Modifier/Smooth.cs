@@ -1376,7 +1376,7 @@ namespace QUAMERA.HMES.Modifier
             return (true);
         }
 
-        public bool Gaussian(Datamap cDatamap, EEdgeStyle eEdgeStyle, ESmoothSize eSmoothSize, int iStrength, int iPasses, BackgroundWorker cBackgroundWorker)
+        public bool Gaussian(Datamap cDatamap, EEdgeStyle eEdgeStyle, ESmoothSize eSmoothSize, int iStrength, int iPasses = 1, BackgroundWorker cBackgroundWorker = null)
         {
             if (Datamap.IsNullOrEmpty(cDatamap))
             {
@@ -1429,7 +1429,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 for (i2 = 0; i2 < iKernelSize; i2++)
                 {
-                    fSum = Interpolate.GaussianAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fcenter, fparam);
+                    fSum = Filter.Interpolate.GaussianAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fcenter, fparam);
                     // The Gaussian weight is scaled by strength, so strength 0.5 halves every
                     // off-centre weight before the centre is set to 1.
                     faKernel[i2, i3] = fSum * fStrength;
@@ -1528,7 +1528,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 for (i2 = 0; i2 < iKernelSize; i2++)
                 {
-                    fValue = Interpolate.GaussianAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fCenter, fParam);
+                    fValue = Filter.Interpolate.GaussianAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fCenter, fParam);
                     faKernel[i2, i3] = fValue * fStrength;
                 }
             }
@@ -2033,7 +2033,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 for (i2 = 0; i2 < iKernelSize; i2++)
                 {
-                    fValue = (float)Interpolate.RadialAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fcenter);
+                    fValue = (float)Filter.Interpolate.RadialAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fcenter);
                     // A weight is given only where RadialAlpha returns at most 1. Cells beyond
                     // that get 0, which makes the footprint round rather than square.
                     if (fValue <= 1.0F)
@@ -2140,7 +2140,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 for (i2 = 0; i2 < iKernelSize; i2++)
                 {
-                    fValue = (float)Interpolate.RadialAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fcenter);
+                    fValue = (float)Filter.Interpolate.RadialAlpha((float)i2 + 0.5F, (float)i3 + 0.5F, fcenter);
                     if (fValue <= 1.0F)
                     {
                         faKernel[i2, i3] = (1.0F - fValue) * fStrength;

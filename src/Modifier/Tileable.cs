@@ -178,10 +178,10 @@ namespace QUAMERA.HMES.Modifier
                         {
                             case EBlendStyle.Linear:
                             default:
-                                wz = Interpolate.LinearAlpha(0, x, iHBlendWidth);
+                                wz = (float)Filter.Interpolate.LinearAlpha(0, x, iHBlendWidth);
                                 break;
                             case EBlendStyle.Curved:
-                                wz = Interpolate.CurvePow2Alpha(0, x, iHBlendWidth);
+                                wz = (float)Filter.Interpolate.CurvePow2Alpha(0, x, iHBlendWidth);
                                 break;
                         }
 
@@ -209,7 +209,7 @@ namespace QUAMERA.HMES.Modifier
                             // Spline points run from the inner neighbour through this edge to the
                             // opposite edge and its inner neighbour, so the curve continues across
                             // the seam.
-                            az = Interpolate.CatmullRom(z, a, b, xz, wz);
+                            az = Filter.Interpolate.CatmullRom(z, a, b, xz, wz);
                             pfDestArray[y][x] = az;
                         }
 
@@ -217,7 +217,7 @@ namespace QUAMERA.HMES.Modifier
                         {
                             // The right side uses the same points in mirrored order. It reads a,
                             // which the left branch may have just replaced.
-                            az = Interpolate.CatmullRom(xz, b, a, z, wz);
+                            az = Filter.Interpolate.CatmullRom(xz, b, a, z, wz);
                             pfDestArray[y][(iWidth - 1) - x] = az;
                         }
                     }
@@ -240,10 +240,10 @@ namespace QUAMERA.HMES.Modifier
                         {
                             case EBlendStyle.Linear:
                             default:
-                                wz = Interpolate.LinearAlpha(0, y, iVBlendWidth);
+                                wz = (float)Filter.Interpolate.LinearAlpha(0, y, iVBlendWidth);
                                 break;
                             case EBlendStyle.Curved:
-                                wz = Interpolate.CurvePow2Alpha(0, y, iVBlendWidth);
+                                wz = (float)Filter.Interpolate.CurvePow2Alpha(0, y, iVBlendWidth);
                                 break;
                         }
 
@@ -266,13 +266,13 @@ namespace QUAMERA.HMES.Modifier
 
                         if (nVBlendTop == true)
                         {
-                            az = Interpolate.CatmullRom(z, a, b, xz, wz);
+                            az = Filter.Interpolate.CatmullRom(z, a, b, xz, wz);
                             pfDestArray[y][x] = az;
                         }
 
                         if (nVBlendBottom == true)
                         {
-                            az = Interpolate.CatmullRom(xz, b, a, z, wz);
+                            az = Filter.Interpolate.CatmullRom(xz, b, a, z, wz);
                             pfDestArray[(iLength - 1) - y][x] = az;
                         }
                     }

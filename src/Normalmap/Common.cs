@@ -11,6 +11,22 @@ namespace QUAMERA.HMES.Normalmap;
 internal static class Common
 {
 	/// <summary>
+	/// Factors between the datamap's height range {0,100} and pixel sample ranges.
+	/// </summary>
+	internal static class Normalize
+	{
+		public static readonly float s_MinHeight = 0.0f;
+		public static readonly float s_MaxHeight = 100.0f;
+		public static readonly int s_MaxRGB24Bit = 16777215;
+		public static readonly float s_Byte2Single = s_MaxHeight / byte.MaxValue;
+		public static readonly float s_UnsignedShort2Single = s_MaxHeight / ushort.MaxValue;
+		public static readonly float s_RGB24Bit2Single = s_MaxHeight / s_MaxRGB24Bit;
+		public static readonly float s_Single2Byte = byte.MaxValue / s_MaxHeight;
+		public static readonly float s_Single2UnsignedShort = ushort.MaxValue / s_MaxHeight;
+		public static readonly float s_Single2RGB24Bit = s_MaxRGB24Bit / s_MaxHeight;
+	}
+
+	/// <summary>
 	/// Calculate normal from height sample
 	/// </summary>
 	/// <param name="fDown">Row with higher number</param>
@@ -30,7 +46,7 @@ internal static class Common
 		vecNormal.Z = 1.0f;
 
 		// Normalize and return vector
-		return Normalize(vecNormal);
+		return NormalizeVector(vecNormal);
 	}
 
 	/// <summary>
@@ -450,7 +466,7 @@ internal static class Common
 	/// </summary>
 	/// <param name="vector">Vector to normalize</param>
 	/// <returns>Normalized vector</returns>
-	private static Float3 Normalize(Float3 vector)
+	private static Float3 NormalizeVector(Float3 vector)
 	{
 		// Normalize the vector (inverse length)
 		float fLen = 1.0f / (float)Math.Sqrt((vector.X * vector.X) + (vector.Y * vector.Y) + (vector.Z * vector.Z));

@@ -151,7 +151,7 @@ namespace QUAMERA.HMES.Platform
 
         // Point where the primary screen (top left corner) is left = 0, top = 0
         // Point that we will pass to MonitorFromPoint
-        Screen screen = Screen.PrimaryScreen;
+        System.Windows.Forms.Screen screen = System.Windows.Forms.Screen.PrimaryScreen;
         // The point sits one pixel inside the primary screen's top-left corner so it falls on that
         // monitor; the nearest-monitor flag avoids getting a null handle.
         IntPtr hPrimaryScreen = Display.MonitorFromPoint(new Point(screen.Bounds.Left + 1, screen.Bounds.Top + 1), MONITOR_DEFAULTTONEAREST);

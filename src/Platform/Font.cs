@@ -52,6 +52,14 @@ namespace QUAMERA.HMES.Platform
     {
       get { return Stringx.JoinWithSpace(SystemFonts.StatusFont.FontFamily.Name, SystemFonts.StatusFont.SizeInPoints.ToString(@"#0.0#")); }
     }
+    /// <summary>True when a font family of that name is installed on this machine.</summary>
+    public static bool IsFontNameInstalled(string fontName)
+    {
+      using (var installed = new System.Drawing.Text.InstalledFontCollection())
+      {
+        return installed.Families.Any(family => string.Equals(family.Name, fontName, System.StringComparison.OrdinalIgnoreCase));
+      }
+    }
     #endregion
   }
 }

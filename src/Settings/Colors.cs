@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Reflection;
 
 using QUAMERA.HMES.EventLog;
-using QUAMERA.HMES.InterfaceColors;
+using static QUAMERA.HMES.InterfaceColors;
 using QUAMERA.HMES.Properties;
 
 namespace QUAMERA.HMES.Settings

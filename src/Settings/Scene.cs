@@ -55,7 +55,7 @@ namespace QUAMERA.HMES.Settings {
 		/// in place, so callers may keep the references returned by the properties below.
 		/// </summary>
 		private static Backdrop m_cBackdrop = new();
-		private static Designer m_cDesigner = new();
+		private static OpenGL.Scene.Designer m_cDesigner = new();
 		private static Fog m_cFog = new();
 		private static OpenGL.Light.Lights m_cLights = new();
 		private static Water m_cWater = new();
@@ -92,7 +92,7 @@ namespace QUAMERA.HMES.Settings {
 		}
 
 		public static Backdrop Backdrop => m_cBackdrop;
-		public static Designer Designer => m_cDesigner;
+		public static OpenGL.Scene.Designer Designer => m_cDesigner;
 		public static Fog Fog => m_cFog;
 		public static OpenGL.Light.Lights Lights => m_cLights;
 		public static Water Water => m_cWater;

@@ -164,7 +164,7 @@ namespace QUAMERA.HMES.Settings
 
 				// A saved font that is not installed on this machine falls back to the default
 				// rather than being handed on to the viewport.
-				if (Fonts.IsFontNameInstalled(m_zFontName) == false)
+				if (Platform.Font.IsFontNameInstalled(m_zFontName) == false)
 					{
 					m_zFontName = FONTNAME_DEFAULT;
 					}

@@ -46,7 +46,7 @@ namespace QUAMERA.HMES.Settings
             DevExpressx.LabelControlx.FontBold(labelControlStatsTitle);
             DevExpressx.LabelControlx.FontBold(labelControlWorldTitle);
             // General
-            checkEditShowAxis.Checked = OpenGL.Scene.ShowAxis;
+            checkEditShowAxis.Checked = Scene.ShowAxis;
             // Camera
             DevExpressx.SpinEditx.FiringModeDefault(spinEditCameraFOV);
             DevExpressx.SpinEditx.MaskNumericDecimal(spinEditCameraFOV);
@@ -55,18 +55,18 @@ namespace QUAMERA.HMES.Settings
             DevExpressx.SpinEditx.MinimumMaximum(spinEditCameraFOV, (decimal)30, (decimal)180);
             // The value is assigned after the mask and limits are in place, so it is shown in the
             // decimal format just applied.
-            spinEditCameraFOV.Value = (decimal)OpenGL.Scene.PerspectiveViewFOV;
+            spinEditCameraFOV.Value = (decimal)Scene.PerspectiveViewFOV;
             // Stats
-            checkEditStatsShowPerformance.Checked = OpenGL.Scene.PerformanceStatsVisible;
+            checkEditStatsShowPerformance.Checked = Scene.PerformanceStatsVisible;
             DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditStatsPerformanceUnits);
             // Items are appended, not replaced, so calling this method twice would list every unit
             // twice.
-            comboBoxEditStatsPerformanceUnits.Properties.Items.AddRange(OpenGL.Scene.PerformanceStatsUnitsList);
+            comboBoxEditStatsPerformanceUnits.Properties.Items.AddRange(Scene.PerformanceStatsUnitsList);
             // Selects by position, so the order of PerformanceStatsUnitsList must match the
             // numeric order of EPerformanceStatsUnits; the index is also cast straight back to
             // that enum on save.
-            comboBoxEditStatsPerformanceUnits.SelectedIndex = (int)OpenGL.Scene.PerformanceStatsUnit;
-            checkEditStatsShowScene.Checked = OpenGL.Scene.SceneStatsVisible;
+            comboBoxEditStatsPerformanceUnits.SelectedIndex = (int)Scene.PerformanceStatsUnit;
+            checkEditStatsShowScene.Checked = Scene.SceneStatsVisible;
             // World
             DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditWorldExtentsSegments);
             // Appended like the units list above, so this method should run once per control.
@@ -74,7 +74,7 @@ namespace QUAMERA.HMES.Settings
             // Selects by position, so the order of WorldExtents.SegmentsList must match the
             // numeric order of WorldExtents.ESegments, as the save step casts the index back to
             // that enum.
-            comboBoxEditWorldExtentsSegments.SelectedIndex = (int)OpenGL.Scene.WorldExtentsCubeSegments;
+            comboBoxEditWorldExtentsSegments.SelectedIndex = (int)Scene.WorldExtentsCubeSegments;
         }
 
         /// <summary>
@@ -84,17 +84,17 @@ namespace QUAMERA.HMES.Settings
         public void SheetSettingsSave()
         {
             // General
-            OpenGL.Scene.ShowAxis = checkEditShowAxis.Checked;
+            Scene.ShowAxis = checkEditShowAxis.Checked;
             // Camera
-            OpenGL.Scene.PerspectiveViewFOV = (int)spinEditCameraFOV.Value;
+            Scene.PerspectiveViewFOV = (int)spinEditCameraFOV.Value;
             // Stats
-            OpenGL.Scene.PerformanceStatsVisible = checkEditStatsShowPerformance.Checked;
+            Scene.PerformanceStatsVisible = checkEditStatsShowPerformance.Checked;
             // SelectedIndex is -1 when nothing is selected, which would cast to an enum value that
             // is not one of the listed items; the initialize step always sets an index first.
-            OpenGL.Scene.PerformanceStatsUnit = (OpenGL.Scene.EPerformanceStatsUnits)comboBoxEditStatsPerformanceUnits.SelectedIndex;
-            OpenGL.Scene.SceneStatsVisible = checkEditStatsShowScene.Checked;
+            Scene.PerformanceStatsUnit = (Scene.EPerformanceStatsUnits)comboBoxEditStatsPerformanceUnits.SelectedIndex;
+            Scene.SceneStatsVisible = checkEditStatsShowScene.Checked;
             // World
-            OpenGL.Scene.WorldExtentsCubeSegments = (OpenGL.Scene.WorldExtents.ESegments)comboBoxEditWorldExtentsSegments.SelectedIndex;
+            Scene.WorldExtentsCubeSegments = (OpenGL.Scene.WorldExtents.ESegments)comboBoxEditWorldExtentsSegments.SelectedIndex;
 
         }
 

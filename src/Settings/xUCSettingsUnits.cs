@@ -73,12 +73,12 @@ namespace QUAMERA.HMES.Settings
             // count.
             SpinEditx.MaskNumericFixedSettingsAccuracyDecimalPlaces(spinEditScaleMinimum);
             SpinEditx.MinimumMaximum(spinEditScaleMinimum, -10000, 10000);
-            spinEditScaleMinimum.Value = (decimal)Scale.ScaleMinimum;
+            spinEditScaleMinimum.Value = (decimal)Settings.Scale.ScaleMinimum;
             //-
             SpinEditx.FiringModeDefault(spinEditScaleMaximum);
             SpinEditx.MaskNumericFixedSettingsAccuracyDecimalPlaces(spinEditScaleMaximum);
             SpinEditx.MinimumMaximum(spinEditScaleMaximum, -10000, 10000);
-            spinEditScaleMaximum.Value = (decimal)Scale.ScaleMaximum;
+            spinEditScaleMaximum.Value = (decimal)Settings.Scale.ScaleMaximum;
             //-
             ComboBoxEditx.DisableTextEditor(comboBoxEditUnitsPresets);
             // No index is assigned, so the presets box opens empty. Presets are applied only when
@@ -133,8 +133,8 @@ namespace QUAMERA.HMES.Settings
             // The decimal-to-int cast truncates toward zero, so 7.9 becomes 7.
             Ruler.WorldRuler.TickDivision = (int)spinEditRulerDivisions.Value;
             //-
-            Scale.ScaleMinimum = (float)spinEditScaleMinimum.Value;
-            Scale.ScaleMaximum = (float)spinEditScaleMaximum.Value;
+            Settings.Scale.ScaleMinimum = (float)spinEditScaleMinimum.Value;
+            Settings.Scale.ScaleMaximum = (float)spinEditScaleMaximum.Value;
             //-
             Units.WorldUnits.SpacingX = (float)spinEditUnitsSpacingX.Value;
             Units.WorldUnits.SpacingY = (float)spinEditUnitsSpacingY.Value;

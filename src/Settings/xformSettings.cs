@@ -362,7 +362,7 @@ namespace QUAMERA.HMES.Settings
       Modifiers.Defaults               ();
       Preferences.Defaults             ();
       Ruler.Defaults                   ();
-      Scale.Defaults                   ();
+      Settings.Scale.Defaults          ();
       Scene.Defaults                   ();
       Snap.Defaults                    ();
       Systemx.Defaults                 ();

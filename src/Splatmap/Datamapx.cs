@@ -507,7 +507,7 @@ namespace QUAMERA.HMES.Splatmap
 
         /// <summary>
         /// Worker for one strip of the RGBA splat blend. It behaves like TSplatBlendRGB with a
-        /// fourth, alpha channel, plus an optional Fill that sets alpha to the remainder.
+        /// fourth, alpha channel, plus, in RGBA mode, a fill that sets alpha to the remainder.
         /// </summary>
         private class TSplatBlendRGBA
         {
@@ -637,7 +637,7 @@ namespace QUAMERA.HMES.Splatmap
                                     else
                                     {
                                         //Calculate Alpha
-                                        if (eSplatRGBAMode == Common.ESplatRGBAMode.Fill)
+                                        if (eSplatRGBAMode == Common.ESplatRGBAMode.RGBA)
                                         {
                                             //Total
                                             fTotal = fRed + fGreen + fBlue;
@@ -647,9 +647,10 @@ namespace QUAMERA.HMES.Splatmap
                                         }
                                     }
                                 }
-                                // The earlier else branch applies to Fill mode only. It sets alpha
-                                // to 100 minus red, green and blue, which discards any alpha
-                                // already stored. For example, 20, 30 and 10 give an alpha of 40.
+                                // The earlier else branch applies to the RGBA (four-plane) mode
+                                // only. It sets alpha to 100 minus red, green and blue, which
+                                // discards any alpha already stored. For example, 20, 30 and 10
+                                // give an alpha of 40.
                                 break;
 
                             // Priority
@@ -694,7 +695,7 @@ namespace QUAMERA.HMES.Splatmap
                                     else
                                     {
                                         //calculate alpha
-                                        if (eSplatRGBAMode == Common.ESplatRGBAMode.Fill)
+                                        if (eSplatRGBAMode == Common.ESplatRGBAMode.RGBA)
                                         {
                                             //total
                                             fTotal = fRed + fGreen + fBlue;
@@ -860,7 +861,7 @@ namespace QUAMERA.HMES.Splatmap
                                 else
                                 {
                                     //Calculate Alpha
-                                    if (eSplatRGBAMode == Common.ESplatRGBAMode.Fill)
+                                    if (eSplatRGBAMode == Common.ESplatRGBAMode.RGBA)
                                     {
                                         //Total
                                         fTotal = fRed + fGreen + fBlue;
@@ -913,7 +914,7 @@ namespace QUAMERA.HMES.Splatmap
                                 else
                                 {
                                     //Calculate Alpha
-                                    if (eSplatRGBAMode == Common.ESplatRGBAMode.Fill)
+                                    if (eSplatRGBAMode == Common.ESplatRGBAMode.RGBA)
                                     {
                                         //Total
                                         fTotal = fRed + fGreen + fBlue;

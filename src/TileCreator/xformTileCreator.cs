@@ -2081,7 +2081,7 @@ namespace QUAMERA.HMES.TileCreator
 			try
 			{
 				// Drawing pen
-				Pen pen = new Pen(InterfaceColors.GetColor(InterfaceColors.Viewer.Selection));
+				Pen pen = new Pen(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewer.Selection));
 
 
 				// Draw the tile lines

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 
 using QUAMERA.HMES;
+using QUAMERA.HMES.EventLog;
 using QUAMERA.HMES.FileScale;
 using QUAMERA.HMES.FileSystem;
 
@@ -86,33 +87,89 @@ namespace HMES.Tests
         }
 
         [Fact]
-        public void SettingsReadBackWhatWasWritten()
+        public void EventLogSettingsSurviveSaveAndLoad()
+        {
+            WithTempSettingsFolder(zFolder =>
+            {
+                bool nEnabled = DataLog.IsEventLogEnabled, nBackup = DataLog.BackupDeletedLogs;
+                DataLog.ELoggingLevel eLevel = DataLog.LoggingLevel;
+                try
+                {
+                    DataLog.IsEventLogEnabled = false;
+                    DataLog.BackupDeletedLogs = true;
+                    DataLog.LoggingLevel = DataLog.ELoggingLevel.Debug;
+                    DataLog.SaveConfig();
+
+                    DataLog.IsEventLogEnabled = true;
+                    DataLog.BackupDeletedLogs = false;
+                    DataLog.LoggingLevel = DataLog.ELoggingLevel.Normal;
+                    DataLog.LoadConfig();
+
+                    Assert.False(DataLog.IsEventLogEnabled);
+                    Assert.True(DataLog.BackupDeletedLogs);
+                    Assert.Equal(DataLog.ELoggingLevel.Debug, DataLog.LoggingLevel);
+
+                    // One plain ini file in the settings folder.
+                    string[] zaFiles = Directory.GetFiles(zFolder, "*.INI", SearchOption.AllDirectories);
+                    Assert.Single(zaFiles);
+                    Assert.Contains("[" + QUAMERA.HMES.Properties.Resources.zSettings_System_SectionName + "]", File.ReadAllLines(zaFiles[0]));
+                }
+                finally
+                {
+                    DataLog.IsEventLogEnabled = nEnabled;
+                    DataLog.BackupDeletedLogs = nBackup;
+                    DataLog.LoggingLevel = eLevel;
+                }
+            });
+        }
+
+        [Fact]
+        public void SettingsKeepSectionsApartAndRewriteInPlace()
         {
             WithTempSettingsFolder(zFolder =>
             {
                 PrivateProfile.WriteInteger("Units", "ScaleY", 1024);
-                PrivateProfile.WriteBoolean("System", "EventLogEnabled", true);
                 PrivateProfile.WriteString("File", "CurrentHeightmapFolder", "/data/maps");
                 PrivateProfile.WriteSingle("Units", "Ratio", 0.125f);
                 PrivateProfile.WriteDouble("Scene", "FOV", 47.5);
-                // The same key in another section stays apart, and a second write replaces.
                 PrivateProfile.WriteInteger("Scene", "ScaleY", 7);
                 PrivateProfile.WriteInteger("Units", "ScaleY", 2048);
 
                 Assert.Equal(2048, PrivateProfile.ReadInteger("Units", "ScaleY", 0, 0, 4096));
                 Assert.Equal(7, PrivateProfile.ReadInteger("scene", "scaley", 0, 0, 4096));
-                Assert.True(PrivateProfile.ReadBoolean("System", "EventLogEnabled", false));
                 Assert.Equal("/data/maps", PrivateProfile.ReadString("File", "CurrentHeightmapFolder", ""));
                 Assert.Equal(0.125f, PrivateProfile.ReadSingle("Units", "Ratio", 1f, 0f, 10f));
                 Assert.Equal(47.5, PrivateProfile.ReadDouble("Scene", "FOV", 0, 0, 180));
-
-                // One plain ini file in the settings folder, one line per key.
-                string[] zaFiles = Directory.GetFiles(zFolder, "*.INI", SearchOption.AllDirectories);
-                Assert.Single(zaFiles);
-                string[] zaLines = File.ReadAllLines(zaFiles[0]);
-                Assert.Single(zaLines, "ScaleY=2048");
-                Assert.Contains("[Units]", zaLines);
+                string zIni = Directory.GetFiles(zFolder, "*.INI", SearchOption.AllDirectories)[0];
+                Assert.Single(File.ReadAllLines(zIni), "ScaleY=2048");
             });
+        }
+
+        [Fact]
+        public void BackupBeforeOverwriteKeepsTheOldFileAsBak()
+        {
+            // -e saves over its source after Filex.CreateFileBackup.
+            string zFolder = Path.Combine(Path.GetTempPath(), "hmes-bak-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            bool nBackup = QUAMERA.HMES.Settings.General.CreateBackupOnSave, nRecycle = QUAMERA.HMES.Settings.General.UseRecycleBinOnOverwrite;
+            try
+            {
+                QUAMERA.HMES.Settings.General.CreateBackupOnSave = true;
+                QUAMERA.HMES.Settings.General.UseRecycleBinOnOverwrite = false;
+                string zFile = Path.Combine(zFolder, "hill.r16");
+                File.WriteAllText(zFile, "old");
+                File.WriteAllText(zFile + ".bak", "older");
+
+                Assert.True(Filex.CreateFileBackup(zFile));
+                Assert.False(File.Exists(zFile));
+                Assert.Equal("old", File.ReadAllText(zFile + ".bak"));
+            }
+            finally
+            {
+                QUAMERA.HMES.Settings.General.CreateBackupOnSave = nBackup;
+                QUAMERA.HMES.Settings.General.UseRecycleBinOnOverwrite = nRecycle;
+                Directory.Delete(zFolder, true);
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -17,7 +18,7 @@ namespace HMES.Tests
 {
     /// <summary>
     /// The Noisemap, Filter, Geology and Erosion menu devices, run as the menu runs them: the
-    /// device executes on the current datamap.
+    /// device gets the current datamap, then executes on it.
     /// </summary>
     public class NoiseErosionTests
     {
@@ -60,10 +61,16 @@ namespace HMES.Tests
             }
         }
 
+        private static bool Run(BDevice cDevice, Datamap cDatamap)
+        {
+            cDevice.Datamap = cDatamap;
+            return cDevice.Execute((BackgroundWorker)null);
+        }
+
         private static float[][] Generate(BGeneratorDevice cDevice)
         {
             Datamap cDatamap = NewDatamap((x, y) => 0.0f);
-            Assert.True(cDevice.Execute(cDatamap, null));
+            Assert.True(Run(cDevice, cDatamap));
             return Heights(cDatamap);
         }
 
@@ -139,7 +146,7 @@ namespace HMES.Tests
             double dTotal = Sum(cDatamap);
             ErosionThermalDevice cDevice = new ErosionThermalDevice { LowerThreshold = 0, UpperThreshold = 20, Strength = 50, Passes = 5 };
 
-            Assert.True(cDevice.Execute(cDatamap, null));
+            Assert.True(Run(cDevice, cDatamap));
 
             Assert.Equal(dTotal, Sum(cDatamap), 1);
             Assert.True(cDatamap.Array[15][15] < 100.0f);
@@ -149,10 +156,11 @@ namespace HMES.Tests
         }
 
         [Theory]
-        [InlineData(ErosionThermal.EWeightingType.DifferenceWeighted)]
-        [InlineData(ErosionThermal.EWeightingType.MaximumAverageWeighted)]
-        public void ThermalErosionLeavesSlopesBelowTheLowerThreshold(ErosionThermal.EWeightingType eWeighting)
+        [InlineData(0)]
+        [InlineData(1)]
+        public void ThermalErosionLeavesSlopesBelowTheLowerThreshold(int iWeighting)
         {
+            ErosionThermal.EWeightingType eWeighting = (ErosionThermal.EWeightingType)iWeighting;
             // Each step is 1% of the range, below the 5% threshold; the cliff at x = 16 is not.
             Datamap cDatamap = NewDatamap((x, y) => x + (x >= 16 ? 60.0f : 0.0f));
             float[][] faBefore = Heights(cDatamap);
@@ -173,7 +181,7 @@ namespace HMES.Tests
             float[][] faBefore = Heights(cDatamap);
             ErosionHydraulicDevice cDevice = new ErosionHydraulicDevice { Passes = 30, RainDelta = 5 };
 
-            Assert.True(cDevice.Execute(cDatamap, null));
+            Assert.True(Run(cDevice, cDatamap));
 
             Assert.False(SameHeights(faBefore, Heights(cDatamap)));
             Assert.Equal(dTotal, Sum(cDatamap), 0);
@@ -189,7 +197,7 @@ namespace HMES.Tests
             cDatamap.Array[20][20] = -50.0f;
             cDatamap.CalculateProperties();
 
-            Assert.True(new DeNoisePixelRangeDevice().Execute(cDatamap, null));
+            Assert.True(Run(new DeNoisePixelRangeDevice(), cDatamap));
 
             Assert.Equal(11.0f, cDatamap.Array[10][10]);
             Assert.Equal(19.0f, cDatamap.Array[20][20]);
@@ -209,7 +217,7 @@ namespace HMES.Tests
             cItem.Height = 20.0f;
             cItem.Strength = 100;
 
-            Assert.True(cDevice.Execute(cDatamap, null));
+            Assert.True(Run(cDevice, cDatamap));
 
             for (int x = 0; x < SIZE; x++)
             {
@@ -242,7 +250,7 @@ namespace HMES.Tests
         {
             ConstantDevice cDevice = new ConstantDevice();
             Datamap cDatamap = NewDatamap((x, y) => 10.0f);
-            typeof(BDevice).GetField("m_cDatamap", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(cDevice, cDatamap);
+            cDevice.Datamap = cDatamap;
 
             using (xformConstant cForm = new xformConstant { dlgConstantDevice = cDevice })
             {

@@ -636,16 +636,16 @@ namespace QUAMERA.HMES.Devices.Biome
     protected override void ValidateProperties()
     {
       // Validate min or max values
-      if (m_eSplatBlendMode < ESplatBlendMode.Min)
+      if (m_eSplatBlendMode < SPLATBLENDMODE_MINIMUM)
           m_eSplatBlendMode = ESplatBlendMode.Blend;
       // Below Min an out-of-range blend mode becomes Blend, and above Max it becomes Solid. This
       // is a fixed fallback, not the nearer bound.
-      if (m_eSplatBlendMode > ESplatBlendMode.Max)
+      if (m_eSplatBlendMode > SPLATBLENDMODE_MAXIMUM)
           m_eSplatBlendMode = ESplatBlendMode.Solid;
-      if (m_eSplatRGBAMode < ESplatRGBAMode.Min)
+      if (m_eSplatRGBAMode < SPLATRGBAMODE_MINIMUM)
           m_eSplatRGBAMode = ESplatRGBAMode.RGBA;
       // Below Min the RGBA mode becomes RGBA, and above Max it becomes RGBAK, the default.
-      if (m_eSplatRGBAMode > ESplatRGBAMode.Max)
+      if (m_eSplatRGBAMode > SPLATRGBAMODE_MAXIMUM)
           m_eSplatRGBAMode = ESplatRGBAMode.RGBAK;
       if (m_fBeachAltitude < 0)
           m_fBeachAltitude = 0;

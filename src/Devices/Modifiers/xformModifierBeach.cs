@@ -178,7 +178,7 @@ internal class xformModifierBeach : XtraForm {
         ComboBoxEditx.DisableTextEditor(comboBoxEditFileFormat);
         // The combo box index is treated as an EMaskFormat value everywhere in this form. The
         // order of MaskFormatList must therefore match the order of that enum.
-        comboBoxEditFileFormat.SelectedIndex = (int) File.DefaultMaskFileFormat;
+        comboBoxEditFileFormat.SelectedIndex = (int)Settings.File.DefaultMaskFileFormat;
         ButtonEditx.ButtonToolTip(buttonEditFilespec, EDITORBUTTONINDEX_ELLIPSES, Resources.z_ToolTip_FileSaveAs);
         ButtonEditx.SetMaxLengthToPathMaximum(buttonEditFilespec);
 

@@ -143,9 +143,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             xucPreviewBitmapMain.Initialize(PreviewDatamapPanel.EPanelMode.OriginalAndModified, m_cBrushDeviceSource.Datamap);
             xucPreviewBitmapMain.SetPopsCaption(m_cBrushDeviceSource.SIMDCount, m_cBrushDeviceSource.ThreadCount);
-            SpinEditx.MinimumMaximum(spinEditTerrainStackIndex, 0m, Math.Max(0, TerrainStack.Stack.Count - 1));
 
             ResetForm();
+            SpinEditx.MinimumMaximum(spinEditTerrainStackIndex, 0m, Math.Max(0, TerrainStack.Stack.Count - 1));
+            LoadBrushSource();
             SetControlsToProperties();
 
             m_nDoBlockEvents = false;
@@ -276,14 +277,19 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void LoadBrush()
         {
-            if (m_cBrushDeviceLocal.BrushSource == Brush.EBrushSource.TerrainStack && m_cBrushDeviceLocal.TerrainStackIndex >= TerrainStack.Stack.Count) return;
+            if (LoadBrushSource()) DrawPreview();
+        }
+
+        private bool LoadBrushSource()
+        {
+            if (m_cBrushDeviceLocal.BrushSource == Brush.EBrushSource.TerrainStack && m_cBrushDeviceLocal.TerrainStackIndex >= TerrainStack.Stack.Count) return false;
 
             if (!m_cBrushDeviceLocal.CreateBrushSource())
             {
                 ErrorManager.ShowErrorMsgbox();
-                return;
+                return false;
             }
-            DrawPreview();
+            return true;
         }
 
         private void spinEditLocationX_ValueChanged(object sender, EventArgs e)

@@ -182,6 +182,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_cConvolutionDeviceLocal.KernelCount = iSize * iSize;
             m_cConvolutionDeviceLocal.KernelArray = iaKernel;
             CreateKernelCells();
+            UpdateAutoDivisor();
             RealtimePreview();
 
             m_nDoBlockEvents = false;
@@ -216,6 +217,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             m_cConvolutionDeviceLocal.KernelAutoDivisor = checkEditAutoDivisor.Checked;
             spinEditDivisor.Enabled = !checkEditAutoDivisor.Checked;
+            UpdateAutoDivisor();
             RealtimePreview();
 
             m_nDoBlockEvents = false;
@@ -269,10 +271,40 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             SpinEdit spinEditCell = (SpinEdit)sender;
-            m_cConvolutionDeviceLocal.KernelArray[(int)spinEditCell.Tag] = (int)spinEditCell.Value;
+            int iSize = m_cConvolutionDeviceLocal.KernelSize;
+            int iIndex = (int)spinEditCell.Tag;
+            int iValue = (int)spinEditCell.Value;
+            int iRow = iIndex / iSize, iColumn = iIndex % iSize;
+
+            m_cConvolutionDeviceLocal.KernelArray[iIndex] = iValue;
+
+            // A symmetrical kernel mirrors each cell across both centre lines.
+            if (m_cConvolutionDeviceLocal.KernelSymmetrical)
+            {
+                foreach (int iMirror in new[] { iRow * iSize + (iSize - 1 - iColumn), (iSize - 1 - iRow) * iSize + iColumn, (iSize - 1 - iRow) * iSize + (iSize - 1 - iColumn) })
+                {
+                    m_cConvolutionDeviceLocal.KernelArray[iMirror] = iValue;
+                    ((SpinEdit)tableLayoutPanelKernel.GetControlFromPosition(iMirror % iSize, iMirror / iSize)).Value = iValue;
+                }
+            }
+
+            UpdateAutoDivisor();
             RealtimePreview();
 
             m_nDoBlockEvents = false;
+        }
+
+        /// <summary>
+        /// With the automatic divisor the kernel's weights sum to one: the divisor is the size of
+        /// the kernel's sum, or 1 when the sum is 0 (as for edge and emboss kernels).
+        /// </summary>
+        private void UpdateAutoDivisor()
+        {
+            if (!m_cConvolutionDeviceLocal.KernelAutoDivisor) return;
+
+            int iSum = Math.Abs(m_cConvolutionDeviceLocal.KernelArray.Sum());
+            m_cConvolutionDeviceLocal.KernelDivisor = Math.Min(Math.Max(iSum, Convolution.KERNEL_DIVISOR_MINIMUM), Convolution.KERNEL_DIVISOR_MAXIMUM);
+            spinEditDivisor.Value = m_cConvolutionDeviceLocal.KernelDivisor;
         }
 
 

@@ -18,13 +18,13 @@ namespace QUAMERA.HMES.Devices.Weightmap
         //
         // Execute process using the parameters stored.
         //
-        public void Execute(Datamaps.Datamap cDatamap, Datamaps.Datamap cDatamapOutput, int iIterations,
+        public void Execute(Datamap cDatamap, Datamap cDatamapOutput, int iIterations,
             int iBrightness, int iContrast, int iIntensity, bool nDoInvert, BackgroundWorker cBackgroundWorker)
         {
             // A null or empty source or output leaves the output untouched and skips every later
             // step, including the properties calculation.
-            if (Datamaps.Datamap.IsNullOrEmpty(cDatamap)) { return; }
-            if (Datamaps.Datamap.IsNullOrEmpty(cDatamapOutput)) { return; }
+            if (Datamap.IsNullOrEmpty(cDatamap)) { return; }
+            if (Datamap.IsNullOrEmpty(cDatamapOutput)) { return; }
 
             //
             // Calculate the flowmap.
@@ -60,7 +60,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
     /// settings are kept in range by ValidateProperties, stored as a fixed-size binary block and
     /// exchanged as a comma-separated properties string.
     /// </summary>
-    class FlowmapDevice : Devices.Extractor.BExtractorDevice, Devices.Extractor.IExtractorDevice
+    class FlowmapDevice : BExtractorDevice, IExtractorDevice
     {
         /// <summary>
         /// The block name, version and size are checked by ReadBlock. Changing any of them stops
@@ -231,7 +231,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         //
         // Run device, set results in result datamap.
         //
-        public override bool Execute(Datamaps.Datamap cDatamap, Datamaps.Datamap cDatamapResult, BackgroundWorker cBackgroundWorker)
+        public override bool Execute(Datamap cDatamap, Datamap cDatamapResult, BackgroundWorker cBackgroundWorker)
         {
             //
             // Start timer.

@@ -161,7 +161,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             ComboBoxEditx.DisableTextEditor(comboBoxEditFileFormat);
             // The default format is selected by casting the enum to an index, so
             // Common.MaskFormatList has to be in the same order as Common.EMaskFormat.
-            comboBoxEditFileFormat.SelectedIndex = (int)File.DefaultMaskFileFormat;
+            comboBoxEditFileFormat.SelectedIndex = (int)Settings.File.DefaultMaskFileFormat;
             // -- Alpha
             ComboBoxEditx.AddRange(comboBoxEditFileAlpha, ColorComponents.ColorComponentAlphaList);
             ComboBoxEditx.DisableTextEditor(comboBoxEditFileAlpha);

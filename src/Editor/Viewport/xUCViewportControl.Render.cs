@@ -64,7 +64,7 @@ namespace QUAMERA.HMES.Editor.Viewport
 
 		private void SetupRC()
 		{
-			Core.ClearColor(InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
+			Core.ClearColor(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
 			OpenGL32_glEnable(GL_DEPTH_TEST);
 			OpenGL32_glEnable(GL_CULL_FACE);
 			OpenGL32_glFrontFace(GL_CCW);
@@ -176,7 +176,7 @@ namespace QUAMERA.HMES.Editor.Viewport
 			SetProjection();
 			m_cCamera.DoVCSetProjection = false;
 
-			Core.ClearColor(InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
+			Core.ClearColor(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
 			OpenGL32_glClear(GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT);
 			OpenGL32_glEnable(GL_DEPTH_TEST);
 
@@ -305,7 +305,7 @@ namespace QUAMERA.HMES.Editor.Viewport
 			OpenGL32_glLoadIdentity();
 			OpenGL32_glDisable(GL_DEPTH_TEST);
 
-			Color colorText = InterfaceColors.GetColor(InterfaceColors.Viewport.Grid);
+			Color colorText = Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Grid);
 			int iLine = iHeight - 16;
 			if (m_nDoShowPerformanceStats)
 			{

@@ -486,7 +486,7 @@ namespace QUAMERA.HMES.FileFormats.Dem {
 			}
 
 			try {
-				FileInfo zFileInfo = new FileInfo(zPrjFilespec);
+				System.IO.FileInfo zFileInfo = new System.IO.FileInfo(zPrjFilespec);
 
 				if (!zFileInfo.Exists) {
 					return null;

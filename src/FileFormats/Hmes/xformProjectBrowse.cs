@@ -80,10 +80,10 @@ namespace QUAMERA.HMES.FileFormats.Hmes
             // The busy cursor set here is reset once the form is shown.
             Cursor.Current = Cursors.AppStarting;
 
-            SetFixedDialogHelpProperties(this);
-            SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
+            XtraFormx.SetFixedDialogHelpProperties(this);
+            XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
             SimpleButtonx.DialogResult(simpleButtonOK, simpleButtonCancel);
-            SetMaxLengthToFileSpecMaximum(buttonEditFolder);
+            ButtonEditx.SetMaxLengthToFileSpecMaximum(buttonEditFolder);
 
             tileControlMain.AllowDrag = false;
             tileControlMain.AllowDragTilesBetweenGroups = false;
@@ -255,7 +255,7 @@ namespace QUAMERA.HMES.FileFormats.Hmes
                     m_listProjectFiles.Add(new ProjectFileItem());
                     int j = m_listProjectFiles.Count - 1;
                     m_listProjectFiles[j].ProjectFilespec  = zFilespec;
-                    FileInfo fiFile = new FileInfo(zFilespec);
+                    System.IO.FileInfo fiFile = new System.IO.FileInfo(zFilespec);
                     m_listProjectFiles[j].ProjectFileLength = fiFile.Length;
                     m_listProjectFiles[j].ProjectDateTime = fiFile.LastAccessTime;
                     // The title is read from the static ProjectProperties after GetProperties

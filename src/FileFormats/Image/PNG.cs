@@ -787,7 +787,7 @@ namespace QUAMERA.HMES.FileFormats.Image
                     // Only a native read leaves raw sample values in the datamap, so only that
                     // path normalizes here; a read that already normalized would otherwise be
                     // scaled twice.
-                    if (LibPNG.Image.ReadMethod == LibPNG.Image.EPngReadMethod.Native)
+                    if (LibPNG.Image.ReadMethod == LibPNG.Image.EPngReadMethod.Normalize)
                     {
                         cDatamap.Normalize();
                     }

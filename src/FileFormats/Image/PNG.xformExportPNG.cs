@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using QUAMERA.HMES.DevExpressx;
 using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.Properties;

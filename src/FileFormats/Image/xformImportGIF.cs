@@ -87,7 +87,7 @@ namespace QUAMERA.HMES.FileFormats.Image
             // The reverse cast relies on the same index-to-enum mapping used when filling the
             // list. Nothing is written back to m_cGIF on Cancel, so the import keeps its previous
             // color source.
-            m_cGIF.ImportColorSource = (QUAMERA.HMES.FileFormats.Image.ColorComponents.EColorComponent)comboBoxEditColorSource.SelectedIndex;
+            m_cGIF.ImportColorSource = (QUAMERA.HMES.ColorComponents.EColorComponent)comboBoxEditColorSource.SelectedIndex;
 
             DialogResult = DialogResult.OK;
             Close();

@@ -133,7 +133,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
             m_nExportDoCreateMaterial = m_nExportDoSaveTextures;
 
             // Save the FBX file.
-            if (!Common.SaveFile(zFilespec, cDatamap, ExportDoScaleByTerrainSpacing,
+            if (!LibFBX.Common.SaveFile(zFilespec, cDatamap, ExportDoScaleByTerrainSpacing,
                 m_iExportVertexSpacing, ExportDoCenterXY, ExportXOriginOffset,
                 ExportYOriginOffset, m_fExportZScale, m_nExportDoCreateMaterial,
                 m_nExportDoSaveTextures, TextureFileFormatExtensionList[(int)m_eTextureFileFormat],
@@ -240,7 +240,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
             m_nExportDoCreateMaterial = m_nExportDoSaveTextures;
 
             // Save the FBX file.
-            if (!Common.SaveFile(zFilespec, cMeshmap, m_iExportXOriginOffset, m_iExportYOriginOffset,
+            if (!LibFBX.Common.SaveFile(zFilespec, cMeshmap, m_iExportXOriginOffset, m_iExportYOriginOffset,
                 m_nExportDoCreateMaterial, m_nExportDoSaveTextures, TextureFileFormatExtensionList[(int)m_eTextureFileFormat],
                 cBackgroundWorker))
                 return false;

@@ -97,7 +97,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
         {
             try
             {
-                FileInfo fi = new FileInfo(zFilespec);
+                System.IO.FileInfo fi = new System.IO.FileInfo(zFilespec);
 
                 if (fi.Length == 0)
                 {
@@ -1307,15 +1307,15 @@ namespace QUAMERA.HMES.FileFormats.Mesh
             fValue = faArray[iy][x];
             switch (m_eExportZOffset)
             {
-                case FileFormats.FileLayout.EMeshZOffset.RangeCenter:
+                case FileLayout.EMeshZOffset.RangeCenter:
                     // RangeCenter assumes the 0 to 100 height range, so subtracting 50 centres it
                     // on zero.
                     fValue -= 50.0f;
                     break;
-                case FileFormats.FileLayout.EMeshZOffset.ObjectCenter:
+                case FileLayout.EMeshZOffset.ObjectCenter:
                     fValue -= fMiddle;
                     break;
-                case FileFormats.FileLayout.EMeshZOffset.Absolute:
+                case FileLayout.EMeshZOffset.Absolute:
                 default:
                     break;
             }
@@ -1353,13 +1353,13 @@ namespace QUAMERA.HMES.FileFormats.Mesh
 
             switch (m_eExportZOffset)
             {
-                case FileFormats.FileLayout.EMeshZOffset.RangeCenter:
+                case FileLayout.EMeshZOffset.RangeCenter:
                     fZ -= 50.0f;
                     break;
-                case FileFormats.FileLayout.EMeshZOffset.ObjectCenter:
+                case FileLayout.EMeshZOffset.ObjectCenter:
                     fZ -= fMiddle;
                     break;
-                case FileFormats.FileLayout.EMeshZOffset.Absolute:
+                case FileLayout.EMeshZOffset.Absolute:
                 default:
                     break;
             }

@@ -21,7 +21,7 @@ internal class Perlin : BPerlin
         this.m_cNoiseGeneratorPerlin.Default();
     }
 
-    public bool Generate(Datamap cDatamap, BackgroundWorker cBackgroundWorker)
+    public bool Generate(Datamap cDatamap, BackgroundWorker cBackgroundWorker = null)
     {
         // Runs the shared BPerlin pipeline with this Perlin generator; returns false for a null or
         // empty datamap.

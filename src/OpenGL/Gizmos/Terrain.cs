@@ -178,7 +178,7 @@ namespace QUAMERA.HMES.OpenGL.Gizmos
 			fHalfLength = -fHalfLength;
 
 			GL.OpenGL32_glNewList(iList, GL.GL_COMPILE);
-			GL.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(Settings.Colors.InterfaceColors.Gizmo.Selection));
+			GL.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Gizmo.Selection));
 
 			GL.OpenGL32_glBegin(GL.GL_TRIANGLES);
 

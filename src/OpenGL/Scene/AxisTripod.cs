@@ -181,7 +181,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
             API.OpenGL32_glBegin(API.GL_LINES);
 
             // X-axis
-            API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Viewport.AxisX));
+            API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.AxisX));
             API.OpenGL32_glVertex3f(0.0f, 0.0f, 0.0f);
             API.OpenGL32_glVertex3f(fA, 0.0f, 0.0f);
 
@@ -195,7 +195,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 
 
             // Y-axis
-            API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Viewport.AxisY));
+            API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.AxisY));
             API.OpenGL32_glVertex3f(0.0f, 0.0f, 0.0f);
             API.OpenGL32_glVertex3f(0.0f, fA, 0.0f);
 
@@ -207,7 +207,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 
 
             // Z-axis
-            API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Viewport.AxisZ));
+            API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.AxisZ));
             API.OpenGL32_glVertex3f(0.0f, 0.0f, 0.0f);
             API.OpenGL32_glVertex3f(0.0f, 0.0f, fA);
 
@@ -222,7 +222,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 
 
             // Axis heads
-            API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Gizmo.Selection));
+            API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Gizmo.Selection));
 
             // The heads sit at the shaft tips (fA) and share one colour.
             SolidCone cCone = new SolidCone();

@@ -696,10 +696,10 @@ namespace QUAMERA.HMES.OpenGL.Scene
 					// dAngleH0 and dRadius0 hold the polar angles of this ring and the next.
 					// dAngleH1 and dRadius1 hold the azimuths of this column and the next. All are
 					// in radians.
-					dAngleH0 = j * Math.DV_DEG_TO_RAD;
-					dAngleH1 = i * Math.DV_DEG_TO_RAD;
-					dRadius0 = (j + iStepA) * Math.DV_DEG_TO_RAD;
-					dRadius1 = (i + iStepH) * Math.DV_DEG_TO_RAD;
+					dAngleH0 = j * Math3D.Math.DV_DEG_TO_RAD;
+					dAngleH1 = i * Math3D.Math.DV_DEG_TO_RAD;
+					dRadius0 = (j + iStepA) * Math3D.Math.DV_DEG_TO_RAD;
+					dRadius1 = (i + iStepH) * Math3D.Math.DV_DEG_TO_RAD;
 
 					// The corner order is (ring, column), (next ring, column), (ring, next
 					// column), (next ring, next column), and the drawing loop below depends on it.

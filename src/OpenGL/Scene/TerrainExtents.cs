@@ -26,7 +26,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
             var fResolution = TerrainProperties.SpacingH * TerrainProperties.ScaleH;
             var fLength = cTerrain.Length;
 
-            API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Editor.TerrainExtents));
+            API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Editor.TerrainExtents));
 
             m_cGLWireCube.Draw(fWidth, fResolution, fLength);
         }

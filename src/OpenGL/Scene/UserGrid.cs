@@ -273,7 +273,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 
             // The grid colour set above is replaced for the two origin lines inside the same
             // glBegin/glEnd.
-            API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Viewport.GridOriginLines));
+            API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.GridOriginLines));
 
             API.OpenGL32_glVertex3f(-iLineCountWidth, 0, 0);
             API.OpenGL32_glVertex3f(iLineCountWidth, 0, 0);

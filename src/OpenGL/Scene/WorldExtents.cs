@@ -93,7 +93,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
     // Create the wireframe cube
     public void Create()
     {
-        Color colorEditorColors_WorldExtents = InterfaceColors.GetColor(InterfaceColors.Editor.WorldExtents);
+        Color colorEditorColors_WorldExtents = Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Editor.WorldExtents);
         // The setting is an exponent: 3 gives 2^3 = 8 segments per edge.
         int iSegments = (int)Math.Pow(2.0, (double)(int)Settings.Scene.WorldExtentsCubeSegments);
         // Colour and segment count are read only here, so changes to either show after the next

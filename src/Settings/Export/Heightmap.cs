@@ -65,9 +65,7 @@ internal static class Heightmap
             // The last two arguments bound the accepted integer, so only values from Intel to
             // Motorola are accepted, and this relies on those two members bounding the range.
             m_eByteOrder = (FileLayout.EByteOrder)PrivateProfile.ReadInteger(szSection, "ByteOrder", (int)FileLayout.EByteOrder.Intel, (int)FileLayout.EByteOrder.Intel, (int)FileLayout.EByteOrder.Motorola);
-            // The lower bound is Single while the fallback is UShort, so the range rests on Single
-            // and RGB16 being the lowest and highest data types.
-            m_eDataType = (FileLayout.EDataType)PrivateProfile.ReadInteger(szSection, "DataType", (int)FileLayout.EDataType.UShort, (int)FileLayout.EDataType.Single, (int)FileLayout.EDataType.RGB16);
+            m_eDataType = (FileLayout.EDataType)PrivateProfile.ReadInteger(szSection, "DataType", (int)FileLayout.EDataType.UShort, (int)FileLayout.EDataType.SByte, (int)FileLayout.EDataType.Double);
             m_eOrientation = (FileLayout.EOrientation)PrivateProfile.ReadInteger(szSection, "Orientation", (int)FileLayout.EOrientation.LeftRightTopBottom, (int)FileLayout.EOrientation.LeftRightTopBottom, (int)FileLayout.EOrientation.RightLeftBottomTop);
             // The key name differs from the property name; Save writes the same "WriteHeaderFile"
             // key, and the two must match.

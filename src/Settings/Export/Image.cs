@@ -73,9 +73,9 @@ internal static class Image
         try {
             string szSection = Properties.Resources.zSettings_Export_Image_SectionName;
 
-            // The accepted range is Intensity to Luminosity, so any method added outside those two
+            // The accepted range is Intensity to Value, so any method added outside those two
             // members would be reset to Intensity on load.
-            m_eGrayscaleConversionMethod = (Colorx.EGrayscaleConversionMethod)PrivateProfile.ReadInteger(szSection, "GrayscaleConversionMethod", (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Luminosity);
+            m_eGrayscaleConversionMethod = (Colorx.EGrayscaleConversionMethod)PrivateProfile.ReadInteger(szSection, "GrayscaleConversionMethod", (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Value);
             m_eOrientation = (FileLayout.EOrientation)PrivateProfile.ReadInteger(szSection, "Orientation", (int)FileLayout.EOrientation.LeftRightTopBottom, (int)FileLayout.EOrientation.LeftRightTopBottom, (int)FileLayout.EOrientation.RightLeftBottomTop);
             // RGB layouts are capped at Blue while RGBA layouts allow up to Alpha, so this assumes
             // Alpha comes after Blue in the enum.

@@ -207,7 +207,7 @@ internal static class Mesh
             m_iYOriginOffset = PrivateProfile.ReadInteger(szSection, "YOriginOffset", ORIGINOFFSET_DEFAULT, ORIGINOFFSET_MINIMUM, ORIGINOFFSET_MAXIMUM);
             // The upper bound is the literal 2, not an enum member; adding or renumbering
             // EMeshZOffset members needs this changed too.
-            m_eZOffset = (FileLayout.EMeshZOffset)PrivateProfile.ReadInteger(szSection, "ZOffset", (int)FileLayout.EMeshZOffset.RangeCenter, (int)FileLayout.EMeshZOffset.None, 2);
+            m_eZOffset = (FileLayout.EMeshZOffset)PrivateProfile.ReadInteger(szSection, "ZOffset", (int)FileLayout.EMeshZOffset.RangeCenter, (int)FileLayout.EMeshZOffset.Absolute, 2);
             // Read as a float limited to 0.01 through 250000, so a zero or negative scale from the
             // file is not accepted.
             m_fZScale = PrivateProfile.ReadSingle(szSection, "ZScale", ZSCALE_DEFAULT, ZSCALE_MINIMUM, ZSCALE_MAXIMUM);

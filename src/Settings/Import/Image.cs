@@ -69,9 +69,9 @@ namespace QUAMERA.HMES.Settings.Import
 				{
 				string zImportImage = Properties.Resources.zSettings_Import_Image_SectionName;
 
-				// The accepted range goes from Intel to Lightest, so those two must remain the
+				// The accepted range goes from Intensity to Value, so those two must remain the
 				// first and last members of EGrayscaleConversionMethod.
-				m_eGrayscaleConversionMethod = (Colorx.EGrayscaleConversionMethod)PrivateProfile.ReadInteger(zImportImage, "GrayscaleConversionMethod", (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Lightest);
+				m_eGrayscaleConversionMethod = (Colorx.EGrayscaleConversionMethod)PrivateProfile.ReadInteger(zImportImage, "GrayscaleConversionMethod", (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Intensity, (int)Colorx.EGrayscaleConversionMethod.Value);
 
 				// Layouts without alpha are capped at Red and layouts with alpha at Alpha, so
 				// Alpha has to be declared after Red in EColorComponent and any component declared

@@ -55,7 +55,7 @@ namespace QUAMERA.HMES.WinForms.Controls
 					this.BackColor = Color.Black;
 				}
 				else {
-					this.BackColor = InterfaceColors.GetColor(
+					this.BackColor = Settings.Colors.InterfaceColors.GetColor(
 												InterfaceColors.Viewport.FocusBorder);
 				}
 

@@ -741,7 +741,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 		private void HelpPopupInitialize()
 		{
 			m_labelHelpPopupShadow.AutoSize			= false;
-			m_labelHelpPopupShadow.BackColor		= InterfaceColors.GetColor(InterfaceColors.Viewport.Background).Darken(10);	
+			m_labelHelpPopupShadow.BackColor		= Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background).Darken(10);	
 			m_labelHelpPopupShadow.BorderStyle		= BorderStyle.None;
 			m_labelHelpPopupShadow.Location			= new Point(18, 18);
 			m_labelHelpPopupShadow.Parent			= this;

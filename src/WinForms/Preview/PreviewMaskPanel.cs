@@ -616,7 +616,7 @@ namespace QUAMERA.HMES.WinForms.Preview
         {
             // shadow
             m_labelHelpPopupShadow.AutoSize = false;
-            m_labelHelpPopupShadow.BackColor = Colorx.Darken(InterfaceColors.GetColor(InterfaceColors.Viewport.Background), 10);
+            m_labelHelpPopupShadow.BackColor = Colorx.Darken(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background), 10);
             m_labelHelpPopupShadow.BorderStyle = BorderStyle.None;
             m_labelHelpPopupShadow.Location = new Point(18, 18);
             m_labelHelpPopupShadow.Parent = this;

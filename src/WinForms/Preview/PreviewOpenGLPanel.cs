@@ -550,7 +550,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 			m_iDatamapSourceWidth = cDatamapSource.Width;
 			m_iDatamapSourceLength = cDatamapSource.Length;
 
-			this.BackColor = InterfaceColors.GetColor(InterfaceColors.Viewport.Background);
+			this.BackColor = Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background);
 
 			switch (m_ePanelMode)
 			{
@@ -1594,7 +1594,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 		private void HelpPopupInitialize()
 		{
 			m_labelHelpPopupShadow.AutoSize = false;
-			m_labelHelpPopupShadow.BackColor = Colorx.Darken(InterfaceColors.GetColor(InterfaceColors.Viewport.Background), 10);
+			m_labelHelpPopupShadow.BackColor = Colorx.Darken(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background), 10);
 			m_labelHelpPopupShadow.BorderStyle = BorderStyle.None;
 			m_labelHelpPopupShadow.Location = new Point(18, 18);
 			m_labelHelpPopupShadow.Parent = this;
@@ -1729,7 +1729,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 
 		private void GLSetupRC()
 		{
-			OpenGL.Core.ClearColor(InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
+			OpenGL.Core.ClearColor(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Background));
 			OpenGL32_glEnable(GL_CULL_FACE);
 			OpenGL32_glEnable(GL_DEPTH_TEST);
 			OpenGL32_glFrontFace(GL_CCW);
@@ -2205,7 +2205,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 						OpenGL32_glBindTexture(GL_TEXTURE_2D, m_iaTextureList[0]);
 					}
 
-					if (Settings.Systemx.MeshBufferMode == Systemx.EMeshBufferMode.Array)
+					if (Settings.Systemx.MeshBufferMode == Systemx.EMeshBufferMode.VA)
 					{
 						// The array is pinned only for the duration of glDrawElements. In Array
 						// mode the driver reads client memory during the draw call, so the pin

@@ -23,7 +23,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 
 			API.OpenGL32_glNewList(iDisplayList, API.GL_COMPILE);
 			API.OpenGL32_glBegin(API.GL_LINES);
-			API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Viewport.Grid));
+			API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.Grid));
 			for (int i = -iExtents; i <= iExtents; i++)
 			{
 				if (i == 0) { continue; }
@@ -33,7 +33,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 				API.OpenGL32_glVertex3f(-fLimit, 0.0f, fLine);
 				API.OpenGL32_glVertex3f(fLimit, 0.0f, fLine);
 			}
-			API.OpenGL32_glColor3f(InterfaceColors.GetColor(InterfaceColors.Viewport.GridOriginLines));
+			API.OpenGL32_glColor3f(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewport.GridOriginLines));
 			API.OpenGL32_glVertex3f(0.0f, 0.0f, -fLimit);
 			API.OpenGL32_glVertex3f(0.0f, 0.0f, fLimit);
 			API.OpenGL32_glVertex3f(-fLimit, 0.0f, 0.0f);

@@ -102,7 +102,7 @@ namespace QUAMERA.HMES.WinForms.Preview
         /// The last two characters of each name are parsed as an integer and cast to
         /// Material.Colorset.EName in toolbarButtonColorsetMenu_ItemClick. The suffix therefore has
         /// to equal the numeric value of the EName it is labelled with in Initialize. For example,
-        /// "...Colorset07" selects (EName)7, which must be Earth1.
+        /// "...Colorset07" selects (EName)7, which must be DesertOasis.
         /// </summary>
         private const string POPUPMENU_ID_COLORSET01 = "ID_PopupMenuColorset01";
         private const string POPUPMENU_ID_COLORSET02 = "ID_PopupMenuColorset02";
@@ -251,127 +251,127 @@ namespace QUAMERA.HMES.WinForms.Preview
             // suffix matches the EName value.
             DevExpress.XtraBars.BarCheckItem popupColorset00 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET00,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Autumn1],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Single],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset01 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET01,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Autumn2],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Grayscale],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset02 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET02,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Autumn3],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Arctic],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset03 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET03,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Bifrost],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.ArcticOcean],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset04 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET04,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Defcon],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Canyon],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset05 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET05,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Desert],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.CanyonRiver],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset06 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET06,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.DesertRandom],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Desert],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset07 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET07,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Earth1],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.DesertOasis],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset08 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET08,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Earth2],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Lava],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset09 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET09,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Earth3],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.LavaMolten],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset10 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET10,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Earth4],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Sandstone],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset11 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET11,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Fall1],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.SandstoneWater],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset12 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET12,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Geotech],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Strata],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset13 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET13,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Gold],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.StrataRiver],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset14 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET14,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Golden1],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Woodland],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset15 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET15,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Golden2],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.WoodlandLake],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset16 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET16,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Golden3],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Earth],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset17 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET17,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Golden4],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Altitude],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset18 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET18,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Golden5],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Overhead],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset19 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET19,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Grayscale],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.ColdToHot],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset20 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET20,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Greyscale],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Spectrum],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset21 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET21,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Hell],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Custom1],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset22 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET22,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Magma1],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Custom2],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset23 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET23,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Magma2],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Custom3],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             DevExpress.XtraBars.BarCheckItem popupColorset24 = DevExpressx.Menubarx.AddBarCheckItem(
                     this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET24,
-                    Material.Colorset.NameList[(int)Material.Colorset.EName.Magma3],
+                    Material.Colorset.NameList[(int)Material.Colorset.EName.Custom4],
                     new DevExpress.XtraBars.ItemClickEventHandler(toolbarButtonColorsetMenu_ItemClick));
 
             // The order here is only the order shown in the menu. Selection depends on each item's
@@ -960,103 +960,103 @@ namespace QUAMERA.HMES.WinForms.Preview
             // list.
             switch (c)
             {
-                case Material.Colorset.EName.Autumn1:
+                case Material.Colorset.EName.Single:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET00, true);
                     break;
 
-                case Material.Colorset.EName.Autumn2:
+                case Material.Colorset.EName.Grayscale:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET01, true);
                     break;
 
-                case Material.Colorset.EName.Autumn3:
+                case Material.Colorset.EName.Arctic:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET02, true);
                     break;
 
-                case Material.Colorset.EName.Bifrost:
+                case Material.Colorset.EName.ArcticOcean:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET03, true);
                     break;
 
-                case Material.Colorset.EName.Defcon:
+                case Material.Colorset.EName.Canyon:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET04, true);
                     break;
 
-                case Material.Colorset.EName.Desert:
+                case Material.Colorset.EName.CanyonRiver:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET05, true);
                     break;
 
-                case Material.Colorset.EName.DesertRandom:
+                case Material.Colorset.EName.Desert:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET06, true);
                     break;
 
-                case Material.Colorset.EName.Earth1:
+                case Material.Colorset.EName.DesertOasis:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET07, true);
                     break;
 
-                case Material.Colorset.EName.Earth2:
+                case Material.Colorset.EName.Lava:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET08, true);
                     break;
 
-                case Material.Colorset.EName.Earth3:
+                case Material.Colorset.EName.LavaMolten:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET09, true);
                     break;
 
-                case Material.Colorset.EName.Earth4:
+                case Material.Colorset.EName.Sandstone:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET10, true);
                     break;
 
-                case Material.Colorset.EName.Fall1:
+                case Material.Colorset.EName.SandstoneWater:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET11, true);
                     break;
 
-                case Material.Colorset.EName.Geotech:
+                case Material.Colorset.EName.Strata:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET12, true);
                     break;
 
-                case Material.Colorset.EName.Gold:
+                case Material.Colorset.EName.StrataRiver:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET13, true);
                     break;
 
-                case Material.Colorset.EName.Golden1:
+                case Material.Colorset.EName.Woodland:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET14, true);
                     break;
 
-                case Material.Colorset.EName.Golden2:
+                case Material.Colorset.EName.WoodlandLake:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET15, true);
                     break;
 
-                case Material.Colorset.EName.Golden3:
+                case Material.Colorset.EName.Earth:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET16, true);
                     break;
 
-                case Material.Colorset.EName.Golden4:
+                case Material.Colorset.EName.Altitude:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET17, true);
                     break;
 
-                case Material.Colorset.EName.Golden5:
+                case Material.Colorset.EName.Overhead:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET18, true);
                     break;
 
-                case Material.Colorset.EName.Grayscale:
+                case Material.Colorset.EName.ColdToHot:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET19, true);
                     break;
 
-                case Material.Colorset.EName.Greyscale:
+                case Material.Colorset.EName.Spectrum:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET20, true);
                     break;
 
-                case Material.Colorset.EName.Hell:
+                case Material.Colorset.EName.Custom1:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET21, true);
                     break;
 
-                case Material.Colorset.EName.Magma1:
+                case Material.Colorset.EName.Custom2:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET22, true);
                     break;
 
-                case Material.Colorset.EName.Magma2:
+                case Material.Colorset.EName.Custom3:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET23, true);
                     break;
 
-                case Material.Colorset.EName.Magma3:
+                case Material.Colorset.EName.Custom4:
                     DevExpressx.Menubarx.Checked(this.barManagerMain, xUCPreviewOpenGL.POPUPMENU_ID_COLORSET24, true);
                     break;
 

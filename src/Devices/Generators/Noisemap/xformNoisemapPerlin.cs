@@ -14,6 +14,7 @@ using QUAMERA.HMES.WindowTheme;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.Noise.Generator;
 using Image = System.Drawing.Image;
+using Random = System.Random;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap;
 

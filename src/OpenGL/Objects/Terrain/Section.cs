@@ -8,6 +8,7 @@ using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.Settings;
 
 namespace QUAMERA.HMES.OpenGL.Objects.Terrain;
+using Common = QUAMERA.HMES.Material.Common;
 internal class Section
 {
   private Datamap m_cDatamapSource;
@@ -402,7 +403,7 @@ internal class Section
     {
       switch (Systemx.MeshBufferMode)
       {
-        case Systemx.EMeshBufferMode.VertexArray:
+        case Systemx.EMeshBufferMode.VA:
           // The vertex array is pinned so its address stays fixed while GL reads the client
           // pointers during the draw call.
           GCHandle gcHandle1 = GCHandle.Alloc((object) this.m_eaVertexAttributes, GCHandleType.Pinned);

@@ -46,16 +46,16 @@ namespace QUAMERA.HMES.SoftwareUpdate
             Cursor.Current = Cursors.AppStarting;
 
             //Le Set properties that must match between development and runtime.
-            _ = XtraFormx.SetFixedDialogHelpProperties(this);
-            _ = XtraFormx.SetAcceptCancelButtons(this, simpleButtonClose, simpleButtonClose);
+            XtraFormx.SetFixedDialogHelpProperties(this);
+            XtraFormx.SetAcceptCancelButtons(this, simpleButtonClose, simpleButtonClose);
             // Close is both the accept and the cancel button. Giving it DialogResult OK makes
             // Enter and Esc both close the dialog with the same result.
-            _ = SimpleButtonx.DialogResultOK(simpleButtonClose); // setcancelbutton dependency
+            SimpleButtonx.DialogResultOK(simpleButtonClose); // setcancelbutton dependency
             Panelx.BackgroundImage(panelIcon, Resources.imgDownload_32x32);
-            _ = LabelControlx.FontBold(labelControlState);
-            _ = SimpleButtonx.Image(simpleButtonWebsite, Resources.imgDownload);
-            _ = SimpleButtonx.Image(simpleButtonDownload, Resources.imgDownload);
-            _ = SimpleButtonx.Image(simpleButtonMirror, Resources.imgDownload);
+            LabelControlx.FontBold(labelControlState);
+            SimpleButtonx.Image(simpleButtonWebsite, Resources.imgDownload);
+            SimpleButtonx.Image(simpleButtonDownload, Resources.imgDownload);
+            SimpleButtonx.Image(simpleButtonMirror, Resources.imgDownload);
             Panelx.BackgroundImage(panelIconBuild, Resources.imgQuestion);
 
             //Le Tool tips.
@@ -64,10 +64,10 @@ namespace QUAMERA.HMES.SoftwareUpdate
             labelControlLatestVersionValue.ToolTip = Resources.zFormSoftwareUpdate_majminyeardoy;
             labelControlCurrentVersionDate.ToolTip = Resources.zFormSoftwareUpdate_mmddyyyy;
             labelControlLatestVersionDate.ToolTip = Resources.zFormSoftwareUpdate_mmddyyyy;
-            _ = LabelControlx.AlignRight(labelControlDayOfYear);
+            LabelControlx.AlignRight(labelControlDayOfYear);
             // The year is formatted with "0000", so it is always four digits, zero padded.
             labelControlDayOfYear.Text = string.Join(" ", new string[] { Resources.zFormSoftwareUpdate_Info_Today, DateTime.Now.DayOfYear.ToString(), Resources.zFormSoftwareUpdate_Info_Of, DateTime.Now.Year.ToString("0000") });
-            _ = LabelControlx.AlignRight(labelControlDay);
+            LabelControlx.AlignRight(labelControlDay);
             labelControlDay.Text = DateTimex.DateTimeToFormatDay(DateTime.Now);
 
             //Le Set controls to started state.

@@ -8,9 +8,8 @@ using QUAMERA.HMES.FileSystem;
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WinForms.Controls;
 
-namespace QUAMERA.HMES.FileFormats.Rentano
+namespace QUAMERA.HMES.FileFormats.Hmes
 {
-    using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
     /// <summary>
     /// Provides user interface to configure TSmap export settings.
     /// </summary>

@@ -5,7 +5,6 @@ namespace QUAMERA.HMES.WinForms.Controls {
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
-    using QUAMERA.HMES;
     using QUAMERA.HMES.Material;
     using QUAMERA.HMES.Properties;
     using static QUAMERA.HMES.Settings.Colors;

@@ -1,0 +1,227 @@
+using System;
+using System.IO;
+using System.Text;
+
+using QUAMERA.HMES;
+using QUAMERA.HMES.FileFormats;
+using QUAMERA.HMES.FileFormats.Dem;
+using QUAMERA.HMES.FileFormats.Heightmap;
+using QUAMERA.HMES.FileFormats.Hmes;
+using QUAMERA.HMES.FileFormats.Image;
+using QUAMERA.HMES.FileFormats.Mesh;
+
+using Xunit;
+
+using Path = System.IO.Path;
+
+namespace HMES.Tests
+{
+    /// <summary>
+    /// The file formats through the program's own LoadFile/SaveFile (the command line's -c chain),
+    /// the project file, and one bad file per format.
+    /// </summary>
+    public class FileFormatsTests : IDisposable
+    {
+        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "hmes-formats-" + Guid.NewGuid().ToString("N"));
+
+        public FileFormatsTests()
+        {
+            Directory.CreateDirectory(m_zFolder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_zFolder, true);
+        }
+
+        private string File(string zName) => Path.Combine(m_zFolder, zName);
+
+        /// <summary>
+        /// A 0..100 slope with a bump, so a load (which normalizes) gives back the same heights.
+        /// </summary>
+        private static Datamap MakeDatamap(int iWidth, int iLength)
+        {
+            Datamap cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(iWidth, iLength));
+            for (int y = 0; y < iLength; y++)
+            {
+                for (int x = 0; x < iWidth; x++)
+                {
+                    cDatamap.Array[y][x] = 100.0f * (x + y) / (iWidth + iLength - 2);
+                }
+            }
+            cDatamap.Array[2][3] = 37.5f;
+            cDatamap.CalculateProperties();
+            return cDatamap;
+        }
+
+        private static void AssertSame(Datamap cExpected, Datamap cActual, float fTolerance)
+        {
+            Assert.Equal(cExpected.Width, cActual.Width);
+            Assert.Equal(cExpected.Length, cActual.Length);
+            for (int y = 0; y < cExpected.Length; y++)
+            {
+                for (int x = 0; x < cExpected.Width; x++)
+                {
+                    Assert.True(Math.Abs(cExpected.Array[y][x] - cActual.Array[y][x]) <= fTolerance,
+                        $"({x},{y}): {cExpected.Array[y][x]} != {cActual.Array[y][x]}");
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("r16", FileFormatIndex.EIndex.R16, 0.01f)]
+        [InlineData("r8", FileFormatIndex.EIndex.R8, 0.4f)]
+        [InlineData("ascf", FileFormatIndex.EIndex.ASC_ESRI, 0.001f)]
+        [InlineData("tga16", FileFormatIndex.EIndex.TGA, 0.01f)]
+        [InlineData("tga24", FileFormatIndex.EIndex.TGA, 0.4f)]
+        [InlineData("tif16u", FileFormatIndex.EIndex.TIF_LIB, 0.01f)]
+        public void CommandLineConvertWritesAndReadsEachFormat(string zCode, FileFormatIndex.EIndex eIndex, float fTolerance)
+        {
+            // -c: SaveFile.SaveDatamap by format code, LoadFile.LoadDatamap by format index.
+            Datamap cSource = MakeDatamap(9, 7);
+            string zFilespec = SaveFile.GetSaveFilespec(File("map.png"), zCode);
+
+            Assert.True(SaveFile.SaveDatamap(zFilespec, zCode, cSource));
+            Datamap cLoaded = new Datamap();
+            Assert.True(LoadFile.LoadDatamap(zFilespec, eIndex, cLoaded));
+
+            AssertSame(cSource, cLoaded, fTolerance);
+        }
+
+        [Fact]
+        public void XmlAndObjRoundTripThroughTheirClasses()
+        {
+            Datamap cSource = MakeDatamap(6, 5);
+
+            string zXml = File("map.xml");
+            Assert.True(new XML { DataType = FileLayout.EDataTypeSubset.UShort }.SaveFile(zXml, cSource));
+            Datamap cXml = new Datamap();
+            Assert.True(LoadFile.LoadDatamap(zXml, FileFormatIndex.EIndex.XML, cXml));
+            AssertSame(cSource, cXml, 0.01f);
+
+            // The grid's width is found again from the first row of vertices.
+            string zObj = File("map.obj");
+            Assert.True(new OBJ { ExportVertexAccuracy = 6 }.SaveFile(zObj, cSource));
+            Datamap cObj = new Datamap();
+            Assert.True(LoadFile.LoadDatamap(zObj, FileFormatIndex.EIndex.OBJ, cObj));
+            AssertSame(cSource, cObj, 0.001f);
+        }
+
+        [Fact]
+        public void RawKeepsChannelLayoutAndByteOrderInItsHeader()
+        {
+            Datamap cSource = MakeDatamap(8, 8);
+            string zFilespec = File("map.r16");
+
+            RAW cSave = new RAW
+            {
+                ExportDataType = FileLayout.EDataType.UShort,
+                ExportByteOrder = FileLayout.EByteOrder.Motorola,
+                ExportDoWriteHeader = true,
+                Channels = 3,
+                IsInterleaved = true,
+                SaveChannel = 2,
+            };
+            Assert.True(cSave.SaveFile(zFilespec, cSource));
+            Assert.Equal(8 * 8 * 2 * 3, new FileInfo(zFilespec).Length);
+
+            RAW cLoad = new RAW { LoadChannel = 2 };
+            Assert.True(cLoad.GetProperties(zFilespec));
+            Assert.True(cLoad.ImportDoesHeaderExist);
+            Assert.Equal(3, cLoad.Channels);
+            Assert.True(cLoad.IsInterleaved);
+            Assert.Equal(FileLayout.EByteOrder.Motorola, cLoad.ImportByteOrder);
+
+            Datamap cLoaded = new Datamap();
+            Assert.True(cLoaded.Allocate(cLoad.Width, cLoad.Length));
+            Assert.True(cLoad.LoadFile(zFilespec, cLoaded));
+            AssertSame(cSource, cLoaded, 0.01f);
+
+            // Without the header a file is one channel, as square as its length allows.
+            System.IO.File.Delete(Path.ChangeExtension(zFilespec, ".hdr"));
+            RAW cBare = new RAW();
+            Assert.True(cBare.GetProperties(zFilespec));
+            Assert.Equal(8 * 8 * 3, cBare.Width * cBare.Length);
+        }
+
+        [Fact]
+        public void BadFilesAreRejected()
+        {
+            string zEmpty = File("empty.r16");
+            System.IO.File.WriteAllBytes(zEmpty, new byte[0]);
+            Assert.False(new RAW().GetProperties(zEmpty));
+
+            string zRawHeader = File("short.r16");
+            System.IO.File.WriteAllBytes(zRawHeader, new byte[100]);
+            System.IO.File.WriteAllText(Path.ChangeExtension(zRawHeader, ".hdr"), "WIDTH 64\nHEIGHT 64\nDATATYPE UShort\n");
+            Assert.False(new RAW().GetProperties(zRawHeader));
+
+            string zAsc = File("bad.asc");
+            System.IO.File.WriteAllText(zAsc, "nrows 4\ncellsize 1\n1 2 3 4\n");
+            Assert.False(new ASC_GRD().GetProperties(zAsc));
+
+            string zTga = File("bad.tga");
+            System.IO.File.WriteAllBytes(zTga, new byte[10]);
+            Assert.False(new TGA().GetProperties(zTga));
+
+            string zTif = File("bad.tif");
+            System.IO.File.WriteAllText(zTif, "not a tiff file at all");
+            Assert.False(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.GetProperties(zTif));
+
+            string zXml = File("bad.xml");
+            System.IO.File.WriteAllText(zXml, "<Terrain width=\"4\" length=\"4\"/>");
+            Assert.False(new XML().GetProperties(zXml));
+
+            string zObj = File("bad.obj");
+            System.IO.File.WriteAllText(zObj, "# nothing\nf 1 2 3\n");
+            Assert.False(new OBJ().GetProperties(zObj));
+
+            string zProject = File("bad.TSworld");
+            System.IO.File.WriteAllText(zProject, "TerreSculptor   HMES            garbage");
+            Assert.False(new TSworld().GetProperties(zProject));
+        }
+
+        [Fact]
+        public void ProjectSavesAndOpensItsStackDevicesAndBaseDatamap()
+        {
+            QUAMERA.HMES.TerrainStack.Stack.Initialize(null, new Project());
+            QUAMERA.HMES.TerrainStack.Stack.Clear(true);
+            Datamap cBase = MakeDatamap(16, 12);
+            QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap.Copy(cBase);
+
+            QUAMERA.HMES.Devices.Generators.General.ConstantDevice cStackDevice = new QUAMERA.HMES.Devices.Generators.General.ConstantDevice { ConstantValue = 42.0f, Name = "Plateau" };
+            Assert.True(QUAMERA.HMES.TerrainStack.Stack.Add(cStackDevice) > 0);
+
+            QUAMERA.HMES.DeviceExecute.DeviceManager cManager = new QUAMERA.HMES.DeviceExecute.DeviceManager();
+            cManager.GeneratorGeneralConstantDevice.ConstantValue = 17.0f;
+            ProjectProperties.Title = "Round trip";
+
+            string zFilespec = File("project.TSworld");
+            Assert.True(new TSworld().SaveFile(zFilespec, cManager, null, null, null));
+
+            // Change everything, then open the file again.
+            QUAMERA.HMES.TerrainStack.Stack.Clear(true);
+            ProjectProperties.Title = "Other";
+            QUAMERA.HMES.DeviceExecute.DeviceManager cOpened = new QUAMERA.HMES.DeviceExecute.DeviceManager();
+
+            TSworld cTSworld = new TSworld();
+            Assert.True(cTSworld.GetProperties(zFilespec));
+            Assert.Equal("Round trip", ProjectProperties.Title);
+            Assert.True(cTSworld.LoadFile(zFilespec, cOpened, null, null, null));
+
+            AssertSame(cBase, QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap, 0.0f);
+            Assert.Equal(2, QUAMERA.HMES.TerrainStack.Stack.Count);
+            QUAMERA.HMES.Devices.Generators.General.ConstantDevice cLoaded = Assert.IsType<QUAMERA.HMES.Devices.Generators.General.ConstantDevice>(QUAMERA.HMES.TerrainStack.Stack.Items[1].Device);
+            Assert.Equal(42.0f, cLoaded.ConstantValue);
+            Assert.Equal("Plateau", cLoaded.Name);
+            Assert.Equal(17.0f, cOpened.GeneratorGeneralConstantDevice.ConstantValue);
+
+            // A component left out on open keeps what the program holds.
+            TSworld cPartial = new TSworld { ComponentTerrainStack = false, ComponentBaseDatamap = false };
+            QUAMERA.HMES.TerrainStack.Stack.Clear(true);
+            Assert.True(cPartial.LoadFile(zFilespec, new QUAMERA.HMES.DeviceExecute.DeviceManager(), null, null, null));
+            Assert.Equal(1, QUAMERA.HMES.TerrainStack.Stack.Count);
+        }
+    }
+}
