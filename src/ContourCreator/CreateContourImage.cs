@@ -46,14 +46,14 @@ namespace QUAMERA.HMES.ContourCreator
         public const int GRIDSPACING_MAXIMUM = 200;
 
         public const bool GRIDENABLED_DEFAULT = true;
-        public void Execute(Datamap.Datamap cDatamap, Bitmap bitmapCountourMap,
+        public void Execute(Datamap cDatamap, Bitmap bitmapCountourMap,
             Color colorTerrain, int iTerrainDepth, 
             Color colorWater, int iWaterElevation, bool nWaterEnabled,
             Color colorLines, int iLineCount, int iLineThickness, int iLineAccuracy, bool fLineSmoothing,
             Color colorGrid, int iGridSpacing, bool nGridEnabled)
         {
             // A null or empty datamap, or no target bitmap, leaves the bitmap untouched.
-            if (Datamap.Datamap.IsNullOrEmpty(cDatamap))
+            if (Datamap.IsNullOrEmpty(cDatamap))
                 return;
             if (bitmapCountourMap == null)
                 return;

@@ -137,6 +137,9 @@ namespace QUAMERA.HMES.FileFormats
                 case "tif64":
                     return Extension.Change( zFilespec , "tif" );
 
+                case "tsmap":
+                    return Extension.Change( zFilespec , "tsmap" );
+
                 case "tsv":
                     return Extension.Change( zFilespec , "tsv" );
 

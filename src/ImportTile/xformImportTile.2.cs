@@ -645,10 +645,10 @@ public partial class xformImportTile : XtraForm
 	}
 
 	/// <summary>
-	/// The second word of the layout name gives the column count. Layouts that are not listed, such
+	/// The second word of the layout name gives the row count. Layouts that are not listed, such
 	/// as those with "Two" as the second word, fall to the default of 2.
 	/// </summary>
-	private int GetTileLayoutColumnCount()
+	private int GetTileLayoutRowCount()
 	{
 		switch ((ETileLayout)Persist.TileLayout)
 		{
@@ -682,10 +682,10 @@ public partial class xformImportTile : XtraForm
 	}
 
 	/// <summary>
-	/// The first word of the layout name gives the row count. Layouts with "Two" as the first word
+	/// The first word of the layout name gives the column count. Layouts with "Two" as the first word
 	/// fall to the default of 2.
 	/// </summary>
-	private int GetTileLayoutRowCount()
+	private int GetTileLayoutColumnCount()
 	{
 		switch ((ETileLayout)Persist.TileLayout)
 		{
@@ -725,7 +725,7 @@ public partial class xformImportTile : XtraForm
 	{
 		int num = 0;
 		float num2 = 0f;
-		Item[] tileItems = Persist.TileItems;
+		List<Item> tileItems = Persist.TileItems;
 		foreach (Item item in tileItems)
 		{
 			if (!string.IsNullOrEmpty(item.Filespec))
@@ -741,7 +741,7 @@ public partial class xformImportTile : XtraForm
 	{
 		int num = 0;
 		float num2 = 0f;
-		Item[] tileItems = Persist.TileItems;
+		List<Item> tileItems = Persist.TileItems;
 		foreach (Item item in tileItems)
 		{
 			if (!string.IsNullOrEmpty(item.Filespec))
@@ -762,7 +762,7 @@ public partial class xformImportTile : XtraForm
 	private long GetTilesTotalVoidCount()
 	{
 		long num = 0L;
-		Item[] tileItems = Persist.TileItems;
+		List<Item> tileItems = Persist.TileItems;
 		foreach (Item item in tileItems)
 		{
 			num += item.VoidCount;

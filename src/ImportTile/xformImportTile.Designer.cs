@@ -238,7 +238,7 @@ namespace QUAMERA.HMES.ImportTile
             labelControlTileLayoutInfo.Name = "labelControlTileLayoutInfo";
             labelControlTileLayoutInfo.Size = new System.Drawing.Size(124, 15);
             labelControlTileLayoutInfo.TabIndex = 2;
-            labelControlTileLayoutInfo.Text = "rows by columns";
+            labelControlTileLayoutInfo.Text = "columns by rows";
             // 
             // groupControlTileProperties
             // 

@@ -132,7 +132,7 @@ internal class xFormImportPNG : XtraForm
     private void simpleButtonClose_Click(object sender, EventArgs e)
     {
         base.DialogResult = DialogResult.OK;
-        ((Control)(object)this).Close();
+        Close();
     }
 
     private void simpleButtonScan_Click(object sender, EventArgs e)
@@ -151,7 +151,7 @@ internal class xFormImportPNG : XtraForm
             // through the error manager.
             MergeTiles();
             base.DialogResult = DialogResult.OK;
-            ((Control)(object)this).Close();
+            Close();
         }
     }
 

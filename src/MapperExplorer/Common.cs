@@ -438,7 +438,7 @@ namespace QUAMERA.HMES.MapperExplorer
                 }
                 else
                 {
-                    bool nSuccess = LibTIF.Image.Read(zTempFilespec, cDatamap, ColorComponents.EColorComponent.Grayscale);
+                    bool nSuccess = LibTIF.Image.Read(zTempFilespec, cDatamap, ColorComponents.EColorComponent.Grayscale, null);
                     if (!nSuccess) cDatamap.Fill(50.0f);
                 }
             }

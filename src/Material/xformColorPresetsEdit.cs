@@ -31,7 +31,7 @@ namespace QUAMERA.HMES.Material
             // Shows a busy cursor until the form appears; the Shown handler resets it.
             Cursor.Current = Cursors.AppStarting;
 
-            XtraFormx.SetFixedDialogHelpProperties( this as Form );
+            XtraFormx.SetFixedDialogHelpProperties( this );
         }
 
         #endregion

@@ -238,8 +238,8 @@ namespace QUAMERA.HMES.Settings {
 
 				// Designer
 				m_cDesigner.MeshAlpha = PrivateProfile.ReadInteger(lcSectionDesigner, "Alpha", 255, 0, 255);
-				m_cDesigner.MeshColor = Colorx.HexStringToColor(PrivateProfile.ReadString(lcSectionDesigner, "Color", Colorx.ColorToHexString(Designer.MESHCOLOR_DEFAULT)),
-					Colorx.ColorToHexString(Designer.MESHCOLOR_DEFAULT), true);
+				m_cDesigner.MeshColor = Colorx.HexStringToColor(PrivateProfile.ReadString(lcSectionDesigner, "Color", Colorx.ColorToHexString(OpenGL.Scene.Designer.MESHCOLOR_DEFAULT)),
+					Colorx.ColorToHexString(OpenGL.Scene.Designer.MESHCOLOR_DEFAULT), true);
 
 				// Width and length range from 1 to 10485760 and the location from -5242880 to
 				// 5242880, half that span, so a centred mesh of maximum size fits inside the

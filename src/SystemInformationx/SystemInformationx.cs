@@ -87,7 +87,7 @@ internal class xformSystemInfo : XtraForm {
         // DevExpress export to HTML, MHT, PDF, RTF, XLS, XLSX
         // does not capture event viewer property description.
 
-        string spec = HMES.DevExpressx.FileDialogx.GetDevExpressExportFilespec(
+        string spec = HMES.FileDialogx.GetDevExpressExportFilespec(
             string.Join(" ",
                     QUAMERA.HMES.Platform.Application.Name,
                     QUAMERA.HMES.Properties.Resources.zFormSystemInfo_SaveFilename

@@ -72,8 +72,8 @@ namespace QUAMERA.HMES.TerrainStack
                 {
                     // The taskbar range 0 to 100 matches the overall percent values reported by
                     // the worker.
-                    m_taskbarAssistant.ProgressCurrentValue = 0L;
-                    m_taskbarAssistant.ProgressMaximumValue = 100L;
+                    m_taskbarAssistant.ProgressCurrentValue = 0;
+                    m_taskbarAssistant.ProgressMaximumValue = 100;
                     m_taskbarAssistant.ProgressMode = TaskbarButtonProgressMode.Normal;
                 }
             }
@@ -131,7 +131,7 @@ namespace QUAMERA.HMES.TerrainStack
             if (m_taskbarAssistant != null)
             {
                 // Clears any taskbar progress left by the build when the dialog closes.
-                m_taskbarAssistant.ProgressCurrentValue = 0L;
+                m_taskbarAssistant.ProgressCurrentValue = 0;
             }
         }
 
@@ -374,7 +374,7 @@ namespace QUAMERA.HMES.TerrainStack
             if (m_taskbarAssistant != null)
             {
                 // Taskbar progress is cleared as soon as the build ends, whatever the result.
-                m_taskbarAssistant.ProgressCurrentValue = 0L;
+                m_taskbarAssistant.ProgressCurrentValue = 0;
                 m_taskbarAssistant.ProgressMode = TaskbarButtonProgressMode.NoProgress;
             }
             Cursor = Cursors.Default;

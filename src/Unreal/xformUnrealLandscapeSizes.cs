@@ -231,7 +231,7 @@ namespace QUAMERA.HMES.Unreal
             simpleButtonClose.DialogResultCancel();
 
             // set default button set
-            m_eDialogButtonSet = Formx.EDialogButtonSet.OKCancel;
+            m_eDialogButtonSet = WinForms.Formx.EDialogButtonSet.OKCancel;
 
             #endregion Initialize Form Defaults
 
@@ -293,7 +293,7 @@ namespace QUAMERA.HMES.Unreal
         /// <summary>
         /// Set the desired dialog button configuration
         /// </summary>
-        public Formx.EDialogButtonSet dlgDialogButtonSet
+        public WinForms.Formx.EDialogButtonSet dlgDialogButtonSet
         {
             set
             {
@@ -338,7 +338,7 @@ namespace QUAMERA.HMES.Unreal
         private int m_iSelectedWidth;
         private int m_iSelectedLength;
 
-        private Formx.EDialogButtonSet m_eDialogButtonSet;
+        private WinForms.Formx.EDialogButtonSet m_eDialogButtonSet;
         private bool m_nDoBlockEvents;
 
         #endregion Private Data Members
@@ -356,7 +356,7 @@ namespace QUAMERA.HMES.Unreal
             m_nDoBlockEvents = true;
 
             // remove close button if dialog is Cancel/OK
-            if (m_eDialogButtonSet == Formx.EDialogButtonSet.OKCancel)
+            if (m_eDialogButtonSet == WinForms.Formx.EDialogButtonSet.OKCancel)
             {
                 simpleButtonClose.Visible = false;
                 simpleButtonReset.Top = simpleButtonClose.Top + 6;

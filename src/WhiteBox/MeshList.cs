@@ -45,7 +45,7 @@ namespace QUAMERA.HMES.WhiteBox
 			{
 				// The item count field takes 16 bytes: a 4 byte count plus 12 bytes of padding.
 				// For example, 3 items add 16 + 3 * ITEMSIZE bytes to the 64 byte base.
-				Int64 nStorage = FILE_BLOCK_ITEMCOUNTFIELD + (m_Items.Count * Item.FILE_BLOCK_ITEMSIZE);
+				Int64 nStorage = FILE_BLOCK_ITEMCOUNTFIELD + (m_Items.Count * Item.FILE_BLOCK_PROPERTIES_LENGTH);
 				return FILE_BLOCK_SIZE + nStorage;
 			}
 		}
@@ -165,7 +165,7 @@ namespace QUAMERA.HMES.WhiteBox
 		{
 			// Calculate block storage requirements.
 
-			Int64 nStorage = FILE_BLOCK_SIZE + FILE_BLOCK_PROPERTIES_LENGTH + FILE_BLOCK_ITEMCOUNTFIELD + (m_Items.Count * Item.FILE_BLOCK_ITEMSIZE);
+			Int64 nStorage = FILE_BLOCK_SIZE + FILE_BLOCK_PROPERTIES_LENGTH + FILE_BLOCK_ITEMCOUNTFIELD + (m_Items.Count * Item.FILE_BLOCK_PROPERTIES_LENGTH);
 
 			// Write the block start fields.
 

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows OpenGL context calls (opengl32 wgl*, gdi32 pixel format/SwapBuffers/font objects,
- * user32 GetDC/ReleaseDC) that QUAMERA.HMES.OpenGL.API declares. Not the Windows libraries: a small GLX
+ * user32 GetDC/ReleaseDC/SendMessage) that QUAMERA.HMES.OpenGL.API declares. Not the Windows libraries: a small GLX
  * version for Mono on X11, loaded through the <dllentry> lines of src/App.config. The GL calls themselves go
  * straight to the system libGL.
  *
@@ -312,4 +312,13 @@ BOOL wglUseFontBitmapsA(HANDLE hdc, unsigned int first, unsigned int count, unsi
 BOOL wglUseFontBitmapsW(HANDLE hdc, unsigned int first, unsigned int count, unsigned int listBase)
 {
     return wglUseFontBitmapsA(hdc, first, count, listBase);
+}
+
+/* user32 SendMessage, which DevExpressx/MemoEditx.cs sends to a native edit control (EM_SETTABSTOPS). Under
+ * Mono the editors are not native Windows controls, so no window handles the message: the result is 0, as
+ * for a message a window does not process. */
+intptr_t SendMessage(HANDLE hwnd, int msg, intptr_t wParam, void *lParam)
+{
+    (void)hwnd; (void)msg; (void)wParam; (void)lParam;
+    return 0;
 }

@@ -70,14 +70,15 @@ namespace HMES.Tests
         }
 
         [Theory]
-        [InlineData("r16", FileFormatIndex.EIndex.R16, 0.01f)]
-        [InlineData("r8", FileFormatIndex.EIndex.R8, 0.4f)]
-        [InlineData("ascf", FileFormatIndex.EIndex.ASC_ESRI, 0.001f)]
-        [InlineData("tga16", FileFormatIndex.EIndex.TGA, 0.01f)]
-        [InlineData("tga24", FileFormatIndex.EIndex.TGA, 0.4f)]
-        [InlineData("tif16u", FileFormatIndex.EIndex.TIF_LIB, 0.01f)]
-        public void CommandLineConvertWritesAndReadsEachFormat(string zCode, FileFormatIndex.EIndex eIndex, float fTolerance)
+        [InlineData("r16", (int)FileFormatIndex.EIndex.R16, 0.01f)]
+        [InlineData("r8", (int)FileFormatIndex.EIndex.R8, 0.4f)]
+        [InlineData("ascf", (int)FileFormatIndex.EIndex.ASC_ESRI, 0.001f)]
+        [InlineData("tga16", (int)FileFormatIndex.EIndex.TGA, 0.01f)]
+        [InlineData("tga24", (int)FileFormatIndex.EIndex.TGA, 0.4f)]
+        [InlineData("tif16u", (int)FileFormatIndex.EIndex.TIF_LIB, 0.01f)]
+        public void CommandLineConvertWritesAndReadsEachFormat(string zCode, int iIndex, float fTolerance)
         {
+            FileFormatIndex.EIndex eIndex = (FileFormatIndex.EIndex)iIndex;
             // -c: SaveFile.SaveDatamap by format code, LoadFile.LoadDatamap by format index.
             Datamap cSource = MakeDatamap(9, 7);
             string zFilespec = SaveFile.GetSaveFilespec(File("map.png"), zCode);
@@ -102,7 +103,7 @@ namespace HMES.Tests
 
             // The grid's width is found again from the first row of vertices.
             string zObj = File("map.obj");
-            Assert.True(new OBJ { ExportVertexAccuracy = 6 }.SaveFile(zObj, cSource));
+            Assert.True(new OBJ { ExportVertexAccuracy = 6, ExportVertexSpacing = 1, ExportZScale = 100.0f }.SaveFile(zObj, cSource));
             Datamap cObj = new Datamap();
             Assert.True(LoadFile.LoadDatamap(zObj, FileFormatIndex.EIndex.OBJ, cObj));
             AssertSame(cSource, cObj, 0.001f);
@@ -124,7 +125,7 @@ namespace HMES.Tests
                 SaveChannel = 2,
             };
             Assert.True(cSave.SaveFile(zFilespec, cSource));
-            Assert.Equal(8 * 8 * 2 * 3, new FileInfo(zFilespec).Length);
+            Assert.Equal(8 * 8 * 2 * 3, new System.IO.FileInfo(zFilespec).Length);
 
             RAW cLoad = new RAW { LoadChannel = 2 };
             Assert.True(cLoad.GetProperties(zFilespec));
@@ -188,7 +189,7 @@ namespace HMES.Tests
             QUAMERA.HMES.TerrainStack.Stack.Initialize(null, new Project());
             QUAMERA.HMES.TerrainStack.Stack.Clear(true);
             Datamap cBase = MakeDatamap(16, 12);
-            QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap.Copy(cBase);
+            Assert.True(QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap.Clone(cBase));
 
             QUAMERA.HMES.Devices.Generators.General.ConstantDevice cStackDevice = new QUAMERA.HMES.Devices.Generators.General.ConstantDevice { ConstantValue = 42.0f, Name = "Plateau" };
             Assert.True(QUAMERA.HMES.TerrainStack.Stack.Add(cStackDevice) > 0);

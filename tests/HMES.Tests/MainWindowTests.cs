@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
 
 using QUAMERA.HMES;
 
@@ -127,6 +130,101 @@ namespace HMES.Tests
             Assert.Equal(5.0f, cDatamap.GetValue(2, 1));
             // The missing point takes the lowest altitude.
             Assert.Equal(1.0f, cDatamap.GetValue(3, 1));
+        }
+
+        /// <summary>
+        /// Starts the program as the README does (mono HMES.exe, here on the test's X display) with
+        /// its settings in a temporary home, and waits for the main window: the event log must tell
+        /// that the viewport made its rendering context and the load drew the world, and a top-level
+        /// window with the program's title must be up.
+        /// </summary>
+        [Fact]
+        public void ProgramStartsToMainWindowWithDrawingViewport()
+        {
+            string zExe = FindProgram();
+            Assert.True(zExe != null, "src/bin/*/net48/HMES.exe not found; build the solution first");
+            ProcessStartInfo cStart = new ProcessStartInfo("mono", "\"" + zExe + "\"")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = Path.GetDirectoryName(zExe),
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            cStart.EnvironmentVariables["HOME"] = m_zFolder;
+            cStart.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(m_zFolder, "data");
+            cStart.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(m_zFolder, "config");
+            using (Process cProcess = Process.Start(cStart))
+            {
+                cProcess.OutputDataReceived += (s, e) => { };
+                cProcess.ErrorDataReceived += (s, e) => { };
+                cProcess.BeginOutputReadLine();
+                cProcess.BeginErrorReadLine();
+                try
+                {
+                    bool nLoaded = false;
+                    bool nWindow = false;
+                    string zLog = string.Empty;
+                    for (int i = 0; i < 240 && !(nLoaded && nWindow) && !cProcess.HasExited; i++)
+                    {
+                        Thread.Sleep(500);
+                        zLog = ReadLogs();
+                        nLoaded = zLog.Contains("Viewport initialized") && zLog.Contains("Viewport control initialized") && zLog.Contains("Render world");
+                        nWindow = nLoaded && TopLevelWindowTitles().Contains("HMES");
+                    }
+                    Assert.False(cProcess.HasExited, "the program ended: " + zLog);
+                    Assert.True(nLoaded, "the viewport did not come up: " + zLog);
+                    Assert.True(nWindow, "no main window titled HMES");
+                }
+                finally
+                {
+                    if (!cProcess.HasExited) { cProcess.Kill(); }
+                    cProcess.WaitForExit(10000);
+                }
+            }
+        }
+
+        private static string FindProgram()
+        {
+            for (DirectoryInfo cFolder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); cFolder != null; cFolder = cFolder.Parent)
+            {
+                foreach (string zConfiguration in new[] { "Release", "Debug" })
+                {
+                    string zExe = Path.Combine(cFolder.FullName, "src", "bin", zConfiguration, "net48", "HMES.exe");
+                    if (File.Exists(zExe)) { return zExe; }
+                }
+            }
+            return null;
+        }
+
+        private string ReadLogs()
+        {
+            string zText = string.Empty;
+            foreach (string zFile in Directory.GetFiles(m_zFolder, "*.log", SearchOption.AllDirectories))
+            {
+                using (FileStream cStream = new FileStream(zFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader cReader = new StreamReader(cStream))
+                {
+                    zText += cReader.ReadToEnd();
+                }
+            }
+            return zText;
+        }
+
+        // The names of the X windows, from xwininfo.
+        private static string[] TopLevelWindowTitles()
+        {
+            ProcessStartInfo cStart = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process cProcess = Process.Start(cStart))
+            {
+                string zOutput = cProcess.StandardOutput.ReadToEnd();
+                cProcess.WaitForExit();
+                return zOutput.Split('\n')
+                    .Select(z => z.Trim())
+                    .Where(z => z.StartsWith("0x") && z.Contains("\""))
+                    .Select(z => z.Substring(z.IndexOf('"') + 1))
+                    .Select(z => z.Substring(0, System.Math.Max(0, z.IndexOf('"'))))
+                    .ToArray();
+            }
         }
     }
 }

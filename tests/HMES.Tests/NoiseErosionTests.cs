@@ -248,6 +248,8 @@ namespace HMES.Tests
         [Fact]
         public void ConstantDialogEditsACopyAndOKHandsItToTheDevice()
         {
+            // The colour tables that the main window sets up at its start.
+            QUAMERA.HMES.Material.Colorset.Initialize();
             ConstantDevice cDevice = new ConstantDevice();
             Datamap cDatamap = NewDatamap((x, y) => 10.0f);
             cDevice.Datamap = cDatamap;

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using QUAMERA.HMES.DevExpressx;
 
 namespace QUAMERA.HMES.Devices.Biome
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
-    internal class BeachDevice : BModifierDevice, IModifierDevice, DeviceExecute.IDevice
+    internal class BeachDevice : BModifierDevice, IModifierDevice, IDevice
     {
         private const string FILE_BLOCK_NAME = "DevicesModifiersBeachDevice";
         private const uint FILE_BLOCK_VERSION = 0x01000000;

@@ -11,7 +11,6 @@ using QUAMERA.HMES;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.FileFormats.Hmes;
 using QUAMERA.HMES.Modifier;
-using SLog = QUAMERA.HMES.SessionLog.SessionLog;
 using CLog = QUAMERA.HMES.EventLog.DataLog;
 
 namespace QUAMERA.HMES.Devices.Modifiers

@@ -1,3 +1,4 @@
+using QUAMERA.HMES.DeviceExecute;
 using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;

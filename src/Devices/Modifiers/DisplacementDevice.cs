@@ -5,7 +5,6 @@ using QUAMERA.HMES.DeviceExecute;
 using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 using QUAMERA.HMES.Utilities;
-using Stopwatch = QUAMERA.HMES.Utilities.Stopwatch;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {

@@ -1,4 +1,5 @@
 using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.DeviceExecute;
 using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;

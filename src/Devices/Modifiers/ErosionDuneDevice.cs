@@ -12,7 +12,6 @@ using Erosion = QUAMERA.HMES.Erosion;
 using MessageBoxx = QUAMERA.HMES.DevExpressx.MessageBoxx;
 using Stringx = QUAMERA.HMES.Stringx;
 using TSworld = QUAMERA.HMES.FileFormats.Hmes.TSworld;
-using Xformx = QUAMERA.HMES.Xformx;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
@@ -302,7 +301,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				return true;
 			}
 
-			using (var dlg = new Xformx.xformModifierErosionDune())
+			using (var dlg = new xformModifierErosionDune())
 			{
 				dlg.dlgErosionDuneDevice = this;
 				dlg.dlgEditorViewportControl = cViewportControl;

@@ -688,7 +688,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 this.m_eFillStyle = FillRegion.EFillStyle.Minimum;
             }
-            if (this.m_eFillStyle > FillRegion.EFillStyle.Range)
+            if (this.m_eFillStyle > FillRegion.EFillStyle.Void)
             {
                 this.m_eFillStyle = FillRegion.EFillStyle.Void;
             }

@@ -280,7 +280,7 @@ internal class FlipHorizontalDevice : BModifierDevice, IModifierDevice
 
 				// StringSplitOptions.None keeps empty fields, so an empty name still takes up its
 				// position.
-				string[] zSplit = zProperties.Split(separator: ',', options: StringSplitOptions.None);
+				string[] zSplit = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
 
 				// We have the exact count as props
 				if (zSplit.Length != (PROPERTIES_COUNT+5)) throw (new System.FormatException());

@@ -263,7 +263,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				BDevice.EDeviceGroup eDeviceGroup;
 
 				// Empty fields are kept, so every field keeps its position even when blank.
-				string[] zSplit = zProperties.Split(separator: ',', options: StringSplitOptions.None);
+				string[] zSplit = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
 
 				// We have the exact count as props
 				if (zSplit.Length != (PROPERTIES_COUNT + 5)) throw (new System.FormatException());

@@ -384,7 +384,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				EBlockIdentifier eDeviceIdentifier;
 				BDevice.EDeviceGroup eDeviceGroup;
 
-				string[] zSplit = zProperties.Split(separator: ',', options: StringSplitOptions.None);
+				string[] zSplit = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
 
 				// We have the exact count as props
 				if (zSplit.Length != (PROPERTIES_COUNT + 5)) throw (new System.FormatException());

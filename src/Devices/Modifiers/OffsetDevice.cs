@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
+using QUAMERA.HMES.DeviceExecute;
 using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;

@@ -15,6 +15,7 @@ using System.ComponentModel;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+   using Common = QUAMERA.HMES.FileFormats.Hmes.Common;
    /// <summary>
    /// A Path DADM Device.
    /// </summary> 
@@ -287,8 +288,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             return;
          }
 
-         m_zDeviceName = FileIO.Binary.ReadString(binaryReader, (uint)Common.EFileSize.TString32);
-         m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, (uint)Common.EFileSize.TString32);
+         m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+         m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
          // These five Int32 reads must keep the same order as the writes in WriteBlock. They take
          // FILE_BLOCK_PROPERTIES_LENGTH bytes, 5 * 4 = 20, and the padding read after them keeps
          // the block at FILE_BLOCK_SIZE.
@@ -324,8 +325,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
          Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
          Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-         FileIO.Binary.WriteString(binaryWriter,  m_zDeviceName, (uint)Common.EFileSize.TString32);
-         FileIO.Binary.WriteString(binaryWriter,  m_zDeviceComment, (uint)Common.EFileSize.TString32);
+         FileIO.Binary.WriteString(binaryWriter,  m_zDeviceName, DEVICE_NAME_LENGTH);
+         FileIO.Binary.WriteString(binaryWriter,  m_zDeviceComment, DEVICE_COMMENT_LENGTH);
          // The field order and the 4-byte int width must match ReadBlock. A new field must take
          // its bytes from FILE_BLOCK_PADDING so that FILE_BLOCK_SIZE stays 160, or the block
          // version must change.
@@ -486,10 +487,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Parse name
-            m_zDeviceName = Stringx.Left(zPropertyArray[iIndex++], (int)Common.EFileSize.TString32);
+            m_zDeviceName = Stringx.Left(zPropertyArray[iIndex++], DEVICE_NAME_LENGTH);
 
             // Parse comment
-            m_zDeviceComment = Stringx.Left(zPropertyArray[iIndex++], (int)Common.EFileSize.TString32);
+            m_zDeviceComment = Stringx.Left(zPropertyArray[iIndex++], DEVICE_COMMENT_LENGTH);
 
             // Parse top offset
             if (int.TryParse(zPropertyArray[iIndex++], out int iValue))

@@ -14,6 +14,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using DeviceExecute;
     using Modifier;
     using Properties;
+    using Editor.Viewport;
+    using static QUAMERA.HMES.FileFormats.Hmes.TSworld;
 
     /// <summary>
     ///     Defines a class that implements a tilt modifier.

@@ -1,4 +1,5 @@
 using static QUAMERA.HMES.Datamap;
+using QUAMERA.HMES.DeviceExecute;
 using static QUAMERA.HMES.DeviceExecute.DeviceManager;
 using QUAMERA.HMES.Editor.Viewport;
 using QUAMERA.HMES.EventLog;
@@ -142,7 +143,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             else
             {
                 /* Create and show edit dialog. */
-                using (Editor.Device.xformModifierTransform dlg = new Editor.Device.xformModifierTransform())
+                using (xformModifierTransform dlg = new xformModifierTransform())
                 {
                     dlg.dlgTransformDevice = this;
                     dlg.dlgEditorViewportControl = cViewportControl;
@@ -173,7 +174,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             return bResult;
         }
 
-        public override bool Execute(Datamap2d.Datamap cDatamap, BackgroundWorker cBackgroundWorker)
+        public override bool Execute(Datamap cDatamap, BackgroundWorker cBackgroundWorker)
         {
             m_swStopwatch.Reset();
             m_swStopwatch.Start();

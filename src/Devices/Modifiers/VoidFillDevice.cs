@@ -156,7 +156,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // This operates on the device's own m_cDatamap. The overload below takes an explicit
             // datamap instead. The BackgroundWorker is not passed on to VoidFill.Execute, so
             // cancellation is not observed during the fill.
-            bool bResult = m_cVoidFill.Execute(m_cDatamap, m_eVoidFillType, m_fVoidNodataValue, m_fCustomFillValue, m_iFillHolesDistance);
+            bool bResult = m_cVoidFill.Execute(m_cDatamap, m_eVoidFillType, m_fVoidNodataValue, m_fCustomFillValue, m_iFillHolesDistance, null);
 
             m_swStopwatch.Stop();
             return bResult;
@@ -172,7 +172,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_swStopwatch.Reset();
             m_swStopwatch.Start();
 
-            bool bResult = m_cVoidFill.Execute(cDatamap, m_eVoidFillType, m_fVoidNodataValue, m_fCustomFillValue, m_iFillHolesDistance);
+            bool bResult = m_cVoidFill.Execute(cDatamap, m_eVoidFillType, m_fVoidNodataValue, m_fCustomFillValue, m_iFillHolesDistance, null);
 
             m_swStopwatch.Stop();
             return bResult;

@@ -108,7 +108,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
         else
         {
-          if (QUAMERA.HMES.Devices.Datamap.IsNullOrEmpty(this.m_cBasicMathDeviceSource.Datamap))
+          if (QUAMERA.HMES.Datamap.IsNullOrEmpty(this.m_cBasicMathDeviceSource.Datamap))
           {
             this.Close();
           }
@@ -389,7 +389,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       int executeTime = this.m_cBasicMathDeviceLocal.ExecuteTime;
       // The estimate scales the measured time from the preview map size to the full source map
       // size.
-      int milliseconds = QUAMERA.HMES.Devices.DateTimex.EstimatedMilliseconds(this.m_cBasicMathDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)executeTime);
+      int milliseconds = QUAMERA.HMES.DateTimex.EstimatedMilliseconds(this.m_cBasicMathDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)executeTime);
       this.xucPreviewOpenGLMain.SetTimeToBuild(executeTime);
       this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild(milliseconds);
       this.xucPreviewOpenGLMain.AltitudePanel.IsClipping = this.m_cBasicMathDeviceLocal.IsClipping;

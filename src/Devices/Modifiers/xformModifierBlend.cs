@@ -9,6 +9,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using DevExpress.XtraEditors.Controls;
 
     using HMES.DevExpressx;
+    using HMES.Editor.Viewport;
     using HMES.FileFormats;
     using HMES.Modifier;
     using HMES.Properties;

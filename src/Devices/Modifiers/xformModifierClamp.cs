@@ -21,6 +21,7 @@ using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+    using Control = System.Windows.Forms.Control;
     #region Class xformModifierClamp
     /// <summary>
     /// Modal dialog that edits a private copy of a ClampDevice and writes it back to the caller's

@@ -636,7 +636,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             // The ratio is computed in double so that integer division does not collapse it to 0
             // or 1.
-            return (m_cDownsampleDeviceSource.Datamap.Length * ((double)m_cDownsampleDeviceLocal.NewWidth / (double)m_cDownsampleDeviceSource.Datamap.Width)).ToIntRound();
+            return Numberx.ToIntRound(m_cDownsampleDeviceSource.Datamap.Length * ((double)m_cDownsampleDeviceLocal.NewWidth / (double)m_cDownsampleDeviceSource.Datamap.Width));
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 
 namespace QUAMERA.HMES.Devices.Modifiers;
+using Control = System.Windows.Forms.Control;
 
 internal class xformModifierErode : XtraForm
 {

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+  using Common = QUAMERA.HMES.FileFormats.Common;
   internal partial class xformModifierErosionHydraulic : XtraForm
   {
     // Private data

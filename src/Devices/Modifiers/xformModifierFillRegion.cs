@@ -619,7 +619,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             spinEditLength.Value = m_cFillRegionDeviceLocal.RegionLength;
 
             comboBoxEditFillStyle.SelectedIndex = (int)m_cFillRegionDeviceLocal.RegionFillStyle;
-            spinEditCustomFillValue.Value = m_cFillRegionDeviceLocal.RegionCustomFillValue;
+            spinEditCustomFillValue.Value = (decimal)m_cFillRegionDeviceLocal.RegionCustomFillValue;
 
             ShowFillValue();
         }

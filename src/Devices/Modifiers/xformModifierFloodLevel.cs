@@ -387,7 +387,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		/// <summary>
 		/// Draws the curve in a box inset by one pixel. The first segment runs from the top-left
 		/// corner to a point on the diagonal set by the level. The second runs to the right edge:
-		/// flat for Linear, otherwise dropping by the shape percentage toward the bottom.
+		/// flat for Flat, otherwise dropping by the shape percentage toward the bottom.
 		/// </summary>
 		private void borderPanelGraph_Paint(object sender, PaintEventArgs e)
 		{
@@ -412,7 +412,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			int num9 = num7;
 			int x;
 			int y;
-			if (m_cFloodLevelDevice.FloodLevelType == FloodLevel.EFloodLevelType.Linear)
+			if (m_cFloodLevelDevice.FloodLevelType == FloodLevel.EFloodLevelType.Flat)
 			{
 				x = num;
 				y = num9;

@@ -630,7 +630,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // Update the fill value label state.
             switch ((Offset.EFillStyle)m_cOffsetDeviceLocal.FillStyle)
             {
-                case Offset.EFillStyle.Average:
+                case Offset.EFillStyle.Center:
                 case Offset.EFillStyle.Maximum:
                 case Offset.EFillStyle.Minimum:
                 case Offset.EFillStyle.Custom:

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using QUAMERA.HMES.DevExpressx;
+using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
 using QUAMERA.HMES.Modifier;
 
@@ -530,7 +531,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 // Modify the datamap with the actual modifier parameters
                 if (xucPreviewOpenGLMain.PreviewOpenGLPanel.CopyDatamapOriginalToModified())
-                    m_cPlanetizeDeviceLocal.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified);
+                    m_cPlanetizeDeviceLocal.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
 
                 // Release the lock
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.AccessUnlock();

@@ -171,7 +171,7 @@ internal class xformModifierSize : XtraForm
         XtraFormx.SetFixedDialogHelpProperties(this);
         XtraFormx.SetAcceptCancelButtons(this, simpleButtonOK, simpleButtonCancel);
         SimpleButtonx.DialogResult(simpleButtonOK, simpleButtonCancel);
-        if (Dimensions.ShowUnrealEngine)
+        if (Settings.Dimensions.ShowUnrealEngine)
         {
             simpleButtonUnreal.Visible = true;
         }
@@ -679,7 +679,7 @@ internal class xformModifierSize : XtraForm
         checkEditLockDimensions.Checked = false;
         m_eLastChangedDimensionControl = EControlIndex.Width;
         comboBoxEditFillStyle.SelectedIndex = (int)m_cSizeDeviceLocal.FillStyle;
-        spinEditCustomFillValue.Value = m_cSizeDeviceLocal.CustomFillValue;
+        spinEditCustomFillValue.Value = (decimal)m_cSizeDeviceLocal.CustomFillValue;
         // The offsets are clamped after width and length are set, because the clamp reads the new
         // dimensions from the model.
         ValidateCustomOffsetsToDimensions();

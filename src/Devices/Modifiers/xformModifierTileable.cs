@@ -118,7 +118,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 Close();
                 return;
             }
-            if (Datalayer.Datamap.IsNullOrEmpty(m_cTileableDeviceSource.Datamap))
+            if (Datamap.IsNullOrEmpty(m_cTileableDeviceSource.Datamap))
             {
                 Close();
                 return;
@@ -505,7 +505,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             int nExecuteTime = m_cTileableDeviceLocal.ExecuteTime;
             // Scales the measured preview time to the size of the full source datamap, so the user
             // sees an estimate for applying the settings to the real data.
-            int nEstExecuteTime = Datalayer.DateTimex.EstimatedMilliseconds(m_cTileableDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nExecuteTime);
+            int nEstExecuteTime = DateTimex.EstimatedMilliseconds(m_cTileableDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nExecuteTime);
             xucPreviewOpenGLMain.SetTimeToBuild(nExecuteTime);
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstExecuteTime);
             simpleButtonOK.Enabled = true;

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace QUAMERA.HMES.Devices.Modifiers
 {
+  using Control = System.Windows.Forms.Control;
   /// <summary>
   /// Dialog that edits a working copy of a VoidFixDevice; the caller's device is written back only
   /// when OK is clicked, so Cancel or closing leaves it unchanged.

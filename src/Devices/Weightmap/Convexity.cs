@@ -16,10 +16,10 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		/// Returns false and leaves the output untouched when either map is null or empty, so
 		/// callers can pass maps that are not yet set up.
 		/// </summary>
-		public bool Execute(QUAMERA.HMES.Computation.Datamap? cDatamap, Datamap? cDatamapOutput, int iDetail, int iStrength, int iBrightness, int iConstrast, int iIntensity, bool nDoInvert)
+		public bool Execute(Datamap? cDatamap, Datamap? cDatamapOutput, int iDetail, int iStrength, int iBrightness, int iConstrast, int iIntensity, bool nDoInvert)
 		{
 			// Validate parameters
-			if( Computation.Datamap.IsNullOrEmpty( cDatamap ) )
+			if( Datamap.IsNullOrEmpty( cDatamap ) )
 			{
 				return false;
 			}

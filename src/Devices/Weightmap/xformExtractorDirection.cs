@@ -54,7 +54,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 // Choosing index 0 here fires the type handler, which is not guarded, and that
                 // handler writes the type to the device.
-                DevExpressx.ComboBoxEditx.AddRange(comboBoxEditDirectionType, QUAMERA.HMES.Extractor.Direction.DirectionTypeList);
+                DevExpressx.ComboBoxEditx.AddRange(comboBoxEditDirectionType, Direction.DirectionTypeList);
                 DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditDirectionType);
                 comboBoxEditDirectionType.SelectedIndex = 0;
 
@@ -288,7 +288,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                     DevExpressx.ComboBoxEditx.AddRange(comboBoxEditDirectionDirection, Direction8.Direction8List);
                     comboBoxEditDirectionDirection.SelectedIndex = 0;
                     break;
-                case Extractor.Direction.EDirectionType.Direction16 :
+                case Direction.EDirectionType.Direction16 :
                     DevExpressx.TrackBarControlx.MinimumMaximum(trackBarControlDirectionDirection, 0, 15);
                     DevExpressx.TrackBarControlx.LargeChange(trackBarControlDirectionDirection);
                     DevExpressx.TrackBarControlx.TickFrequency(trackBarControlDirectionDirection);
@@ -655,7 +655,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             if (Settings.Preferences.AutoNameWeightmaps)
                 m_zMaskFilespec = String.Join("_", "W_Direction", Convert.ToString((int)m_cDirectionDeviceLocal.Direction), Convert.ToString(m_cDirectionDeviceLocal.FlatThreshold), Convert.ToString(m_cDirectionDeviceLocal.Falloff));
 
-            m_zMaskFilespec = QUAMERA.HMES.WinForms.FileDialogx.GetMaskSaveFilespec(m_zMaskFilespec, eFormat);
+            m_zMaskFilespec = FileDialogx.GetMaskSaveFilespec(m_zMaskFilespec, eFormat);
             // A cancelled dialog clears both the stored path and the text box, so a later disk
             // click asks for a path again.
             if (String.IsNullOrEmpty(m_zMaskFilespec))

@@ -460,7 +460,7 @@ namespace QUAMERA.HMES.Editor.Function
             switch (m_cFog.Mode)
             {
                 case Fog.EFogMode.Exponential:
-                case Fog.EFogMode.ExponentialSquared:
+                case Fog.EFogMode.Exponential2:
                     labelControlDensity.Enabled = true;
                     spinEditDensity.Enabled = true;
                     trackBarControlDensity.Enabled = true;

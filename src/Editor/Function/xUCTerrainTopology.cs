@@ -64,7 +64,7 @@ namespace QUAMERA.HMES.Editor.Function
             ///
             /// Release the terrain gizmo.
             /// 
-            GizmoTerrain.Release();
+            OpenGL.Topology.GizmoTerrain.Release();
 
             ///
             /// Unsubscribe from events.

@@ -18,7 +18,6 @@ using System.Windows.Forms;
 
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileSystem;
-using static QUAMERA.HMES.RawPreviewx;
 using System.Xml.Linq;
 using Extension = QUAMERA.HMES.FileSystem.Extension;
 
@@ -360,7 +359,7 @@ namespace QUAMERA.HMES.Editor.Function
                 return;
             }
 
-            m_cRotateClockwise.Execute(m_cDatamapClipboard);
+            m_cRotateClockwise.Execute(m_cDatamapClipboard, null);
 
             CreateTerrainGizmo();
 

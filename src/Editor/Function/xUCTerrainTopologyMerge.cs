@@ -1211,8 +1211,8 @@ namespace QUAMERA.HMES.Editor.Function
             // Rotation runs before resampling, so it acts on the data at its original resolution.
             if (nRotate > 0.0f)
             {
-                m_cRotate.Bilinear(m_cDatamapMergeTransform, nRotate, true, Rotate.EFillStyle.Duplicate, 0.0f);
-                m_cRotate.Bilinear(m_cDatamapAlphaTransform, nRotate, true, Rotate.EFillStyle.Duplicate, 0.0f);
+                m_cRotate.Bilinear(m_cDatamapMergeTransform, nRotate, true, Rotate.EFillStyle.Duplicate, 0.0f, null);
+                m_cRotate.Bilinear(m_cDatamapAlphaTransform, nRotate, true, Rotate.EFillStyle.Duplicate, 0.0f, null);
             }
 
             #endregion
@@ -1227,7 +1227,7 @@ namespace QUAMERA.HMES.Editor.Function
             // 200 to 300 and keeps Low. The alpha copy is not height-scaled.
             if (nScaleY != 100)
             {
-                m_cAltitude.Execute(m_cDatamapMergeTransform, m_cDatamapMergeTransform.Low, m_cDatamapMergeTransform.High * (nScaleY * 0.01f));
+                m_cAltitude.Execute(m_cDatamapMergeTransform, m_cDatamapMergeTransform.Low, m_cDatamapMergeTransform.High * (nScaleY * 0.01f), null);
             }
 
             // Target size in samples, truncated. Example: a width of 512 at 75 % gives 384.
@@ -1284,7 +1284,7 @@ namespace QUAMERA.HMES.Editor.Function
                     m_cBorderGradient.Execute(m_cDatampMask, iWidthBorder, (iWidthBorder / 4), 0.0f, SCALE_DEFAULT);
 
                     // Smooth mask.
-                    m_cBlur.Execute(m_cDatampMask, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendSmooth, 100, 1);
+                    m_cBlur.Execute(m_cDatampMask, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendSmooth, 100, 1, null);
                     break;
 
                 case EPasteMode.CircleBlend:
@@ -1295,7 +1295,7 @@ namespace QUAMERA.HMES.Editor.Function
                     m_cCircleFill.Execute(m_cDatampMask, iX1, iY1, iWidthRadius, SCALE_DEFAULT, true, 0.0f);
 
                     // Smooth mask.
-                    m_cBlur.Execute(m_cDatampMask, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendSmooth, 100, 2);
+                    m_cBlur.Execute(m_cDatampMask, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendSmooth, 100, 2, null);
                     break;
 
                 case EPasteMode.GaussianBlend:
@@ -1317,7 +1317,7 @@ namespace QUAMERA.HMES.Editor.Function
                     m_cRectangleFill.Execute(m_cDatampMask, iX3, iY3, iWidthCenter, iLengthCenter, SCALE_DEFAULT, true, 0.0f);
 
                     // Smooth mask.
-                    m_cBlur.Execute(m_cDatampMask, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendSmooth, 100, 2);
+                    m_cBlur.Execute(m_cDatampMask, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendSmooth, 100, 2, null);
                     break;
 
                 case EPasteMode.MaskFile:
@@ -1517,7 +1517,7 @@ namespace QUAMERA.HMES.Editor.Function
                     m_cCircleFill.Execute(m_cDatamapMaskThumbnail, iX1, iY1, iWidthRadius, SCALE_DEFAULT, true, 0.0f);
 
                     // Smooth mask.
-                    m_cBlur.Execute(m_cDatamapMaskThumbnail, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendWide, 100, 2);
+                    m_cBlur.Execute(m_cDatamapMaskThumbnail, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendWide, 100, 2, null);
                     break;
 
                 case EPasteMode.GaussianBlend:
@@ -1537,7 +1537,7 @@ namespace QUAMERA.HMES.Editor.Function
                     m_cRectangleFill.Execute(m_cDatamapMaskThumbnail, iX3, iY3, iWidthCenter, iLengthCenter, SCALE_DEFAULT, true, 0.0f);
 
                     // Smooth mask.
-                    m_cBlur.Execute(m_cDatamapMaskThumbnail, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendWide, 100, 2);
+                    m_cBlur.Execute(m_cDatamapMaskThumbnail, Blur.EBlurStyle.Gaussian, Blur.EEdgeStyle.Extend, iBlendWide, 100, 2, null);
                     break;
 
                 case EPasteMode.MaskFile:

@@ -706,18 +706,18 @@ namespace QUAMERA.HMES.Editor.Viewport
 		}
 
 		/// <summary>
-		/// Turns the orbit camera once round (iFrameStep degrees a frame) and saves every frame as
+		/// Turns the orbit camera once round (fFrameStep degrees a frame) and saves every frame as
 		/// zFilespec + 4-digit frame number + zExtension.
 		/// </summary>
-		public void CameraOrbitRecord(string zFilespec, string zExtension, int iFrameStep)
+		public void CameraOrbitRecord(string zFilespec, string zExtension, float fFrameStep)
 		{
 			if (!IsContextValid || m_cCamera.Mode != Camera.ECameraMode.Orbit) { return; }
-			if (iFrameStep <= 0) { iFrameStep = 1; }
+			if (fFrameStep <= 0) { fFrameStep = 1; }
 			bool nAnimate = m_nCameraOrbitAnimate;
 			CameraOrbitAnimate = false;
-			float fRadians = (float)(iFrameStep * System.Math.PI / 180.0);
+			float fRadians = (float)(fFrameStep * System.Math.PI / 180.0);
 			int iFrame = 0;
-			for (int iDegrees = 0; iDegrees < 360; iDegrees += iFrameStep)
+			for (float fDegrees = 0; fDegrees < 360; fDegrees += fFrameStep)
 			{
 				SaveScreenshot(zFilespec + iFrame.ToString("0000") + zExtension);
 				m_cCamera.Orbit(0, fRadians);

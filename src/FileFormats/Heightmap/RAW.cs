@@ -244,11 +244,22 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 					ErrorManager.SetError(Resources.zFileFormatsHeightmapRAW_Error_DimensionsInvalid);
 					return false;
 				}
-				m_iWidth = (int)Math.Sqrt(lSamples);
-				// A square is checked by its product, so rounding in the root does not matter.
-				if ((long)(m_iWidth + 1) * (m_iWidth + 1) <= lSamples)
+				// The width is the smallest divisor of the sample count that is not below its
+				// square root, so the grid uses every sample and is as square as it can be; a count
+				// with no such divisor gets the square that fits.
+				int iRoot = (int)Math.Sqrt(lSamples);
+				if ((long)(iRoot + 1) * (iRoot + 1) <= lSamples)
 				{
-					m_iWidth++;
+					iRoot++;
+				}
+				m_iWidth = iRoot;
+				for (long lWidth = iRoot; lWidth <= lSamples / 2; lWidth++)
+				{
+					if (lSamples % lWidth == 0)
+					{
+						m_iWidth = (int)lWidth;
+						break;
+					}
 				}
 				m_iLength = (int)(lSamples / m_iWidth);
 			}

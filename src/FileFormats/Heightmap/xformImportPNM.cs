@@ -150,7 +150,7 @@ internal class xformImportPNM : XtraForm
             case PNM.EPnmFormat.P7GA:
                 // Any ImportDataType other than BitDepth8 is shown as 16-bit; the same holds for
                 // the RGB and RGBA branches below.
-                if (m_cPNM.ImportDataType == PNM.EImportDataType.BitDepth8)
+                if (m_cPNM.ImportDataType == PNM.EDataType.UnsignedByte)
                 {
                     labelControlBitDepthValue.Text = Resources.z_Color_Grayscale8bit;
                 }
@@ -169,7 +169,7 @@ internal class xformImportPNM : XtraForm
             case PNM.EPnmFormat.P3:
             case PNM.EPnmFormat.P6:
             case PNM.EPnmFormat.P7RGB:
-                if (m_cPNM.ImportDataType == PNM.EImportDataType.BitDepth8)
+                if (m_cPNM.ImportDataType == PNM.EDataType.UnsignedByte)
                 {
                     labelControlBitDepthValue.Text = Resources.z_Color_ColorRGB24bit;
                 }
@@ -184,7 +184,7 @@ internal class xformImportPNM : XtraForm
                 break;
 
             case PNM.EPnmFormat.P7RGBA:
-                if (m_cPNM.ImportDataType == PNM.EImportDataType.BitDepth8)
+                if (m_cPNM.ImportDataType == PNM.EDataType.UnsignedByte)
                 {
                     labelControlBitDepthValue.Text = Resources.z_Color_ColorRGBA32bit;
                 }

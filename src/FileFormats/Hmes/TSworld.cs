@@ -305,24 +305,30 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 
 					if (ComponentProjectProperties && ReadArea(cBinaryReader, Common.AREA_START_PROJECTINFORMATION_MARKER))
 					{
-						ProjectProperties.ReadBlock(cBinaryReader);
-						GIS.Common.ReadBlock(cBinaryReader);
+						ReadBlocks(cBinaryReader, new[]
+						{
+							new BlockIO(ProjectProperties.WriteBlock, ProjectProperties.ReadBlock),
+							new BlockIO(GIS.Common.WriteBlock, GIS.Common.ReadBlock),
+						});
 						Log(Resources.zFileFormatsHmesTSworld_EventLog_ProjectPropertiesRead);
 					}
 
 					if (ComponentSceneObjects && cViewportControl != null && ReadArea(cBinaryReader, Common.AREA_START_SCENE_MARKER))
 					{
-						cViewportControl.Camera.ReadBlock(cBinaryReader);
-						cViewportControl.Lights.ReadBlock(cBinaryReader);
-						cViewportControl.Fog.ReadBlock(cBinaryReader);
-						cViewportControl.Water.ReadBlock(cBinaryReader);
-						cViewportControl.HomeGrid.ReadBlock(cBinaryReader);
-						cViewportControl.UserGrids.ReadBlock(cBinaryReader);
-						cViewportControl.Backdrop.ReadBlock(cBinaryReader);
-						cViewportControl.Designer.ReadBlock(cBinaryReader);
-						nFullyLoaded &= cViewportControl.Terrain.ReadBlock(cBinaryReader);
-						nFullyLoaded &= WhiteBox.MeshList.ReadBlock(cBinaryReader);
-						nFullyLoaded &= Planner.PlannerList.ReadBlock(cBinaryReader);
+						ReadBlocks(cBinaryReader, new[]
+						{
+							new BlockIO(cViewportControl.Camera.WriteBlock, cViewportControl.Camera.ReadBlock),
+							new BlockIO(w => cViewportControl.Lights.SaveBlock(w), cViewportControl.Lights.ReadBlock),
+							new BlockIO(w => cViewportControl.Fog.WriteBlock(w), cViewportControl.Fog.ReadBlock),
+							new BlockIO(w => cViewportControl.Water.WriteBlock(w), cViewportControl.Water.ReadBlock),
+							new BlockIO(w => cViewportControl.HomeGrid.WriteBlock(w), cViewportControl.HomeGrid.ReadBlock),
+							new BlockIO(w => cViewportControl.UserGrids.WriteBlock(w), cViewportControl.UserGrids.ReadBlock),
+							new BlockIO(cViewportControl.Backdrop.WriteBlock, cViewportControl.Backdrop.ReadBlock),
+							new BlockIO(w => cViewportControl.Designer.WriteBlock(w), cViewportControl.Designer.ReadBlock),
+							new BlockIO(w => cViewportControl.Terrain.WriteBlock(w), r => nFullyLoaded &= cViewportControl.Terrain.ReadBlock(r)),
+							new BlockIO(WhiteBox.MeshList.WriteBlock, r => nFullyLoaded &= WhiteBox.MeshList.ReadBlock(r)),
+							new BlockIO(Planner.PlannerList.WriteBlock, r => nFullyLoaded &= Planner.PlannerList.ReadBlock(r)),
+						});
 						Log(Resources.zFileFormatsHmesTSworld_EventLog_SceneObjectsRead);
 					}
 
@@ -390,6 +396,26 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 				return false;
 			}
 
+			// The property sheets show the settings that were read.
+			if (cFunctionControl != null)
+			{
+				cFunctionControl.RefreshCameraSheet();
+				cFunctionControl.RefreshGridsHomeGridSheet();
+				cFunctionControl.RefreshGridsUserGridsSheet();
+				cFunctionControl.RefreshLayoutDesignerSheet();
+				cFunctionControl.RefreshLayoutPlannerSheet();
+				cFunctionControl.RefreshLayoutWhiteBoxSheet();
+				cFunctionControl.RefreshLightsAmbientSheet();
+				cFunctionControl.RefreshLightsDirectionalSheet();
+				cFunctionControl.RefreshLightsOmniSpotSheet();
+				cFunctionControl.RefreshSceneBackdropSheet();
+				cFunctionControl.RefreshSceneFogSheet();
+				cFunctionControl.RefreshSceneObjectsSheet();
+				cFunctionControl.RefreshSceneWaterSheet();
+				cFunctionControl.RefreshTerrainMaterialSheet();
+				cFunctionControl.RefreshTerrainPropertiesSheet();
+			}
+
 			Log(Stringx.JoinWithSpace(nFullyLoaded ? Resources.zFileFormatsHmesTSworld_EventLog_ProjectFileLoaded : Resources.zFileFormatsHmesTSworld_EventLog_ProjectFileNotFullyLoaded, zFilespec));
 			return true;
 		}
@@ -444,9 +470,105 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 
 		private static void ReadDevices(BinaryReader cBinaryReader, DeviceExecute.DeviceManager cDeviceManager, EArea eArea)
 		{
+			System.Collections.Generic.List<BlockIO> cList = new System.Collections.Generic.List<BlockIO>();
 			foreach (Devices.BDevice cDevice in GetDevices(cDeviceManager, eArea))
 			{
-				cDevice.ReadBlock(cBinaryReader);
+				cList.Add(new BlockIO(cDevice.WriteBlock, cDevice.ReadBlock));
+			}
+			ReadBlocks(cBinaryReader, cList);
+		}
+
+		/// <summary>
+		/// A block's writer and reader, as a pair.
+		/// </summary>
+		private class BlockIO
+		{
+			public readonly Action<BinaryWriter> Write;
+			public readonly Action<BinaryReader> Read;
+
+			public BlockIO(Action<BinaryWriter> fnWrite, Action<BinaryReader> fnRead)
+			{
+				Write = fnWrite;
+				Read = fnRead;
+			}
+		}
+
+		/// <summary>
+		/// Reads the blocks of the area the reader stands at. Each reader gets the block that
+		/// carries the name its writer writes, so a block that is missing, added or read short does
+		/// not shift the others.
+		/// </summary>
+		private static void ReadBlocks(BinaryReader cBinaryReader, System.Collections.Generic.IEnumerable<BlockIO> cBlockIOs)
+		{
+			long lAreaStart = cBinaryReader.BaseStream.Position;
+			cBinaryReader.BaseStream.Position = lAreaStart - Common.AREA_START_SIZE_DATA_MARKERS_LENGTH;
+			if (!Common.ReadBlockStartMarkerAndSize(cBinaryReader, out _, out long lAreaSize))
+			{
+				return;
+			}
+			cBinaryReader.BaseStream.Position = lAreaStart;
+			byte[] baArea = cBinaryReader.ReadBytes((int)lAreaSize);
+
+			// Block name -> positions of the blocks with that name, in file order.
+			System.Collections.Generic.Dictionary<string, System.Collections.Generic.Queue<long>> cBlocks = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Queue<long>>();
+			byte[] baMarker = Encoding.ASCII.GetBytes(Common.BLOCK_START_MARKER);
+			for (int i = 0; i + Common.BLOCK_START_SIZE_DATA_MARKERS_LENGTH + Common.BLOCK_NAME_VERSION_LENGTH <= baArea.Length; i++)
+			{
+				if (!IsAt(baArea, i, baMarker))
+				{
+					continue;
+				}
+				string zName = GetBlockName(baArea, i);
+				if (!cBlocks.TryGetValue(zName, out System.Collections.Generic.Queue<long> cPositions))
+				{
+					cPositions = new System.Collections.Generic.Queue<long>();
+					cBlocks.Add(zName, cPositions);
+				}
+				cPositions.Enqueue(lAreaStart + i);
+			}
+
+			foreach (BlockIO cBlockIO in cBlockIOs)
+			{
+				byte[] baBlock;
+				using (MemoryStream cMemoryStream = new MemoryStream())
+				using (BinaryWriter cBlockWriter = new BinaryWriter(cMemoryStream, Encoding.ASCII))
+				{
+					cBlockIO.Write(cBlockWriter);
+					cBlockWriter.Flush();
+					baBlock = cMemoryStream.ToArray();
+				}
+				if (baBlock.Length < Common.BLOCK_START_SIZE_DATA_MARKERS_LENGTH + Common.BLOCK_NAME_VERSION_LENGTH)
+				{
+					continue;
+				}
+				if (cBlocks.TryGetValue(GetBlockName(baBlock, 0), out System.Collections.Generic.Queue<long> cPositions) && cPositions.Count > 0)
+				{
+					cBinaryReader.BaseStream.Position = cPositions.Dequeue();
+					cBlockIO.Read(cBinaryReader);
+				}
+			}
+		}
+
+		private static bool IsAt(byte[] baData, int iOffset, byte[] baPattern)
+		{
+			for (int i = 0; i < baPattern.Length; i++)
+			{
+				if (baData[iOffset + i] != baPattern[i])
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The name field that follows a block's start, size and data markers.
+		/// </summary>
+		private static string GetBlockName(byte[] baData, int iBlockStart)
+		{
+			using (BinaryReader cBinaryReader = new BinaryReader(new MemoryStream(baData, iBlockStart + Common.BLOCK_START_SIZE_DATA_MARKERS_LENGTH, Common.BLOCK_NAME_VERSION_LENGTH), Encoding.ASCII))
+			{
+				return Common.ReadDataBlockNameField(cBinaryReader);
 			}
 		}
 

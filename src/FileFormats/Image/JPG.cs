@@ -43,7 +43,9 @@ namespace QUAMERA.HMES.FileFormats.Image
         private PixelFormat m_eImportGDIColorFormat;
         private EExportGDIColorFormat m_eExportGDIColorFormat;
 
-        private System.Windows.Media.PixelFormat m_eImportWICColorFormat;
+        // Held boxed: a WPF struct field would make the class need PresentationCore to load, which
+        // Mono does not have, and every format switch that names this class would then fail.
+        private object m_eImportWICColorFormat;
         private EExportWICColorFormat m_eExportWICColorFormat;
 
         private int m_iExportJPGQuality;
@@ -74,7 +76,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 
         public System.Windows.Media.PixelFormat ImportWICColorFormat
         {
-            get => m_eImportWICColorFormat;
+            get => m_eImportWICColorFormat == null ? default(System.Windows.Media.PixelFormat) : (System.Windows.Media.PixelFormat)m_eImportWICColorFormat;
             set => m_eImportWICColorFormat = value;
         }
         public EExportWICColorFormat ExportWICColorFormat

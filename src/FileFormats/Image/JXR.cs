@@ -63,7 +63,7 @@ internal class JXR : BFileFormatImage {
   }
   #region Accessors
   public PixelFormat ImportColorFormat {
-    get => m_eImportColorFormat;
+    get => m_eImportColorFormat == null ? default(PixelFormat) : (PixelFormat)m_eImportColorFormat;
     set => m_eImportColorFormat = value;
   }
 
@@ -76,7 +76,9 @@ internal class JXR : BFileFormatImage {
   #endregion
 
   #region Class Variables
-  PixelFormat                     m_eImportColorFormat;
+  // Held boxed: a WPF struct field would make the class need PresentationCore to load, which
+  // Mono does not have, and every format switch that names this class would then fail.
+  object                          m_eImportColorFormat;
   JXR.EExportColorFormat          m_eExportColorFormat;
   int                             m_iExportJXRQuality;
   #endregion

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Windows.Media;
 using System.Drawing.Imaging;
 using QUAMERA.HMES.Properties;
@@ -52,7 +53,9 @@ namespace QUAMERA.HMES.FileFormats.Image
         private EExportGDIColorFormat m_eExportGDIColorFormat;
         private QUAMERA.HMES.LibPNG.Image.EPngFormat m_eImportLIBColorFormat;
         private EExportLIBColorFormat m_eExportLIBColorFormat;
-        private System.Windows.Media.PixelFormat m_eImportWICColorFormat;
+        // Held boxed: a WPF struct field would make the class need PresentationCore to load, which
+        // Mono does not have, and every format switch that names this class would then fail.
+        private object m_eImportWICColorFormat;
         private EExportWICColorFormat m_eExportWICColorFormat;
         /// <summary>
         /// The default format for each API is the one selected when a PNG instance is created.
@@ -123,7 +126,7 @@ namespace QUAMERA.HMES.FileFormats.Image
         }
         public System.Windows.Media.PixelFormat ImportWICColorFormat
         {
-            get { return m_eImportWICColorFormat; }
+            get { return m_eImportWICColorFormat == null ? default(System.Windows.Media.PixelFormat) : (System.Windows.Media.PixelFormat)m_eImportWICColorFormat; }
             set { m_eImportWICColorFormat = value; }
         }
         public EExportWICColorFormat ExportWICColorFormat
@@ -170,35 +173,48 @@ namespace QUAMERA.HMES.FileFormats.Image
                 case EImageAPI.WIC:
                 // Any image API value that is not GDI or LIB is handled by WIC.
                 default:
-                    WICImage.Common.GetImageProperties(zFilespec);
-                    // Validate image format is supported by app.
-                    WICImage.Common.EWICImageImportFormat eWICImageFormat = WICImage.Common.ImageProperties.ImageFormat;
-                    // Only these PNG layouts are accepted: 1, 2, 4, 8 or 16-bit grayscale,
-                    // 24/32-bit BGR(A), 48/64-bit RGB(A) and 1 to 8-bit indexed. Any other decoded
-                    // format is rejected as an invalid file type.
-                    if (eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngBlackWhite &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale2 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale4 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale8 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale16 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngBgr24 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngBgra32 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngRgb48 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngRgba64 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed1 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed2 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed4 &&
-                        eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed8)
+                    if (!GetPropertiesWIC(zFilespec))
                     {
-                        ErrorManager.SetError(Resources.z_File_Error_InvalidFileType);
                         return false;
                     }
-                    m_iWidth = WICImage.Common.ImageProperties.Width;
-                    m_iLength = WICImage.Common.ImageProperties.Height;
-                    m_eImportWICColorFormat = WICImage.Common.ImageProperties.PixelFormat;
                     break;
             }
 
+            return true;
+        }
+        /// <summary>
+        /// The WIC (WPF) calls sit in methods of their own, so the methods that choose the API
+        /// still run where WPF is missing (Mono) when another API is used.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool GetPropertiesWIC(string zFilespec)
+        {
+            WICImage.Common.GetImageProperties(zFilespec);
+            // Validate image format is supported by app.
+            WICImage.Common.EWICImageImportFormat eWICImageFormat = WICImage.Common.ImageProperties.ImageFormat;
+            // Only these PNG layouts are accepted: 1, 2, 4, 8 or 16-bit grayscale,
+            // 24/32-bit BGR(A), 48/64-bit RGB(A) and 1 to 8-bit indexed. Any other decoded
+            // format is rejected as an invalid file type.
+            if (eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngBlackWhite &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale2 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale4 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale8 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngGrayscale16 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngBgr24 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngBgra32 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngRgb48 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngRgba64 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed1 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed2 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed4 &&
+                eWICImageFormat != WICImage.Common.EWICImageImportFormat.PngIndexed8)
+            {
+                ErrorManager.SetError(Resources.z_File_Error_InvalidFileType);
+                return false;
+            }
+            m_iWidth = WICImage.Common.ImageProperties.Width;
+            m_iLength = WICImage.Common.ImageProperties.Height;
+            m_eImportWICColorFormat = WICImage.Common.ImageProperties.PixelFormat;
             return true;
         }
         public bool IsExportColorFormatColor()
@@ -798,7 +814,7 @@ namespace QUAMERA.HMES.FileFormats.Image
                     return true;
                 case EImageAPI.WIC:
                 default:
-                    return WICImage.Datamapx.LoadNewImageByFileFormatIndex(zFilespec, FileFormatIndex.EIndex.PNG_WIC,cDatamap, m_eImportColorSource);
+                    return LoadFileWIC(zFilespec, cDatamap);
             }
         }
         public bool SaveFile(string zFilespec, System.Drawing.Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
@@ -872,33 +888,43 @@ namespace QUAMERA.HMES.FileFormats.Image
                     }
                 case EImageAPI.WIC:
                 default:
-                    switch (m_eExportWICColorFormat)
-                    {
-                        case EExportWICColorFormat.Indexed8:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngIndexed8,
-                                cDatamap, m_eExportColorSource);
-                        case EExportWICColorFormat.Gray8:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngGrayscale8,
-                                cDatamap, m_eExportColorSource);
-                        // Any unlisted WIC format value falls back to 16-bit grayscale, which is
-                        // the WIC default.
-                        default:
-                        case EExportWICColorFormat.Gray16:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngGrayscale16,
-                                cDatamap, m_eExportColorSource);
-                        case EExportWICColorFormat.BGR24:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngBgr24,
-                                cDatamap, m_eExportColorSource);
-                        case EExportWICColorFormat.BGRA32:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngBgra32,
-                                cDatamap, m_eExportColorSource);
-                        case EExportWICColorFormat.RGB48:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngRgb48,
-                                cDatamap, m_eExportColorSource);
-                        case EExportWICColorFormat.RGBA64:
-                            return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngRgba64,
-                                cDatamap, m_eExportColorSource);
-                    }
+                    return SaveFileWIC(zFilespec, cDatamap);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool LoadFileWIC(string zFilespec, Datamap cDatamap)
+        {
+            return WICImage.Datamapx.LoadNewImageByFileFormatIndex(zFilespec, FileFormatIndex.EIndex.PNG_WIC,cDatamap, m_eImportColorSource);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SaveFileWIC(string zFilespec, Datamap cDatamap)
+        {
+            switch (m_eExportWICColorFormat)
+            {
+                case EExportWICColorFormat.Indexed8:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngIndexed8,
+                        cDatamap, m_eExportColorSource);
+                case EExportWICColorFormat.Gray8:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngGrayscale8,
+                        cDatamap, m_eExportColorSource);
+                // Any unlisted WIC format value falls back to 16-bit grayscale, which is
+                // the WIC default.
+                default:
+                case EExportWICColorFormat.Gray16:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngGrayscale16,
+                        cDatamap, m_eExportColorSource);
+                case EExportWICColorFormat.BGR24:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngBgr24,
+                        cDatamap, m_eExportColorSource);
+                case EExportWICColorFormat.BGRA32:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngBgra32,
+                        cDatamap, m_eExportColorSource);
+                case EExportWICColorFormat.RGB48:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngRgb48,
+                        cDatamap, m_eExportColorSource);
+                case EExportWICColorFormat.RGBA64:
+                    return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, WICImage.Common.EWICImageExportFormat.PngRgba64,
+                        cDatamap, m_eExportColorSource);
             }
         }
     }

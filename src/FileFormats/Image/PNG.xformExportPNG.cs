@@ -117,7 +117,6 @@ internal partial class xformExportPNG : XtraForm
                 // format has value 0.
                 switch (m_cPNG.ExportColorSource)
                 {
-                    case ColorComponents.EColorComponent.GraySingle:
                     case ColorComponents.EColorComponent.Grayscale:
                         ComboBoxEditx.AddItem(comboBoxEditColorFormat, Resources.z_Color_ColorBGR24bit);
                         comboBoxEditColorFormat.SelectedIndex = 0;
@@ -134,7 +133,6 @@ internal partial class xformExportPNG : XtraForm
         // It is left unfilled rather than given the Grayscale entry.
         switch (m_cPNG.ExportColorSource)
         {
-            case ColorComponents.EColorComponent.GraySingle:
             case ColorComponents.EColorComponent.Grayscale:
                 comboBoxEditColorSource.Enabled = false;
                 break;

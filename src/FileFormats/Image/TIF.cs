@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Imaging;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.Properties;
@@ -172,15 +173,10 @@ namespace QUAMERA.HMES.FileFormats.Image
 					}
 					break;
 				default:
-					WICImage.Common.GetImageProperties(zFilespec);
-					WICImage.Common.EWICImageImportFormat eFormat = WICImage.Common.ImageProperties.ImageFormat;
-					if (eFormat < WICImage.Common.EWICImageImportFormat.TifBlackWhite || eFormat > WICImage.Common.EWICImageImportFormat.TifRgba128Float)
+					if (!GetPropertiesWIC(zFilespec))
 					{
-						ErrorManager.SetError(Resources.z_File_Error_InvalidFileType);
 						return false;
 					}
-					m_iWidth = WICImage.Common.ImageProperties.Width;
-					m_iLength = WICImage.Common.ImageProperties.Height;
 					break;
 			}
 
@@ -191,6 +187,47 @@ namespace QUAMERA.HMES.FileFormats.Image
 			}
 
 			return true;
+		}
+
+		/// <summary>
+		/// The WIC (WPF) calls sit in methods of their own, so the methods that choose the API
+		/// still run where WPF is missing (Mono) when another API is used.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool GetPropertiesWIC(string zFilespec)
+		{
+			WICImage.Common.GetImageProperties(zFilespec);
+			WICImage.Common.EWICImageImportFormat eFormat = WICImage.Common.ImageProperties.ImageFormat;
+			if (eFormat < WICImage.Common.EWICImageImportFormat.TifBlackWhite || eFormat > WICImage.Common.EWICImageImportFormat.TifRgba128Float)
+			{
+				ErrorManager.SetError(Resources.z_File_Error_InvalidFileType);
+				return false;
+			}
+			m_iWidth = WICImage.Common.ImageProperties.Width;
+			m_iLength = WICImage.Common.ImageProperties.Height;
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool LoadFileWIC(string zFilespec, Datamap cDatamap)
+		{
+			return WICImage.Datamapx.LoadNewImageByFileFormatIndex(zFilespec, FileFormatIndex.EIndex.TIF_WIC, cDatamap, m_eImportColorSource);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool SaveFileWIC(string zFilespec, Datamap cDatamap)
+		{
+			WICImage.Common.EWICImageExportFormat eWICFormat;
+			switch (m_eExportWICColorFormat)
+			{
+				case EExportWICColorFormat.Indexed8: eWICFormat = WICImage.Common.EWICImageExportFormat.TifIndexed8; break;
+				case EExportWICColorFormat.BGR24: eWICFormat = WICImage.Common.EWICImageExportFormat.TifBgr24; break;
+				case EExportWICColorFormat.BGRA32: eWICFormat = WICImage.Common.EWICImageExportFormat.TifBgra32; break;
+				case EExportWICColorFormat.RGB48: eWICFormat = WICImage.Common.EWICImageExportFormat.TifRgb48; break;
+				case EExportWICColorFormat.RGBA64: eWICFormat = WICImage.Common.EWICImageExportFormat.TifRgba64; break;
+				default: eWICFormat = WICImage.Common.EWICImageExportFormat.TifGrayscale8; break;
+			}
+			return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, eWICFormat, cDatamap, m_eExportColorSource, m_eExportWICCompression);
 		}
 
 		#endregion
@@ -307,7 +344,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 					}
 					return true;
 				default:
-					return WICImage.Datamapx.LoadNewImageByFileFormatIndex(zFilespec, FileFormatIndex.EIndex.TIF_WIC, cDatamap, m_eImportColorSource);
+					return LoadFileWIC(zFilespec, cDatamap);
 			}
 		}
 
@@ -337,17 +374,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 				case EImageAPI.LIB:
 					return WriteLIB(zFilespec, cDatamap, cBackgroundWorker);
 				default:
-					WICImage.Common.EWICImageExportFormat eWICFormat;
-					switch (m_eExportWICColorFormat)
-					{
-						case EExportWICColorFormat.Indexed8: eWICFormat = WICImage.Common.EWICImageExportFormat.TifIndexed8; break;
-						case EExportWICColorFormat.BGR24: eWICFormat = WICImage.Common.EWICImageExportFormat.TifBgr24; break;
-						case EExportWICColorFormat.BGRA32: eWICFormat = WICImage.Common.EWICImageExportFormat.TifBgra32; break;
-						case EExportWICColorFormat.RGB48: eWICFormat = WICImage.Common.EWICImageExportFormat.TifRgb48; break;
-						case EExportWICColorFormat.RGBA64: eWICFormat = WICImage.Common.EWICImageExportFormat.TifRgba64; break;
-						default: eWICFormat = WICImage.Common.EWICImageExportFormat.TifGrayscale8; break;
-					}
-					return WICImage.Datamapx.SaveImageByWICImageFormat(zFilespec, eWICFormat, cDatamap, m_eExportColorSource, m_eExportWICCompression);
+					return SaveFileWIC(zFilespec, cDatamap);
 			}
 		}
 

@@ -2113,7 +2113,7 @@ namespace QUAMERA.HMES
 
         public static Color Darken
         (
-            Color                             color,
+            this Color                             color,
             byte                              bAmount
         )
         {
@@ -2134,7 +2134,7 @@ namespace QUAMERA.HMES
         /// </summary>
         public static Color Darken
         (
-            Color                             color,
+            this Color                             color,
             double                            dAmount
         )
         {

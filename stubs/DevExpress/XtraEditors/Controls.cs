@@ -138,7 +138,7 @@ namespace DevExpress.XtraEditors.Controls
 		public void AddRange(object[] items)
 		{
 			BeginUpdate();
-			try { foreach (object item in items) store.Add(item); }
+			try { if (items != null) foreach (object item in items) store.Add(item); }
 			finally { EndUpdate(); }
 		}
 

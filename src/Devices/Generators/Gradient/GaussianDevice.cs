@@ -367,7 +367,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			{
 				int nType = 0;
 				QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eBlockIdentifier = QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier.Unknown;
-				EDeviceGroup eDeviceGroup = EDeviceGroup.Unknown;
+				EDeviceGroup eDeviceGroup = EDeviceGroup.None;
 				bool nBool = false;
 				float fSingle = 0.0f;
 				int nInt32 = 0;

@@ -287,8 +287,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			// Fields are read in exactly the order WriteBlock writes them. Any change to one
 			// method must be made to the other, together with FILE_BLOCK_SIZE and
 			// FILE_BLOCK_VERSION.
-			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, FILE_BLOCK_PROPERTIES_LENGTH);
-			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, FILE_BLOCK_PROPERTIES_LENGTH);
+			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, (Int32)FILE_BLOCK_PROPERTIES_LENGTH);
+			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, (Int32)FILE_BLOCK_PROPERTIES_LENGTH);
 
 			m_iX = binaryReader.ReadInt32();
 			m_iY = binaryReader.ReadInt32();
@@ -322,8 +322,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 			
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, FILE_BLOCK_PROPERTIES_LENGTH);
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, FILE_BLOCK_PROPERTIES_LENGTH);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, (Int32)FILE_BLOCK_PROPERTIES_LENGTH);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, (Int32)FILE_BLOCK_PROPERTIES_LENGTH);
 
 			binaryWriter.Write((Int32)m_iX);
 			binaryWriter.Write((Int32)m_iY);

@@ -223,10 +223,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				}
 
 			// Name
-			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH_MAX);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
 
 			// Comment
-			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH_MAX);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Properties
 			m_iX = binaryReader.ReadInt32();
@@ -267,10 +267,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Name
-			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH_MAX);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
 
 			// Comment
-			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH_MAX);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// Properties
 			binaryWriter.Write(m_iX);
@@ -464,10 +464,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				string zName = zString[i++];
 				// The name is cut to the same maximum length used for the file block, so both
 				// formats hold the same limit.
-				m_zDeviceName = zName.Substring(0, Math.Min(zName.Length, DEVICE_NAME_LENGTH_MAX));
+				m_zDeviceName = zName.Substring(0, Math.Min(zName.Length, DEVICE_NAME_LENGTH));
 				string zComment = zString[i++];
 				// Same truncation rule as the name, using the comment limit.
-				m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, DEVICE_COMMENT_LENGTH_MAX));
+				m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, DEVICE_COMMENT_LENGTH));
 				if (int.TryParse(zString[i++], out int iValue)) m_iX = iValue;
 				else throw (new ThreadStateException());
 				if (int.TryParse(zString[i++], out iValue)) m_iY = iValue;

@@ -178,7 +178,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		/// </summary>
 		public override bool Edit(QUAMERA.HMES.Editor.Viewport.xUCViewportControl cViewportControl)
 		{
-			QUAMERA.HMES.Editor.Devices.xformNoisemapGradient cForm = new QUAMERA.HMES.Editor.Devices.xformNoisemapGradient();
+			xformNoisemapGradient cForm = new xformNoisemapGradient();
 			using( cForm )
 			{
 				cForm.dlgDeviceGeneratorNoisemapGradient = this;

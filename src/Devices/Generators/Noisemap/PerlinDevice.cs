@@ -622,7 +622,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             {
             // A comma inside the name or comment adds extra entries, so the count check below
             // fails.
-            String[] zArray = zProperties.Split(",");
+            String[] zArray = zProperties.Split(',');
             // Expects 18 generator fields plus five device fields (identifier, group, title, name,
             // comment), which is 23 entries.
             if (zArray.Length != (PROPERTIES_COUNT + 5))

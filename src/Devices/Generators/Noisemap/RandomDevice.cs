@@ -72,7 +72,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         /// <summary>
         /// The stopwatch is reset and started each run, so it times only this call to Generate.
         /// </summary>
-        public override bool Execute(Datamap.Datamap cDatamapOutput, BackgroundWorker cBackgroundWorker)
+        public override bool Execute(Datamap cDatamapOutput, BackgroundWorker cBackgroundWorker)
         {
             m_swStopwatch.Reset();
             m_swStopwatch.Start();
@@ -230,7 +230,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             catch (Exception ex)
             {
                 ErrorManager.SetError(Resources.z_File_Error_Read, ex);
-                _ = ErrorManager.ShowErrorMsgbox();
+                ErrorManager.ShowErrorMsgbox();
                 return false;
             }
             finally
@@ -272,7 +272,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             catch (Exception ex)
             {
                 ErrorManager.SetError(Resources.z_File_Error_Write, ex);
-                _ = ErrorManager.ShowErrorMsgbox();
+                ErrorManager.ShowErrorMsgbox();
                 return false;
             }
             finally

@@ -1980,12 +1980,12 @@ internal class xformNoisemapGaussian : XtraForm
         spinEditGeneratorSeed.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Seed;
         trackBarControlSize.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoisemapSize;
         spinEditSize.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoisemapSize;
-        trackBarControlHeightfieldOutputRange.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange;
-        spinEditHeightfieldOutputRange.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange;
+        trackBarControlHeightfieldOutputRange.Value = (int)m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange;
+        spinEditHeightfieldOutputRange.Value = (decimal)m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange;
         trackBarControlHeightfieldStandardDeviation.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.StandardDeviation;
         spinEditHeightfieldStandardDeviation.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.StandardDeviation;
-        trackBarControlHeightfieldOutputOffset.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset;
-        spinEditHeightfieldOutputOffset.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset;
+        trackBarControlHeightfieldOutputOffset.Value = (int)m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset;
+        spinEditHeightfieldOutputOffset.Value = (decimal)m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset;
         comboBoxEditSmoothStyle.SelectedIndex = (int)m_cDeviceGeneratorNoisemapLocal.Noisemap.SmoothStyle;
         trackBarControlSmoothStrength.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.SmoothStrength;
         spinEditSmoothStrength.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.SmoothStrength;
@@ -2074,7 +2074,7 @@ internal class xformNoisemapGaussian : XtraForm
         // Scales the measured preview time up to the full source Datamap, so the user sees roughly
         // how long the real generation will take. The preview and the source Datamap can differ in
         // size.
-        int computed_time = m_cDeviceGeneratorNoisemapSource!.Datamap.Size.EstimatedMilliseconds(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, execution_time);
+        int computed_time = DateTimex.EstimatedMilliseconds(m_cDeviceGeneratorNoisemapSource!.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, execution_time);
         xucPreviewOpenGLMain.SetTimeToBuild(execution_time);
         xucPreviewOpenGLMain.SetEstimatedTimeToBuild(computed_time);
         // The clipping flag from the render copy marks, on the altitude panel, whether any heights

@@ -118,8 +118,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     // The second argument is passed as true by every preset shown here.
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
@@ -148,8 +148,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }
@@ -177,8 +177,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }
@@ -206,8 +206,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }
@@ -235,8 +235,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }
@@ -264,8 +264,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Lava, true);
                     break;
                 }
@@ -293,8 +293,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }
@@ -324,8 +324,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   true,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 200,
-                                                                  argWarpGain: 100);
+                                                                  200,
+                                                                  100);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }
@@ -354,8 +354,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                                                                   false,
                                                                   0,
                                                                   EInterpolationType.Quintic,
-                                                                  argWarpFrequency: 0,
-                                                                  argWarpGain: 0);
+                                                                  0,
+                                                                  0);
                     SelectColorset(Colorset.EName.Earth, true);
                     break;
                 }

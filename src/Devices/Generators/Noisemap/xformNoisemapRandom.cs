@@ -11,7 +11,6 @@ using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.WindowTheme;
 using QUAMERA.HMES.WinForms;
 using QUAMERA.HMES.WinForms.Preview;
-using static QUAMERA.HMES.Common.Loggingx;
 using static QUAMERA.HMES.Modifier.Smooth;
 
 

@@ -56,7 +56,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
         public StripesDevice()
         {
-            this.m_eDeviceType          = DeviceExecute.EDeviceType.GeneratorPatternStripes;
+            this.m_eDeviceType          = DeviceExecute.DeviceManager.EDeviceType.GeneratorPatternStripes;
             this.m_eDeviceIdentifier    = DID.EBlockIdentifier.DeviceGeneratorPatternStripes;
             this.m_eDeviceGroup         = EDeviceGroup.Generator;
             this.m_zDeviceTitle         = Resources.zDevices_Generators_Pattern_StripesDevice_Title;

@@ -196,7 +196,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
 			{
 				if (File.Exists(zSourceFilespec))
 				{
-					pictureEditThumbnail.Image = Image.FromFile(zSourceFilespec);
+					pictureEditThumbnail.Image = System.Drawing.Image.FromFile(zSourceFilespec);
 				}
 			}
 			catch

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using QUAMERA.HMES.Material;
 using QUAMERA.HMES.WinForms;
 using static QUAMERA.HMES.Noise.Generator.Gradient;
-using Stringx = QUAMERA.HMES.Helpers.Text.Stringx;
+using Stringx = QUAMERA.HMES.Stringx;
 
 namespace QUAMERA.HMES.Devices.Generators.Noisemap
 {
