@@ -33,7 +33,9 @@ namespace QUAMERA.HMES.WinForms
 
         private static void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing) e.Cancel = true;
+            // A form that closes itself sets its DialogResult first (a progress dialog when its work is
+            // done); only a close without a result, the user's, is refused.
+            if (e.CloseReason == CloseReason.UserClosing && ((Form)sender).DialogResult == DialogResult.None) e.Cancel = true;
         }
     }
 }

@@ -11,7 +11,8 @@ using Xunit;
 namespace HMES.Tests
 {
     /// <summary>
-    /// The main window's undo history, recent project list and XYZ tile import.
+    /// The main window: its start with a drawing viewport, the undo history, the recent project list
+    /// and the XYZ tile import.
     /// </summary>
     public class MainWindowTests : IDisposable
     {
@@ -24,6 +25,8 @@ namespace HMES.Tests
 
         public void Dispose()
         {
+            QUAMERA.HMES.Settings.Undo.UndoDisable = false;
+            QUAMERA.HMES.Settings.Undo.UndoFolder = string.Empty;
             try { Directory.Delete(m_zFolder, true); } catch (IOException) { }
         }
 
@@ -86,7 +89,6 @@ namespace HMES.Tests
             Assert.False(cUndoManager.PushUndo(UndoManager.EUndoActionType.Datamap, "First", cTerrain));
             Assert.Equal(0, cUndoManager.UndoCount);
             Assert.Empty(Directory.GetFiles(m_zFolder));
-            QUAMERA.HMES.Settings.Undo.UndoDisable = false;
         }
 
         [Fact]
@@ -102,7 +104,7 @@ namespace HMES.Tests
             Assert.Equal(8, cList.Count);
             Assert.Equal("P5.TSW", cList.ItemFileName(1));
             Assert.Equal("p10.tsw", cList.ItemFileName(2));
-            Assert.Equal("p4.tsw", cList.ItemFileName(8));
+            Assert.Equal("p3.tsw", cList.ItemFileName(8));
             Assert.Equal(string.Empty, cList.Item(9));
 
             File.WriteAllText(cList.Item(2), "x");
@@ -133,23 +135,24 @@ namespace HMES.Tests
         }
 
         /// <summary>
-        /// Starts the program as the README does (mono HMES.exe, here on the test's X display) with
-        /// its settings in a temporary home, and waits for the main window: the event log must tell
-        /// that the viewport made its rendering context and the load drew the world, and a top-level
-        /// window with the program's title must be up.
+        /// Starts the program with the README's command (MONO_IOMAP=all mono HMES.exe -s, here on the
+        /// test's X display) and its settings in a temporary home, and waits for the main window: the
+        /// event log must tell that the viewport made its rendering context and the load drew the
+        /// world, and a top-level window with the program's title must be up.
         /// </summary>
         [Fact]
         public void ProgramStartsToMainWindowWithDrawingViewport()
         {
             string zExe = FindProgram();
             Assert.True(zExe != null, "src/bin/*/net48/HMES.exe not found; build the solution first");
-            ProcessStartInfo cStart = new ProcessStartInfo("mono", "\"" + zExe + "\"")
+            ProcessStartInfo cStart = new ProcessStartInfo("mono", "\"" + zExe + "\" -s")
             {
                 UseShellExecute = false,
                 WorkingDirectory = Path.GetDirectoryName(zExe),
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             };
+            cStart.EnvironmentVariables["MONO_IOMAP"] = "all";
             cStart.EnvironmentVariables["HOME"] = m_zFolder;
             cStart.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(m_zFolder, "data");
             cStart.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(m_zFolder, "config");

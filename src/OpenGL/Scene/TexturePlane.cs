@@ -204,36 +204,36 @@ namespace QUAMERA.HMES.OpenGL.Scene
                     // Every size resamples to a square. The texture coordinates span 0 to 1 over
                     // the whole plane, so the plane size restores the map's aspect.
                     if (!m_cResample.Execute(m_cDatamap, cDatamapTexture, Resample.EQuality.Normal, null)) return false;
-                    m_bmpBitmap = new Bitmap(512, 512, PixelFormat.Format24bppRgb);
+                    m_bmpBitmap = new Bitmap(512, 512, PixelFormat.Format32bppArgb);
                     break;
                 case (ETextureSize.S1024):
                     if (!cDatamapTexture.Allocate(1024, 1024)) return false;
                     if (!m_cResample.Execute(m_cDatamap, cDatamapTexture, Resample.EQuality.Normal, null)) return false;
-                    m_bmpBitmap = new Bitmap(1024, 1024, PixelFormat.Format24bppRgb);
+                    m_bmpBitmap = new Bitmap(1024, 1024, PixelFormat.Format32bppArgb);
                     break;
                 case (ETextureSize.S2048):
                     if (!cDatamapTexture.Allocate(2048, 2048)) return false;
                     if (!m_cResample.Execute(m_cDatamap, cDatamapTexture, Resample.EQuality.Normal, null)) return false;
-                    m_bmpBitmap = new Bitmap(2048, 2048, PixelFormat.Format24bppRgb);
+                    m_bmpBitmap = new Bitmap(2048, 2048, PixelFormat.Format32bppArgb);
                     break;
                 case (ETextureSize.S4096):
                 // Any value outside the enum, such as a cast integer, builds a 4096 texture.
                 default:
                     if (!cDatamapTexture.Allocate(4096, 4096)) return false;
                     if (!m_cResample.Execute(m_cDatamap, cDatamapTexture, Resample.EQuality.Normal, null)) return false;
-                    m_bmpBitmap = new Bitmap(4096, 4096, PixelFormat.Format24bppRgb);
+                    m_bmpBitmap = new Bitmap(4096, 4096, PixelFormat.Format32bppArgb);
                     break;
                 case (ETextureSize.S8192):
                     if (!cDatamapTexture.Allocate(8192, 8192)) return false;
                     if (!m_cResample.Execute(m_cDatamap, cDatamapTexture, Resample.EQuality.Normal, null)) return false;
-                    m_bmpBitmap = new Bitmap(8192, 8192, PixelFormat.Format24bppRgb);
+                    m_bmpBitmap = new Bitmap(8192, 8192, PixelFormat.Format32bppArgb);
                     break;
                 case (ETextureSize.S16384):
                     // At this size the 24-bit bitmap alone takes 16384 × 16384 × 3 = 805,306,368
                     // bytes, on top of the resampled map.
                     if (!cDatamapTexture.Allocate(16384, 16384)) return false;
                     if (!m_cResample.Execute(m_cDatamap, cDatamapTexture, Resample.EQuality.Normal, null)) return false;
-                    m_bmpBitmap = new Bitmap(16384, 16384, PixelFormat.Format24bppRgb);
+                    m_bmpBitmap = new Bitmap(16384, 16384, PixelFormat.Format32bppArgb);
                     break;
             }
             //------------------------------------------------------------------------------------
