@@ -172,6 +172,7 @@ namespace QUAMERA.HMES.Modifier
                     }
                     break;
             }
+            cDatamap.CalculateProperties();
             return true;
         }
         #endregion

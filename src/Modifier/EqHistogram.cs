@@ -84,6 +84,7 @@ namespace QUAMERA.HMES.Modifier
                     da[y][x] = v;
                 }
             }
+            cDatamap.CalculateProperties();
         }
     }
 }

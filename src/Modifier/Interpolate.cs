@@ -207,6 +207,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 return false;
             }
+            cDatamap.CalculateProperties();
 
             // The resize buffer is copied into the caller's map, so cDatamap now has the new
             // dimensions and content.

@@ -235,6 +235,7 @@ namespace QUAMERA.HMES.Modifier
                 return false;
             }
             cDatamap.Copy(cTargetDatamap);
+            cDatamap.CalculateProperties();
             cTargetDatamap.Release();
             cTargetDatamap = null;
 

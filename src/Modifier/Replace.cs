@@ -69,8 +69,7 @@ namespace QUAMERA.HMES.Modifier
                 }
             }
 
-            // Properties are not recalculated here, so a replace that changes the low or high
-            // value leaves them stale until the caller recalculates.
+            cDatamap.CalculateProperties();
             return true;
         }
 

@@ -283,6 +283,7 @@ namespace QUAMERA.HMES.Modifier
 
             // Copies the blended result back into the caller's map.
             cDatamap.Copy(cDestDatamap);
+            cDatamap.CalculateProperties();
 
             cDestDatamap.Release();
             cDestDatamap = null;

@@ -579,7 +579,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       // toolStripButtonToolboxPan
       // 
       this.toolStripButtonToolboxPan.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-      this.toolStripButtonToolboxPan.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonToolboxPan.Image")));
+      this.toolStripButtonToolboxPan.Image = Properties.Resources.imgToolboxPan;
       this.toolStripButtonToolboxPan.ImageTransparentColor = System.Drawing.Color.Magenta;
       this.toolStripButtonToolboxPan.Name = "toolStripButtonToolboxPan";
       this.toolStripButtonToolboxPan.Size = new System.Drawing.Size(23, 22);

@@ -249,7 +249,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       ((ISupportInitialize) this.checkEditDoVoidFill.Properties).BeginInit();
       this.SuspendLayout();
       this.toolStripButtonToolboxPan.DisplayStyle = ToolStripItemDisplayStyle.Image;
-      this.toolStripButtonToolboxPan.Image = (System.Drawing.Image) componentResourceManager.GetObject("toolStripButtonToolboxPan.Image");
+      this.toolStripButtonToolboxPan.Image = Properties.Resources.imgToolboxPan;
       this.toolStripButtonToolboxPan.ImageTransparentColor = System.Drawing.Color.Magenta;
       this.toolStripButtonToolboxPan.Name = "toolStripButtonToolboxPan";
       this.toolStripButtonToolboxPan.Size = new System.Drawing.Size(23, 22);

@@ -1959,7 +1959,7 @@ namespace QUAMERA.HMES.Editor.Function
 
 		/// <summary>
 		/// Resamples the datamap to 24 by 24 and writes it as gray pixels at offset 4. Each value
-		/// is scaled by 2.55, so 100 becomes 255 and 50 becomes 127. An empty datamap leaves the
+		/// is scaled by 2.55, so 100 becomes 255 and 50 becomes 127; heights beyond 0..100 stay at black or white. An empty datamap leaves the
 		/// icon unchanged.
 		/// </summary>
 		private void DrawItemIcon1Thumbnail(int iIndex)
@@ -1978,7 +1978,7 @@ namespace QUAMERA.HMES.Editor.Function
 				{
 					for (int y = 0; y < PADDING_BYTE_COUNT; y++)
 					{
-						var alpha = (int)(bmpIcon.Array[y][x] * 2.55f);
+						var alpha = Math.Max(0, Math.Min(255, (int)(bmpIcon.Array[y][x] * 2.55f)));
 						m_stackList[iIndex].Icon1.SetPixel(x + 4, y + 4, System.Drawing.Color.FromArgb(alpha, alpha, alpha));
 					}
 				}

@@ -1,0 +1,615 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+using QUAMERA.HMES;
+using QUAMERA.HMES.DeviceExecute;
+using QUAMERA.HMES.Devices;
+using QUAMERA.HMES.Devices.Modifiers;
+
+using Xunit;
+
+namespace HMES.Tests
+{
+    /// <summary>
+    /// The Adjust, Filter, Modify and Transform menu jobs: the main window's device for the item
+    /// gets the slot-0 datamap, the dialog's values, then Prepare and Execute as the progress
+    /// dialog runs them. Each test checks the rule of one item on a small ramp.
+    /// </summary>
+    public class Run3JobsTests
+    {
+        private const int W = 16, L = 12;
+
+        // 10 at the top left, 45.5 at the bottom right.
+        private static float Ramp(int x, int y) => 10.0f + 2.0f * x + 0.5f * y;
+
+        private static Datamap NewDatamap(Func<int, int, float> fHeight, int iWidth = W, int iLength = L)
+        {
+            Datamap cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(iWidth, iLength, 0.0f));
+            for (int y = 0; y < iLength; y++)
+                for (int x = 0; x < iWidth; x++)
+                    cDatamap.Array[y][x] = fHeight(x, y);
+            cDatamap.CalculateProperties();
+            return cDatamap;
+        }
+
+        private static Datamap RampWithSpike() => NewDatamap((x, y) => x == 8 && y == 6 ? 90.0f : Ramp(x, y));
+
+        /// <summary>
+        /// Runs the device on the datamap the way DeviceAction and xformProgress do.
+        /// </summary>
+        private static Datamap Run(BDevice cDevice, Datamap cDatamap)
+        {
+            cDevice.Datamap = cDatamap;
+            Assert.True(cDevice.Prepare());
+            Assert.True(cDevice.Execute((BackgroundWorker)null));
+            return cDatamap;
+        }
+
+        private static Datamap Run(BDevice cDevice) => Run(cDevice, NewDatamap(Ramp));
+
+        /// <summary>
+        /// The stored low and high are those of the heights, as the filters' guard and the
+        /// terrain sheet read them.
+        /// </summary>
+        private static void AssertRangeIsCurrent(Datamap cDatamap)
+        {
+            Assert.Equal(cDatamap.Array.Min(r => r.Min()), cDatamap.Low);
+            Assert.Equal(cDatamap.Array.Max(r => r.Max()), cDatamap.High);
+        }
+
+        private static readonly DeviceManager m_cManager = new DeviceManager();
+
+        // ADJUST
+
+        [Fact]
+        public void FlipsAndQuarterTurnsMoveEachHeightToItsMirroredOrTurnedPlace()
+        {
+            Datamap h = Run(m_cManager.ModifierFlipHorizontalDevice);
+            Datamap v = Run(m_cManager.ModifierFlipVerticalDevice);
+            Datamap cw = Run(m_cManager.ModifierRotateClockwiseDevice);
+            Datamap ccw = Run(m_cManager.ModifierRotateCounterclockwiseDevice);
+            Datamap r180 = Run(m_cManager.ModifierRotate180Device);
+
+            Assert.Equal(Ramp(W - 1 - 3, 2), h.Array[2][3]);
+            Assert.Equal(Ramp(3, L - 1 - 2), v.Array[2][3]);
+            Assert.Equal((L, W), (cw.Width, cw.Length));
+            Assert.Equal(Ramp(2, L - 1 - 3), cw.Array[2][3]);
+            Assert.Equal((L, W), (ccw.Width, ccw.Length));
+            Assert.Equal(Ramp(W - 1 - 2, 3), ccw.Array[2][3]);
+            Assert.Equal(Ramp(W - 1 - 3, L - 1 - 2), r180.Array[2][3]);
+        }
+
+        [Fact]
+        public void RotateCustomGrowsTheMapToTheTurnedBoundingBox()
+        {
+            RotateCustomDevice cDevice = new RotateCustomDevice { RotateAngle = 30.0f };
+            Datamap cDatamap = Run(cDevice, NewDatamap(Ramp, 64, 48));
+
+            Assert.Equal(79, cDatamap.Width);
+            Assert.Equal(74, cDatamap.Length);
+        }
+
+        // FILTER
+
+        [Fact]
+        public void AutoExposureSpreadsTheHeightsOverTheWholeRange()
+        {
+            Datamap cDatamap = Run(m_cManager.ModifierEqHistogramDevice);
+
+            Assert.Equal(0.0f, cDatamap.Array[0][0]);
+            Assert.Equal(100.0f, cDatamap.Array[L - 1][W - 1]);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void BlurLowersASpikeAndKeepsTheRangeCurrent()
+        {
+            BlurDevice cDevice = new BlurDevice { Radius = 2, Strength = 80 };
+            Datamap cDatamap = Run(cDevice, RampWithSpike());
+
+            Assert.True(cDatamap.Array[6][8] < 60.0f);
+            Assert.True(cDatamap.Array[6][9] > Ramp(9, 6));
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void BrightnessAddsItsValueUpToTheCeiling()
+        {
+            Datamap cDatamap = Run(new BrightnessDevice { BrightnessValue = 20 }, RampWithSpike());
+
+            Assert.Equal(Ramp(1, 1) + 20.0f, cDatamap.Array[1][1]);
+            Assert.Equal(100.0f, cDatamap.Array[6][8]);
+        }
+
+        [Fact]
+        public void ContrastPushesHeightsAwayFromTheMiddle()
+        {
+            Func<int, int, float> fFull = (x, y) => x * 100.0f / (W - 1);
+            Datamap cDatamap = Run(new ContrastDevice { ContrastValue = 30 }, NewDatamap(fFull));
+
+            Assert.True(cDatamap.Array[0][2] < fFull(2, 0));
+            Assert.True(cDatamap.Array[0][W - 3] > fFull(W - 3, 0));
+        }
+
+        [Fact]
+        public void ConvolutionDividesTheKernelSumByTheDivisor()
+        {
+            Datamap cDatamap = Run(new ConvolutionDevice { KernelDivisor = 2 });
+
+            Assert.Equal(Ramp(5, 5) / 2.0f, cDatamap.Array[5][5]);
+        }
+
+        [Fact]
+        public void PixelRemoverTakesASpikeDownToItsNeighbours()
+        {
+            Datamap cDatamap = Run(new DeNoisePixelRemoverDevice { Variance = 5.0f }, RampWithSpike());
+
+            Assert.InRange(cDatamap.Array[6][8], Ramp(7, 5), Ramp(9, 7));
+        }
+
+        [Fact]
+        public void DilateTakesTheHighestAndErodeTheLowestNeighbour()
+        {
+            Datamap cDilated = Run(new DilateDevice());
+            Datamap cEroded = Run(new ErodeDevice(), RampWithSpike());
+
+            Assert.Equal(Ramp(1, 1), cDilated.Array[0][0]);
+            Assert.Equal(Ramp(7, 5), cEroded.Array[6][8]);
+        }
+
+        [Fact]
+        public void GammaRaisesByTheInverseExponentAndExposureAppliesTheSameGamma()
+        {
+            Datamap cGamma = Run(new GammaDevice { GammaValue = 2.0f });
+            Datamap cExposure = Run(new ExposureDevice { GammaValue = 2.0f });
+
+            float fExpected = 100.0f * (float)Math.Sqrt(Ramp(3, 4) / 100.0f);
+            Assert.Equal(fExpected, cGamma.Array[4][3], 3);
+            Assert.Equal(cGamma.Array[4][3], cExposure.Array[4][3], 3);
+        }
+
+        [Fact]
+        public void IntensityScalesTheHeights()
+        {
+            Datamap cDatamap = Run(new IntensityDevice { IntensityValue = 30 });
+
+            Assert.Equal(Ramp(2, 2) * 1.3f, cDatamap.Array[2][2], 3);
+        }
+
+        [Fact]
+        public void LensWarpResamplesTheMapWithinItsRange()
+        {
+            Datamap cDatamap = Run(new LensWarpDevice());
+
+            Assert.Contains(Enumerable.Range(0, W), x => cDatamap.Array[3][x] != Ramp(x, 3));
+            Assert.InRange(cDatamap.Low, Ramp(0, 0), Ramp(W - 1, L - 1));
+            Assert.InRange(cDatamap.High, Ramp(0, 0), Ramp(W - 1, L - 1));
+        }
+
+        [Fact]
+        public void MinMaxMarksTheBandBetweenItsLimits()
+        {
+            Datamap cDatamap = Run(new MinMaxDevice(), NewDatamap((x, y) => x * 100.0f / (W - 1)));
+
+            Assert.Equal(0.0f, cDatamap.Array[0][0]);
+            Assert.Equal(0.0f, cDatamap.Array[0][W - 1]);
+        }
+
+        [Fact]
+        public void SinewavePullsEachHeightFromAWaveShiftedPoint()
+        {
+            Datamap cDatamap = Run(new SinewaveDevice { XWaveCount = 4, YWaveCount = 4, XWaveAmplitude = 2, YWaveAmplitude = 2 });
+
+            // At (5, 5) the X wave is at a zero of its cosine, the Y wave shifts x by 2 sin(2 pi 4 * 5 / L).
+            float fX = 5.0f + 2.0f * (float)Math.Sin(2.0 * Math.PI * 4 * 5 / L);
+            Assert.Equal(Ramp(0, 5) + 2.0f * fX, cDatamap.Array[5][5], 3);
+        }
+
+        [Fact]
+        public void SmoothLowersASpike()
+        {
+            Datamap cDatamap = Run(new SmoothDevice { Strength = 80 }, RampWithSpike());
+
+            Assert.True(cDatamap.Array[6][8] < 60.0f);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void SpinTurnsTheMapAboutItsCentre()
+        {
+            Datamap cDatamap = Run(new SpinDevice(), NewDatamap(Ramp, 33, 33));
+
+            Assert.Equal(Ramp(16, 16), cDatamap.Array[16][16], 3);
+            Assert.NotEqual(Ramp(16, 4), cDatamap.Array[4][16]);
+        }
+
+        // MODIFY
+
+        [Fact]
+        public void AltitudeMapsTheRangeOntoTheChosenLowAndHigh()
+        {
+            Datamap cDatamap = Run(new AltitudeDevice { AltitudeLow = 0.0f, AltitudeHigh = 50.0f });
+
+            Assert.Equal(0.0f, cDatamap.Low);
+            Assert.Equal(50.0f, cDatamap.High, 3);
+        }
+
+        [Fact]
+        public void AltitudeItemsShiftTheRangeWithoutScalingIt()
+        {
+            Func<BDevice, Datamap> run = d => Run(d, NewDatamap((x, y) => 10.0f + x));
+            Datamap top = run(m_cManager.ModifierAltitudeTopDevice);
+            Datamap topCenter = run(m_cManager.ModifierAltitudeCenterTopDevice);
+            Datamap center = run(m_cManager.ModifierAltitudeCenterDevice);
+            Datamap bottomCenter = run(m_cManager.ModifierAltitudeCenterBottomDevice);
+            Datamap bottom = run(m_cManager.ModifierAltitudeBottomDevice);
+
+            Assert.Equal(100.0f, top.High);
+            Assert.Equal(50.0f, topCenter.Low);
+            Assert.Equal(50.0f, (center.Low + center.High) / 2.0f);
+            Assert.Equal(50.0f, bottomCenter.High);
+            Assert.Equal(0.0f, bottom.Low);
+            Assert.All(new[] { top, topCenter, center, bottomCenter, bottom }, d => Assert.Equal(15.0f, d.Range));
+        }
+
+        [Fact]
+        public void BasicMathAddsItsValue()
+        {
+            Datamap cDatamap = Run(new BasicMathDevice { BasicMathValue = 5.0f });
+
+            Assert.Equal(Ramp(4, 4) + 5.0f, cDatamap.Array[4][4]);
+        }
+
+        [Fact]
+        public void BiasGainLevelWithMoreGainSteepensTheSlope()
+        {
+            BiasGainLevelDevice cDevice = new BiasGainLevelDevice();
+            cDevice.Datamap = NewDatamap(Ramp);
+            cDevice.Default();
+            cDevice.Gain = 150;
+            Datamap cDatamap = Run(cDevice, cDevice.Datamap);
+
+            Assert.True(cDatamap.Array[0][W - 1] - cDatamap.Array[0][0] > Ramp(W - 1, 0) - Ramp(0, 0));
+        }
+
+        [Fact]
+        public void BorderLowersTheEdgesAndKeepsTheMiddle()
+        {
+            Datamap cDatamap = Run(new BorderDevice());
+
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[0][8]);
+            Assert.Equal(Ramp(6, 6), cDatamap.Array[6][6]);
+        }
+
+        [Fact]
+        public void ClampCutsTheHeightsToItsLimits()
+        {
+            Datamap cDatamap = Run(new ClampDevice { ClampLow = 20.0f, ClampHigh = 30.0f });
+
+            Assert.Equal(20.0f, cDatamap.Array[0][0]);
+            Assert.Equal(30.0f, cDatamap.Array[L - 1][W - 1]);
+            Assert.Equal(Ramp(5, 2), cDatamap.Array[2][5]);
+        }
+
+        [Fact]
+        public void CropKeepsTheChosenRectangle()
+        {
+            Datamap cDatamap = Run(new CropDevice { CropLeft = 4, CropTop = 2, CropWidth = 8, CropLength = 6 });
+
+            Assert.Equal((8, 6), (cDatamap.Width, cDatamap.Length));
+            Assert.Equal(Ramp(4, 2), cDatamap.Array[0][0]);
+            Assert.Equal(Ramp(11, 7), cDatamap.Array[5][7]);
+        }
+
+        [Fact]
+        public void DownsampleShrinksTheMap()
+        {
+            Datamap cDatamap = Run(new DownsampleDevice { NewWidth = 8, NewLength = 6 });
+
+            Assert.Equal((8, 6), (cDatamap.Width, cDatamap.Length));
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void ExponentBendsTheHeightsBetweenLowAndHigh()
+        {
+            Datamap cDatamap = Run(new ExponentDevice { Exponent = 2000 });
+
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[0][0], 3);
+            Assert.True(cDatamap.Array[5][7] < Ramp(7, 5));
+        }
+
+        [Fact]
+        public void FeedbackAddsTheMapToItselfAboveItsLowest()
+        {
+            Datamap cDatamap = Run(new FeedbackDevice());
+
+            // The lowest point is taken to 0 first, then each height is doubled.
+            Assert.Equal(2.0f * (Ramp(5, 4) - Ramp(0, 0)), cDatamap.Array[4][5]);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void InterpolateMultipliesTheSizeAndKeepsTheRangeCurrent()
+        {
+            Datamap cDatamap = Run(new InterpolateDevice { WidthMultiplier = 2, LengthMultiplier = 2 });
+
+            Assert.Equal((2 * W, 2 * L), (cDatamap.Width, cDatamap.Length));
+            Assert.Equal(Ramp(3, 2), cDatamap.Array[4][6]);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void InvertTurnsTheMapUpsideDownWithinItsRange()
+        {
+            Datamap cDatamap = Run(new InvertDevice());
+
+            Assert.Equal(Ramp(W - 1, L - 1), cDatamap.Array[0][0]);
+        }
+
+        [Fact]
+        public void NormalizeStretchesTheRangeToZeroToHundred()
+        {
+            Datamap cDatamap = Run(m_cManager.ModifierNormalizeDevice);
+
+            Assert.Equal(0.0f, cDatamap.Low);
+            Assert.Equal(100.0f, cDatamap.High);
+        }
+
+        [Fact]
+        public void ResampleAndSizeGiveTheNewDimensions()
+        {
+            Datamap cResampled = Run(new ResampleDevice { ResampleWidth = 32, ResampleLength = 24 });
+            Datamap cSized = Run(new SizeDevice { NewWidth = 20, NewLength = 16 });
+
+            Assert.Equal((32, 24), (cResampled.Width, cResampled.Length));
+            AssertRangeIsCurrent(cResampled);
+            Assert.Equal((20, 16), (cSized.Width, cSized.Length));
+            // Centred: the old map starts two cells in.
+            Assert.Equal(Ramp(0, 0), cSized.Array[2][2]);
+        }
+
+        // TRANSFORM
+
+        [Fact]
+        public void AddNoiseChangesEveryHeightALittle()
+        {
+            Datamap cDatamap = Run(new AddNoiseDevice());
+
+            Assert.InRange(cDatamap.Array[3][3], Ramp(3, 3) - 1.0f, Ramp(3, 3) + 1.0f);
+            Assert.Contains(Enumerable.Range(0, W), x => cDatamap.Array[3][x] != Ramp(x, 3));
+        }
+
+        [Fact]
+        public void BitLevelQuantizesTheHeights()
+        {
+            Datamap cDatamap = Run(new BitLevelDevice(), NewDatamap((x, y) => x * 100.0f / (W - 1) + y * 0.1f));
+
+            Assert.True(cDatamap.Array.SelectMany(r => r).Distinct().Count() <= 32);
+        }
+
+        [Fact]
+        public void CenterMovesTheHighestPointToTheMiddle()
+        {
+            Datamap cDatamap = Run(m_cManager.ModifierCenterDevice, NewDatamap((x, y) => x == 3 && y == 2 ? 90.0f : Ramp(x, y)));
+
+            Assert.Equal(90.0f, cDatamap.Array[L / 2][W / 2]);
+            Assert.Equal(Ramp(4, 2), cDatamap.Array[L / 2][W / 2 + 1]);
+        }
+
+        [Fact]
+        public void DespikeTakesOutASingleSpike()
+        {
+            Datamap cDatamap = Run(new DespikeDevice(), RampWithSpike());
+
+            Assert.InRange(cDatamap.Array[6][8], Ramp(7, 5), Ramp(9, 7));
+            Assert.Equal(Ramp(3, 3), cDatamap.Array[3][3]);
+        }
+
+        [Fact]
+        public void DisplaceShiftsHeightsByTheFeedbackMap()
+        {
+            Datamap cDatamap = Run(new DisplaceDevice { XMagnitude = 20, YMagnitude = 20 });
+
+            Assert.Contains(Enumerable.Range(0, W), x => cDatamap.Array[5][x] != Ramp(x, 5));
+        }
+
+        [Fact]
+        public void EqualizeReshapesTheHeightsByItsCurve()
+        {
+            Datamap cDatamap = Run(new EqualizeDevice(), NewDatamap((x, y) => x * 100.0f / (W - 1)));
+
+            Assert.Contains(Enumerable.Range(0, W), x => cDatamap.Array[0][x] != x * 100.0f / (W - 1));
+        }
+
+        [Fact]
+        public void FillRegionFillsItsRectangleWithTheCentreValue()
+        {
+            Datamap cDatamap = Run(new FillRegionDevice { RegionWidth = 4, RegionLength = L }, NewDatamap((x, y) => x < 4 ? 10.0f : 30.0f));
+
+            Assert.Equal(50.0f, cDatamap.Array[0][0]);
+            Assert.Equal(50.0f, cDatamap.Array[L - 1][3]);
+            Assert.Equal(30.0f, cDatamap.Array[0][4]);
+        }
+
+        [Fact]
+        public void FlatDetailAddsDetailOnlyWhereTheGroundIsFlat()
+        {
+            Datamap cSlope = Run(new FlatDetailDevice());
+            Datamap cFlat = Run(new FlatDetailDevice(), NewDatamap((x, y) => x < 8 ? 30.0f : 30.0f + (x - 8) * 8.0f));
+
+            Assert.Equal(Ramp(5, 5), cSlope.Array[5][5]);
+            Assert.Contains(Enumerable.Range(0, 4), x => cFlat.Array[5][x] != cFlat.Array[5][0] || cFlat.Array[4][x] != cFlat.Array[5][0]);
+        }
+
+        [Fact]
+        public void FlattenEdgesSetsTheEdgeToTheLowest()
+        {
+            Datamap cDatamap = Run(new FlattenEdgesDevice());
+
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[0][W - 1]);
+            Assert.Equal(Ramp(5, 5), cDatamap.Array[5][5]);
+        }
+
+        [Fact]
+        public void FloodLevelRaisesEverythingBelowTheLevelAboveTheLowest()
+        {
+            Datamap cDatamap = Run(new FloodLevelDevice { FloodLevelValue = 10.0f });
+
+            Assert.Equal(20.0f, cDatamap.Array[0][0]);
+            Assert.Equal(Ramp(10, 5), cDatamap.Array[5][10]);
+        }
+
+        [Fact]
+        public void MirrorDoublesTheMapAndKeepsTheRangeCurrent()
+        {
+            Datamap cDatamap = Run(new MirrorDevice());
+
+            Assert.Equal(2 * L, cDatamap.Length);
+            Assert.Equal(cDatamap.Array[L - 1][3], cDatamap.Array[L][3]);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void OffsetWrapsTheMapAround()
+        {
+            Datamap cDatamap = Run(new OffsetDevice { XOffset = 5, YOffset = 3 });
+
+            Assert.Equal(Ramp(5, 3), cDatamap.Array[0][0]);
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[L - 3][W - 5]);
+        }
+
+        [Fact]
+        public void PeakCompressorLowersOnlyThePeaks()
+        {
+            Datamap cDatamap = Run(new PeakCompressorDevice { CompressionLevel = 50.0f, CompressionRatio = 50 }, RampWithSpike());
+
+            Assert.True(cDatamap.Array[6][8] < 90.0f);
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[0][0]);
+        }
+
+        [Fact]
+        public void PixelateMakesBlocksOfOneHeight()
+        {
+            Datamap cDatamap = Run(new PixelateDevice(), NewDatamap(Ramp, 32, 32));
+
+            Assert.Equal(cDatamap.Array[0][0], cDatamap.Array[15][15]);
+            Assert.NotEqual(cDatamap.Array[0][0], cDatamap.Array[0][16]);
+        }
+
+        [Fact]
+        public void RepeatTilesTheMap()
+        {
+            Datamap cDatamap = Run(new RepeatDevice { CountX = 2, CountY = 2 });
+
+            Assert.Equal((2 * W, 2 * L), (cDatamap.Width, cDatamap.Length));
+            Assert.Equal(Ramp(3, 4), cDatamap.Array[L + 4][W + 3]);
+        }
+
+        [Fact]
+        public void ReplaceSetsTheFoundHeightsAndKeepsTheRangeCurrent()
+        {
+            Datamap cDatamap = Run(new ReplaceDevice { Find = 90.0f, Variance = 1.0f, Replace = 20.0f }, RampWithSpike());
+
+            Assert.Equal(20.0f, cDatamap.Array[6][8]);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void SmearDragsTheChosenColumnAcrossEachRow()
+        {
+            Datamap cDatamap = Run(new SmearDevice());
+
+            Assert.All(cDatamap.Array[5], v => Assert.Equal(Ramp(0, 5), v));
+        }
+
+        [Fact]
+        public void StretchScalesTheContentWithinTheSameSize()
+        {
+            Datamap cDatamap = Run(new StretchDevice { StretchWidth = 200, StretchLength = 100 });
+
+            Assert.Equal((W, L), (cDatamap.Width, cDatamap.Length));
+            Assert.NotEqual(Ramp(12, 3), cDatamap.Array[3][12]);
+        }
+
+        [Fact]
+        public void ThresholdSetsHeightsAboveTheThresholdToTheLevel()
+        {
+            Datamap cDatamap = Run(new ThresholdDevice(), RampWithSpike());
+
+            Assert.Equal(50.0f, cDatamap.Array[6][8]);
+            Assert.Equal(Ramp(3, 3), cDatamap.Array[3][3]);
+        }
+
+        [Fact]
+        public void TileableBlendsOppositeEdgesAndKeepsTheRangeCurrent()
+        {
+            Datamap cDatamap = Run(new TileableDevice { HBlendWidth = 4 });
+
+            Assert.Equal(cDatamap.Array[3][0], cDatamap.Array[3][W - 1], 3);
+            AssertRangeIsCurrent(cDatamap);
+        }
+
+        [Fact]
+        public void TiltAddsASlope()
+        {
+            Datamap cDatamap = Run(new TiltDevice { TiltDegrees = 10.0f, TiltAngle = 45.0f });
+
+            Assert.Equal(0.0f, cDatamap.Array[0][0]);
+            Assert.NotEqual(Ramp(W - 1, L - 1), cDatamap.Array[L - 1][W - 1]);
+        }
+
+        [Fact]
+        public void TransformShiftsTheMapAndRaisesIt()
+        {
+            Datamap cDatamap = Run(new TransformDevice { XOffset = 5, YOffset = 3, HOffset = 10.0f });
+
+            Assert.Equal(Ramp(5, 3) + 10.0f, cDatamap.Array[0][0]);
+        }
+
+        [Fact]
+        public void VoidFillAndVoidFixFillTheHoles()
+        {
+            Datamap cFill = NewDatamap((x, y) => x == 5 && y == 5 ? 0.0f : Ramp(x, y));
+            Datamap cFix = NewDatamap((x, y) => x == 5 && y == 5 ? -32768.0f : Ramp(x, y));
+
+            // The void settings as the main window loads them.
+            QUAMERA.HMES.Settings.Modifiers.Defaults();
+            Run(new VoidFillDevice(), cFill);
+            Run(new VoidFixDevice(), cFix);
+
+            Assert.InRange(cFill.Array[5][5], Ramp(4, 4), Ramp(6, 6));
+            Assert.InRange(cFix.Array[5][5], Ramp(4, 4), Ramp(6, 6));
+        }
+
+        [Fact]
+        public void VoidFillAndVoidFixDialogsOpenAndOKKeepsTheSettings()
+        {
+            QUAMERA.HMES.Settings.Modifiers.Defaults();
+            QUAMERA.HMES.Material.Colorset.Initialize();
+            Datamap cDatamap = NewDatamap(Ramp);
+            VoidFillDevice cFill = new VoidFillDevice { Datamap = cDatamap, CustomFillValue = 25.0f };
+            VoidFixDevice cFix = new VoidFixDevice { Datamap = cDatamap, Threshold = 70.0f };
+
+            Assert.Equal(DialogResult.OK, ShowAndPressOK(new xformModifierVoidFill { dlgVoidFillDevice = cFill }));
+            Assert.Equal(DialogResult.OK, ShowAndPressOK(new xformModifierVoidFix { dlgVoidFixDevice = cFix }));
+
+            Assert.Equal(25.0f, cFill.CustomFillValue);
+            Assert.Equal(70.0f, cFix.Threshold);
+        }
+
+        private static DialogResult ShowAndPressOK(Form cForm)
+        {
+            using (cForm)
+            {
+                cForm.Show();
+                Application.DoEvents();
+                ((IButtonControl)cForm.Controls.Find("simpleButtonOK", true).Single()).PerformClick();
+                return cForm.DialogResult;
+            }
+        }
+    }
+}
