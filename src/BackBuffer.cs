@@ -297,8 +297,10 @@ namespace QUAMERA.HMES
 				// to tell the bitmap where the image data is stored in memory.
 				IntPtr ip = Marshal.UnsafeAddrOfPinnedArrayElement(m_uiaBackbufferArray, 0);
 
-				// Create the backbuffer bitmap
-				m_bmpBackbufferBitmap = new Bitmap(iWidth, iHeight, iWidth * 4, PixelFormat.Format32bppArgb, ip);
+				// Create the backbuffer bitmap. The pixels are always opaque, so the premultiplied format
+				// holds the same values; unlike the straight one, GDI+ under Mono draws it from the shared
+				// memory each time instead of from a copy taken at the first draw.
+				m_bmpBackbufferBitmap = new Bitmap(iWidth, iHeight, iWidth * 4, PixelFormat.Format32bppPArgb, ip);
 				// The address is cleared once the Bitmap holds it; the memory remains owned by the
 				// pinned handle.
 				ip = IntPtr.Zero;

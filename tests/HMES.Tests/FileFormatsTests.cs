@@ -179,7 +179,8 @@ namespace HMES.Tests
             Assert.False(new OBJ().GetProperties(zObj));
 
             string zProject = File("bad.TSworld");
-            System.IO.File.WriteAllText(zProject, "TerreSculptor   HMES            garbage");
+            string zIdentifier = (string)typeof(QUAMERA.HMES.FileFormats.Hmes.Common).GetField("FILE_IDENTIFIER_1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            System.IO.File.WriteAllText(zProject, zIdentifier.PadRight(16) + "HMES".PadRight(16) + "garbage");
             Assert.False(new TSworld().GetProperties(zProject));
         }
 

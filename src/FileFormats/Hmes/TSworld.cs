@@ -11,7 +11,7 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 {
 	// TSworld: the HMES project file format.
 	//
-	// [Identifier]  2 x 16 bytes  "TerreSculptor", "HMES".
+	// [Identifier]  2 x 16 bytes  Common's FILE_IDENTIFIER_1 and FILE_IDENTIFIER_2.
 	// [Header]      128 bytes, file description "WORLD", file length and area count patched at the end.
 	// [Thumbnail]   128 x 128 x 3 bytes, 24-bit.
 	// [Areas]       one area per saved component, each framed by Common's area markers:

@@ -1,0 +1,225 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+using QUAMERA.HMES;
+using QUAMERA.HMES.DeviceExecute;
+using QUAMERA.HMES.Devices;
+using QUAMERA.HMES.Devices.Biome;
+using QUAMERA.HMES.Devices.Weightmap;
+
+using Xunit;
+
+namespace HMES.Tests
+{
+    /// <summary>
+    /// The Generate, Noisemap, Weightmap and Biome menu jobs, run as xformMain runs them: the
+    /// device the main window's device manager holds gets slot 0's datamap and runs in the
+    /// progress dialog (GeneratorAction / DeviceAction); weight masks go to a fresh mask and a
+    /// file; biome splatmaps go to image files.
+    /// </summary>
+    public class Run2JobsTests : IDisposable
+    {
+        private const int SIZE = 64;
+        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.Run2JobsTests." + Guid.NewGuid().ToString("N"));
+
+        public Run2JobsTests()
+        {
+            Directory.CreateDirectory(m_zFolder);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(m_zFolder, true); } catch (IOException) { }
+        }
+
+        // A round hill of 100 on a slight tilt.
+        private static Datamap Hill()
+        {
+            Datamap cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(SIZE, SIZE, 0.0f));
+            for (int y = 0; y < SIZE; y++)
+                for (int x = 0; x < SIZE; x++)
+                {
+                    double dx = x - SIZE / 2, dy = y - SIZE / 2;
+                    cDatamap.Array[y][x] = (float)(100.0 * Math.Exp(-(dx * dx + dy * dy) / 200.0) + x * 0.25);
+                }
+            cDatamap.CalculateProperties();
+            return cDatamap;
+        }
+
+        private static float[][] Heights(Datamap cDatamap) => cDatamap.Array.Select(row => (float[])row.Clone()).ToArray();
+
+        /// <summary>
+        /// The device of a menu item, as its handler takes it from the main window's device
+        /// manager, and the device type handed on with it (the property name less "Device").
+        /// </summary>
+        private static BDevice MenuDevice(DeviceManager cDeviceManager, string zProperty, out DeviceManager.EDeviceType eDeviceType)
+        {
+            eDeviceType = (DeviceManager.EDeviceType)Enum.Parse(typeof(DeviceManager.EDeviceType), zProperty.Substring(0, zProperty.Length - "Device".Length));
+            return (BDevice)typeof(DeviceManager).GetProperty(zProperty).GetValue(cDeviceManager);
+        }
+
+        private static DialogResult RunInProgressDialog(BDevice cDevice, DeviceManager cDeviceManager, DeviceManager.EDeviceType eDeviceType)
+        {
+            using (xformProgress cxProgress = new xformProgress())
+            {
+                cxProgress.dlgDevice = cDevice;
+                cxProgress.dlgDeviceManager = cDeviceManager;
+                cxProgress.dlgDeviceManagerDeviceType = eDeviceType;
+                // A message box of the run (an error it reports) would wait for a click, and a dialog that
+                // does not close itself would wait for ever: both are closed after 15 s, and the test fails.
+                string zOtherForms = string.Empty;
+                using (Timer cTimer = new Timer { Interval = 15000 })
+                {
+                    cTimer.Tick += (s, e) => { cTimer.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != cxProgress).ToList()) { zOtherForms += f.Text + ";"; f.Close(); } cxProgress.Hide(); };
+                    cTimer.Start();
+                    DialogResult eResult = cxProgress.ShowDialog();
+                    Assert.True(zOtherForms.Length == 0, "open during the run: " + zOtherForms);
+                    return eResult;
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("GeneratorGeneralConstantDevice")]
+        [InlineData("GeneratorFilledCircleDevice")]
+        [InlineData("GeneratorFilledDiamondDevice")]
+        [InlineData("GeneratorFilledQuadrilateralDevice")]
+        [InlineData("GeneratorFilledRectangleDevice")]
+        [InlineData("GeneratorFilledSquareDevice")]
+        [InlineData("GeneratorFilledTriangleDevice")]
+        [InlineData("GeneratorGradientBorderDevice")]
+        [InlineData("GeneratorGradientDiagonalDevice")]
+        [InlineData("GeneratorGradientGaussianDevice")]
+        [InlineData("GeneratorGradientHorizontalDevice")]
+        [InlineData("GeneratorGradientLinearDevice")]
+        [InlineData("GeneratorGradientPyramidDevice")]
+        [InlineData("GeneratorGradientRadialDevice")]
+        [InlineData("GeneratorGradientVerticalDevice")]
+        [InlineData("GeneratorPatternBrickDevice")]
+        [InlineData("GeneratorPatternCheckerDevice")]
+        [InlineData("GeneratorPatternStripesDevice")]
+        [InlineData("GeneratorShapePulseDevice")]
+        [InlineData("GeneratorShapeSinewaveDevice")]
+        [InlineData("GeneratorNoisemapBillowDevice")]
+        [InlineData("GeneratorNoisemapBoxMullerDevice")]
+        [InlineData("GeneratorNoisemapGaussianDevice")]
+        [InlineData("GeneratorNoisemapGradientDevice")]
+        [InlineData("GeneratorNoisemapPerlinDevice")]
+        [InlineData("GeneratorNoisemapRandomDevice")]
+        [InlineData("GeneratorNoisemapRidgedDevice")]
+        [InlineData("GeneratorNoisemapSimplexDevice")]
+        [InlineData("GeneratorNoisemapValueDevice")]
+        [InlineData("GeneratorNoisemapVoronoiDevice")]
+        public void GeneratorRunsInTheProgressDialogWhichClosesItselfWithTheNewMap(string zProperty)
+        {
+            DeviceManager cDeviceManager = new DeviceManager();
+            BDevice cDevice = MenuDevice(cDeviceManager, zProperty, out DeviceManager.EDeviceType eDeviceType);
+            // The corners of these two start all at 0, which their dialogs refuse; the user sets them.
+            if (cDevice is QUAMERA.HMES.Devices.Generators.Filled.QuadrilateralDevice cQuad) { cQuad.X1 = 20; cQuad.X2 = 20; cQuad.Y2 = 20; cQuad.Y3 = 20; }
+            if (cDevice is QUAMERA.HMES.Devices.Generators.Filled.TriangleDevice cTriangle) { cTriangle.X1 = 20; cTriangle.X2 = 10; cTriangle.Y2 = 20; }
+            Datamap cDatamap = Hill();
+            float[][] faBefore = Heights(cDatamap);
+            cDevice.Datamap = cDatamap;
+
+            Assert.Equal(DialogResult.OK, RunInProgressDialog(cDevice, cDeviceManager, eDeviceType));
+
+            Assert.False(faBefore.Zip(cDatamap.Array, (a, b) => a.SequenceEqual(b)).All(n => n), "the map is unchanged");
+            Assert.Equal(SIZE, cDatamap.Width);
+        }
+
+        [Fact]
+        public void ConstantAndCircleWriteTheirValues()
+        {
+            DeviceManager cDeviceManager = new DeviceManager();
+            var cConstant = cDeviceManager.GeneratorGeneralConstantDevice;
+            cConstant.ConstantValue = 42.0f;
+            cConstant.Datamap = Hill();
+            Assert.True(cConstant.Execute((BackgroundWorker)null));
+            Assert.True(cConstant.Datamap.Array.All(row => row.All(v => v == 42.0f)));
+
+            var cCircle = cDeviceManager.GeneratorFilledCircleDevice;
+            cCircle.SetProperties(16, 16, 5, 80.0f, true, 10.0f);
+            cCircle.Datamap = Hill();
+            Assert.True(cCircle.Execute((BackgroundWorker)null));
+            Assert.Equal(80.0f, cCircle.Datamap.Array[16][16]);
+            Assert.Equal(10.0f, cCircle.Datamap.Array[0][0]);
+        }
+
+        [Theory]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapBillow))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapBoxMuller))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapGaussian))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapGradient))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapPerlin))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapRandom))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapRidged))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapSimplex))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapValue))]
+        [InlineData(typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapVoronoi))]
+        public void NoisemapDialogIsBuiltWithItsToolbarImages(Type tForm)
+        {
+            // Each Edit() starts with the dialog's constructor, which reads the form's own resources.
+            using (Form cForm = (Form)Activator.CreateInstance(tForm))
+            {
+                Assert.NotNull(cForm);
+            }
+        }
+
+        [Theory]
+        [InlineData("ExtractorAltitudeDevice")]
+        [InlineData("ExtractorConcavityDevice")]
+        [InlineData("ExtractorConvexityDevice")]
+        [InlineData("ExtractorCurveMaxDevice")]
+        [InlineData("ExtractorCurveMinDevice")]
+        [InlineData("ExtractorDirectionDevice")]
+        [InlineData("ExtractorFlowlineDevice")]
+        [InlineData("ExtractorFrequencyHighDevice")]
+        [InlineData("ExtractorFrequencyLowDevice")]
+        [InlineData("ExtractorSlopeDevice")]
+        public void WeightmapMaskIsInRangeLeavesTheTerrainAndIsSavedToAFile(string zProperty)
+        {
+            DeviceManager cDeviceManager = new DeviceManager();
+            BExtractorDevice cDevice = (BExtractorDevice)MenuDevice(cDeviceManager, zProperty, out _);
+            Datamap cDatamap = Hill();
+            float[][] faBefore = Heights(cDatamap);
+            cDevice.Datamap = cDatamap;
+            cDevice.ResultMaskA = new Datamap();
+            Assert.True(cDevice.ResultMaskA.Allocate(SIZE, SIZE));
+
+            Assert.True(cDevice.Execute((BackgroundWorker)null));
+
+            cDevice.ResultMaskA.CalculateProperties();
+            Assert.InRange(cDevice.ResultMaskA.Low, 0.0f, 100.0f);
+            Assert.InRange(cDevice.ResultMaskA.High, 0.0f, 100.0f);
+            Assert.True(faBefore.Zip(cDatamap.Array, (a, b) => a.SequenceEqual(b)).All(n => n), "the terrain changed");
+
+            string zFilespec = Path.Combine(m_zFolder, zProperty + ".png");
+            Assert.True(QUAMERA.HMES.FileFormats.Common.MaskSave(zFilespec, QUAMERA.HMES.FileFormats.Common.EMaskFormat.PNG_G8, cDevice.ResultMaskA));
+            Assert.True(File.Exists(zFilespec));
+        }
+
+        [Theory]
+        [InlineData("BiomeBeachIslandDevice")]
+        [InlineData("BiomeBeachMountainDevice")]
+        [InlineData("BiomeMeadowMountainDevice")]
+        public void BiomeWritesItsSplatmapFileAndLeavesTheTerrain(string zProperty)
+        {
+            DeviceManager cDeviceManager = new DeviceManager();
+            BDevice cDevice = MenuDevice(cDeviceManager, zProperty, out DeviceManager.EDeviceType eDeviceType);
+            Datamap cDatamap = Hill();
+            float[][] faBefore = Heights(cDatamap);
+            cDevice.Datamap = cDatamap;
+            string zFilespec = Path.Combine(m_zFolder, "biome.png");
+            cDevice.GetType().GetProperty("Filespec").SetValue(cDevice, zFilespec);
+
+            Assert.Equal(DialogResult.OK, RunInProgressDialog(cDevice, cDeviceManager, eDeviceType));
+
+            Assert.True(File.Exists(Path.Combine(m_zFolder, "biome_Splatmap.png")));
+            Assert.True(faBefore.Zip(cDatamap.Array, (a, b) => a.SequenceEqual(b)).All(n => n), "the terrain changed");
+        }
+    }
+}
