@@ -526,8 +526,8 @@ internal static class FileFormatIndex
 	/// Expects the extension with its leading dot and in lower case, because matching is exact and
 	/// case-sensitive. ".BMP" or "bmp" returns None, and null also falls to the discard arm and
 	/// returns None. Where several EIndex variants share an extension, only one is chosen: ".bmp"
-	/// gives BMP_WIC, ".png" gives PNG_LIB, ".tif" gives TIF_LIB, ".asc" gives ASC and ".dem" gives
-	/// DEM_GTOPO. Members such as ASC_ESRI, BMP_G16 or PNG_WIC_RGB16 are never returned here.
+	/// gives BMP_WIC, ".png" gives PNG_LIB, ".tif" gives TIF_LIB, ".asc" gives ASC_ESRI and ".dem" gives
+	/// DEM_GTOPO. Members such as ASC, BMP_G16 or PNG_WIC_RGB16 are never returned here.
 	/// </summary>
 	public static EIndex IndexFromExtension ( string zExtension )
 	{
@@ -536,7 +536,7 @@ internal static class FileFormatIndex
 			".tsmap" => EIndex.TSMap,
 			".tsworld" => EIndex.TSWorld,
 			".3ds" => EIndex.A3DS,
-			".asc" => EIndex.ASC,
+			".asc" => EIndex.ASC_ESRI,
 			".ase" => EIndex.ASE,
 			".bil" => EIndex.BIL,
 

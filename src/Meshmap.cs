@@ -549,6 +549,8 @@ namespace QUAMERA.HMES
 
             m_zName = "Datamap";
 
+            Vertices.Clear();
+
             // Vertices
 
             int iWidth  = datamap.Width;
@@ -591,6 +593,8 @@ namespace QUAMERA.HMES
             // Triangles
 
             if ( Triangles == null ) { return; }
+
+            Triangles.Clear();
 
             int iIndexT;
             int iIndexA;

@@ -328,7 +328,7 @@ namespace QUAMERA.HMES.Modifier
 					rX2  = dInverseX * qX1Y2 + dDX * qX2Y2;
 
 					// Linearly interpolate along Y-axis
-					iTargetZ = dInverseY * rX1 + dDY * rX2 + 0.5f;
+					iTargetZ = dInverseY * rX1 + dDY * rX2;
 
 					// Clip
 					if (iTargetZ < 0)
@@ -531,7 +531,7 @@ namespace QUAMERA.HMES.Modifier
 						rX2  = dInverseX * qX1Y2 + dDX * qX2Y2;
 
 						// Linearly interpolate along Y-axis
-						iTargetZ = dInverseY * rX1 + dDY * rX2 + 0.5f;
+						iTargetZ = dInverseY * rX1 + dDY * rX2;
 
 						// Clip
 						if (iTargetZ < 0)

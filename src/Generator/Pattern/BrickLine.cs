@@ -124,7 +124,7 @@ namespace QUAMERA.HMES.Generator.Pattern
 				{
 				b = (int)c;
 
-				for(e = 0;e < i;e++)
+				for(e = 0;e < i && e+b < iLength;e++)
 					{
 					for(d = 0;d < iWidth;d++)
 						fArray[e+b][d] = fLineColor;
@@ -144,7 +144,7 @@ namespace QUAMERA.HMES.Generator.Pattern
 				{
 				b = (int)c;
 
-				for(d = 0;d < i;d++)
+				for(d = 0;d < i && d+b < iWidth;d++)
 					{
 					for(e = 0;e < iLength;e++)
 						fArray[e][d+b] = fLineColor;
