@@ -245,9 +245,9 @@ using System.Linq; namespace QUAMERA.HMES
                 return exception;
             }
             string z = exception.Trim();
-            // Only CR LF pairs are removed. A lone LF or CR stays in the text. The lines are
+            // CR LF pairs and the line break this platform writes are removed. The lines are
             // joined with no separator, so words at a line break can run together.
-            z = z.Replace("\r\n", "");
+            z = z.Replace("\r\n", "").Replace(Environment.NewLine, "");
             // The three-space run is replaced before the two-space run so that a run of three
             // collapses to one space. Longer runs are reduced only partly, because each Replace
             // makes a single pass.

@@ -350,8 +350,8 @@ namespace QUAMERA.HMES.CommandLine {
 
         /// <summary>
         /// Converts the source file into the requested format. The source format comes from the
-        /// file's extension, and the source file is not overwritten; the output path is derived
-        /// from it and the target format.
+        /// file's extension; the output path is derived from it and the target format, so a
+        /// same-named file, the source too, is replaced (a backup is kept when backups are on).
         /// </summary>
         public static bool ConvertFile() {
             // get format of original file

@@ -189,10 +189,12 @@ namespace QUAMERA.HMES.Editor
 			// Get thumbnail
 			FileFormats.Hmes.Common.GetViewportThumbnail(viewportControlMain.ViewWidth, viewportControlMain.ViewHeight, cTSworldx.ThumbnailByteArray);
 
-			// Save
-			cTSworldx.SaveFile(zFilespec, m_cDeviceExecuteDeviceManager, functionControlMain, viewportControlMain, null);
-			// Filespec and title are updated whatever SaveFile reports; IsChanged is not cleared
-			// here.
+			// Save; once the file is written the project is no longer changed
+			if (cTSworldx.SaveFile(zFilespec, m_cDeviceExecuteDeviceManager, functionControlMain, viewportControlMain, null))
+			{
+				m_cProject.IsChanged = false;
+			}
+			// Filespec and title are updated whatever SaveFile reports.
 			m_cProject.ProjectFilespec = zFilespec;
 			this.Text = m_cProject.Name;
 
@@ -224,8 +226,11 @@ namespace QUAMERA.HMES.Editor
 			// Get thumbnail
 			FileFormats.Hmes.Common.GetViewportThumbnail(viewportControlMain.ViewWidth, viewportControlMain.ViewHeight, cTSworld.ThumbnailByteArray);
 
-			// Save
-			cTSworld.SaveFile(zFilespec, m_cDeviceExecuteDeviceManager, functionControlMain, viewportControlMain, null);
+			// Save; once the file is written it is the project's unchanged file
+			if (cTSworld.SaveFile(zFilespec, m_cDeviceExecuteDeviceManager, functionControlMain, viewportControlMain, null))
+			{
+				SetStateProjectSaved(zFilespec);
+			}
 
 			SplashScreenManagerx.CloseWaitForm();
 			ErrorManager.ShowErrorMsgbox();

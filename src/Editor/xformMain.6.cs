@@ -59,9 +59,7 @@ internal partial class xformMain : DevExpress.XtraEditors.XtraForm {
         GeneratorAction(m_cDeviceExecuteDeviceManager.GeneratorNoisemapRidgedDevice, Properties.Resources.z_DeviceManager_Status_Generator_NoisemapRidged, DeviceExecute.DeviceManager.EDeviceType.GeneratorNoisemapRidged);
     }
     private void menuNoisemapItemSimplex_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-        // The device and type are Simplex, while the status text passed is the NoisemapRidged
-        // resource.
-        GeneratorAction(m_cDeviceExecuteDeviceManager.GeneratorNoisemapSimplexDevice, Properties.Resources.z_DeviceManager_Status_Generator_NoisemapRidged, DeviceExecute.DeviceManager.EDeviceType.GeneratorNoisemapSimplex);
+        GeneratorAction(m_cDeviceExecuteDeviceManager.GeneratorNoisemapSimplexDevice, Properties.Resources.z_DeviceManager_Status_Generator_NoisemapSimplex, DeviceExecute.DeviceManager.EDeviceType.GeneratorNoisemapSimplex);
     }
     private void menuNoisemapItemValue_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
         GeneratorAction(m_cDeviceExecuteDeviceManager.GeneratorNoisemapValueDevice, Properties.Resources.z_DeviceManager_Status_Generator_NoisemapValue, DeviceExecute.DeviceManager.EDeviceType.GeneratorNoisemapValue);

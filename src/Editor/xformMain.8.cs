@@ -545,7 +545,7 @@ namespace QUAMERA.HMES.Editor
                 DataLog.EEventLevel.Information,
                 DataLog.EEventID.Information_General,
                 MethodInfo.GetCurrentMethod(),
-                Properties.Resources.zFormMain_Action_HelpLicense_EventLog);
+                Properties.Resources.zFormMain_Action_HelpLicenseKey_EventLog);
 
             using (License.xformLicenseKey f = new License.xformLicenseKey())
             {

@@ -89,7 +89,7 @@ namespace QUAMERA.HMES.Editor
 
     private void toolbarButtonLicense_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodInfo.GetCurrentMethod(), Resources.zFormMain_Action_HelpLinkYouTube_EventLog);
+      DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodInfo.GetCurrentMethod(), Resources.zFormMain_Action_HelpLicense_EventLog);
       LinkLauncher.LaunchUrlTerreSculptor();
     }
 
@@ -342,7 +342,7 @@ namespace QUAMERA.HMES.Editor
         return;
       }
 
-      DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodInfo.GetCurrentMethod(), Resources.zFormMain_Action_ViewTerrainLOD_EventLog + " (" + xUCViewportControl.RenderModesList[(Int32)eRenderMode] + ")");
+      DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodInfo.GetCurrentMethod(), Resources.zFormMain_Action_ViewRenderMode_EventLog + " (" + xUCViewportControl.RenderModesList[(Int32)eRenderMode] + ")");
       System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
       viewportControlMain.RenderMode = eRenderMode;
       SetInterfaceStateViewportRenderMode();

@@ -400,7 +400,7 @@ internal partial class xformMain
         if (Datamap.IsNullOrEmptyOrZeroAltitudeRangeMsgBox(TerrainStack.Stack.Items[0].Datamap))
             return;
         DeviceAction(
-        m_cDeviceExecuteDeviceManager.ModifierOffsetDevice, Properties.Resources.z_DeviceManager_Status_Modifier_Mirror, EDeviceType.ModifierOffset);
+        m_cDeviceExecuteDeviceManager.ModifierOffsetDevice, Properties.Resources.z_DeviceManager_Status_Modifier_Offset, EDeviceType.ModifierOffset);
     }
 
     /// <summary>

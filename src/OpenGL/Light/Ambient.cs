@@ -344,12 +344,11 @@ namespace QUAMERA.HMES.OpenGL.Light
     {
       get
       {
-        // Truncates toward zero, so a stored -0.79 rad (about -45.3°) reads back as -45.
-        return (int)Mathx.RadiansToDegrees(m_dLightPitchRadians);
+        return (int)Math.Round(Mathx.RadiansToDegrees(m_dLightPitchRadians));
       }
       set
       {
-        m_dLightPitchRadians = Mathx.DegreesToRadians(value);
+        m_dLightPitchRadians = Mathx.DegreesToRadians((double)value);
         SetLightVector();
       }
     }
@@ -357,11 +356,11 @@ namespace QUAMERA.HMES.OpenGL.Light
     {
       get
       {
-        return (int)Mathx.RadiansToDegrees(m_dLightYawRadians);
+        return (int)Math.Round(Mathx.RadiansToDegrees(m_dLightYawRadians));
       }
       set
       {
-        m_dLightYawRadians = Mathx.DegreesToRadians(value);
+        m_dLightYawRadians = Mathx.DegreesToRadians((double)value);
         SetLightVector();
       }
     }
