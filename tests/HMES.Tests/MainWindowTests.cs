@@ -135,7 +135,7 @@ namespace HMES.Tests
         }
 
         /// <summary>
-        /// Starts the program with the README's command (MONO_IOMAP=all mono HMES.exe -s, here on the
+        /// Starts the program with the README's command (MONO_IOMAP=all mono HMES.exe, here on the
         /// test's X display) and its settings in a temporary home, and waits for the main window: the
         /// event log must tell that the viewport made its rendering context and the load drew the
         /// world, and a top-level window with the program's title must be up.
@@ -145,7 +145,7 @@ namespace HMES.Tests
         {
             string zExe = FindProgram();
             Assert.True(zExe != null, "src/bin/*/net48/HMES.exe not found; build the solution first");
-            ProcessStartInfo cStart = new ProcessStartInfo("mono", "\"" + zExe + "\" -s")
+            ProcessStartInfo cStart = new ProcessStartInfo("mono", "\"" + zExe + "\"")
             {
                 UseShellExecute = false,
                 WorkingDirectory = Path.GetDirectoryName(zExe),
