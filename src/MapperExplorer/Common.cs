@@ -291,7 +291,7 @@ namespace QUAMERA.HMES.MapperExplorer
 
             try
             {
-                HttpWebRequest cWebRequest = (HttpWebRequest)WebRequest.Create(zURL);
+                HttpWebRequest cWebRequest = (HttpWebRequest)WebRequest.Create(Platform.WebServer.Address(zURL));
                 cWebRequest.Timeout = 5000; // 5000ms == 5 seconds max time to connect to the website and fetch the tile...
 
                 HttpWebResponse cWebResponse = (HttpWebResponse)cWebRequest.GetResponse();
@@ -348,7 +348,7 @@ namespace QUAMERA.HMES.MapperExplorer
 
             try
             {
-                HttpWebRequest cWebRequest = (HttpWebRequest)WebRequest.Create(zURL);
+                HttpWebRequest cWebRequest = (HttpWebRequest)WebRequest.Create(Platform.WebServer.Address(zURL));
                 cWebRequest.Timeout = 5000; // 5000ms == 5 seconds max time to connect to the website and fetch the tile...
 
                 HttpWebResponse cWebResponse = (HttpWebResponse)cWebRequest.GetResponse();

@@ -114,7 +114,7 @@ namespace QUAMERA.HMES.SoftwareUpdate
                    MethodInfo.GetCurrentMethod(), Resources.zSoftwareUpdate_EventLog_GetVersionData);
 
                 // Contact the Update server.
-                WebRequest request = WebRequest.Create(m_zVersionFileUrl);
+                WebRequest request = WebRequest.Create(WebServer.Address(m_zVersionFileUrl));
                 // Gives up after five seconds so a slow server does not hold the caller for long.
                 request.Timeout = 5000;
                 // A null proxy makes the request go straight to the server, ignoring any system
@@ -198,7 +198,7 @@ namespace QUAMERA.HMES.SoftwareUpdate
                    MethodInfo.GetCurrentMethod(), Resources.zSoftwareUpdate_EventLog_GetNewVersionAvailable);
 
                 // Contact the server.
-                WebRequest request = WebRequest.Create(m_zNewVersionFileUrl);
+                WebRequest request = WebRequest.Create(WebServer.Address(m_zNewVersionFileUrl));
                 request.Timeout = 5000;
                 request.Proxy = null;
                 ((HttpWebRequest)request).UserAgent = Application.Name;

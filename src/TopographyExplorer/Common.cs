@@ -207,7 +207,7 @@ namespace QUAMERA.HMES.TopographyExplorer
             // https://stackoverflow.com/questions/7967236/how-do-i-download-a-file-over-http-using-c
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(strURL);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(WebServer.Address(strURL));
                 if (m_eTileServer == ETileServer.GoogleMaps)
                 {
                     request.UserAgent = "Mozilla/5.0 (Win64)";
