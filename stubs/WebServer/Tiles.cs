@@ -1,7 +1,8 @@
 // Part of the web server stand-in (see Program.cs): the tiles, made per request from the zoom and x/y of the URL.
 // Heights follow one smooth function of the world position, so neighbouring tiles join and every zoom shows relief:
 // elevation tiles carry them as Terrarium PNG (red * 256 + green + blue / 256 - 32768 metres) and as GeoTIFF
-// (one 32-bit float sample a pixel, 512 x 512); map tiles are 256 x 256 pictures coloured by them, with a grid.
+// (one 32-bit float sample a pixel, 512 x 512); map tiles are 256 x 256 pictures
+// whose colours cycle with them (bands finer at each zoom), with a grid and the tile's z/x/y.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -59,8 +60,9 @@ namespace WebServer
         {
             byte[] baTile = Encode(256, ImageFormat.Png, (i, j) =>
             {
-                int c = Math.Max(0, Math.Min(255, (int)((Height(z, x, y, 256, i, j) + 3000) / 6000 * 255)));
-                return (i % 32 == 0 || j % 32 == 0) ? Color.FromArgb(c / 2, c / 2, c / 2) : Color.FromArgb(c, 255 - Math.Abs(c - 128), 255 - c);
+                double b = Height(z, x, y, 256, i, j) / (6000.0 / (1 << z));
+                if (i % 32 == 0 || j % 32 == 0) return Color.DimGray;
+                return Color.FromArgb((int)(128 + 127 * Math.Sin(b)), (int)(128 + 127 * Math.Sin(b + 2)), (int)(128 + 127 * Math.Sin(b + 4)));
             });
             using (Bitmap cBitmap = new Bitmap(new MemoryStream(baTile)))
             using (Graphics g = Graphics.FromImage(cBitmap))
