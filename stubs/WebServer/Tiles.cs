@@ -1,8 +1,8 @@
 // Part of the web server stand-in (see Program.cs): the tiles, made per request from the zoom and x/y of the URL.
 // Heights follow one smooth function of the world position, so neighbouring tiles join and every zoom shows relief:
 // elevation tiles carry them as Terrarium PNG (red * 256 + green + blue / 256 - 32768 metres) and as GeoTIFF
-// (one 32-bit float sample a pixel, 512 x 512); map tiles are 256 x 256 pictures
-// whose colours cycle with them (bands finer at each zoom), with a grid and the tile's z/x/y.
+// (one 32-bit float sample a pixel, 512 x 512); map tiles are 256 x 256 pictures whose colours cycle with them
+// (bands finer at each zoom), with a grid and the tile's z/x/y.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
