@@ -16,9 +16,10 @@ namespace System.Windows.Media
 		public static bool operator !=(PixelFormat left, PixelFormat right) => !(left == right);
 	}
 
-	/// <summary>The formats the program compares a decoded image's format with (WICImage Datamapx.CopyBitmapSourceToDatamap).</summary>
+	/// <summary>The formats the program compares a decoded image's format with (WICImage Datamapx.CopyBitmapSourceToDatamap, Common.GetImageProperties).</summary>
 	public static class PixelFormats
 	{
+		public static PixelFormat Default => new PixelFormat(nameof(Default));
 		public static PixelFormat BlackWhite => new PixelFormat(nameof(BlackWhite));
 		public static PixelFormat Gray2 => new PixelFormat(nameof(Gray2));
 		public static PixelFormat Gray4 => new PixelFormat(nameof(Gray4));
