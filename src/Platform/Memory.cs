@@ -42,7 +42,8 @@ namespace QUAMERA.HMES.Platform
                 // http://support.microsoft.com/?scid=kb%3Ben-us%3B106163&x=7&y=13  
                 // http://msdn.microsoft.com/en-us/library/system.diagnostics.performancecounter(v=vs.110).aspx  
 
-                using (PerformanceCounter objPerf = new PerformanceCounter("Memory", "Available Bytes"))
+                // Mono has no "Memory" category (it reads 0 from it) and serves the same figure under its own name.
+                using (PerformanceCounter objPerf = Type.GetType("Mono.Runtime") == null ? new PerformanceCounter("Memory", "Available Bytes") : new PerformanceCounter("Mono Memory", "Available Physical Memory"))
                 {
                     // NextValue returns a float, so very large byte counts lose precision before
                     // the conversion to long.
