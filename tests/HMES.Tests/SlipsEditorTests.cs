@@ -50,7 +50,9 @@ namespace HMES.Tests
                 cProject.IsChanged = true;
                 string zFilespec = Path.Combine(m_zFolder, "world.TSworld");
 
-                // File > Save Project of a project that has its file.
+                // File > Save Project of a project that has its file; an error left by an earlier step
+                // would otherwise wait in the save's message box.
+                ErrorManager.ClearError();
                 typeof(xformMain).GetMethod("FileSaveProject", PRIVATE).Invoke(f, new object[] { zFilespec, null });
 
                 Assert.True(File.Exists(zFilespec));

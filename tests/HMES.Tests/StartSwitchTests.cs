@@ -71,7 +71,7 @@ namespace HMES.Tests
                     Assert.False(cProcess.HasExited, "the program ended: " + zLog);
                     Assert.Contains("File load successful " + zTerrain, zLog);
                     Assert.Contains("Editor ready", zLog);
-                    Assert.NotEmpty(XDo("search --onlyvisible --name \"^HMES\""));
+                    Assert.NotEmpty(XDo("search --onlyvisible --pid " + cProcess.Id + " --name \"^HMES\""));
                 }
                 finally
                 {
@@ -87,8 +87,9 @@ namespace HMES.Tests
             for (int i = 0; i < 240 && !cProcess.HasExited; i++)
             {
                 Thread.Sleep(500);
-                if (XDo("search --onlyvisible --name \"" + zWindow + "\"").Length == 0) { continue; }
-                string[] azButton = XDo("search --onlyvisible --name \"^" + zButton + "$\"");
+                // Only the program's own windows: the test runner's may be on the same screen.
+                if (XDo("search --onlyvisible --pid " + cProcess.Id + " --name \"" + zWindow + "\"").Length == 0) { continue; }
+                string[] azButton = XDo("search --onlyvisible --pid " + cProcess.Id + " --name \"^" + zButton + "$\"");
                 if (azButton.Length == 0) { continue; }
                 XDo("mousemove --window " + azButton[0] + " 5 5 click 1");
                 return true;
