@@ -8,7 +8,8 @@ namespace HMES.Tests
 {
     /// <summary>
     /// The Mapper Explorer's preview, against the web server stand-in (started and pointed at as in WebServerJobsTests):
-    /// a Terrarium tile fetched and read through WIC holds the heights the stand-in encoded, not the flat fail-safe fill.
+    /// a Terrarium tile fetched and read through WIC holds the heights the stand-in encoded, not the flat fail-safe fill;
+    /// and the free memory its Download is checked against is read from this machine.
     /// </summary>
     public class MapperPreviewTests : IDisposable
     {
@@ -35,6 +36,15 @@ namespace HMES.Tests
                 fValue *= QUAMERA.HMES.Normalmap.Common.Normalize.s_RGB24Bit2Single;
                 Assert.Equal(fValue, cDatamap.Array[255 - i][i]);
             }
+        }
+
+        [Fact]
+        public void DownloadsFreeMemoryCheckReadsThisMachine()
+        {
+            // Download is refused while the region needs more than the free memory read here.
+            QUAMERA.HMES.Platform.Memory.GetProperties();
+            Assert.False(QUAMERA.HMES.Platform.Memory.HasErrors);
+            Assert.True(QUAMERA.HMES.Platform.Memory.MemoryAvailable > 1L << 20);
         }
     }
 }
