@@ -602,8 +602,12 @@ namespace QUAMERA.HMES.Editor.Viewport
 			}
 			else if (m_cCamera.Mode == Camera.ECameraMode.Orbit)
 			{
-				double dHalfFOV = (m_cCamera.PerspectiveViewFOV > 0 ? m_cCamera.PerspectiveViewFOV : 90) * System.Math.PI / 360.0;
-				float fDistance = (float)((fExtent * 0.5) / System.Math.Tan(dHalfFOV)) * 1.5f;
+				// The orbit camera aims at the origin, the centre of the terrain's extents (heights centre on
+				// 50); it backs off until the sphere round their corners fits the narrower half angle of the view.
+				float fDiagonal = m_cTerrain.IsValid ? new Math3D.Vector3f(m_cTerrain.ExtentsX1 - m_cTerrain.ExtentsX0, (float)(TerrainProperties.SpacingH * TerrainProperties.ScaleH), m_cTerrain.ExtentsZ1 - m_cTerrain.ExtentsZ0).Length() : fExtent;
+				double dHalfFOV = System.Math.Min(m_cCamera.PerspectiveViewFOV > 0 ? m_cCamera.PerspectiveViewFOV : 90, 179) * System.Math.PI / 360.0;
+				dHalfFOV = System.Math.Min(dHalfFOV, System.Math.Atan(System.Math.Tan(dHalfFOV) * System.Math.Max(1, ViewWidth) / System.Math.Max(1, ViewHeight)));
+				float fDistance = (float)(fDiagonal * 0.5 / System.Math.Sin(dHalfFOV));
 				m_cCamera.TargetDistance = System.Math.Max(Camera.ORBIT_TARGET_MINIMUM, System.Math.Min(Camera.ORBIT_TARGET_MAXIMUM, fDistance));
 			}
 			else

@@ -1775,6 +1775,8 @@ namespace QUAMERA.HMES.WinForms.Preview
 
 		private void GLRelease()
 		{
+			// The lists and buffers below are this panel's; another window's context may be current.
+			if (m_nGLRCValid) { OpenGL32_wglMakeCurrent(m_hPanelDC, m_hglRC); }
 			m_cAxisTripod.Dispose();
 			m_cSimpleGrid.Dispose();
 			m_cLights.DirectionalLight.Gizmo.Dispose();

@@ -35,6 +35,18 @@ namespace DevExpress.XtraEditors
 
 		/// <summary>Whether the skin paints the title bar; WinForms always leaves it to the system.</summary>
 		protected virtual bool SupportAdvancedTitlePainting { get { return true; } }
+
+		/// <summary>
+		/// Hands the keyboard back to the focused control of the owner (or the main window), as a window manager does;
+		/// Mono on a bare X server leaves no control focused, and key presses and shortcuts go nowhere.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			base.OnFormClosed(e);
+			Control focus = Owner ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
+			while (focus is ContainerControl container && container.ActiveControl != null) focus = container.ActiveControl;
+			if (focus != null && focus.IsHandleCreated) focus.BeginInvoke((Action)(() => focus.Focus()));
+		}
 	}
 
 	public class XtraUserControl : UserControl

@@ -269,6 +269,8 @@ namespace QUAMERA.HMES.Editor.Function
             CustomSkinControls();
 
             panelControlSheetContainer.BorderStyle = BorderStyles.Default;
+            // The sheets lie beside the selector at whatever scale the font gave them.
+            Width = panelControlSelectionContainer.Width + panelControlSheetContainer.Width;
 
             //group indexes
             checkButtonCamera.GroupIndex = 0;
