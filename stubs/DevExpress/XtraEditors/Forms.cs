@@ -43,7 +43,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			base.OnFormClosed(e);
-			Control focus = Owner ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
+			Control focus = Owner ?? (Application.OpenForms.Count > 0 && Application.OpenForms[0] != this ? Application.OpenForms[0] : null);
 			while (focus is ContainerControl container && container.ActiveControl != null) focus = container.ActiveControl;
 			if (focus != null && focus.IsHandleCreated) focus.BeginInvoke((Action)(() => focus.Focus()));
 		}
