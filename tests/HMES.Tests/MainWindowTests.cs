@@ -170,7 +170,7 @@ namespace HMES.Tests
                     for (int i = 0; i < 240 && !(nLoaded && nWindow) && !cProcess.HasExited; i++)
                     {
                         Thread.Sleep(500);
-                        zLog = ReadLogs();
+                        zLog = ReadLogs(m_zFolder);
                         nLoaded = zLog.Contains("Viewport initialized") && zLog.Contains("Viewport control initialized") && zLog.Contains("Render world");
                         nWindow = nLoaded && TopLevelWindowTitles().Contains("HMES");
                     }
@@ -199,10 +199,10 @@ namespace HMES.Tests
             return null;
         }
 
-        private string ReadLogs()
+        internal static string ReadLogs(string zFolder)
         {
             string zText = string.Empty;
-            foreach (string zFile in Directory.GetFiles(m_zFolder, "*.log", SearchOption.AllDirectories))
+            foreach (string zFile in Directory.GetFiles(zFolder, "*.log", SearchOption.AllDirectories))
             {
                 using (FileStream cStream = new FileStream(zFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (StreamReader cReader = new StreamReader(cStream))

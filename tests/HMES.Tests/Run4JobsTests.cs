@@ -35,7 +35,7 @@ namespace HMES.Tests
             try { Directory.Delete(m_zFolder, true); } catch (IOException) { }
         }
 
-        private static Datamap NewDatamap(Func<int, int, float> fHeight, int iWidth = SIZE, int iLength = SIZE)
+        internal static Datamap NewDatamap(Func<int, int, float> fHeight, int iWidth = SIZE, int iLength = SIZE)
         {
             Datamap cDatamap = new Datamap();
             Assert.True(cDatamap.Allocate(iWidth, iLength, 0.0f));

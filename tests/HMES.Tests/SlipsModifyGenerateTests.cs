@@ -18,17 +18,6 @@ namespace HMES.Tests
     /// </summary>
     public class SlipsModifyGenerateTests
     {
-        private static Datamap NewDatamap(Func<int, int, float> fHeight, int iWidth, int iLength)
-        {
-            Datamap cDatamap = new Datamap();
-            Assert.True(cDatamap.Allocate(iWidth, iLength, 0.0f));
-            for (int y = 0; y < iLength; y++)
-                for (int x = 0; x < iWidth; x++)
-                    cDatamap.Array[y][x] = fHeight(x, y);
-            cDatamap.CalculateProperties();
-            return cDatamap;
-        }
-
         private static void Run(BDevice cDevice, Datamap cDatamap)
         {
             cDevice.Datamap = cDatamap;
@@ -40,7 +29,7 @@ namespace HMES.Tests
         public void ResampleNormalKeepsTheLowAndHighOfARamp()
         {
             // 0 at the top left, 100 at the bottom right.
-            Datamap cDatamap = NewDatamap((x, y) => (x + y) * 100.0f / 26.0f, 16, 12);
+            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => (x + y) * 100.0f / 26.0f, 16, 12);
 
             Run(new ResampleDevice { ResampleWidth = 32, ResampleLength = 24 }, cDatamap);
 
@@ -51,7 +40,7 @@ namespace HMES.Tests
         [Fact]
         public void PatternBrickWithTheDefaultsCompletesOnA32By32Map()
         {
-            Datamap cDatamap = NewDatamap((x, y) => 0.0f, 32, 32);
+            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => 0.0f, 32, 32);
 
             Run(new DeviceManager().GeneratorPatternBrickDevice, cDatamap);
 
@@ -94,7 +83,7 @@ namespace HMES.Tests
         [Fact]
         public void MeshmapFromDatamapRunTwiceGivesOneMeshsCounts()
         {
-            Datamap cDatamap = NewDatamap((x, y) => x + 2.0f * y, 6, 4);
+            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => x + 2.0f * y, 6, 4);
             Meshmap cMesh = new Meshmap();
 
             for (int i = 0; i < 2; i++)

@@ -60,13 +60,13 @@ namespace HMES.Tests
                 cProcess.BeginErrorReadLine();
                 try
                 {
-                    Assert.True(ClickWhenShown(cProcess, "License Key", "Close"), "no licence dialog: " + ReadLog());
-                    Assert.True(ClickWhenShown(cProcess, "TSmap", "OK"), "no terrain open dialog: " + ReadLog());
+                    Assert.True(ClickWhenShown(cProcess, "License Key", "Close"), "no licence dialog: " + MainWindowTests.ReadLogs(m_zFolder));
+                    Assert.True(ClickWhenShown(cProcess, "TSmap", "OK"), "no terrain open dialog: " + MainWindowTests.ReadLogs(m_zFolder));
                     string zLog = string.Empty;
                     for (int i = 0; i < 120 && !zLog.Contains("Editor ready") && !cProcess.HasExited; i++)
                     {
                         Thread.Sleep(500);
-                        zLog = ReadLog();
+                        zLog = MainWindowTests.ReadLogs(m_zFolder);
                     }
                     Assert.False(cProcess.HasExited, "the program ended: " + zLog);
                     Assert.Contains("File load successful " + zTerrain, zLog);
@@ -107,20 +107,6 @@ namespace HMES.Tests
                 cProcess.WaitForExit();
                 return zOutput.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             }
-        }
-
-        private string ReadLog()
-        {
-            string zText = string.Empty;
-            foreach (string zFile in Directory.GetFiles(m_zFolder, "*.log", SearchOption.AllDirectories))
-            {
-                using (FileStream cStream = new FileStream(zFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (StreamReader cReader = new StreamReader(cStream))
-                {
-                    zText += cReader.ReadToEnd();
-                }
-            }
-            return zText;
         }
     }
 }
