@@ -42,7 +42,9 @@ namespace HMES.Tests
             Directory.CreateDirectory(Path.Combine(zData, "QUAMERA", "HMES"));
             File.WriteAllText(Path.Combine(zData, "QUAMERA", "HMES", "HMES 1.0.INI"), "[General]\nShowWelcomeOnStartup=False\n");
 
-            ProcessStartInfo cStart = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HMES.exe") + "\" -t \"" + zTerrain + "\"")
+            // The program gets a screen of its own, so no window or pointer grab of the test runner's is in its way.
+            string zDisplay = Path.Combine(m_zFolder, "display");
+            ProcessStartInfo cStart = new ProcessStartInfo("setsid", "xvfb-run -a -s \"-screen 0 1280x1024x24\" sh -c \"echo $DISPLAY $XAUTHORITY > '" + zDisplay + "'; exec mono '" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HMES.exe") + "' -t '" + zTerrain + "'\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -60,6 +62,8 @@ namespace HMES.Tests
                 cProcess.BeginErrorReadLine();
                 try
                 {
+                    for (int i = 0; i < 60 && !File.Exists(zDisplay); i++) { Thread.Sleep(500); }
+                    s_azScreen = File.ReadAllText(zDisplay).Trim().Split(' ');
                     Assert.True(ClickWhenShown(cProcess, "License Key", "Close"), "no licence dialog: " + MainWindowTests.ReadLogs(m_zFolder));
                     Assert.True(ClickWhenShown(cProcess, "TSmap", "OK"), "no terrain open dialog: " + MainWindowTests.ReadLogs(m_zFolder));
                     string zLog = string.Empty;
@@ -71,11 +75,11 @@ namespace HMES.Tests
                     Assert.False(cProcess.HasExited, "the program ended: " + zLog);
                     Assert.Contains("File load successful " + zTerrain, zLog);
                     Assert.Contains("Editor ready", zLog);
-                    Assert.NotEmpty(XDo("search --onlyvisible --pid " + cProcess.Id + " --name \"^HMES\""));
+                    Assert.NotEmpty(XDo("search --onlyvisible --name \"^HMES\""));
                 }
                 finally
                 {
-                    if (!cProcess.HasExited) { cProcess.Kill(); }
+                    Process.Start("kill", "-TERM -- -" + cProcess.Id).WaitForExit();
                     cProcess.WaitForExit(10000);
                 }
             }
@@ -87,9 +91,8 @@ namespace HMES.Tests
             for (int i = 0; i < 240 && !cProcess.HasExited; i++)
             {
                 Thread.Sleep(500);
-                // Only the program's own windows: the test runner's may be on the same screen.
-                if (XDo("search --onlyvisible --pid " + cProcess.Id + " --name \"" + zWindow + "\"").Length == 0) { continue; }
-                string[] azButton = XDo("search --onlyvisible --pid " + cProcess.Id + " --name \"^" + zButton + "$\"");
+                if (XDo("search --onlyvisible --name \"" + zWindow + "\"").Length == 0) { continue; }
+                string[] azButton = XDo("search --onlyvisible --name \"^" + zButton + "$\"");
                 if (azButton.Length == 0) { continue; }
                 XDo("mousemove --window " + azButton[0] + " 5 5 click 1");
                 return true;
@@ -97,9 +100,14 @@ namespace HMES.Tests
             return false;
         }
 
+        // The program's screen: its display and the key to it.
+        private static string[] s_azScreen;
+
         private static string[] XDo(string zArguments)
         {
             ProcessStartInfo cStart = new ProcessStartInfo("xdotool", zArguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            cStart.EnvironmentVariables["DISPLAY"] = s_azScreen[0];
+            cStart.EnvironmentVariables["XAUTHORITY"] = s_azScreen[1];
             using (Process cProcess = Process.Start(cStart))
             {
                 string zOutput = cProcess.StandardOutput.ReadToEnd();
