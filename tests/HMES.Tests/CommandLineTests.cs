@@ -23,7 +23,7 @@ namespace HMES.Tests
 
         private static int Run(params string[] azArgs)
         {
-            string zExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HMES.exe");
+            string zExe = Path.Combine(Path.GetDirectoryName(typeof(CommandLineTests).Assembly.Location), "HMES.exe");
             var cInfo = new ProcessStartInfo("mono", "\"" + zExe + "\" " + string.Join(" ", Array.ConvertAll(azArgs, a => "\"" + a + "\"")))
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,

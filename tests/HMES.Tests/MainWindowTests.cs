@@ -188,7 +188,7 @@ namespace HMES.Tests
 
         private static string FindProgram()
         {
-            for (DirectoryInfo cFolder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); cFolder != null; cFolder = cFolder.Parent)
+            for (DirectoryInfo cFolder = new DirectoryInfo(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location)); cFolder != null; cFolder = cFolder.Parent)
             {
                 foreach (string zConfiguration in new[] { "Release", "Debug" })
                 {

@@ -59,7 +59,7 @@ namespace HMES.Tests
             {
                 string zAsc = Path.Combine(zFolder, "map.asc");
                 File.WriteAllText(zAsc, "ncols 4\nnrows 3\nxllcorner 0\nyllcorner 0\ncellsize 1\nNODATA_value -9999\n0 10 20 30\n40 50 60 70\n80 90 100 110\n");
-                string zExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HMES.exe");
+                string zExe = Path.Combine(Path.GetDirectoryName(typeof(SlipsModifyGenerateTests).Assembly.Location), "HMES.exe");
                 var cInfo = new ProcessStartInfo("mono", "\"" + zExe + "\" -c \"" + zAsc + "\" r32f") { UseShellExecute = false };
 
                 using (var cProcess = Process.Start(cInfo))

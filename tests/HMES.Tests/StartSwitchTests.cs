@@ -44,7 +44,7 @@ namespace HMES.Tests
 
             // The program gets a screen of its own, so no window or pointer grab of the test runner's is in its way.
             string zDisplay = Path.Combine(m_zFolder, "display");
-            ProcessStartInfo cStart = new ProcessStartInfo("setsid", "xvfb-run -a -s \"-screen 0 1280x1024x24\" sh -c \"echo $DISPLAY $XAUTHORITY > '" + zDisplay + "'; exec mono '" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HMES.exe") + "' -t '" + zTerrain + "'\"")
+            ProcessStartInfo cStart = new ProcessStartInfo("setsid", "xvfb-run -a -s \"-screen 0 1280x1024x24\" sh -c \"echo $DISPLAY $XAUTHORITY > '" + zDisplay + "'; exec mono '" + Path.Combine(Path.GetDirectoryName(typeof(StartSwitchTests).Assembly.Location), "HMES.exe") + "' -t '" + zTerrain + "'\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
