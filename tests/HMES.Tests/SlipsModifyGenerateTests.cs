@@ -51,6 +51,22 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void PatternBrickSingleWithLinesTwentyThickCompletesOnA128By128Map()
+        {
+            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => 0.0f, 128, 128);
+            var cDevice = new DeviceManager().GeneratorPatternBrickDevice;
+            cDevice.BrickStyle = QUAMERA.HMES.Generator.Pattern.Common.EBrickStyle.Single;
+            cDevice.LineThickness = 20;
+
+            Run(cDevice, cDatamap);
+
+            // A brick at 65 below the top frame; the last inner joint band ends at the last row.
+            Assert.Equal(65.0f, cDatamap.Array[25][25]);
+            Assert.Equal(35.0f, cDatamap.Array[100][64]);
+            Assert.Equal(35.0f, cDatamap.Array[127][64]);
+        }
+
+        [Fact]
         public void ConvertFromAscToR32fReturnsZeroWithTheHeights()
         {
             string zFolder = Path.Combine(Path.GetTempPath(), "hmes-asc-" + Guid.NewGuid().ToString("N"));

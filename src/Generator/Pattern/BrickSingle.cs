@@ -171,7 +171,7 @@ namespace QUAMERA.HMES.Generator.Pattern
 
 				h = 0;
 
-				while(h < r)
+				while(h < r && h+c < iLength)
 					{
 					for(g = 0;g < iWidth;g++)
 						fArray[h+c][g] = fLineColor;
