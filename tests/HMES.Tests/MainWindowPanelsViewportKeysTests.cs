@@ -78,8 +78,8 @@ namespace HMES.Tests
 
     /// <summary>
     /// Jobs of the main window's panels, viewport and keys: the function panel's sheets, the White
-    /// Box list, the viewport's objects after a preview dialog, Zoom Extents, and menu shortcuts after
-    /// a dialog has closed.
+    /// Box list, the viewport's objects after a preview dialog, Zoom Extents, menu shortcuts after
+    /// a dialog has closed, the window's size and the keyboard after a message box or file dialog.
     /// </summary>
     public class MainWindowPanelsViewportKeysTests : IClassFixture<MainWindowFixture>
     {
@@ -280,6 +280,44 @@ namespace HMES.Tests
                 return Viewport.PreProcessMessage(ref cKey);
             });
             Assert.Equal(2, iPerlinDialogs);
+        }
+
+        [Fact]
+        public void MainWindowOpensAtLeastAtItsMinimumSizeWithEverySelectorButtonInIt()
+        {
+            m_cMain.Run(() =>
+            {
+                // The window settings' default size, 1200 by 720, is below the designed minimum.
+                Form cWindow = m_cMain.Window;
+                Assert.True(cWindow.Width >= cWindow.MinimumSize.Width && cWindow.Height >= cWindow.MinimumSize.Height, cWindow.Size + " below " + cWindow.MinimumSize);
+                Rectangle cClient = cWindow.RectangleToScreen(cWindow.ClientRectangle);
+                foreach (CheckBox cButton in m_cMain.Find<Control>("panelControlSelectionContainer").Controls.OfType<CheckBox>())
+                {
+                    Assert.True(cClient.Contains(cButton.RectangleToScreen(cButton.ClientRectangle)), cButton.Text + " out of the window");
+                }
+                return true;
+            });
+        }
+
+        [Fact]
+        public void KeysReachTheViewportAfterAMessageBoxAndAFileDialog()
+        {
+            NewProject();
+            // The user has clicked a selector button, then the viewport.
+            m_cMain.Run(() => m_cMain.Find<Control>("checkButtonToolsVBasic").Focus() && Viewport.Focus());
+            m_cMain.Pump(200);
+            Assert.True(m_cMain.Run(() => Viewport.Focused));
+            List<string> cDialogs = new List<string>();
+            m_cMain.OnDialog = f => { cDialogs.Add(f.GetType().Name); return false; };
+
+            // The copy to the meshmap ends with a message box; Save Screenshot (F9) asks for the file.
+            foreach (string[] zaMenu in new[] { new[] { "Meshmap", "From Datamap" }, new[] { "Tools", "Save Screenshot" } })
+            {
+                ClickMenu(zaMenu[0], zaMenu[1]);
+                m_cMain.Pump(500);
+                Assert.True(m_cMain.Run(() => Viewport.Focused), "no keys for the viewport after " + zaMenu[1] + ": " + string.Join(", ", cDialogs));
+            }
+            Assert.True(cDialogs.Count == 2, string.Join(", ", cDialogs));
         }
     }
 }

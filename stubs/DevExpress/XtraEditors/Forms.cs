@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -36,6 +37,15 @@ namespace DevExpress.XtraEditors
 		/// <summary>Whether the skin paints the title bar; WinForms always leaves it to the system.</summary>
 		protected virtual bool SupportAdvancedTitlePainting { get { return true; } }
 
+		/// <summary>Whether the form held the keyboard when a modal window disabled it.</summary>
+		private bool focusedWhenDisabled;
+
+		/// <summary>Keeps the form at least at its MinimumSize, as Windows does; Mono takes a smaller size as given.</summary>
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+		}
+
 		/// <summary>
 		/// Hands the keyboard back to the focused control of the owner (or the main window), as a window manager does;
 		/// Mono on a bare X server leaves no control focused, and key presses and shortcuts go nowhere.
@@ -43,7 +53,29 @@ namespace DevExpress.XtraEditors
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			base.OnFormClosed(e);
-			Control focus = Owner ?? (Application.OpenForms.Count > 0 && Application.OpenForms[0] != this ? Application.OpenForms[0] : null);
+			FocusActiveControl(Owner ?? (Application.OpenForms.Count > 0 && Application.OpenForms[0] != this ? Application.OpenForms[0] : null));
+		}
+
+		/// <summary>
+		/// Takes the keyboard back when enabled again after a modal window, Mono's message boxes and file dialogs too,
+		/// as Windows activates the window again once its modal window has gone.
+		/// </summary>
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			if (Enabled)
+			{
+				if (focusedWhenDisabled) FocusActiveControl(this);
+				return;
+			}
+			// Mono leaves ActiveControl behind when a user control (the viewport) takes the focus itself.
+			Control focus = this;
+			while (focus.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus) is Control child) focus = child;
+			if (focusedWhenDisabled = focus != this) ActiveControl = focus;
+		}
+
+		private static void FocusActiveControl(Control focus)
+		{
 			while (focus is ContainerControl container && container.ActiveControl != null) focus = container.ActiveControl;
 			if (focus != null && focus.IsHandleCreated) focus.BeginInvoke((Action)(() => focus.Focus()));
 		}
