@@ -317,7 +317,7 @@ namespace DevExpress.XtraBars
 				if (strip == null)
 				{
 					LinkPlace place = Place;
-					strip = place == LinkPlace.Menu ? new MenuStrip() : place == LinkPlace.Status ? new StatusStrip() : new ToolStrip();
+					strip = place == LinkPlace.Menu ? new MainMenuStrip() : place == LinkPlace.Status ? new StatusStrip() : new ToolStrip();
 					strip.Text = text;
 					strip.Dock = System.Windows.Forms.DockStyle.None;
 					strip.AutoSize = false;
@@ -355,6 +355,24 @@ namespace DevExpress.XtraBars
 		{
 			if (strip != null) link.AddView(strip.Items, Place);
 			Manager?.UpdateLayout();
+		}
+	}
+
+	/// <summary>
+	/// The strip of a main menu: as on Windows, a menu opens by its underlined letter only with Alt held or while
+	/// the bar is active; Mono's strip takes the bare letter too, also while another control has the keyboard.
+	/// </summary>
+	internal class MainMenuStrip : MenuStrip
+	{
+		private bool active;
+
+		protected override void OnMenuActivate(EventArgs e) { active = true; base.OnMenuActivate(e); }
+
+		protected override void OnMenuDeactivate(EventArgs e) { active = false; base.OnMenuDeactivate(e); }
+
+		protected override bool ProcessMnemonic(char charCode)
+		{
+			return (active || (ModifierKeys & Keys.Alt) != 0) && base.ProcessMnemonic(charCode);
 		}
 	}
 
