@@ -168,6 +168,9 @@ namespace HMES.Tests
 
             Assert.Equal(0, Click("New WhiteBox List"));
             Assert.Equal(1, Click("Add WhiteBox Item"));
+            // The selected item's details lie below the list and inside the sheet, where they can be edited.
+            Control cDetails = m_cMain.Find<Control>("panelControlContainer", cSheet);
+            Assert.True(m_cMain.Run(() => cList.Bottom <= cDetails.Top && cDetails.Bottom <= cSheet.ClientSize.Height), "list to " + cList.Bottom + ", details " + cDetails.Bounds + " in " + cSheet.ClientSize);
             Assert.Equal(2, Click("Add WhiteBox Item"));
             Assert.Equal(1, Click(QUAMERA.HMES.Properties.Resources.z_ToolTip_Delete));
             Assert.Equal(0, Click(QUAMERA.HMES.Properties.Resources.z_ToolTip_Delete));
