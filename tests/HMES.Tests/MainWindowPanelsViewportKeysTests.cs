@@ -26,6 +26,8 @@ namespace HMES.Tests
         private readonly string[] m_zaHomes = { Environment.GetEnvironmentVariable("XDG_DATA_HOME"), Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") };
         internal readonly xformMain Window;
         public Func<Form, bool> OnDialog;
+        // Answers the dialogs; stopped with the window, so that it leaves the next fixture's dialogs alone.
+        private readonly System.Windows.Forms.Timer m_cTimer = new System.Windows.Forms.Timer { Interval = 200 };
 
         public MainWindowFixture()
         {
@@ -34,15 +36,14 @@ namespace HMES.Tests
             QUAMERA.HMES.Platform.Startup.DoBypassStartupChecks = true;
             Window = new xformMain();
             HashSet<Form> cAnswered = new HashSet<Form>();
-            System.Windows.Forms.Timer cTimer = new System.Windows.Forms.Timer { Interval = 200 };
-            cTimer.Tick += (s, e) =>
+            m_cTimer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Window && f.Visible && f.Modal && !cAnswered.Contains(f)).ToList())
                 {
                     if (OnDialog != null && OnDialog(f)) { cAnswered.Add(f); } else { f.Close(); }
                 }
             };
-            cTimer.Start();
+            m_cTimer.Start();
             bool nReady = false;
             Window.Shown += (s, e) => Window.BeginInvoke((Action)(() => nReady = true));
             Window.Show();
@@ -69,6 +70,7 @@ namespace HMES.Tests
 
         public void Dispose()
         {
+            m_cTimer.Dispose();
             Window.Dispose();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_zaHomes[0]);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_zaHomes[1]);
