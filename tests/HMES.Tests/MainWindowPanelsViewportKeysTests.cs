@@ -300,6 +300,18 @@ namespace HMES.Tests
                 {
                     Assert.True(cClient.Contains(cButton.RectangleToScreen(cButton.ClientRectangle)), cButton.Text + " out of the window");
                 }
+                m_cMain.Find<CheckBox>("checkButtonToolsGIS").Checked = true;
+                return true;
+            });
+            // The minimum grows with the form's font scaling, so the GIS sheet holds its marker buttons.
+            m_cMain.Run(() =>
+            {
+                Control cSheet = m_cMain.Find<QUAMERA.HMES.Editor.Function.xUCToolsGIS>("xUCToolsGIS");
+                Rectangle cInside = cSheet.RectangleToScreen(cSheet.ClientRectangle);
+                foreach (Control cControl in cSheet.Controls)
+                {
+                    Assert.True(cInside.Contains(cControl.RectangleToScreen(cControl.ClientRectangle)), cControl.Name + " out of the GIS sheet");
+                }
                 return true;
             });
         }

@@ -46,6 +46,14 @@ namespace DevExpress.XtraEditors
 			base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
 		}
 
+		/// <summary>Scales MinimumSize with the form when it scales to its font, as Windows does; Mono keeps the designed minimum.</summary>
+		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+		{
+			base.ScaleControl(factor, specified);
+			if (!MinimumSize.IsEmpty)
+				MinimumSize = new Size((int)Math.Round(MinimumSize.Width * factor.Width), (int)Math.Round(MinimumSize.Height * factor.Height));
+		}
+
 		/// <summary>
 		/// Hands the keyboard back to the focused control of the owner (or the main window), as a window manager does;
 		/// Mono on a bare X server leaves no control focused, and key presses and shortcuts go nowhere.
