@@ -317,6 +317,28 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void TerrainStatisticsAndGISColumnsFillTheirGrids()
+        {
+            NewProject();
+            foreach (string[] zaSheet in new[] { new[] { "checkButtonTerrainProperties", "gridControlTerrainProperties" }, new[] { "checkButtonToolsGIS", "gridControlProperties" } })
+            {
+                // Shows the sheet; Refresh is on the Terrain Properties sheet only (a hidden button takes no click).
+                m_cMain.Run(() => m_cMain.Find<CheckBox>(zaSheet[0]).Checked = true);
+                m_cMain.Run(() => { m_cMain.Find<Button>("simpleButtonStatisticsRefresh").PerformClick(); return true; });
+                m_cMain.Pump(200);
+                m_cMain.Run(() =>
+                {
+                    // The shown columns together fill the grid; the hidden ones take none of it.
+                    DataGridView cGrid = m_cMain.Find<DataGridView>(zaSheet[1]);
+                    int iShown = cGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);
+                    int iFree = cGrid.ClientSize.Width - (cGrid.RowHeadersVisible ? cGrid.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth - 4;
+                    Assert.True(cGrid.Rows.Count > 0 && iShown >= iFree, zaSheet[1] + ": columns " + iShown + " of " + cGrid.ClientSize.Width);
+                    return true;
+                });
+            }
+        }
+
+        [Fact]
         public void KeysReachTheViewportAfterAMessageBoxAndAFileDialog()
         {
             NewProject();

@@ -36,6 +36,8 @@ namespace DevExpress.XtraGrid
 			SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			MultiSelect = false;
 			BackgroundColor = SystemColors.Window;
+			// As the vendor's column auto width: the shown columns share the grid's width by their widths.
+			AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 		}
 
 		public ViewCollection ViewCollection { get; }
@@ -401,9 +403,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 			ActiveFilterString = string.Empty;
 		}
 
+		/// <summary>Sizes the columns to their cells; the columns then share the grid's width in those proportions.</summary>
 		public void BestFitColumns()
 		{
-			Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+			DataGridView grid = Grid;
+			if (grid == null) return;
+			grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+			foreach (DataGridViewColumn column in grid.Columns) column.MinimumWidth = 5;
+			grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+			foreach (DataGridViewColumn column in grid.Columns) { column.FillWeight = Math.Max(1, column.Width); column.MinimumWidth = Math.Max(5, column.Width); }
+			grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 		}
 
 		/// <summary>Writes the value being edited to the data source.</summary>
@@ -533,8 +542,15 @@ namespace DevExpress.XtraGrid.Columns
 		public OptionsColumn OptionsColumn { get; }
 		public OptionsColumnFilter OptionsFilter { get; }
 
-		public bool Visible { get { return column.Visible; } set { column.Visible = value; } }
-		public int Width { get { return column.Width; } set { column.Width = value; } }
+		/// <summary>A hidden column takes no share of the grid's width.</summary>
+		public bool Visible
+		{
+			get { return column.Visible; }
+			set { column.Visible = value; column.AutoSizeMode = value ? DataGridViewAutoSizeColumnMode.NotSet : DataGridViewAutoSizeColumnMode.None; }
+		}
+
+		/// <summary>The column's width, and so its share of the grid's width.</summary>
+		public int Width { get { return column.Width; } set { column.Width = value; column.FillWeight = Math.Max(1, value); } }
 
 		/// <summary>The editor of the column's cells: a list editor shows as a drop-down list, a check editor as a check box.</summary>
 		public RepositoryItem ColumnEdit
@@ -581,6 +597,8 @@ namespace DevExpress.XtraGrid.Columns
 		{
 			int index = column.Index;
 			replacement.Tag = this;
+			replacement.AutoSizeMode = column.AutoSizeMode;
+			replacement.FillWeight = column.FillWeight;
 			grid.Columns.RemoveAt(index);
 			grid.Columns.Insert(index, replacement);
 			column = replacement;
