@@ -403,7 +403,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			ActiveFilterString = string.Empty;
 		}
 
-		/// <summary>Sizes the columns to their cells; the columns then share the grid's width in those proportions.</summary>
+		/// <summary>Sizes the columns to their cells; they then share the grid's width in those proportions, none narrower than its cells.</summary>
 		public void BestFitColumns()
 		{
 			DataGridView grid = Grid;
@@ -599,6 +599,7 @@ namespace DevExpress.XtraGrid.Columns
 			replacement.Tag = this;
 			replacement.AutoSizeMode = column.AutoSizeMode;
 			replacement.FillWeight = column.FillWeight;
+			replacement.MinimumWidth = column.MinimumWidth;
 			grid.Columns.RemoveAt(index);
 			grid.Columns.Insert(index, replacement);
 			column = replacement;
