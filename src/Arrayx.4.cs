@@ -570,10 +570,10 @@ namespace QUAMERA.HMES
       if (RegionSize == 0) return 0;
 
       if (RegionSize == 1)
-        return faArray[0];
+        return faArray[iY1 * iWidth + iX1];
 
       if (RegionSize == 2)
-        return (faArray[0] + faArray[1]) / 2.0f;
+        return (faArray[iY1 * iWidth + iX1] + faArray[iY2 * iWidth + iX2]) / 2.0f;
 
       // The region is copied into a dense buffer of RegionSize samples, and that copy is sorted.
       // The source array keeps its order.
@@ -741,9 +741,9 @@ namespace QUAMERA.HMES
       int RegionSize = Regionx.GetRegionSize(iX1, iY1, iX2, iY2);
 
       if (RegionSize == 0) return 0;
-      if (RegionSize == 1) return faArray[0];
-      if (RegionSize == 2) return faArray[0];
-      if (RegionSize == 3) return faArray[1];
+      if (RegionSize == 1) return faArray[iY1 * iWidth + iX1];
+      if (RegionSize == 2) return faArray[iY1 * iWidth + iX1];
+      if (RegionSize == 3) return faArray[((iY1 + iY2) / 2) * iWidth + (iX1 + iX2) / 2];
 
       float[] farrayMode;
 
@@ -1003,12 +1003,14 @@ namespace QUAMERA.HMES
 
       // Each step processes Vector<float>.Count samples at a time and writes them back at the same
       // offset.
-      for (int i = 0; i < iLen; i += iStripSize)
+      int i = 0;
+      for (; i <= iLen - iStripSize; i += iStripSize)
       {
         var v = new Vector<float>(faArray, i);
         v = Vector.Subtract(vMax, v);
         v.CopyTo(faArray, i);
       }
+      for (; i < iLen; i++) faArray[i] = (FLOAT_MAXIMUM - faArray[i]);
     }
 
     // ==========================================================================
@@ -1350,7 +1352,8 @@ namespace QUAMERA.HMES
       int iLen = faArray.Length;
       int iStripSize = Vector<float>.Count;
 
-      for(int i = 0; i < iLen; i += iStripSize)
+      int i = 0;
+      for(; i <= iLen - iStripSize; i += iStripSize)
       {
         Vector<float> v = new Vector<float>(faArray, i);
         v = Vector.Subtract(v, vLow);
@@ -1358,6 +1361,12 @@ namespace QUAMERA.HMES
         // Vector.Min applies the same upper clamp as the scalar loop, lane by lane.
         v = Vector.Min(v, vMax);
         v.CopyTo(faArray, i);
+      }
+      for (; i < iLen; i++)
+      {
+        float fValue = (faArray[i] - fLow) * fScalar;
+        if (fValue > fMaximum) fValue = fMaximum;
+        faArray[i] = fValue;
       }
     }
 
