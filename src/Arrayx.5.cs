@@ -746,10 +746,10 @@ namespace QUAMERA.HMES
          int iLength = uiaArray.Length;
          int iMean;
          long lTotal;
-         int[] squaredDeviation;
+         long[] squaredDeviation;
          try
          {
-            squaredDeviation = new int[iLength];
+            squaredDeviation = new long[iLength];
          }
          catch
          {
@@ -768,7 +768,7 @@ namespace QUAMERA.HMES
             // whole number before it is stored, so the result is an integer approximation. For
             // values 1, 2, 4 the mean truncates to 2, the squares are 1, 0, 4, their mean
             // truncates to 1 and the result is 1.
-            squaredDeviation[i] = (int)(Math.Pow((int)uiaArray[i] - iMean, 2) + 0.5);
+            squaredDeviation[i] = (long)(Math.Pow((long)uiaArray[i] - iMean, 2) + 0.5);
          }
          lTotal = 0;
          for (i = 0; i < iLength; i++)
@@ -777,7 +777,7 @@ namespace QUAMERA.HMES
          }
          // The mean of the squared deviations is truncated before the square root, and the root is
          // truncated again, so the result never rounds up.
-         return (int)Math.Sqrt((int)(lTotal / iLength));
+         return (int)Math.Sqrt(lTotal / iLength);
       }
       public static bool IsNullOrEmpty(uint[] uiaArray)
       {
