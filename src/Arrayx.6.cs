@@ -52,12 +52,12 @@ namespace QUAMERA.HMES
          int iRegionWidth = Regionx.GetRegionWidth( iX1, iX2 );
          int iRegionSize = Regionx.GetRegionSize( iX1, iY1, iX2, iY2 );
          if( iRegionSize == 0 ) return 0;
-         // A single-cell region returns element 0 of the whole array, not the cell at (iX1, iY1);
-         // the same holds for the two-cell case below.
-         if( iRegionSize == 1 ) return ulaArray[0];
+         // A single-cell region returns the cell at (iX1, iY1); the two-cell case below averages
+         // the cells at (iX1, iY1) and (iX2, iY2).
+         if( iRegionSize == 1 ) return ulaArray[( iY1 * iWidth ) + iX1];
          // The sum of two ulong values wraps past ulong.MaxValue before the division, so two
          // values above half of ulong.MaxValue give a wrong average.
-         if( iRegionSize == 2 ) return ( ulaArray[0] + ulaArray[1] ) / 2;
+         if( iRegionSize == 2 ) return ( ulaArray[( iY1 * iWidth ) + iX1] + ulaArray[( iY2 * iWidth ) + iX2] ) / 2;
 
          int iMiddle = iRegionSize / 2;
          bool boOddNumbered = false;
@@ -212,10 +212,10 @@ namespace QUAMERA.HMES
 
          int iMiddleValue, i, iLength = ulaArray.Length;
          long lSum;
-         int[] iaSquaredResult;
+         long[] iaSquaredResult;
          try 
          {
-            iaSquaredResult = new int[iLength];
+            iaSquaredResult = new long[iLength];
          } 
          catch 
          {
@@ -234,7 +234,7 @@ namespace QUAMERA.HMES
          iMiddleValue = (int)( lSum / iLength );
 
          for( i = 0; i < iLength; i++ )
-            iaSquaredResult[i] = (int)( Math.Pow( (int)ulaArray[i] - iMiddleValue, 2 ) + 0.5 );
+            iaSquaredResult[i] = (long)( Math.Pow( (long)ulaArray[i] - iMiddleValue, 2 ) + 0.5 );
 
          lSum = 0;
          for( i = 0; i < iLength; i++ )
@@ -242,7 +242,7 @@ namespace QUAMERA.HMES
 
          // Population deviation, dividing by the count and not count minus one; the result is
          // truncated. Example: squares 25 and 25 give sqrt(50 / 2) = 5.
-         return (int)Math.Sqrt( (int)( lSum / (long)iLength ) );
+         return (int)Math.Sqrt( lSum / (long)iLength );
       }
 
 
@@ -1108,10 +1108,10 @@ namespace QUAMERA.HMES
          int iRegionWidth = Regionx.GetRegionWidth( iX1, iX2 );
          int iRegionSize = Regionx.GetRegionSize( iX1, iY1, iX2, iY2 );
          if( iRegionSize == 0 ) return 0;
-         // As in the ulong version, the one- and two-cell shortcuts read the start of the whole
-         // array, not the region.
-         if( iRegionSize == 1 ) return usaArray[0];
-         if( iRegionSize == 2 ) return (ushort)( ( usaArray[0] + usaArray[1] ) / 2 );
+         // As in the ulong version, the one- and two-cell shortcuts read the corner cells of the
+         // region.
+         if( iRegionSize == 1 ) return usaArray[( iY1 * iWidth ) + iX1];
+         if( iRegionSize == 2 ) return (ushort)( ( usaArray[( iY1 * iWidth ) + iX1] + usaArray[( iY2 * iWidth ) + iX2] ) / 2 );
 
          int iMiddle = iRegionSize / 2;
          bool boOddNumbered = false;
@@ -1265,10 +1265,10 @@ namespace QUAMERA.HMES
 
          int iMiddleValue, i, iLength = usaArray.Length;
          long lSum;
-         int[] iaSquaredResult;
+         long[] iaSquaredResult;
          try 
          {
-            iaSquaredResult = new int[iLength];
+            iaSquaredResult = new long[iLength];
          } 
          catch 
          {
@@ -1285,13 +1285,13 @@ namespace QUAMERA.HMES
          iMiddleValue = (int)( lSum / iLength );
 
          for( i = 0; i < iLength; i++ )
-            iaSquaredResult[i] = (int)( Math.Pow( usaArray[i] - iMiddleValue, 2 ) + 0.5 );
+            iaSquaredResult[i] = (long)( Math.Pow( (long)usaArray[i] - iMiddleValue, 2 ) + 0.5 );
 
          lSum = 0;
          for( i = 0; i < iLength; i++ )
             lSum += (long)iaSquaredResult[i];
 
-         return (int)Math.Sqrt( (int)( lSum / (long)iLength ) );
+         return (int)Math.Sqrt( lSum / (long)iLength );
       }
 
 
