@@ -785,11 +785,11 @@ internal static partial class Arrayx
 		int				iIndex;
 		int				iMean;
 		long			lTotal;
-		int[]			iaWork;
+		long[]			iaWork;
 
 		try
 			{
-			iaWork = new int[iLength];
+			iaWork = new long[iLength];
 			}
 		catch
 			{
@@ -817,9 +817,8 @@ internal static partial class Arrayx
 		// of the original value and the mean average
 		for (iIndex = 0; iIndex < iLength; iIndex++)
 			{
-			// A difference above 46340 squares past Int32.MaxValue, and the int cast of that is
-			// undefined.
-			iaWork[iIndex] = (int)(Math.Pow(iaArray[iIndex] - iMean, 2) + 0.5);
+			// Each square is held as a long, so differences beyond 46340 do not overflow.
+			iaWork[iIndex] = (long)(Math.Pow((long)iaArray[iIndex] - iMean, 2) + 0.5);
 			}
 
 
@@ -834,7 +833,7 @@ internal static partial class Arrayx
 		// This is the population deviation (divides by N). The variance is truncated before the
 		// root and the root is truncated again. For example, values 1,2,3,4 give mean 2, squares
 		// 1,0,1,4, variance 1, and a result of 1.
-		return (int)Math.Sqrt((int)(lTotal / iLength));
+		return (int)Math.Sqrt(lTotal / iLength);
 		}
 		
 	
