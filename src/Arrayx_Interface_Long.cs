@@ -656,11 +656,11 @@ static partial class Arrayx
 		int				iIndex;
 		int				iMean;
 		long			lTotal;
-		int[]			iaWork;
+		long[]			iaWork;
 
 		try
 			{
-			iaWork = new int[iLength];
+			iaWork = new long[iLength];
 			}
 		catch
 			{
@@ -680,8 +680,7 @@ static partial class Arrayx
 			lTotal += laArray[iIndex];
 			}
 
-		// The mean is cast to int, and each element is also cast to int below, so values beyond
-		// the int range wrap.
+		// The mean is cast to int, so a mean beyond the int range wraps.
 		iMean = (int)(lTotal / iLength);
 
 		
@@ -689,7 +688,7 @@ static partial class Arrayx
 		// of the original value and the mean average
 		for (iIndex = 0; iIndex < iLength; iIndex++)
 			{
-			iaWork[iIndex] = (int)(Math.Pow((int)laArray[iIndex] - iMean, 2) + 0.5);
+			iaWork[iIndex] = (long)(Math.Pow((long)laArray[iIndex] - iMean, 2) + 0.5);
 			}
 
 
@@ -702,7 +701,7 @@ static partial class Arrayx
 			}
 
 		// Population deviation, truncated twice: once at the variance and once at the root.
-		return (int)Math.Sqrt((int)(lTotal / iLength));
+		return (int)Math.Sqrt(lTotal / iLength);
 		}
 		
 
