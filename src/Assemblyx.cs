@@ -58,9 +58,9 @@ namespace QUAMERA.HMES
             string l_sFramework = ".NET Framework 0.0";
             object[] l_oaAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(TargetFrameworkAttribute), true);
             if (l_oaAttributes.Length != 0) l_sFramework = ((TargetFrameworkAttribute)l_oaAttributes[0]).FrameworkDisplayName;
-            // The search starts at index 5, so the space inside ".NET Framework" is skipped and
+            // The search starts from the end, so the space inside ".NET Framework" is skipped and
             // the version number is found in both name forms.
-            int l_iFirstSpaceLocation = l_sFramework.IndexOf(" ", 5);
+            int l_iFirstSpaceLocation = l_sFramework.LastIndexOf(" ");
             // If no space is found, the index is -1 and the length covers the whole string.
             int l_iLength = l_sFramework.Length - l_iFirstSpaceLocation - 1;
             l_sFramework = l_sFramework.Right(l_iLength);
