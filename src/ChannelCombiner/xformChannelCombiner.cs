@@ -1016,8 +1016,8 @@ namespace QUAMERA.HMES.ChannelCombiner
         }
 
         /// <summary>
-        /// This does not touch the Rotate 90 buttons' square-only state. Every call resets them to
-        /// the flag given.
+        /// The Rotate 90 buttons keep their square-only state. When enabling, a loaded non-square
+        /// mask leaves its Rotate 90 button disabled.
         /// </summary>
         private void SetControlsEnabledState(bool nEnabled)
         {
@@ -1027,22 +1027,22 @@ namespace QUAMERA.HMES.ChannelCombiner
             buttonEditRedFile.Enabled = nEnabled;
             simpleButtonRedFlipHorizontal.Enabled = nEnabled;
             simpleButtonRedFlipVertical.Enabled = nEnabled;
-            simpleButtonRedRotate90.Enabled = nEnabled;
+            simpleButtonRedRotate90.Enabled = nEnabled && ((m_bitmapMask1 == null) || (m_bitmapMask1.Width == m_bitmapMask1.Height));
 
             buttonEditGreenFile.Enabled = nEnabled;
             simpleButtonGreenFlipHorizontal.Enabled = nEnabled;
             simpleButtonGreenFlipVertical.Enabled = nEnabled;
-            simpleButtonGreenRotate90.Enabled = nEnabled;
+            simpleButtonGreenRotate90.Enabled = nEnabled && ((m_bitmapMask2 == null) || (m_bitmapMask2.Width == m_bitmapMask2.Height));
 
             buttonEditBlueFile.Enabled = nEnabled;
             simpleButtonBlueFlipHorizontal.Enabled = nEnabled;
             simpleButtonBlueFlipVertical.Enabled = nEnabled;
-            simpleButtonBlueRotate90.Enabled = nEnabled;
+            simpleButtonBlueRotate90.Enabled = nEnabled && ((m_bitmapMask3 == null) || (m_bitmapMask3.Width == m_bitmapMask3.Height));
 
             buttonEditAlphaFile.Enabled = nEnabled;
             simpleButtonAlphaFlipHorizontal.Enabled = nEnabled;
             simpleButtonAlphaFlipVertical.Enabled = nEnabled;
-            simpleButtonAlphaRotate90.Enabled = nEnabled;
+            simpleButtonAlphaRotate90.Enabled = nEnabled && ((m_bitmapMask4 == null) || (m_bitmapMask4.Width == m_bitmapMask4.Height));
 
             buttonEditOutputFile.Enabled = nEnabled;
             checkButtonOutputViewRGB.Enabled = nEnabled;
@@ -1099,7 +1099,10 @@ namespace QUAMERA.HMES.ChannelCombiner
             // Output
             buttonEditOutputFile.Text = string.Empty;
             m_zOutputFilespec = null;
-            checkButtonOutputViewRGB.Checked = true;    // This triggers checked-event which will reset the m_eOutputViewMode.
+            bool nDoBlockEvents = m_nDoBlockEvents;
+            m_nDoBlockEvents = true;
+            checkButtonOutputViewRGB.Checked = true;    // Events are blocked here, so the view mode is set on the next lines.
+            m_nDoBlockEvents = nDoBlockEvents;
             m_eOutputViewMode = EViewMode.RGB;
             PictureEditx.ClearImage(pictureEditOutput);
             Bitmapx.Dispose(ref m_bitmapOutput);
