@@ -211,8 +211,9 @@ namespace QUAMERA.HMES.CommandLine {
                         }
 
                         // For example, "512x256" gives a width of 512 and a length of 256.
-                        int.TryParse( zaSplits[0], out int iWidth );
-                        int.TryParse( zaSplits[1], out int iLength );
+                        if( !int.TryParse( zaSplits[0], out int iWidth ) || !int.TryParse( zaSplits[1], out int iLength ) ) {
+                            return false;
+                        }
 
                         m_nDoResample = true;
                         m_iResampleWidth = iWidth;
@@ -253,8 +254,9 @@ namespace QUAMERA.HMES.CommandLine {
                             return false;
                         }
 
-                        int.TryParse( zaSplits[0], out int iWidth );
-                        int.TryParse( zaSplits[1], out int iLength );
+                        if( !int.TryParse( zaSplits[0], out int iWidth ) || !int.TryParse( zaSplits[1], out int iLength ) ) {
+                            return false;
+                        }
 
                         m_nDoResample = true;
                         m_iResampleWidth = iWidth;
