@@ -317,6 +317,7 @@ namespace QUAMERA.HMES.ContourCreator
             // The PictureEdit gets its own copy. Execute draws into m_bitmapContourmap again on
             // every change, and SaveFile writes from it, so the working bitmap is never the one
             // the viewport is showing.
+            Bitmapx.Dispose(ref m_bitmapPictureEditBuffer);
             m_bitmapPictureEditBuffer = m_bitmapContourmap.Clone(rectangleF, pixelformat); // Make a hard copy for the PictureEdit.
             // The image is cleared before this assignment, so the viewport never refers to an old
             // buffer once a new one is set.
