@@ -4670,6 +4670,12 @@ namespace QUAMERA.HMES
             _ = FileIO.Binary.ReadBigEndianInt64(binaryReader);
             long lPadBytes = FileIO.Binary.ReadBigEndianInt64(binaryReader);
 
+            // The header has already replaced width and length, so the current array shape is
+            // checked directly; a mismatch forces a fresh allocation.
+            if (m_faBigArray == null || m_faBigArray.Length != m_iLength || m_faBigArray[0]?.Length != m_iWidth)
+            {
+                m_nIsValid = false;
+            }
             if (!Allocate(m_iWidth, m_iLength))
             {
                 return false;
@@ -5257,7 +5263,11 @@ namespace QUAMERA.HMES
 
                 // This constructor wraps the buffer rather than copying it, with a stride of width
                 // * 4.
-                cBitmap = new Bitmap(m_iWidth, m_iLength, m_iWidth * 4, PixelFormat.Format32bppArgb, iPointer);
+                // The wrapping bitmap is copied into one that owns its pixels before the pin ends.
+                using (Bitmap cWrapped = new Bitmap(m_iWidth, m_iLength, m_iWidth * 4, PixelFormat.Format32bppArgb, iPointer))
+                {
+                    cBitmap = new Bitmap(cWrapped);
+                }
                 cGCHandle.Free();
 
 
