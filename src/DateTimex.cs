@@ -260,6 +260,16 @@ namespace QUAMERA.HMES
 				return String.Empty;
 			}
 
+			if (iYear.IsOutside(1, 9999))
+			{
+				return String.Empty;
+			}
+
+			if (iDayOfYear.IsOutside(1, 366) || (iYear == 9999 && iDayOfYear == 366))
+			{
+				return String.Empty;
+			}
+
 			// Jan 1 is Day 1 so subtract 1 when using AddDays
 			DateTime dt = new DateTime(iYear, 1, 1).AddDays(iDayOfYear - 1);
 			return dt.ToString("MM/dd/yyyy");
