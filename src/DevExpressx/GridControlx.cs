@@ -57,12 +57,13 @@ namespace QUAMERA.HMES.DevExpressx {
         }
 
         /// <summary>
-        /// Column resizing is locked, then every column gets the summed width divided by one less
-        /// than the column count.
+        /// Column resizing is locked, then every column gets the summed width divided by the
+        /// visible column count.
         /// </summary>
         public static void SetColumnWidthsEqual(this GridView gridView) {
             Int32 iTotalWidth = 0;
             Int32 iColumnWidth;
+            Int32 iVisibleCount = 0;
 
             foreach (GridColumn item in gridView.Columns) {
                 item.OptionsColumn.AllowSize = false;
@@ -70,11 +71,12 @@ namespace QUAMERA.HMES.DevExpressx {
 
             foreach (GridColumn column in gridView.Columns) {
                 iTotalWidth += column.Width;
+                if (column.Visible) iVisibleCount++;
             }
 
-            // For example three columns of 100 give 300 / 2 = 150 each. With one column the
-            // divisor is zero.
-            iColumnWidth = (Int32)(iTotalWidth / (Single)(gridView.Columns.Count - 1));
+            // For example three columns of 100 give 300 / 3 = 100 each; with one of them hidden,
+            // 300 / 2 = 150, so the visible columns fill the same total.
+            iColumnWidth = (Int32)(iTotalWidth / (Single)Math.Max(1, iVisibleCount));
 
             foreach (GridColumn item in gridView.Columns) {
                 item.Width = iColumnWidth;
