@@ -100,9 +100,9 @@ namespace QUAMERA.HMES.DevExpressx
                 // Calculate the zoom factor.
                 if (pictureEditInfo.PictureSourceBounds.Width > 0)
                 {
-                    // Both widths are integers, so this is integer division and truncates: 600 /
-                    // 400 gives 1, not 1.5.
-                    return (pictureEditInfo.PictureScreenBounds.Width / pictureEditInfo.PictureSourceBounds.Width);
+                    // Both widths are integers, so one is converted to double to keep the fraction:
+                    // 600 / 400 gives 1.5.
+                    return ((double)pictureEditInfo.PictureScreenBounds.Width / pictureEditInfo.PictureSourceBounds.Width);
                 }
             }
             
