@@ -127,6 +127,7 @@ namespace QUAMERA.HMES.DevExpressx
 
 				// Relocate to new monitor.
 				iWidthLocation = iWidthLocation + allScreens[iScreenNumber].WorkingArea.X;
+				iHeightLocation = iHeightLocation + allScreens[iScreenNumber].WorkingArea.Y;
 
 				// This only sticks if StartPosition is Manual when the form is shown.
 				form.Location = new(iWidthLocation, iHeightLocation);
