@@ -250,9 +250,9 @@ namespace QUAMERA.HMES.DeviceExecute
 
             String zDeviceTitle = m_cDevice.Title;
 
-            // This cast assumes DoWork completed; if DoWork threw, reading Result rethrows that
-            // exception here.
-            if ((Boolean)e.Result == false)
+            // An exception thrown in DoWork is treated as a failure before Result is read, since
+            // reading Result would rethrow it.
+            if ((e.Error != null) || ((Boolean)e.Result == false))
             {
                 // Show error messages from ErrorManager, if any.  If not, skip it.
 
