@@ -7,6 +7,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
 using static QUAMERA.HMES.Splatmap.Common;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -411,21 +412,21 @@ namespace QUAMERA.HMES.Devices.Biome
 				cData.Append(Enumx.ToIntToString(m_eSplatRGBAMode));
 				cData.Append(",");
 				// G9 keeps enough digits for a float to parse back to the same value.
-				cData.Append(m_fBeachAltitude.ToString("G9"));
+				cData.Append(m_fBeachAltitude.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
-				cData.Append(m_fBeachFalloff.ToString("G9"));
+				cData.Append(m_fBeachFalloff.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
-				cData.Append(m_fSteepSlope.ToString("G9"));
+				cData.Append(m_fSteepSlope.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
-				cData.Append(m_fSteepFalloff.ToString("G9"));
+				cData.Append(m_fSteepFalloff.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
 				cData.Append(m_iFlowmapIterations.ToString());
 				cData.Append(",");
 				cData.Append(m_iFlowmapContrast.ToString());
 				cData.Append(",");
-				cData.Append(m_fFlatSlope.ToString("G9"));
+				cData.Append(m_fFlatSlope.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
-				cData.Append(m_fFlatFalloff.ToString("G9"));
+				cData.Append(m_fFlatFalloff.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
 				cData.Append(m_zFilespec);
 				cData.Append(",");
@@ -500,7 +501,7 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				if (float.TryParse(zPropertyFields[nField++], out float fValue))
+				if (float.TryParse(zPropertyFields[nField++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fValue))
 				{
 					m_fBeachAltitude = fValue;
 				}
@@ -509,7 +510,7 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				if (float.TryParse(zPropertyFields[nField++], out fValue))
+				if (float.TryParse(zPropertyFields[nField++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fBeachFalloff = fValue;
 				}
@@ -518,7 +519,7 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				if (float.TryParse(zPropertyFields[nField++], out fValue))
+				if (float.TryParse(zPropertyFields[nField++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fSteepSlope = fValue;
 				}
@@ -527,7 +528,7 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				if (float.TryParse(zPropertyFields[nField++], out fValue))
+				if (float.TryParse(zPropertyFields[nField++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fSteepFalloff = fValue;
 				}
@@ -553,7 +554,7 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				if (float.TryParse(zPropertyFields[nField++], out fValue))
+				if (float.TryParse(zPropertyFields[nField++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fFlatSlope = fValue;
 				}
@@ -562,7 +563,7 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				if (float.TryParse(zPropertyFields[nField++], out fValue))
+				if (float.TryParse(zPropertyFields[nField++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fFlatFalloff = fValue;
 				}
