@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -473,21 +474,21 @@ namespace QUAMERA.HMES.Devices.Biome
         zProperties.Append(Enumx.ToIntToString(m_eSplatRGBAMode));
         zProperties.Append(","); 
         // G9 gives enough digits to parse back to the same single-precision value.
-        zProperties.Append(m_fBeachAltitude.ToString("G9"));
+        zProperties.Append(m_fBeachAltitude.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fBeachFalloff.ToString("G9"));
+        zProperties.Append(m_fBeachFalloff.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fSteepSlope.ToString("G9"));
+        zProperties.Append(m_fSteepSlope.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fSteepFalloff.ToString("G9"));
+        zProperties.Append(m_fSteepFalloff.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fHighaltitude.ToString("G9"));
+        zProperties.Append(m_fHighaltitude.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fHighFalloff.ToString("G9"));
+        zProperties.Append(m_fHighFalloff.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fFlatSlope.ToString("G9"));
+        zProperties.Append(m_fFlatSlope.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_fFlatFalloff.ToString("G9"));
+        zProperties.Append(m_fFlatFalloff.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
         zProperties.Append(m_zFilespec);
         zProperties.Append(","); 
@@ -562,42 +563,42 @@ namespace QUAMERA.HMES.Devices.Biome
 
         // One out variable is reused for all eight floats. Each one is stored only after its own
         // parse succeeds.
-        if (float.TryParse(zFields[nIndex++], out float fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fValue))
           m_fBeachAltitude = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fBeachFalloff = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fSteepSlope = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fSteepFalloff = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fHighaltitude = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fHighFalloff = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fFlatSlope = fValue;
         else
           throw new FormatException();
 
-        if (float.TryParse(zFields[nIndex++], out fValue))
+        if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
           m_fFlatFalloff = fValue;
         else
           throw new FormatException();
