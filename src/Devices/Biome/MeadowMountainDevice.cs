@@ -42,6 +42,7 @@ using QUAMERA.HMES.Properties;
 using static QUAMERA.HMES.Splatmap.Common;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -529,17 +530,17 @@ namespace QUAMERA.HMES.Devices.Biome
                 cString.Append(",");
                 // G9 is used so a single survives a text round trip through ParsePropertiesString
                 // unchanged.
-                cString.Append(m_fSteepSlope.ToString("G9"));                                                 // Steep slope
+                cString.Append(m_fSteepSlope.ToString("G9", CultureInfo.InvariantCulture));                   // Steep slope
                 cString.Append(",");
-                cString.Append(m_fSteepFalloff.ToString("G9"));                                               // Steep falloff
+                cString.Append(m_fSteepFalloff.ToString("G9", CultureInfo.InvariantCulture));                 // Steep falloff
                 cString.Append(",");
-                cString.Append(m_fHighAltitude.ToString("G9"));                                               // High altitude
+                cString.Append(m_fHighAltitude.ToString("G9", CultureInfo.InvariantCulture));                 // High altitude
                 cString.Append(",");
-                cString.Append(m_fHighFalloff.ToString("G9"));                                                // High falloff
+                cString.Append(m_fHighFalloff.ToString("G9", CultureInfo.InvariantCulture));                  // High falloff
                 cString.Append(",");
-                cString.Append(m_fFlatSlope.ToString("G9"));                                                  // Flat slope
+                cString.Append(m_fFlatSlope.ToString("G9", CultureInfo.InvariantCulture));                    // Flat slope
                 cString.Append(",");
-                cString.Append(m_fFlatFalloff.ToString("G9"));                                                // Flat falloff
+                cString.Append(m_fFlatFalloff.ToString("G9", CultureInfo.InvariantCulture));                  // Flat falloff
                 cString.Append(",");
                 // The filespec goes in unescaped, so a comma inside it changes the token count
                 // that ParsePropertiesString checks.
@@ -630,32 +631,32 @@ namespace QUAMERA.HMES.Devices.Biome
 
                 // Floats are written with G9, which keeps enough digits for a single to read back
                 // as the same value, e.g. 33.3333321 rather than a rounded 33.33.
-                if (float.TryParse(zToken[iCount++], out float fTemp))              // 9 - Steep slope
+                if (float.TryParse(zToken[iCount++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fTemp))              // 9 - Steep slope
                     m_fSteepSlope = fTemp;
                 else
                     throw new FormatException();
 
-                if (float.TryParse(zToken[iCount++], out fTemp))                    // 10 - Steep falloff
+                if (float.TryParse(zToken[iCount++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp))                    // 10 - Steep falloff
                     m_fSteepFalloff = fTemp;
                 else
                     throw new FormatException();
 
-                if (float.TryParse(zToken[iCount++], out fTemp))                    // 11 - High altitude
+                if (float.TryParse(zToken[iCount++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp))                    // 11 - High altitude
                     m_fHighAltitude = fTemp;
                 else
                     throw new FormatException();
 
-                if (float.TryParse(zToken[iCount++], out fTemp))                    // 12 - High falloff
+                if (float.TryParse(zToken[iCount++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp))                    // 12 - High falloff
                     m_fHighFalloff = fTemp;
                 else
                     throw new FormatException();
 
-                if (float.TryParse(zToken[iCount++], out fTemp))                    // 13 - Flat slope
+                if (float.TryParse(zToken[iCount++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp))                    // 13 - Flat slope
                     m_fFlatSlope = fTemp;
                 else
                     throw new FormatException();
 
-                if (float.TryParse(zToken[iCount++], out fTemp))                    // 14 - Flat falloff
+                if (float.TryParse(zToken[iCount++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp))                    // 14 - Flat falloff
                     m_fFlatFalloff = fTemp;
                 else
                     throw new FormatException();
