@@ -813,13 +813,13 @@ namespace QUAMERA.HMES.Devices.Biome
             BackgroundWorkerx.ReportProgress(m_backgroundWorker, 100, "Texture");
 
             // The texture is capped at 16384 on each side, matching the bitmap allocated in Load.
-            // A larger biome image is first resampled into a 16384 x 16384 image, so
+            // A larger biome image is first resampled to the size of that bitmap, so
             // ImageToBitmapRGBY always writes into a bitmap of the same size as its source. For
             // example, a 20000 x 8000 map takes this branch.
             if (m_cBeachIslandDeviceLocal.Datamap.Width > 16384 || m_cBeachIslandDeviceLocal.Datamap.Length > 16384)
             {
                 var cBeachIslandBiomeResampled = new QUAMERA.HMES.Imagemap.Image();
-                cBeachIslandBiomeResampled.Allocate(16384, 16384);
+                cBeachIslandBiomeResampled.Allocate(m_bitmapTexture.Width, m_bitmapTexture.Height);
                 QUAMERA.HMES.Imagemap.Common.Resample(m_cBeachIslandDeviceLocal.GetBiomeClass.Image, cBeachIslandBiomeResampled);
                 QUAMERA.HMES.Imagemap.Bitmapx.ImageToBitmapRGBY(cBeachIslandBiomeResampled, m_bitmapTexture);
             }
@@ -847,9 +847,8 @@ namespace QUAMERA.HMES.Devices.Biome
 
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // If DoWork threw, reading e.Result raises the stored exception here, before the
-            // controls are re-enabled.
-            if ((bool)e.Result)
+            // If DoWork threw, e.Result is not read, so the controls are still re-enabled below.
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.SetLocalTexture(m_bitmapTexture);
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
