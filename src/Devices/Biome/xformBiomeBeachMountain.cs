@@ -869,12 +869,12 @@ namespace QUAMERA.HMES.Devices.Biome
 			// Progress is set to 100 with the "Texture" label once Execute has returned and the
 			// texture conversion begins.
 			BackgroundWorkerx.ReportProgress(m_backgroundWorker, 100, "Texture");
-			// A datamap larger than 16384 in either direction is first resampled into a 16384 by
-			// 16384 image, so that it fits the texture bitmap allocated in Load.
+			// A datamap larger than 16384 in either direction is first resampled into an image of
+			// the same size as the texture bitmap allocated in Load, so that it fits that bitmap.
 			if (m_cBeachMountainDeviceLocal.Datamap.Width > 16384 || m_cBeachMountainDeviceLocal.Datamap.Length > 16384)
 			{
 				QUAMERA.HMES.Imagemap.Image image = new QUAMERA.HMES.Imagemap.Image();
-				image.Allocate(16384, 16384);
+				image.Allocate(m_bitmapTexture.Width, m_bitmapTexture.Height);
 				QUAMERA.HMES.Imagemap.Common.Resample(m_cBeachMountainDeviceLocal.GetBiomeClass.Image, image);
 				QUAMERA.HMES.Imagemap.Bitmapx.ImageToBitmapRGBY(image, m_bitmapTexture);
 			}
@@ -906,7 +906,7 @@ namespace QUAMERA.HMES.Devices.Biome
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.SetLocalTexture(m_bitmapTexture);
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
