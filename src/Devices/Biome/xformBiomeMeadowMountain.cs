@@ -803,12 +803,13 @@ namespace QUAMERA.HMES.Devices.Biome
 
             if (this.m_nIsBackgroundWorkerBusy == false)
             {
-                // OK, Cancel, Build and the window close button are disabled for the whole build.
-                // This prevents committing or closing while the worker is still writing to the
-                // device and the bitmap.
+                // OK, Cancel, Build, the editing controls and the window close button are disabled
+                // for the whole build. This prevents committing or closing while the worker is
+                // still writing to the device and the bitmap.
                 this.simpleButtonOK.Enabled = false;
                 this.simpleButtonCancel.Enabled = false;
                 this.simpleButtonBuild.Enabled = false;
+                this.SetEditControlsEnabled(false);
                 WinForms.FormCloseButton.Enable(this, false);
                 this.xucPreviewOpenGLMain.SetTimeToBuild(Properties.Resources.z_building);
                 this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
@@ -833,12 +834,12 @@ namespace QUAMERA.HMES.Devices.Biome
             // Progress reports 100 with the "Texture" state before the texture conversion, so the
             // label shows this last step while it runs.
             BackgroundWorkerx.ReportProgress(this.m_backgroundWorker, 100, "Texture");
-            // Oversized datamaps are resampled into a 16384 x 16384 image first, to fit the capped
-            // texture. Smaller ones are converted directly.
+            // Oversized datamaps are resampled into an image of the capped texture size first.
+            // Smaller ones are converted directly.
             if ((this.m_cMeadowMountainDeviceLocal.Datamap.Width > 16384) || (this.m_cMeadowMountainDeviceLocal.Datamap.Length > 16384))
             {
                 Imagemap.Image imageResize = new Imagemap.Image();
-                imageResize.Allocate(16384, 16384);
+                imageResize.Allocate(this.m_bitmapTexture.Width, this.m_bitmapTexture.Height);
                 Imagemap.Common.Resample(this.m_cMeadowMountainDeviceLocal.GetBiomeClass.Image, imageResize);
                 Imagemap.Bitmapx.ImageToBitmapRGBY(imageResize, this.m_bitmapTexture);
             }
@@ -867,7 +868,7 @@ namespace QUAMERA.HMES.Devices.Biome
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result == true)
+            if ((e.Error == null) && ((bool)e.Result == true))
             {
                 this.xucPreviewOpenGLMain.PreviewOpenGLPanel.SetLocalTexture(this.m_bitmapTexture);
                 this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
@@ -879,6 +880,7 @@ namespace QUAMERA.HMES.Devices.Biome
             this.simpleButtonOK.Enabled = true;
             this.simpleButtonCancel.Enabled = true;
             this.simpleButtonBuild.Enabled = true;
+            this.SetEditControlsEnabled(true);
             WinForms.FormCloseButton.Enable(this, true);
             this.progressBarControlBuild.Position = 0;
 
@@ -898,6 +900,19 @@ namespace QUAMERA.HMES.Devices.Biome
                 this.m_nIsBackgroundWorkerRunPending = false;
                 this.DrawPreview();
             }
+        }
+
+        private void SetEditControlsEnabled(bool enabled)
+        {
+            this.simpleButtonPaste.Enabled = enabled;
+            this.simpleButtonReset.Enabled = enabled;
+            this.simpleButtonDefault.Enabled = enabled;
+            this.groupControlParameters.Enabled = enabled;
+            this.groupControlRed.Enabled = enabled;
+            this.groupControlGreen.Enabled = enabled;
+            this.groupControlBlue.Enabled = enabled;
+            this.groupControlAlpha.Enabled = enabled;
+            this.groupControlFile.Enabled = enabled;
         }
 
         #region windows-form
