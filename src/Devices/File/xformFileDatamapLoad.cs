@@ -155,10 +155,10 @@ namespace QUAMERA.HMES.Devices.File
             DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // Get filespec from a file Open dialog
-            m_cDatamapLoadDevice.Filespec = FileDialogx.GetHeightmapOpenFilespec();
+            string filespec = FileDialogx.GetHeightmapOpenFilespec();
 
             // Show selected filespec in user interface
-            buttonEditFilespec.Text = m_cDatamapLoadDevice.Filespec;
+            buttonEditFilespec.Text = filespec;
 
             return;
         }
