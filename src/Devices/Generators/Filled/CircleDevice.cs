@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using QUAMERA.HMES.DeviceExecute;
 using QUAMERA.HMES.EventLog;
@@ -394,7 +395,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
                 // "G9" gives enough digits for a float to parse back to the same value. For
                 // example, 33.3333359 survives the round trip where a shorter form might not.
-                sbProperties.Append(m_fCircleValue.ToString("G9"));
+                sbProperties.Append(m_fCircleValue.ToString("G9", CultureInfo.InvariantCulture));
                 sbProperties.Append(",");
 
                 // Boolean.ToString writes "True" or "False", which Boolean.TryParse accepts when
@@ -402,7 +403,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 sbProperties.Append(m_nDoFillOutside.ToString());
                 sbProperties.Append(",");
 
-                sbProperties.Append(m_fOutsideValue.ToString("G9"));
+                sbProperties.Append(m_fOutsideValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 return sbProperties.ToString();
             }
@@ -478,7 +479,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
                 // ---
 
-                if (float.TryParse(aFields[iFieldCount++], out float fValue))
+                if (float.TryParse(aFields[iFieldCount++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fValue))
                     m_fCircleValue = fValue;
                 else
                     throw new FormatException();
@@ -492,7 +493,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
                 // ---
 
-                if (float.TryParse(aFields[iFieldCount++], out fValue))
+                if (float.TryParse(aFields[iFieldCount++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
                     m_fOutsideValue = fValue;
                 else
                     throw new FormatException();
