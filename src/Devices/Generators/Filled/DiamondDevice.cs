@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -354,11 +355,11 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
                 cResult.Append(m_iLength.ToString());
                 cResult.Append(",");
                 // "G9" writes enough digits for a float to parse back to the same value.
-                cResult.Append(m_fDiamondValue.ToString("G9"));
+                cResult.Append(m_fDiamondValue.ToString("G9", CultureInfo.InvariantCulture));
                 cResult.Append(",");
                 cResult.Append(m_nDoFillOutside.ToString());
                 cResult.Append(",");
-                cResult.Append(m_fOutsideValue.ToString("G9"));
+                cResult.Append(m_fOutsideValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 return cResult.ToString();
             }
@@ -429,7 +430,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
                 else {
                     throw new FormatException();
                 }
-                if (Single.TryParse(zFields[iField++], out float fDiamondValue)) { }
+                if (Single.TryParse(zFields[iField++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fDiamondValue)) { }
                 else {
                     throw new FormatException();
                 }
@@ -437,7 +438,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
                 else {
                     throw new FormatException();
                 }
-                if (Single.TryParse(zFields[iField++], out float fOutsideValue)) { }
+                if (Single.TryParse(zFields[iField++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fOutsideValue)) { }
                 else {
                     throw new FormatException();
                 }
