@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -387,9 +388,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				sbPropertiesString.Append(",");
 				sbPropertiesString.Append(m_zDeviceTitle);
 				sbPropertiesString.Append(",");
-				sbPropertiesString.Append(m_zDeviceName);
+				sbPropertiesString.Append(m_zDeviceName.Replace(',', ' '));
 				sbPropertiesString.Append(",");
-				sbPropertiesString.Append(m_zDeviceComment);
+				sbPropertiesString.Append(m_zDeviceComment.Replace(',', ' '));
 				sbPropertiesString.Append(",");
 				sbPropertiesString.Append(m_iX0.ToString());
 				sbPropertiesString.Append(",");
@@ -409,11 +410,11 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				sbPropertiesString.Append(",");
 				// G9 keeps enough digits for a float to parse back to the same value, so text
 				// round trips do not drift.
-				sbPropertiesString.Append(m_fQuadrilateralValue.ToString("G9"));
+				sbPropertiesString.Append(m_fQuadrilateralValue.ToString("G9", CultureInfo.InvariantCulture));
 				sbPropertiesString.Append(",");
 				sbPropertiesString.Append(m_nDoFillOutside.ToString());
 				sbPropertiesString.Append(",");
-				sbPropertiesString.Append(m_fOutsideValue.ToString("G9"));
+				sbPropertiesString.Append(m_fOutsideValue.ToString("G9", CultureInfo.InvariantCulture));
 
 				// Return
 				return (sbPropertiesString.ToString());
@@ -573,7 +574,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				}
 
 				// Quadrilateral value
-				if (float.TryParse(zValues[nValueIndex++], out fValue))
+				if (float.TryParse(zValues[nValueIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fQuadrilateralValue = fValue;
 				}
@@ -595,7 +596,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				}
 
 				// Outside value
-				if (float.TryParse(zValues[nValueIndex++], out fValue))
+				if (float.TryParse(zValues[nValueIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
 				{
 					m_fOutsideValue = fValue;
 				}
