@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -439,9 +440,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         sbBuilder.Append(",");
         sbBuilder.Append(m_zDeviceTitle);
         sbBuilder.Append(",");
-        sbBuilder.Append(m_zDeviceName);
+        sbBuilder.Append(m_zDeviceName.Replace(',', ' '));
         sbBuilder.Append(",");
-        sbBuilder.Append(m_zDeviceComment);
+        sbBuilder.Append(m_zDeviceComment.Replace(',', ' '));
         sbBuilder.Append(",");
         sbBuilder.Append(m_iXOffset.ToString());
         sbBuilder.Append(",");
@@ -453,11 +454,11 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         sbBuilder.Append(",");
         // "G9" gives enough digits for a float to parse back to the same value, for example
         // 33.3333359.
-        sbBuilder.Append(m_fRectangleValue.ToString("G9"));
+        sbBuilder.Append(m_fRectangleValue.ToString("G9", CultureInfo.InvariantCulture));
         sbBuilder.Append(",");
         sbBuilder.Append(m_nDoFillOutside.ToString());
         sbBuilder.Append(",");
-        sbBuilder.Append(m_fOutsideValue.ToString("G9"));
+        sbBuilder.Append(m_fOutsideValue.ToString("G9", CultureInfo.InvariantCulture));
         
         return sbBuilder.ToString();
       }
@@ -562,7 +563,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         float fValue;
         // Floats are parsed as plain text. They are clamped below, not rejected, when out of
         // range.
-        if(float.TryParse(zSplit[iIndex++], out fValue))
+        if(float.TryParse(zSplit[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
         {
           m_fRectangleValue = fValue;
         }
@@ -582,7 +583,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
           throw new FormatException();
         }
 
-        if(float.TryParse(zSplit[iIndex++], out fValue))
+        if(float.TryParse(zSplit[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
         {
           m_fOutsideValue = fValue;
         }
