@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -352,11 +353,11 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         zBuilder.Append(",");
         // "G9" writes enough digits for a Single to parse back to the same value. Without it a
         // save and load through text could drift.
-        zBuilder.Append(this.m_fSquareValue.ToString("G9"));
+        zBuilder.Append(this.m_fSquareValue.ToString("G9", CultureInfo.InvariantCulture));
         zBuilder.Append(",");
         zBuilder.Append(this.m_nDoFillOutside.ToString());
         zBuilder.Append(",");
-        zBuilder.Append(this.m_fOutsideValue.ToString("G9"));
+        zBuilder.Append(this.m_fOutsideValue.ToString("G9", CultureInfo.InvariantCulture));
         return zBuilder.ToString();
       }
       catch
@@ -438,7 +439,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
           throw new FormatException();
         }
         Single fNew;
-        if (Single.TryParse(zSplit[iIndex++], out fNew) == true)
+        if (Single.TryParse(zSplit[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fNew) == true)
         {
           this.m_fSquareValue = fNew;
         }
@@ -455,7 +456,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         {
           throw new FormatException();
         }
-        if (Single.TryParse(zSplit[iIndex++], out fNew) == true)
+        if (Single.TryParse(zSplit[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fNew) == true)
         {
           this.m_fOutsideValue = fNew;
         }
