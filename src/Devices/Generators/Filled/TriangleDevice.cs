@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -613,7 +614,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 cProperties.Append(",");
 
                 // G9 writes enough digits for a float to parse back to the same value.
-                cProperties.Append(m_fTriangleValue.ToString("G9"));
+                cProperties.Append(m_fTriangleValue.ToString("G9", CultureInfo.InvariantCulture));
                 cProperties.Append(",");
 
                 // bool.ToString writes "True" or "False", which bool.TryParse accepts on the way
@@ -621,7 +622,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 cProperties.Append(m_nDoFillOutside.ToString());
                 cProperties.Append(",");
 
-                cProperties.Append(m_fOutsideValue.ToString("G9"));
+                cProperties.Append(m_fOutsideValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 return cProperties.ToString();
             }
@@ -659,11 +660,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 // one method must be made in the other. Any field that fails throws, and the catch
                 // below resets all fields through Default, so values assigned before the failure
                 // are not kept.
-                if (Enumx.ParseIntString(aProperties[i++], out eDeviceIdentifier) == true) m_eDeviceIdentifier = eDeviceIdentifier;
-                else throw new FormatException();
+                if (Enumx.ParseIntString(aProperties[i++], out eDeviceIdentifier) == false) throw new FormatException();
 
-                if (Enumx.ParseIntString(aProperties[i++], out eDeviceGroup) == true) m_eDeviceGroup = eDeviceGroup;
-                else throw new FormatException();
+                if (Enumx.ParseIntString(aProperties[i++], out eDeviceGroup) == false) throw new FormatException();
 
                 // The title must equal this device's title exactly, so a string made by a
                 // different device type is rejected here before any field is assigned.
@@ -711,14 +710,17 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 if (int.TryParse(aProperties[i++], out iInt) == true) m_iY2 = iInt;
                 else throw new FormatException();
 
-                if (float.TryParse(aProperties[i++], out fFloat) == true) m_fTriangleValue = fFloat;
+                if (float.TryParse(aProperties[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out fFloat) == true) m_fTriangleValue = fFloat;
                 else throw new FormatException();
 
                 if (bool.TryParse(aProperties[i++], out nBool) == true) m_nDoFillOutside = nBool;
                 else throw new FormatException();
 
-                if (float.TryParse(aProperties[i++], out fFloat) == true) m_fOutsideValue = fFloat;
+                if (float.TryParse(aProperties[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out fFloat) == true) m_fOutsideValue = fFloat;
                 else throw new FormatException();
+
+                m_eDeviceIdentifier = eDeviceIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
 
                 ValidateProperties();
                 return true;
