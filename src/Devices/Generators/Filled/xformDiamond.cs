@@ -828,9 +828,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is only ever set to true in DoWork. If DoWork throws, reading Result here
-            // throws as well.
-            if ((bool)e.Result)
+            // Result is only ever set to true in DoWork. If DoWork throws, Error is set and Result
+            // is not read, since reading it would throw as well.
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             }
