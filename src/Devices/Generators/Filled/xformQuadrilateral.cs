@@ -864,8 +864,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 m_cQuadrilateralDeviceLocal.Execute(xucPreviewBitmapMain.PreviewDatamapPanel.DatamapModified, m_backgroundWorker);
             }
             xucPreviewBitmapMain.PreviewDatamapPanel.Draw();
-            // Always true here; an exception inside the device would leave Result unset and make
-            // it throw when read in RunWorkerCompleted.
+            // Always true here; an exception inside the device would leave Result unset, and
+            // RunWorkerCompleted then skips the refresh.
             e.Result = true;
         }
 
@@ -879,7 +879,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         {
             // apply preview
             //
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             // ExecuteTime is cast to whole milliseconds for the caption, so 12.8 shows as 12.
             int time_to_execute_ms = (int)m_cQuadrilateralDeviceLocal.ExecuteTime;
