@@ -8,6 +8,7 @@ using QUAMERA.HMES.Generator.General;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -234,7 +235,7 @@ namespace QUAMERA.HMES.Devices.Generators.General
                 cStringBuilder.Append ( m_zDeviceComment );
                 cStringBuilder.Append ( "," );
                 // "G9" gives enough digits for a Single to parse back to the same value.
-                cStringBuilder.Append ( m_fConstantValue.ToString ( "G9" ) );
+                cStringBuilder.Append ( m_fConstantValue.ToString ( "G9", CultureInfo.InvariantCulture ) );
 
                 return cStringBuilder.ToString ( );
             }
@@ -285,7 +286,7 @@ namespace QUAMERA.HMES.Devices.Generators.General
                 String zComment = zSplit [ nIndex++ ];
                 m_zDeviceComment = zComment.Length > 32 ? zComment.Substring ( 0, 32 ) : zComment;
 
-                if ( Single.TryParse ( zSplit [ nIndex++ ], out fConstantValue ) )
+                if ( Single.TryParse ( zSplit [ nIndex++ ], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fConstantValue ) )
                     m_fConstantValue = fConstantValue;
                 else
                     throw new FormatException ( );
