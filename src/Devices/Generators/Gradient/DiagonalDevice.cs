@@ -6,6 +6,7 @@ using QUAMERA.HMES.Generator.Gradient;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -306,11 +307,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 zSB.Append(m_iLength.ToString());
                 zSB.Append(",");
                 // G9 keeps enough digits for a float to read back with the same value.
-                zSB.Append(m_fStartValue.ToString("G9"));
+                zSB.Append(m_fStartValue.ToString("G9", CultureInfo.InvariantCulture));
                 zSB.Append(",");
-                zSB.Append(m_fEndValue.ToString("G9"));
+                zSB.Append(m_fEndValue.ToString("G9", CultureInfo.InvariantCulture));
                 zSB.Append(",");
-                zSB.Append(m_fFillValue.ToString("G9"));
+                zSB.Append(m_fFillValue.ToString("G9", CultureInfo.InvariantCulture));
                 zSB.Append(",");
                 zSB.Append(m_nFillOutside.ToString());
                 return zSB.ToString();
@@ -410,7 +411,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new FormatException();
                 }
-                if (Single.TryParse(zSplit[i++], out fV))
+                if (Single.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fV))
                 {
                     m_fStartValue = fV;
                 }
@@ -418,7 +419,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new FormatException();
                 }
-                if (Single.TryParse(zSplit[i++], out fV))
+                if (Single.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fV))
                 {
                     m_fEndValue = fV;
                 }
@@ -426,7 +427,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new FormatException();
                 }
-                if (Single.TryParse(zSplit[i++], out fV))
+                if (Single.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fV))
                 {
                     m_fFillValue = fV;
                 }
