@@ -380,20 +380,12 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 					throw new FormatException();	// Number of properties in formatted string does not equal expected.
 				}
 
-				if (Enumx.ParseIntString<QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier>(azToken[nType++], out eBlockIdentifier) == true)
-				{
-					m_eDeviceIdentifier = eBlockIdentifier;
-				}
-				else
+				if (Enumx.ParseIntString<QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier>(azToken[nType++], out eBlockIdentifier) == false)
 				{
 					throw new FormatException();
 				}
 
-				if (Enumx.ParseIntString<EDeviceGroup>(azToken[nType++], out eDeviceGroup) == true)
-				{
-					m_eDeviceGroup = eDeviceGroup;
-				}
-				else
+				if (Enumx.ParseIntString<EDeviceGroup>(azToken[nType++], out eDeviceGroup) == false)
 				{
 					throw new FormatException();
 				}
@@ -404,6 +396,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				{
 					throw new FormatException();
 				}
+
+				m_eDeviceIdentifier = eBlockIdentifier;
+				m_eDeviceGroup = eDeviceGroup;
 
 				m_zDeviceName = azToken[nType++];
 				// Cut to 32 characters so the name fits the fixed 32-character field that
