@@ -430,6 +430,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 
 		protected override Boolean ParsePropertiesString(string zProperties)
 		{
+			EBlockIdentifier eSavedIdentifier = m_eDeviceIdentifier;
+			EDeviceGroup eSavedGroup = m_eDeviceGroup;
+			String zSavedName = m_zDeviceName;
+			String zSavedComment = m_zDeviceComment;
+
 			try
 			{
 				Int32 iIndex = 0;
@@ -559,8 +564,12 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			}
 			catch
 			{
-				// Any failed field resets every property to its default. Values parsed before the
-				// bad field are therefore not kept.
+				// Any failed field resets every setting to its default and restores the identifier,
+				// group, name and comment. Values parsed before the bad field are therefore not kept.
+				m_eDeviceIdentifier = eSavedIdentifier;
+				m_eDeviceGroup = eSavedGroup;
+				m_zDeviceName = zSavedName;
+				m_zDeviceComment = zSavedComment;
 				Default();
 				return false;
 			}
