@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -311,13 +312,13 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 builder.Append(m_iLength.ToString());
                 builder.Append(",");
                 // G9 writes enough digits for a float to round-trip to the same value.
-                builder.Append(m_fDegrees.ToString("G9"));
+                builder.Append(m_fDegrees.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
-                builder.Append(m_fStartValue.ToString("G9"));
+                builder.Append(m_fStartValue.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
-                builder.Append(m_fEndValue.ToString("G9"));
+                builder.Append(m_fEndValue.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
-                builder.Append(m_fFillValue.ToString("G9"));
+                builder.Append(m_fFillValue.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
                 builder.Append(m_nFillOutside.ToString());
 
@@ -362,10 +363,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 if (int.TryParse(zSplitString[iIndex++], out int iY)) m_iY = iY; else throw (new FormatException());
                 if (int.TryParse(zSplitString[iIndex++], out int iWidth)) m_iWidth = iWidth; else throw (new FormatException());
                 if (int.TryParse(zSplitString[iIndex++], out int iLength)) m_iLength = iLength; else throw (new FormatException());
-                if (float.TryParse(zSplitString[iIndex++], out float fDegrees)) m_fDegrees = fDegrees; else throw (new FormatException());
-                if (float.TryParse(zSplitString[iIndex++], out float fStartValue)) m_fStartValue = fStartValue; else throw (new FormatException());
-                if (float.TryParse(zSplitString[iIndex++], out float fEndValue)) m_fEndValue = fEndValue; else throw (new FormatException());
-                if (float.TryParse(zSplitString[iIndex++], out float fFillValue)) m_fFillValue = fFillValue; else throw (new FormatException());
+                if (float.TryParse(zSplitString[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fDegrees)) m_fDegrees = fDegrees; else throw (new FormatException());
+                if (float.TryParse(zSplitString[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fStartValue)) m_fStartValue = fStartValue; else throw (new FormatException());
+                if (float.TryParse(zSplitString[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fEndValue)) m_fEndValue = fEndValue; else throw (new FormatException());
+                if (float.TryParse(zSplitString[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fFillValue)) m_fFillValue = fFillValue; else throw (new FormatException());
                 if (bool.TryParse(zSplitString[iIndex++], out bool nFillOutside)) m_nFillOutside = nFillOutside; else throw (new FormatException());
 
                 ValidateProperties();
