@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -361,11 +362,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 zString.Append(m_iSize.ToString());
                 zString.Append(",");
                 // G9 gives enough digits for a Single to parse back to the same value.
-                zString.Append(m_fStartValue.ToString("G9"));
+                zString.Append(m_fStartValue.ToString("G9", CultureInfo.InvariantCulture));
                 zString.Append(",");
-                zString.Append(m_fEndValue.ToString("G9"));
+                zString.Append(m_fEndValue.ToString("G9", CultureInfo.InvariantCulture));
                 zString.Append(",");
-                zString.Append(m_fFillValue.ToString("G9"));
+                zString.Append(m_fFillValue.ToString("G9", CultureInfo.InvariantCulture));
                 zString.Append(",");
                 // Boolean.ToString gives "True" or "False", and Boolean.TryParse accepts both.
                 zString.Append(m_nFillOutside.ToString());
@@ -460,7 +461,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new System.FormatException();
                 }
                 // Start value.
-                if (Single.TryParse(nProperties[i++], out Single fStartValue) == true)
+                if (Single.TryParse(nProperties[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Single fStartValue) == true)
                 {
                     m_fStartValue = fStartValue;
                 }
@@ -469,7 +470,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new System.FormatException();
                 }
                 // End value.
-                if (Single.TryParse(nProperties[i++], out Single fEndValue) == true)
+                if (Single.TryParse(nProperties[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Single fEndValue) == true)
                 {
                     m_fEndValue = fEndValue;
                 }
@@ -478,7 +479,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new System.FormatException();
                 }
                 // Fill value.
-                if (Single.TryParse(nProperties[i++], out Single fFillValue) == true)
+                if (Single.TryParse(nProperties[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Single fFillValue) == true)
                 {
                     m_fFillValue = fFillValue;
                 }
