@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -423,11 +424,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				sbTemp.Append(m_iDiameter.ToString());
 				sbTemp.Append(",");
 				// G9 writes enough digits for a float to parse back to the same value on read.
-				sbTemp.Append(m_fCenterValue.ToString("G9"));
+				sbTemp.Append(m_fCenterValue.ToString("G9", CultureInfo.InvariantCulture));
 				sbTemp.Append(",");
-				sbTemp.Append(m_fEdgeValue.ToString("G9"));
+				sbTemp.Append(m_fEdgeValue.ToString("G9", CultureInfo.InvariantCulture));
 				sbTemp.Append(",");
-				sbTemp.Append(m_fFillValue.ToString("G9"));
+				sbTemp.Append(m_fFillValue.ToString("G9", CultureInfo.InvariantCulture));
 				sbTemp.Append(",");
 				sbTemp.Append(m_nFillOutside.ToString());
 				return sbTemp.ToString();
@@ -474,11 +475,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				else throw(new ThreadStateException());
 				if (int.TryParse(zString[i++], out iValue)) m_iDiameter = iValue;
 				else throw(new ThreadStateException());
-				if (float.TryParse(zString[i++], out float fValue)) m_fCenterValue = fValue;
+				if (float.TryParse(zString[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fValue)) m_fCenterValue = fValue;
 				else throw(new ThreadStateException());
-				if (float.TryParse(zString[i++], out fValue)) m_fEdgeValue = fValue;
+				if (float.TryParse(zString[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue)) m_fEdgeValue = fValue;
 				else throw(new ThreadStateException());
-				if (float.TryParse(zString[i++], out fValue)) m_fFillValue = fValue;
+				if (float.TryParse(zString[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue)) m_fFillValue = fValue;
 				else throw(new ThreadStateException());
 				if (bool.TryParse(zString[i++], out bool nValue)) m_nFillOutside = nValue;
 				else throw (new ThreadStateException());
