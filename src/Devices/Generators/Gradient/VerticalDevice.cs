@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Diagnostics;
+using System.Globalization;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -462,12 +463,12 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 cStringBuilder.Append(",");
                 // "G9" writes enough digits for a float to parse back to the same value, so text
                 // exchange does not drift the percentages.
-                cStringBuilder.Append(m_fStartValue.ToString("G9"));
+                cStringBuilder.Append(m_fStartValue.ToString("G9", CultureInfo.InvariantCulture));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_fEndValue.ToString("G9"));
+                cStringBuilder.Append(m_fEndValue.ToString("G9", CultureInfo.InvariantCulture));
                 
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_fFillValue.ToString("G9"));
+                cStringBuilder.Append(m_fFillValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 cStringBuilder.Append(",");
                 // bool.ToString gives "True" or "False", which bool.TryParse in
@@ -565,7 +566,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new FormatException();
                 }
 
-                if (float.TryParse(zSplit[i++], out float fStartValue))
+                if (float.TryParse(zSplit[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fStartValue))
                 {
                     m_fStartValue = fStartValue;
                 }
@@ -573,7 +574,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zSplit[i++], out float fEndValue))
+                if (float.TryParse(zSplit[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fEndValue))
                 {
                     m_fEndValue = fEndValue;
                 }
@@ -582,7 +583,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new FormatException();
                 }
 
-                if (float.TryParse(zSplit[i++], out float fFillValue))
+                if (float.TryParse(zSplit[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fFillValue))
                 {
                     m_fFillValue = fFillValue;
                 }
