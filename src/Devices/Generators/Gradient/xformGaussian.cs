@@ -337,7 +337,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             m_cGaussianDeviceLocal.CenterValue = (float)rn.GetNumber(0.0, 100.0);
             m_cGaussianDeviceLocal.EdgeValue   = (float)rn.GetNumber(0.0, 100.0);
 
+            m_nDoBlockEvents = true;
             SetControlsToProperties();
+            m_nDoBlockEvents = false;
             DrawPreview();
         }
 
@@ -498,8 +500,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             m_nDoBlockEvents = true;
             // Dragging the trackbar gives whole sigma values only; fractional values come from the
             // spin edit.
-            spinEditSigma.Value = trackBarControlSigma.Value;
-            m_cGaussianDeviceLocal.Sigma = trackBarControlSigma.Value;
+            spinEditSigma.Value = Math.Max(trackBarControlSigma.Value, spinEditSigma.Properties.MinValue);
+            m_cGaussianDeviceLocal.Sigma = (float)spinEditSigma.Value;
             RealtimePreview();
             m_nDoBlockEvents = false;
         }
