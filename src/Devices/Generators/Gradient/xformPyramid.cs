@@ -630,7 +630,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			// When datamap is created
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
 			}
