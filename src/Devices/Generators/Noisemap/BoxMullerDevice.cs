@@ -231,7 +231,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
         public override void SwapWithHold()
         {
-            Noise.Noisemap.Random cTempNoisemap = new Noise.Noisemap.Random();
+            BoxMuller cTempNoisemap = new BoxMuller();
 
             // Three-way exchange through a temporary object. Copying the hold straight into
             // m_cNoisemap first would lose the current settings.
@@ -516,6 +516,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 int iCount = 0;
 
                 int iTempInt;
+                double dTempDouble;
                 FileFormats.Hmes.TSworld.EBlockIdentifier eTempBlockIdentifier;
                 EDeviceGroup eTempDeviceGroup;
                 ESmoothStyle eTempSmoothStyle;
@@ -598,18 +599,18 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     throw new FormatException();
                 }
 
-                if (int.TryParse(tProperties[iCount++], out iTempInt))
+                if (double.TryParse(tProperties[iCount++], out dTempDouble))
                 {
-                    m_cNoisemap.OutputRange = iTempInt;
+                    m_cNoisemap.OutputRange = dTempDouble;
                 }
                 else
                 {
                     throw new FormatException();
                 }
 
-                if (int.TryParse(tProperties[iCount++], out iTempInt))
+                if (double.TryParse(tProperties[iCount++], out dTempDouble))
                 {
-                    m_cNoisemap.OutputOffset = iTempInt;
+                    m_cNoisemap.OutputOffset = dTempDouble;
                 }
                 else
                 {
