@@ -8,6 +8,8 @@ using BinaryReader = System.IO.BinaryReader;
 using BinaryWriter = System.IO.BinaryWriter;
 using File = System.IO.File;
 using StringBuilder = System.Text.StringBuilder;
+using CultureInfo = System.Globalization.CultureInfo;
+using NumberStyles = System.Globalization.NumberStyles;
 
 using QUAMERA.HMES.Properties;
 using QUAMERA.HMES.DeviceExecute;
@@ -337,7 +339,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         {
             // This temporary object is only a holder for the three-way swap. Copying straight from
             // hold into active would overwrite the active settings before they were saved.
-            QUAMERA.HMES.Noise.Noisemap.Random cRandom = new QUAMERA.HMES.Noise.Noisemap.Random();
+            Gaussian cRandom = new Gaussian();
 
             // Swap active and hold buffers.
             cRandom.Copy(m_cNoisemap);
@@ -608,9 +610,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 zProperties.Append(",");
                 zProperties.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.StandardDeviation));
                 zProperties.Append(",");
-                zProperties.Append(Convert.ToString(m_cNoisemap.OutputRange));
+                zProperties.Append(Convert.ToString(m_cNoisemap.OutputRange, CultureInfo.InvariantCulture));
                 zProperties.Append(",");
-                zProperties.Append(Convert.ToString(m_cNoisemap.OutputOffset));
+                zProperties.Append(Convert.ToString(m_cNoisemap.OutputOffset, CultureInfo.InvariantCulture));
                 zProperties.Append(",");
                 zProperties.Append(Enumx.ToIntToString(m_cNoisemap.SmoothStyle));
                 zProperties.Append(",");
@@ -686,12 +688,12 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     m_cNoisemap.NoiseGenerator.StandardDeviation = iStandardDeviation;
                 }
                 else { throw new FormatException(); }
-                if (double.TryParse(zValues[iValueCount++], out double dOutputRange))
+                if (double.TryParse(zValues[iValueCount++], NumberStyles.Float, CultureInfo.InvariantCulture, out double dOutputRange))
                 {
                     m_cNoisemap.OutputRange = dOutputRange;
                 }
                 else { throw new FormatException(); }
-                if (double.TryParse(zValues[iValueCount++], out double dOutputOffset))
+                if (double.TryParse(zValues[iValueCount++], NumberStyles.Float, CultureInfo.InvariantCulture, out double dOutputOffset))
                 {
                     m_cNoisemap.OutputOffset = dOutputOffset;
                 }
