@@ -9,6 +9,7 @@ using QUAMERA.HMES.Noise.Noisemap;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -340,17 +341,17 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName);
+                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
                 sb.Append(",");
-                sb.Append(m_zDeviceComment);
+                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 sb.Append(",");
                 sb.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.Seed));
                 sb.Append(",");
                 sb.Append(Convert.ToString(m_cNoisemap.NoisemapSize));
                 sb.Append(",");
-                sb.Append(Convert.ToString(m_cNoisemap.OutputRange));
+                sb.Append(Convert.ToString(m_cNoisemap.OutputRange, CultureInfo.InvariantCulture));
                 sb.Append(",");
-                sb.Append(Convert.ToString(m_cNoisemap.OutputOffset));
+                sb.Append(Convert.ToString(m_cNoisemap.OutputOffset, CultureInfo.InvariantCulture));
                 sb.Append(",");
                 sb.Append(((int)m_cNoisemap.SmoothStyle).ToString());
                 sb.Append(",");
@@ -376,6 +377,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 TSworld.EBlockIdentifier eDeviceIdentifier;
                 EDeviceGroup eDeviceGroup;
                 int iValue;
+                double dValue;
                 ESmoothStyle eSmoothStyle;
                 ESmoothSize eSmoothSize;
                 // The expected field layout is 5 device fields (identifier, group, title, name,
@@ -394,8 +396,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 m_zDeviceComment = Stringx.Left(sa[p++], 32);
                 if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.NoiseGenerator.Seed = iValue; } else { throw new FormatException(); }
                 if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.NoisemapSize = iValue; } else { throw new FormatException(); }
-                if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.OutputRange = iValue; } else { throw new FormatException(); }
-                if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.OutputOffset = iValue; } else { throw new FormatException(); }
+                if (double.TryParse(sa[p++], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue)) { m_cNoisemap.OutputRange = dValue; } else { throw new FormatException(); }
+                if (double.TryParse(sa[p++], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue)) { m_cNoisemap.OutputOffset = dValue; } else { throw new FormatException(); }
                 if (Enumx.ParseIntString<ESmoothStyle>(sa[p++], out eSmoothStyle)) { m_cNoisemap.SmoothStyle = eSmoothStyle; } else { throw new FormatException(); }
                 if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.SmoothStrength = iValue; } else { throw new FormatException(); }
                 if (Enumx.ParseIntString<ESmoothSize>(sa[p++], out eSmoothSize)) { m_cNoisemap.SmoothSize = eSmoothSize; } else { throw new FormatException(); }
