@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -500,10 +501,10 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
                 // G9 gives enough digits for a float to parse back to the same value, so a string
                 // round trip does not drift.
-                cProperties.Append($"{m_fBrickColor:G9}");
+                cProperties.Append(m_fBrickColor.ToString("G9", CultureInfo.InvariantCulture));
                 cProperties.Append(",");
 
-                cProperties.Append($"{m_fLineColor:G9}");
+                cProperties.Append(m_fLineColor.ToString("G9", CultureInfo.InvariantCulture));
 
                 // create string object
                 return (cProperties.ToString());
@@ -620,7 +621,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                     throw new FormatException();
                 }
 
-                if (float.TryParse(azValues[nIndexString++], out float fValue))
+                if (float.TryParse(azValues[nIndexString++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fValue))
                 {
                     m_fBrickColor = fValue;
                 }
@@ -630,7 +631,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                     throw new FormatException();
                 }
 
-                if (float.TryParse(azValues[nIndexString++], out fValue))
+                if (float.TryParse(azValues[nIndexString++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
                 {
                     m_fLineColor = fValue;
                 }
