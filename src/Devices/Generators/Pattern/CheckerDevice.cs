@@ -7,6 +7,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -341,9 +342,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 zProperties.Append(",");
                 zProperties.Append(m_iCountY.ToString());
                 zProperties.Append(",");
-                zProperties.Append(m_fColor1.ToString("G9"));
+                zProperties.Append(m_fColor1.ToString("G9", CultureInfo.InvariantCulture));
                 zProperties.Append(",");
-                zProperties.Append(m_fColor2.ToString("G9"));
+                zProperties.Append(m_fColor2.ToString("G9", CultureInfo.InvariantCulture));
 
                 return zProperties.ToString();
             }
@@ -426,7 +427,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                     throw (new FormatException());
                 }
 
-                if (float.TryParse(zParameters[iIndex++], out fTemp) == true)
+                if (float.TryParse(zParameters[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                 {
                     m_fColor1 = fTemp;
                 }
@@ -435,7 +436,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                     throw (new FormatException());
                 }
 
-                if (float.TryParse(zParameters[iIndex++], out fTemp) == true)
+                if (float.TryParse(zParameters[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                 {
                     m_fColor2 = fTemp;
                 }
