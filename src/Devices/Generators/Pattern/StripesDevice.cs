@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -336,11 +337,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 cPropertiesString.Append(",");
 
                 //6
-                cPropertiesString.Append(m_fStripeColor.ToString("G9"));
+                cPropertiesString.Append(m_fStripeColor.ToString("G9", CultureInfo.InvariantCulture));
                 cPropertiesString.Append(",");
 
                 //7
-                cPropertiesString.Append(m_fBackColor.ToString("G9"));
+                cPropertiesString.Append(m_fBackColor.ToString("G9", CultureInfo.InvariantCulture));
 
                 return cPropertiesString.ToString();
             }
@@ -418,7 +419,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 }
 
                 //6
-                if (Single.TryParse(zSplit[iIndex++], out var _fStripeColor))
+                if (Single.TryParse(zSplit[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var _fStripeColor))
                 {
                     this.m_fStripeColor = _fStripeColor;
                 }
@@ -428,7 +429,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 }
 
                 //7
-                if (Single.TryParse(zSplit[iIndex++], out var _fBackColor))
+                if (Single.TryParse(zSplit[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var _fBackColor))
                 {
                     this.m_fBackColor = _fBackColor;
                 }
