@@ -468,7 +468,7 @@ internal class xformChecker : XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result == true)
+        if (e.Error == null && (bool)e.Result == true)
         {
             xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
         }
