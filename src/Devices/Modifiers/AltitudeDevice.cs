@@ -9,6 +9,7 @@ using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -366,9 +367,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(m_zDeviceComment);
                 cStringBuilder.Append(",");
                 // G9 keeps enough digits for a float to parse back to the same value.
-                cStringBuilder.Append(m_fAltitudeLow.ToString("G9"));
+                cStringBuilder.Append(m_fAltitudeLow.ToString("G9", CultureInfo.InvariantCulture));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_fAltitudeHigh.ToString("G9"));
+                cStringBuilder.Append(m_fAltitudeHigh.ToString("G9", CultureInfo.InvariantCulture));
 
                 return (cStringBuilder.ToString());
             }
@@ -389,7 +390,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 float fValue;
 
                 string[] zArrayProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
-                if (zArrayProperties.Length != PROPERTIES_COUNT + 5) // properties count + 5
+                if (zArrayProperties.Length != PROPERTIES_COUNT - 1 + 5) // properties count - 1 (edited flag) + 5
                 {
                     throw (new FormatException());
                 }
@@ -426,9 +427,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 m_zDeviceName = Stringx.Left(zArrayProperties[nIndex++], 32);
                 m_zDeviceComment = Stringx.Left(zArrayProperties[nIndex++], 32);
 
-                // float.TryParse uses the current culture, so a text written with a comma decimal
-                // separator adds fields and fails the count check.
-                if (float.TryParse(zArrayProperties[nIndex++], out fValue))
+                // Values are parsed with the invariant culture, matching how CreatePropertiesString
+                // writes them.
+                if (float.TryParse(zArrayProperties[nIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
                 {
                     m_fAltitudeLow = fValue;
                 }
@@ -437,7 +438,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw (new FormatException());
                 }
 
-                if (float.TryParse(zArrayProperties[nIndex++], out fValue))
+                if (float.TryParse(zArrayProperties[nIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
                 {
                     m_fAltitudeHigh = fValue;
                 }
