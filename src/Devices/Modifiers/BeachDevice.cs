@@ -310,14 +310,14 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cSB.Append(m_zDeviceComment);
                 cSB.Append(',');
                 // "G9" gives enough digits for a float to round-trip through Single.TryParse.
-                // Formatting and parsing both use the current culture.
-                cSB.Append(m_fBeachBottom.ToString("G9"));
+                // Formatting and parsing both use the invariant culture.
+                cSB.Append(m_fBeachBottom.ToString("G9", System.Globalization.CultureInfo.InvariantCulture));
                 cSB.Append(',');
-                cSB.Append(m_fBeachTop.ToString("G9"));
+                cSB.Append(m_fBeachTop.ToString("G9", System.Globalization.CultureInfo.InvariantCulture));
                 cSB.Append(',');
                 cSB.Append(Convert.ToString(m_iBeachFeather));
                 cSB.Append(',');
-                cSB.Append(m_fBeachOffset.ToString("G9"));
+                cSB.Append(m_fBeachOffset.ToString("G9", System.Globalization.CultureInfo.InvariantCulture));
                 cSB.Append(',');
                 cSB.Append(Convert.ToString(m_iBeachSmoothSize));
                 cSB.Append(',');
@@ -358,10 +358,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     if (!String.Equals(zValues[nIndex++], m_zDeviceTitle)) { throw new FormatException(); }
                     m_zDeviceName = Stringx.Left(zValues[nIndex++], 32);
                     m_zDeviceComment = Stringx.Left(zValues[nIndex++], 32);
-                    if (Single.TryParse(zValues[nIndex++], out float fBeachBottom)) { m_fBeachBottom = fBeachBottom; } else { throw new FormatException(); }
-                    if (Single.TryParse(zValues[nIndex++], out float fBeachTop)) { m_fBeachTop = fBeachTop; } else { throw new FormatException(); }
+                    if (Single.TryParse(zValues[nIndex++], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float fBeachBottom)) { m_fBeachBottom = fBeachBottom; } else { throw new FormatException(); }
+                    if (Single.TryParse(zValues[nIndex++], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float fBeachTop)) { m_fBeachTop = fBeachTop; } else { throw new FormatException(); }
                     if (Int32.TryParse(zValues[nIndex++], out int iBeachFeather)) { m_iBeachFeather = iBeachFeather; } else { throw new FormatException(); }
-                    if (Single.TryParse(zValues[nIndex++], out float fBeachOffset)) { m_fBeachOffset = fBeachOffset; } else { throw new FormatException(); }
+                    if (Single.TryParse(zValues[nIndex++], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float fBeachOffset)) { m_fBeachOffset = fBeachOffset; } else { throw new FormatException(); }
                     if (Int32.TryParse(zValues[nIndex++], out int iBeachSmoothSize)) { m_iBeachSmoothSize = iBeachSmoothSize; } else { throw new FormatException(); }
                     if (Int32.TryParse(zValues[nIndex++], out int iBeachSmoothStrength)) { m_iBeachSmoothStrength = iBeachSmoothStrength; } else { throw new FormatException(); }
                     if (Boolean.TryParse(zValues[nIndex++], out bool nDoSaveMask)) { m_nDoSaveMask = nDoSaveMask; } else { throw new FormatException(); }
