@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using QUAMERA.HMES.Editor.Viewport;
@@ -405,7 +406,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 StringBuilder cStringBuilder = new StringBuilder();
 
-                // Produces 11 comma-separated fields in the order ParsePropertiesString expects. A
+                // Produces 10 comma-separated fields in the order ParsePropertiesString expects. A
                 // comma inside the title, name or comment adds a field, and the string then fails
                 // the count check on parse.
                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
@@ -420,7 +421,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value; ints need no
                 // format.
-                cStringBuilder.Append(m_fBiasCenter.ToString("G9"));
+                cStringBuilder.Append(m_fBiasCenter.ToString("G9", CultureInfo.InvariantCulture));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(Convert.ToString(m_iBiasCurveLower));
                 cStringBuilder.Append(",");
@@ -428,7 +429,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(Convert.ToString(m_iGain));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_fLevel.ToString("G9"));
+                cStringBuilder.Append(m_fLevel.ToString("G9", CultureInfo.InvariantCulture));
 
                 return cStringBuilder.ToString();
             }
@@ -460,7 +461,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 string[] zProperty = zProperties.Split(',');
 
                 // Check if the input string has the same number of properties.
-                if (zProperty.Length != 11)
+                if (zProperty.Length != 10)
                 {
                     throw new FormatException();
                 }
@@ -502,9 +503,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 m_zDeviceName = Stringx.Left(zProperty[m_iPropertyIndex++], 32);
                 m_zDeviceComment = Stringx.Left(zProperty[m_iPropertyIndex++], 32);
 
-                // Parsing follows the current culture, while G9 output also uses it, so both must
-                // run under the same culture for decimal separators to agree.
-                if (float.TryParse(zProperty[m_iPropertyIndex++], out fBiasCenter))
+                // Parsing uses the invariant culture, as does the G9 output, so decimal separators
+                // agree whatever the current culture.
+                if (float.TryParse(zProperty[m_iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fBiasCenter))
                 {
                     m_fBiasCenter = fBiasCenter;
                 }
@@ -540,7 +541,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                if (float.TryParse(zProperty[m_iPropertyIndex++], out fLevel))
+                if (float.TryParse(zProperty[m_iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fLevel))
                 {
                     m_fLevel = fLevel;
                 }
