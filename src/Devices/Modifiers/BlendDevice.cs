@@ -6,6 +6,7 @@ using System.Reflection;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 
 using QUAMERA.HMES;
 using QUAMERA.HMES.DeviceExecute;
@@ -803,7 +804,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbProperties.Append(Enumx.ToIntToString(m_eBlendSource));
                 sbProperties.Append(",");
                 // G9 writes enough digits for a Single to read back to the same value.
-                sbProperties.Append(m_fBlendConstantValue.ToString("G9"));
+                sbProperties.Append(m_fBlendConstantValue.ToString("G9", CultureInfo.InvariantCulture));
                 sbProperties.Append(",");
                 // A null path is written as an empty field.
                 sbProperties.Append(m_zBlendFilespec);
@@ -827,7 +828,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbProperties.Append(",");
                 sbProperties.Append(Enumx.ToIntToString(m_eAlphaTerrainStackSource));
                 sbProperties.Append(",");
-                sbProperties.Append(m_fBlendAmount.ToString("G9"));
+                sbProperties.Append(m_fBlendAmount.ToString("G9", CultureInfo.InvariantCulture));
 
                 return sbProperties.ToString();
             }
@@ -907,7 +908,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 Single fTemp;
                 // Values are not clamped here. ValidateProperties does that once at the end.
-                if (Single.TryParse(zPropertiesStringArray[iPropertyIndex++], out fTemp) == true)
+                if (Single.TryParse(zPropertiesStringArray[iPropertyIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                 {
                     m_fBlendConstantValue                           = fTemp;
                 }
@@ -1000,7 +1001,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Blend settings.
-                if (Single.TryParse(zPropertiesStringArray[iPropertyIndex++], out fTemp) == true)
+                if (Single.TryParse(zPropertiesStringArray[iPropertyIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                 {
                     m_fBlendAmount                                  = fTemp;
                 }
