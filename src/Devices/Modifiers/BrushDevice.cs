@@ -2,6 +2,7 @@
 
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using QUAMERA.HMES.Modifier;
 
@@ -498,15 +499,15 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 result.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value in
                 // ParsePropertiesString.
-                result.Append(m_fLocationZ.ToString("G9"));
+                result.Append(m_fLocationZ.ToString("G9", CultureInfo.InvariantCulture));
                 result.Append(",");
-                result.Append(m_fScaleX.ToString("G9"));
+                result.Append(m_fScaleX.ToString("G9", CultureInfo.InvariantCulture));
                 result.Append(",");
-                result.Append(m_fScaleY.ToString("G9"));
+                result.Append(m_fScaleY.ToString("G9", CultureInfo.InvariantCulture));
                 result.Append(",");
-                result.Append(m_fScaleZ.ToString("G9"));
+                result.Append(m_fScaleZ.ToString("G9", CultureInfo.InvariantCulture));
                 result.Append(",");
-                result.Append(m_fRotationZ.ToString("G9"));
+                result.Append(m_fRotationZ.ToString("G9", CultureInfo.InvariantCulture));
                 result.Append(",");
                 result.Append(Convert.ToString(m_iEdgeBlend));
                 return result.ToString();
@@ -619,7 +620,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zSplit[iPropertyIndex++], out var fLocationZ) == true)
+                if (float.TryParse(zSplit[iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fLocationZ) == true)
                 {
                     m_fLocationZ = fLocationZ;
                 }
@@ -627,7 +628,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zSplit[iPropertyIndex++], out var fScaleX) == true)
+                if (float.TryParse(zSplit[iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fScaleX) == true)
                 {
                     m_fScaleX = fScaleX;
                 }
@@ -635,7 +636,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zSplit[iPropertyIndex++], out var fScaleY) == true)
+                if (float.TryParse(zSplit[iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fScaleY) == true)
                 {
                     m_fScaleY = fScaleY;
                 }
@@ -643,7 +644,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zSplit[iPropertyIndex++], out var fScaleZ) == true)
+                if (float.TryParse(zSplit[iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fScaleZ) == true)
                 {
                     m_fScaleZ = fScaleZ;
                 }
@@ -651,7 +652,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zSplit[iPropertyIndex++], out var fRotationZ) == true)
+                if (float.TryParse(zSplit[iPropertyIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fRotationZ) == true)
                 {
                     m_fRotationZ = fRotationZ;
                 }
