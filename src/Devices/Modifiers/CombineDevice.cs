@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using System.Reflection;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -915,7 +916,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(m_eCombineType.ToIntToString());
                 zBuilder.Append(",");
                 // "G9" gives enough digits for a float to parse back to the same value.
-                zBuilder.Append(m_fCombineAmount.ToString("G9"));
+                zBuilder.Append(m_fCombineAmount.ToString("G9", CultureInfo.InvariantCulture));
                 zBuilder.Append(",");
                 // A null file name appends nothing and leaves an empty field. Parsing reads it
                 // back as an empty string.
@@ -1011,9 +1012,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 else
                     throw new FormatException();
 
-                // float.TryParse uses the current culture. This only reads back "G9" output under
-                // the culture that wrote it.
-                if (float.TryParse(zParseArray[iIndex++], out fParse) == true)
+                // The amount is read with the invariant culture, matching how it is written.
+                if (float.TryParse(zParseArray[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fParse) == true)
                     m_fCombineAmount = fParse;
                 else
                     throw new FormatException();
