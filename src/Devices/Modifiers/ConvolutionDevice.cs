@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -403,7 +404,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(Convert.ToString(m_iKernelDivisor));
                 cStringBuilder.Append(",");
                 // G9 keeps enough digits for a float to parse back to the same value.
-                cStringBuilder.Append(m_fKernelMultiplier.ToString("G9"));
+                cStringBuilder.Append(m_fKernelMultiplier.ToString("G9", CultureInfo.InvariantCulture));
                 for (int i = 0; i < m_iKernelCount; i++)
                 {
                     cStringBuilder.Append(",");
@@ -502,9 +503,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                // float.TryParse here uses the current culture, while the writer uses the current
-                // culture too, so both ends must run under the same culture.
-                if (float.TryParse(zFields[iIndex++], out float fFloat))
+                // float.TryParse here uses the invariant culture, matching the writer, so the
+                // decimal separator never collides with the field delimiter.
+                if (float.TryParse(zFields[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands,
+                    CultureInfo.InvariantCulture, out float fFloat))
                 {
                     m_fKernelMultiplier = fFloat;
                 }
