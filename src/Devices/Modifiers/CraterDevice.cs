@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -302,9 +303,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sb.Append(Convert.ToString(m_iOuterRadius));        sb.Append(",");
                 // G9 keeps enough digits for a Single to parse back to the same value, e.g. 25
                 // stays "25" while 0.1f becomes "0.100000001".
-                sb.Append(m_fOuterAltitude.ToString("G9"));         sb.Append(",");
+                sb.Append(m_fOuterAltitude.ToString("G9", CultureInfo.InvariantCulture));         sb.Append(",");
                 sb.Append(Convert.ToString(m_iInnerRadius));        sb.Append(",");
-                sb.Append(m_fInnerAltitude.ToString("G9"));         sb.Append(",");
+                sb.Append(m_fInnerAltitude.ToString("G9", CultureInfo.InvariantCulture));         sb.Append(",");
                 sb.Append(Convert.ToString(m_iBlurRadius));         sb.Append(",");
                 sb.Append(Convert.ToString(m_iBlurStrength));       sb.Append(",");
                 sb.Append(m_eBlendMode.ToIntToString());
@@ -361,9 +362,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (Int32.TryParse(zParts[i++], out Int32 iXCenter))      { m_iXCenter = iXCenter; }                        else  { throw new FormatException(); }
                 if (Int32.TryParse(zParts[i++], out Int32 iYCenter))      { m_iYCenter = iYCenter; }                        else  { throw new FormatException(); }
                 if (Int32.TryParse(zParts[i++], out Int32 iOuterRadius))  { m_iOuterRadius = iOuterRadius; }                else  { throw new FormatException(); }
-                if (Single.TryParse(zParts[i++], out Single fOuterAlt))   { m_fOuterAltitude = fOuterAlt; }                 else  { throw new FormatException(); }
+                if (Single.TryParse(zParts[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Single fOuterAlt))   { m_fOuterAltitude = fOuterAlt; }                 else  { throw new FormatException(); }
                 if (Int32.TryParse(zParts[i++], out Int32 iInnerRadius))  { m_iInnerRadius = iInnerRadius; }                else  { throw new FormatException(); }
-                if (Single.TryParse(zParts[i++], out Single fInnerAlt))   { m_fInnerAltitude = fInnerAlt; }                 else  { throw new FormatException(); }
+                if (Single.TryParse(zParts[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Single fInnerAlt))   { m_fInnerAltitude = fInnerAlt; }                 else  { throw new FormatException(); }
                 if (Int32.TryParse(zParts[i++], out Int32 iBlurRadius))   { m_iBlurRadius = iBlurRadius; }                  else  { throw new FormatException(); }
                 if (Int32.TryParse(zParts[i++], out Int32 iBlurStrength)) { m_iBlurStrength = iBlurStrength; }              else  { throw new FormatException(); }
                 if (zParts[i++].ParseIntString(out Crater.EBlendMode eMode))  { m_eBlendMode = eMode; }                     else  { throw new FormatException(); }
