@@ -375,10 +375,10 @@ using System.Windows.Forms;
                 EDeviceGroup eDeviceGroup;
                 string[] values = zProperties.Split(',');
 
-                // The text holds exactly 10 comma-separated fields: identifier, group, title,
+                // The text holds exactly 9 comma-separated fields: identifier, group, title,
                 // name, comment, left, top, width, length. A name or comment that contains a comma
                 // changes the count, and the whole string is rejected.
-                if (values.Length != 10)
+                if (values.Length != 9)
                     throw new FormatException();
 
                 if (values[i++].ParseIntString<EBlockIdentifier>(out eIdentifier))
