@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -313,7 +314,7 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 			sbProperties.Append(",");
 
 			// G9 keeps enough digits for a Single to parse back to the same value.
-			sbProperties.Append(m_fVariance.ToString("G9"));
+			sbProperties.Append(m_fVariance.ToString("G9", CultureInfo.InvariantCulture));
 
 			return sbProperties.ToString();
 			}
@@ -386,7 +387,7 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 				}
 
 			// variance
-			if (Single.TryParse(aFields[nDevicePropertyIndex++], out var fVariance))
+			if (Single.TryParse(aFields[nDevicePropertyIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var fVariance))
 				{
 				m_fVariance = fVariance;
 				}
