@@ -6,6 +6,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -232,7 +233,7 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 			stringBuilder.Append(m_zDeviceComment);
 			stringBuilder.Append(",");
 			// "G9" writes enough digits for a float to parse back to the same value.
-			stringBuilder.Append(m_fMinimumDistance.ToString("G9"));
+			stringBuilder.Append(m_fMinimumDistance.ToString("G9", CultureInfo.InvariantCulture));
 			stringBuilder.Append(",");
 			stringBuilder.Append(Convert.ToString(m_iReduceByPercent));
 			stringBuilder.Append(",");
@@ -286,7 +287,7 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 			// Cut to 32 characters to match the fixed width of the binary block.
 			m_zDeviceName = Stringx.Left(zProperties.Split(',')[num++], 32);
 			m_zDeviceComment = Stringx.Left(zProperties.Split(',')[num++], 32);
-			if (float.TryParse(zProperties.Split(',')[num++], out var result))
+			if (float.TryParse(zProperties.Split(',')[num++], NumberStyles.Float, CultureInfo.InvariantCulture, out var result))
 			{
 				m_fMinimumDistance = result;
 			}
