@@ -248,7 +248,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				int iCounter = 0;
 
 				string[] zparts = zProperties.Split(',');
-				if (zparts.Length != PROPERTIES_COUNT + 5)
+				if (zparts.Length != PROPERTIES_COUNT + 4)
 				{
 					throw new FormatException();
 				}
