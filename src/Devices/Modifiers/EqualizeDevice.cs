@@ -528,9 +528,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         double fSplineTension;
 
         string[] zElements = zProperties.Split(',');
-        // The field count is fixed at PROPERTIES_COUNT + 5, so a string whose length differs is
-        // rejected.
-        if (zElements.Length != PROPERTIES_COUNT + 5)
+        // A string too short to hold the 8 fixed fields is rejected.
+        if (zElements.Length < 8)
           throw new FormatException();
 
         if (Enumx.ParseIntString(zElements[nIndex++], out eBlockIdentifier) == false)
@@ -558,10 +557,19 @@ namespace QUAMERA.HMES.Devices.Modifiers
         this.m_cSplineCurve.SplineType = eSplineCurveType;
 
         Int32 nCount = this.GetNodeCount();
+        // The field count is 8 plus the node count, so a string whose length differs is rejected.
+        if (zElements.Length != nCount + 8)
+          throw new FormatException();
+        // Text with another node count gets that many points, with the inputs evenly spaced as
+        // the presets place them; the output values are then updated in place.
+        if (this.m_cSplineCurve.ControlPointsCount != nCount)
+        {
+          this.m_cSplineCurve.ClearControlPoints();
+          for (Int32 nIndex2 = 0; nIndex2 < nCount; nIndex2++)
+            this.m_cSplineCurve.AddControlPoint(nIndex2, 100.0 * nIndex2 / (nCount - 1), 0.0);
+        }
         for (Int32 nIndex2 = 0; nIndex2 < nCount; nIndex2++)
         {
-          // The output values are updated in place, so the points must already exist, as they do
-          // after Default or ReadBlock.
           if (Double.TryParse(zElements[nIndex++], out fNodeOutputValue))
             this.m_cSplineCurve.SetOutputValue(nIndex2, fNodeOutputValue);
           else
