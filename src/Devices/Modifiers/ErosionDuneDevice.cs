@@ -222,11 +222,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			get { return m_cVelocityMask; }
 		}
 		/// <summary>
-		/// Result mask A is served from the velocity mask.
+		/// Result mask A is served from the sediment mask.
 		/// </summary>
 		public override Datamap ResultMaskA
 		{
-			get { return m_cVelocityMask; }
+			get { return m_cSedimentMask; }
 		}
 		public string VelocityMaskFileName
 		{
