@@ -745,7 +745,7 @@ internal class ErosionSlopeDevice : BModifierDevice
 
             string[] pszParts = zProperties.Split(',');
 
-            if (pszParts.Length != (PROPERTIES_COUNT + 5))
+            if (pszParts.Length != (PROPERTIES_COUNT + 4))
             {
                 throw new FormatException();
             }
