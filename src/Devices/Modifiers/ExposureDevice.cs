@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -312,7 +313,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         zBuilder.Append(Convert.ToString(m_iIntensityValue));
         zBuilder.Append(",");
         // "G9" keeps enough digits for a Single to parse back to the same value.
-        zBuilder.Append(m_fGammaValue.ToString("G9"));
+        zBuilder.Append(m_fGammaValue.ToString("G9", CultureInfo.InvariantCulture));
         zBuilder.Append(",");
         zBuilder.Append(Convert.ToString(m_nDoBypassExposure));
 
@@ -404,7 +405,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // float
 
-        if (float.TryParse(aList[Index++], out float fTemp) == true)
+        if (float.TryParse(aList[Index++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fTemp) == true)
           {
           m_fGammaValue = fTemp;
           }
