@@ -9,6 +9,7 @@ using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -382,11 +383,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringbuilder.Append(",");
                 // G9 writes enough digits for a float to parse back to the same value, for example
                 // 0.1f becomes "0.100000001".
-                cStringbuilder.Append(m_fRange.ToString("G9"));
+                cStringbuilder.Append(m_fRange.ToString("G9", CultureInfo.InvariantCulture));
                 cStringbuilder.Append(",");
-                cStringbuilder.Append(m_fBias.ToString("G9"));
+                cStringbuilder.Append(m_fBias.ToString("G9", CultureInfo.InvariantCulture));
                 cStringbuilder.Append(",");
-                cStringbuilder.Append(m_fSlope.ToString("G9"));
+                cStringbuilder.Append(m_fSlope.ToString("G9", CultureInfo.InvariantCulture));
                 cStringbuilder.Append(",");
                 cStringbuilder.Append(Convert.ToString(m_iBlurRadius));
                 return cStringbuilder.ToString();
@@ -478,7 +479,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zStringArray[nStringIndex++], out fValue) == true)
+                if (float.TryParse(zStringArray[nStringIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue) == true)
                 {
                     m_fRange = fValue;
                 }
@@ -486,7 +487,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zStringArray[nStringIndex++], out fValue) == true)
+                if (float.TryParse(zStringArray[nStringIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue) == true)
                 {
                     m_fBias = fValue;
                 }
@@ -494,7 +495,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (float.TryParse(zStringArray[nStringIndex++], out fValue) == true)
+                if (float.TryParse(zStringArray[nStringIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue) == true)
                 {
                     m_fSlope = fValue;
                 }
