@@ -271,9 +271,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 stringBuilder.Append(",");
                 stringBuilder.Append(m_zDeviceTitle);
                 stringBuilder.Append(",");
-                stringBuilder.Append(m_zDeviceName);
+                stringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 stringBuilder.Append(",");
-                stringBuilder.Append(m_zDeviceComment);
+                stringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 stringBuilder.Append(",");
                 stringBuilder.Append(Convert.ToString(m_iEdgeWidth));
                 stringBuilder.Append(",");
@@ -304,8 +304,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 float result;
                 int result2;
                 HMES.Modifier.FlattenEdges.EFillStyle eFillStyle;
-                // A name or comment that contains a comma produces more than nine parts, so the
-                // string is rejected.
+                // Commas in the name and comment are written as semicolons, so a string made by
+                // CreatePropertiesString always has nine parts.
                 string[] array = zProperties.Split(',');
                 if (array.Length != 9)
                 {
