@@ -356,8 +356,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cStringBuilder.Append(Enumx.ToIntToString(m_eFloodLevelType));
 				cStringBuilder.Append(",");
 				// "G9" gives enough digits for a float to read back unchanged; the number uses the
-				// current culture, so a decimal comma would split the field.
-				cStringBuilder.Append(m_fFloodLevelValue.ToString("G9"));
+				// invariant culture, so the decimal separator is always a point.
+				cStringBuilder.Append(m_fFloodLevelValue.ToString("G9", System.Globalization.CultureInfo.InvariantCulture));
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(System.Convert.ToString(m_iFloodLevelShape));
 				cStringBuilder.Append(",");
@@ -414,9 +414,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				m_eFloodLevelType = eValue;
 				else throw (new System.FormatException());
 
-				// This parse uses the current culture, matching the formatting in
+				// This parse uses the invariant culture, matching the formatting in
 				// CreatePropertiesString.
-				if (float.TryParse(zSplit[i++], out fValue) == true)
+				if (float.TryParse(zSplit[i++], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out fValue) == true)
 					m_fFloodLevelValue = fValue;
 				else throw (new System.FormatException());
 
