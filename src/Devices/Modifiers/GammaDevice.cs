@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -396,7 +397,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbProperties.Append(",");
                 // "G9" writes enough digits for a float to parse back to the same value, so a text
                 // round trip does not drift the gamma.
-                sbProperties.Append(m_fGammaValue.ToString("G9"));
+                sbProperties.Append(m_fGammaValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 return (sbProperties.ToString());
             }
@@ -464,10 +465,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 m_zDeviceName = zSplit[nIndex++].Left(32);
                 m_zDeviceComment = zSplit[nIndex++].Left(32);
 
-                // float.TryParse without a culture argument uses the current culture, while the
-                // writer above also formats with the current culture. A line written under one
-                // decimal separator may not parse under another.
-                if (float.TryParse(zSplit[nIndex++], out float fValue))
+                // float.TryParse uses the invariant culture here, as does the writer above, so
+                // the decimal separator is always a point.
+                if (float.TryParse(zSplit[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fValue))
                 {
                     m_fGammaValue = fValue;
                 }
