@@ -2,6 +2,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 {
     using System;
     using System.ComponentModel;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
@@ -404,9 +405,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbTemp.Append(Enumx.ToIntToString((Enum)m_eInvertType)); sbTemp.Append(",");
                 // "G9" gives enough digits for a float to parse back to the same value in
                 // ParsePropertiesString.
-                sbTemp.Append(m_fInvertCustomValue.ToString("G9")); sbTemp.Append(",");
-                sbTemp.Append(m_fInvertRangeFrom.ToString("G9")); sbTemp.Append(",");
-                sbTemp.Append(m_fInvertRangeTo.ToString("G9"));
+                sbTemp.Append(m_fInvertCustomValue.ToString("G9", CultureInfo.InvariantCulture)); sbTemp.Append(",");
+                sbTemp.Append(m_fInvertRangeFrom.ToString("G9", CultureInfo.InvariantCulture)); sbTemp.Append(",");
+                sbTemp.Append(m_fInvertRangeTo.ToString("G9", CultureInfo.InvariantCulture));
 
                 return sbTemp.ToString();
             }
@@ -494,7 +495,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Failure of any one field throws, and the catch below restores the defaults.
-                if (float.TryParse(pzProperties[nIndex++], out float fFloatTemp))
+                if (float.TryParse(pzProperties[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fFloatTemp))
                 {
                     m_fInvertCustomValue = fFloatTemp;
                 }
@@ -504,7 +505,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                if (float.TryParse(pzProperties[nIndex++], out fFloatTemp))
+                if (float.TryParse(pzProperties[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fFloatTemp))
                 {
                     m_fInvertRangeFrom = fFloatTemp;
                 }
@@ -514,7 +515,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                if (float.TryParse(pzProperties[nIndex++], out fFloatTemp))
+                if (float.TryParse(pzProperties[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fFloatTemp))
                 {
                     m_fInvertRangeTo = fFloatTemp;
                 }
