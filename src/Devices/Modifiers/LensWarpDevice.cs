@@ -378,9 +378,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				sbBuilder.Append(m_zDeviceTitle);
 				sbBuilder.Append(",");
               
-                sbBuilder.Append(m_zDeviceName);
+                sbBuilder.Append(m_zDeviceName?.Replace(",", ";"));
                 sbBuilder.Append(",");
-                sbBuilder.Append(m_zDeviceComment);
+                sbBuilder.Append(m_zDeviceComment?.Replace(",", ";"));
                 sbBuilder.Append(",");
 
                 sbBuilder.Append(Enumx.ToIntToString(m_eWarpType));
