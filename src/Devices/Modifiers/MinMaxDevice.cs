@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using QUAMERA.HMES.DeviceExecute;
@@ -310,10 +311,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(m_zDeviceComment);
                 zBuilder.Append(",");
                 // Min
-                zBuilder.Append(m_fMin.ToString("G9"));
+                zBuilder.Append(m_fMin.ToString("G9", CultureInfo.InvariantCulture));
                 zBuilder.Append(",");
                 // Max
-                zBuilder.Append(m_fMax.ToString("G9"));
+                zBuilder.Append(m_fMax.ToString("G9", CultureInfo.InvariantCulture));
                 zBuilder.Append(",");
                 // DoInvert
                 zBuilder.Append(Convert.ToString(m_nDoInvert));
@@ -388,7 +389,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // Min
                 {
-                    if (float.TryParse(zFields[nIndex++], out float fResult))
+                    if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fResult))
                     {
                         m_fMin = fResult;
                     }
@@ -400,7 +401,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // Max
                 {
-                    if (float.TryParse(zFields[nIndex++], out float fResult))
+                    if (float.TryParse(zFields[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fResult))
                     {
                         m_fMax = fResult;
                     }
