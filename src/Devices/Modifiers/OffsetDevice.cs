@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -348,7 +349,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sb.Append(",");
                 sb.Append(Enumx.ToIntToString(m_eFillStyle));
                 sb.Append(",");
-                sb.Append(m_fCustomFillValue.ToString("G9"));
+                sb.Append(m_fCustomFillValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 return sb.ToString();
             }
@@ -441,9 +442,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                // Parsed with the current culture, so text written under a culture that uses a
-                // comma as the decimal separator would split into extra fields.
-                if (float.TryParse(zPropertyArray[iRun++], out fTemp))
+                // Parsed with the invariant culture, matching the text written by
+                // CreatePropertiesString.
+                if (float.TryParse(zPropertyArray[iRun++], NumberStyles.Float, CultureInfo.InvariantCulture, out fTemp))
                 {
                     m_fCustomFillValue = fTemp;
                 }
