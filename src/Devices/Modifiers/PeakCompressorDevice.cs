@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -272,7 +273,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         sb.Append(",");
         // G9 writes enough digits for a float to round-trip, so a level such as 33.333332 parses
         // back to the same value.
-        sb.Append(m_fCompressionLevel.ToString("G9"));
+        sb.Append(m_fCompressionLevel.ToString("G9", CultureInfo.InvariantCulture));
         sb.Append(",");
         sb.Append(Convert.ToString(m_iCompressionRatio));
 
@@ -344,9 +345,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
           throw new FormatException();
         }
 
-        // Parsed with the current culture, the same culture used when the level was written, so
-        // the text only round-trips reliably between machines with the same decimal separator.
-        if (Single.TryParse(zParts[iCnt++], out float CompressionLevel))
+        // Parsed with the invariant culture, the same culture used when the level was written, so
+        // the text round-trips regardless of the machine's decimal separator.
+        if (Single.TryParse(zParts[iCnt++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float CompressionLevel))
         {
           m_fCompressionLevel = CompressionLevel;
         }
