@@ -8,6 +8,7 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -350,13 +351,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cProperties.Append(",");
 
                 // G9 writes enough significant digits for a float to parse back to the same value.
-                cProperties.Append(m_fCurveStrength.ToString("G9"));
+                cProperties.Append(m_fCurveStrength.ToString("G9", CultureInfo.InvariantCulture));
                 cProperties.Append(",");
 
-                cProperties.Append(m_fGaussianSigma.ToString("G9"));
+                cProperties.Append(m_fGaussianSigma.ToString("G9", CultureInfo.InvariantCulture));
                 cProperties.Append(",");
 
-                cProperties.Append(m_fLevel.ToString("G9"));
+                cProperties.Append(m_fLevel.ToString("G9", CultureInfo.InvariantCulture));
 
                 return cProperties.ToString();
             }
@@ -378,7 +379,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 var nIndex = 0;
 
                 var sSplit = zProperties.Split(',');
-                if (sSplit.Length != PROPERTIES_COUNT + 5)
+                if (sSplit.Length != PROPERTIES_COUNT + 4)
                 {
                     throw new FormatException();
                 }
@@ -426,7 +427,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                if (float.TryParse(sSplit[nIndex++], out float fParseFloat))
+                if (float.TryParse(sSplit[nIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fParseFloat))
                 {
                     m_fCurveStrength = fParseFloat;
                 }
@@ -435,7 +436,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                if (float.TryParse(sSplit[nIndex++], out fParseFloat))
+                if (float.TryParse(sSplit[nIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fParseFloat))
                 {
                     m_fGaussianSigma = fParseFloat;
                 }
@@ -444,7 +445,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                if (float.TryParse(sSplit[nIndex++], out fParseFloat))
+                if (float.TryParse(sSplit[nIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fParseFloat))
                 {
                     m_fLevel = fParseFloat;
                 }
