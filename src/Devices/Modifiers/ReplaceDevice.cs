@@ -7,6 +7,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Properties;
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -165,11 +166,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cString.Append(",");
                 // G9 keeps enough digits for a float to parse back to the same value, so the text
                 // copy loses no precision.
-                cString.Append(m_fFind.ToString("G9"));
+                cString.Append(m_fFind.ToString("G9", CultureInfo.InvariantCulture));
                 cString.Append(",");
-                cString.Append(m_fVariance.ToString("G9"));
+                cString.Append(m_fVariance.ToString("G9", CultureInfo.InvariantCulture));
                 cString.Append(",");
-                cString.Append(m_fReplace.ToString("G9"));
+                cString.Append(m_fReplace.ToString("G9", CultureInfo.InvariantCulture));
                 return cString.ToString();
             }
             catch
@@ -205,13 +206,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 // WriteBlock writes.
                 m_zDeviceName = zArray[i++].Left(32);
                 m_zDeviceComment = zArray[i++].Left(32);
-                if (float.TryParse(zArray[i++], out float f))
+                if (float.TryParse(zArray[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float f))
                     m_fFind = f;
                 else throw new FormatException();
-                if (float.TryParse(zArray[i++], out f))
+                if (float.TryParse(zArray[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out f))
                     m_fVariance = f;
                 else throw new FormatException();
-                if (float.TryParse(zArray[i++], out f))
+                if (float.TryParse(zArray[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out f))
                     m_fReplace = f;
                 else throw new FormatException();
                 ValidateProperties();
