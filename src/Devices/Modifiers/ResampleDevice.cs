@@ -229,11 +229,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_swStopwatch.Reset();
             m_swStopwatch.Start();
 
-            // The old sizes come from m_cDatamap, not from the cDatamap argument. When the two
-            // differ, the spacing ratio is based on the device's own datamap rather than the one
-            // being resampled.
-            int iBeforeWidth = m_cDatamap.Width;
-            int iBeforeLength = m_cDatamap.Length;
+            // The old sizes come from the cDatamap argument, so the spacing ratio is based on the
+            // datamap being resampled.
+            int iBeforeWidth = cDatamap.Width;
+            int iBeforeLength = cDatamap.Length;
 
             // Do the Resample
             // This function does nothing if the datamap is null and returns false
