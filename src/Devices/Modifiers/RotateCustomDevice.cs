@@ -2,6 +2,7 @@ using QUAMERA.HMES.Modifier;
 using System;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -378,7 +379,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 // "G9" is enough digits for a float to parse back to the same value, so the text
                 // round trip does not drift the angle.
-                zBuilder.Append(m_fRotateAngle.ToString("G9"));
+                zBuilder.Append(m_fRotateAngle.ToString("G9", CultureInfo.InvariantCulture));
                 zBuilder.Append(",");
                 zBuilder.Append(m_eRotateDirection.ToIntToString());
                 zBuilder.Append(",");
@@ -386,7 +387,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 zBuilder.Append(m_eFillStyle.ToIntToString());
                 zBuilder.Append(",");
-                zBuilder.Append(m_fCustomFillValue.ToString("G9"));
+                zBuilder.Append(m_fCustomFillValue.ToString("G9", CultureInfo.InvariantCulture));
 
                 return zBuilder.ToString();
             }
@@ -461,7 +462,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 float fRotateAngle;
-                if (float.TryParse(zPropertiesArray[nIndex++], out fRotateAngle))
+                if (float.TryParse(zPropertiesArray[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fRotateAngle))
                 {
                     m_fRotateAngle = fRotateAngle;
                 }
@@ -501,7 +502,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 float fCustomFillValue;
-                if (float.TryParse(zPropertiesArray[nIndex++], out fCustomFillValue))
+                if (float.TryParse(zPropertiesArray[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fCustomFillValue))
                 {
                     m_fCustomFillValue = fCustomFillValue;
                 }
