@@ -1,6 +1,7 @@
 using QUAMERA.HMES.Modifier;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -595,7 +596,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zProperties.Append(Enumx.ToIntToString(m_eShapeTerrainStackSource));
                 zProperties.Append(",");
                 // "G9" writes enough digits for the float to read back to the same value.
-                zProperties.Append(m_fShapeAmount.ToString("G9"));
+                zProperties.Append(m_fShapeAmount.ToString("G9", CultureInfo.InvariantCulture));
 
                 return (zProperties.ToString());
             }
@@ -651,7 +652,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 m_lShapeTerrainStackGUID = lShapeTerrainStackGUID;
                 if (Enumx.ParseIntString<Stack.ESourceDatamap>(zValue[i++], out Stack.ESourceDatamap zEShapeTerrainStackSource) == false) throw (new System.FormatException());
                 m_eShapeTerrainStackSource = zEShapeTerrainStackSource;
-                if (float.TryParse(zValue[i++], out float fShapeAmount) == false) throw (new System.FormatException());
+                if (float.TryParse(zValue[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fShapeAmount) == false) throw (new System.FormatException());
                 m_fShapeAmount = fShapeAmount;
 
                 // Validate all the device properties
