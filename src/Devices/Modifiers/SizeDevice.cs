@@ -360,10 +360,10 @@ internal class SizeDevice : BModifierDevice
         try
         {
             string[] array = zProperties.Split(',');
-            // The text form always has 13 comma-separated fields: five identity fields followed by
-            // the eight properties in CreatePropertiesString order. A device name or comment
+            // The text form always has 12 comma-separated fields: five identity fields followed by
+            // the seven properties in CreatePropertiesString order. A device name or comment
             // containing a comma changes the count and makes parsing fail.
-            if (array.Length != 13)
+            if (array.Length != 12)
             {
                 throw new FormatException();
             }
