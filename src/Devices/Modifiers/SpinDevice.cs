@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -405,11 +406,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(m_zDeviceComment); cBuilder.Append(",");
                 // "G9" gives 9 significant digits, which is enough for a float to parse back to
                 // the same value.
-                cBuilder.Append(m_fAngle.ToString("G9")); cBuilder.Append(",");
-                cBuilder.Append(m_fCenterX.ToString("G9")); cBuilder.Append(",");
-                cBuilder.Append(m_fCenterY.ToString("G9")); cBuilder.Append(",");
-                cBuilder.Append(m_fRadius.ToString("G9")); cBuilder.Append(",");
-                cBuilder.Append(m_fSize.ToString("G9"));
+                cBuilder.Append(m_fAngle.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
+                cBuilder.Append(m_fCenterX.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
+                cBuilder.Append(m_fCenterY.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
+                cBuilder.Append(m_fRadius.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
+                cBuilder.Append(m_fSize.ToString("G9", CultureInfo.InvariantCulture));
 
                 return (cBuilder.ToString());
             }
@@ -452,11 +453,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Values are parsed in the same order CreatePropertiesString appends them. Any
                 // unparsable value throws, and the catch resets every property.
-                if (float.TryParse(zSplit[i++], out F)) { m_fAngle = F; } else { throw new FormatException(); }
-                if (float.TryParse(zSplit[i++], out F)) { m_fCenterX = F; } else { throw new FormatException(); }
-                if (float.TryParse(zSplit[i++], out F)) { m_fCenterY = F; } else { throw new FormatException(); }
-                if (float.TryParse(zSplit[i++], out F)) { m_fRadius = F; } else { throw new FormatException(); }
-                if (float.TryParse(zSplit[i++], out F)) { m_fSize = F; } else { throw new FormatException(); }
+                if (float.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out F)) { m_fAngle = F; } else { throw new FormatException(); }
+                if (float.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out F)) { m_fCenterX = F; } else { throw new FormatException(); }
+                if (float.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out F)) { m_fCenterY = F; } else { throw new FormatException(); }
+                if (float.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out F)) { m_fRadius = F; } else { throw new FormatException(); }
+                if (float.TryParse(zSplit[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out F)) { m_fSize = F; } else { throw new FormatException(); }
                 
                 ValidateProperties();
 
