@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -320,9 +321,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					stringBuilder.Append(Enumx.ToIntToString(m_listTerraceItems[i].Shape));
 					stringBuilder.Append(",");
 					// "G9" keeps enough digits for a float to parse back to the same value.
-					stringBuilder.Append(m_listTerraceItems[i].Start.ToString("G9"));
+					stringBuilder.Append(m_listTerraceItems[i].Start.ToString("G9", CultureInfo.InvariantCulture));
 					stringBuilder.Append(",");
-					stringBuilder.Append(m_listTerraceItems[i].Height.ToString("G9"));
+					stringBuilder.Append(m_listTerraceItems[i].Height.ToString("G9", CultureInfo.InvariantCulture));
 					stringBuilder.Append(",");
 					stringBuilder.Append(Convert.ToString(m_listTerraceItems[i].Strength));
 				}
@@ -418,7 +419,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					{
 						throw new FormatException();
 					}
-					if (float.TryParse(array[num++], out var result3))
+					if (float.TryParse(array[num++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var result3))
 					{
 						m_listTerraceItems[i].Start = result3;
 					}
@@ -426,7 +427,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					{
 						throw new FormatException();
 					}
-					if (float.TryParse(array[num++], out result3))
+					if (float.TryParse(array[num++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result3))
 					{
 						m_listTerraceItems[i].Height = result3;
 					}
