@@ -8,6 +8,7 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -309,9 +310,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(m_zDeviceComment); cBuilder.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value, e.g.
                 // 33.3333321.
-                cBuilder.Append(m_fThreshold.ToString("G9")); cBuilder.Append(",");
+                cBuilder.Append(m_fThreshold.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
                 cBuilder.Append(Enumx.ToIntToString(m_eDirection)); cBuilder.Append(",");
-                cBuilder.Append(m_fLevel.ToString("G9"));
+                cBuilder.Append(m_fLevel.ToString("G9", CultureInfo.InvariantCulture));
                 return cBuilder.ToString();
             }
             catch { }
@@ -361,7 +362,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 m_zDeviceName = Stringx.Left(zSplit[n++], 32);                          // Limited to 32 characters
                 m_zDeviceComment = Stringx.Left(zSplit[n++], 32);                       // Limited to 32 characters
-                if (Single.TryParse(zSplit[n++], out float fThreshold))                 // Read property into temporary variable
+                if (Single.TryParse(zSplit[n++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fThreshold))                 // Read property into temporary variable
                     m_fThreshold = fThreshold;                                          // All ok, so copy temporary into property
                 else throw new FormatException();                                       // Badly formated
 
@@ -371,7 +372,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 else throw new FormatException();                                       // Badly formated
 
-                if (Single.TryParse(zSplit[n++], out float fLevel))                     // Read property into temporary variable
+                if (Single.TryParse(zSplit[n++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fLevel))                     // Read property into temporary variable
                     m_fLevel = fLevel;                                                  // All ok, so copy temporary into property
                 else throw new FormatException();                                       // Badly formated
 
