@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -329,9 +330,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append(m_zDeviceComment);
         cStringBuilder.Append(",");
         // "G9" writes enough digits for a float to round-trip exactly through float.TryParse.
-        cStringBuilder.Append(m_fThreshold.ToString("G9"));
+        cStringBuilder.Append(m_fThreshold.ToString("G9", CultureInfo.InvariantCulture));
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_fVoidValue.ToString("G9"));
+        cStringBuilder.Append(m_fVoidValue.ToString("G9", CultureInfo.InvariantCulture));
         cStringBuilder.Append(",");
         cStringBuilder.Append(m_nDoVoidFill.ToString());
 
@@ -411,9 +412,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         m_zDeviceName=            Stringx.Left(cPropertyStrings[nPropertyIndex++], 32);
         m_zDeviceComment=         Stringx.Left(cPropertyStrings[nPropertyIndex++], 32);
 
-        // TryParse uses the current culture, so a decimal comma can break the split or the parse
-        // when the culture changes.
-        if (float.TryParse(cPropertyStrings[nPropertyIndex++],out fFloatParse))
+        // TryParse uses the invariant culture, matching CreatePropertiesString, so the result does
+        // not depend on the current culture.
+        if (float.TryParse(cPropertyStrings[nPropertyIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fFloatParse))
           {
           m_fThreshold=                fFloatParse;
           }
@@ -422,7 +423,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
           throw new FormatException();
           }
 
-        if (float.TryParse(cPropertyStrings[nPropertyIndex++],out fFloatParse))
+        if (float.TryParse(cPropertyStrings[nPropertyIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fFloatParse))
           {
           m_fVoidValue=                fFloatParse;
           }
