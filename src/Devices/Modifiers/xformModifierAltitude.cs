@@ -466,6 +466,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
    SetControlsToProperties();
 
+   CalculateNewPercentageFromHighLow();
+
+   CalculateNewMid();
+
+   CalculateNewRange();
+
    DrawGraph();
 
    DrawPreview();
