@@ -617,8 +617,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void checkEditAlphaDoInvert_CheckedChanged(object sender, EventArgs e)
         {
-            // This handler has no block check, so setting Checked from SetControlsToProperties
-            // also sets the property and calls DrawPreview.
+            if (m_nDoBlockEvents)
+            {
+                return;
+            }
+
             m_cBlendDeviceLocal.DoInvertAlpha = checkEditAlphaDoInvert.Checked;
             DrawPreview();
         }
