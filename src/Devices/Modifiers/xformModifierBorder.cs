@@ -723,7 +723,7 @@ internal class xformModifierBorder : XtraForm
         }
 
         // get the execution time in milliseconds
-        int milliseconds = this.m_cBorderDeviceLocal.ExecuteTime;
+        int milliseconds = this.m_cBorderDevicePreview.ExecuteTime;
         // The time measured on the preview map is scaled by the ratio of the source size to the
         // preview size to estimate the time on the full map.
         int estimatedMilliseconds = DateTimex.EstimatedMilliseconds(this.m_cBorderDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, milliseconds);
