@@ -469,6 +469,31 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			DrawSourceBThumbnail();
 			DrawPreview();
 		}
+		private void			comboBoxEditMaskSource_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if(m_nDoBlockEvents == true)
+			{
+				return;
+			}
+
+			m_cCombineDeviceLocal.MaskSource = (Modifier.Combine.EMaskSource)comboBoxEditMaskSource.SelectedIndex;
+
+			DevExpressx.SplashScreenManagerx.ShowWaitForm(this);
+			if(m_cCombineDeviceLocal.MaskSource == Modifier.Combine.EMaskSource.ExternalFile)
+			{
+				m_cCombineDeviceLocal.LoadMaskFilespec(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapOriginal.Width,
+														xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapOriginal.Length);
+			}
+			else if(m_cCombineDeviceLocal.MaskSource == Modifier.Combine.EMaskSource.TerrainStack)
+			{
+				m_cCombineDeviceLocal.LoadMaskTerrainStack(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Width,
+															xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Length);
+			}
+			DevExpressx.SplashScreenManagerx.CloseWaitForm();
+
+			DrawMaskThumbnail();
+			DrawPreview();
+		}
 		private void buttonEditMaskFilespec_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 		{
 			switch(e.Button.Index)
@@ -1299,6 +1324,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.comboBoxEditMaskSource.Size = new System.Drawing.Size(120, 20);
 			this.comboBoxEditMaskSource.TabIndex = 1;
+			this.comboBoxEditMaskSource.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditMaskSource_SelectedIndexChanged);
 			this.comboBoxEditMaskSource.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.comboBoxEditMaskSource_HelpRequested);
 			// 
 			// labelControlMaskSource
