@@ -1342,6 +1342,14 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FormCloseButton.Enable(this, true);
             progressBarControlBuild.Position = 0;
             
+            // The worker puts back the values it read before scaling, which may predate an edit
+            // made during the build. The controls always hold the current settings, so take them
+            // again before any queued build starts.
+            m_cDisplaceDeviceLocal.XOffset = (int)spinEditDisplaceXOffset.Value;
+            m_cDisplaceDeviceLocal.YOffset = (int)spinEditDisplaceYOffset.Value;
+            m_cDisplaceDeviceLocal.XMagnitude = (int)spinEditDisplaceXMagnitude.Value;
+            m_cDisplaceDeviceLocal.YMagnitude = (int)spinEditDisplaceYMagnitude.Value;
+
             // Cleared before the pending check, so the DrawPreview call below takes the start path
             // rather than queuing again.
             m_nIsBackgroundWorkerBusy = false;
