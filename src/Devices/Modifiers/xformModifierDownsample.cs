@@ -573,6 +573,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void SetControlsToProperties()
         {
+            if (comboBoxEditPresets.SelectedIndex != (int)EPresets.Custom) { SetControlsEnabledForPreset(true); }
             m_nDoBlockEvents = true;
             // Any programmatic reload shows Custom, since the loaded values may match no preset.
             ComboBoxEditx.SelectIndexZero(comboBoxEditPresets);
