@@ -60,9 +60,13 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private EqualizeDevice m_cEqualizeDeviceSource = null;
     /// <summary>
-    /// Working copy edited by the dialog and executed by the preview worker.
+    /// Working copy edited by the dialog. The preview worker executes a snapshot of it.
     /// </summary>
     private EqualizeDevice m_cEqualizeDeviceLocal = new EqualizeDevice();
+    /// <summary>
+    /// Snapshot of the working copy taken when a preview run starts and executed by the worker.
+    /// </summary>
+    private EqualizeDevice m_cEqualizeDevicePreview = null;
     private int m_iNodeCount;
     /// <summary>
     /// Screen positions of the nodes, index-parallel to the control point arrays and always
@@ -1228,6 +1232,7 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
         // Must have exactly m_iNodeCount entries, because every loop over nodes uses that count.
         m_ptaSplinePoints = new Point[m_iNodeCount];
 
+        m_cEqualizeDeviceLocal.SplineCurve.ClearControlPoints();
         for (var i = 0; i < m_iNodeCount; i++)
         {
             m_cEqualizeDeviceLocal.SplineCurve.AddControlPoint(i, 0, 0);
@@ -1468,13 +1473,16 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
         {
             // OK, Cancel and the close button stay disabled until RunWorkerCompleted. This keeps
             // the dialog from copying back or closing while DoWork is executing
-            // m_cEqualizeDeviceLocal.
+            // the preview snapshot.
             this.simpleButtonOK.Enabled = false;
             this.simpleButtonCancel.Enabled = false;
             WinForms.FormCloseButton.Enable(this, false);
 
             this.xucPreviewOpenGLMain.SetTimeToBuild(Properties.Resources.z_building);
             this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
+
+            m_cEqualizeDevicePreview = new EqualizeDevice();
+            m_cEqualizeDevicePreview.Copy(m_cEqualizeDeviceLocal);
 
             m_nIsBackgroundWorkerBusy = true;
             m_backgroundWorker.RunWorkerAsync();
@@ -1492,7 +1500,7 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
         {
             if (this.xucPreviewOpenGLMain.PreviewOpenGLPanel.CopyDatamapOriginalToModified())
             {
-                m_cEqualizeDeviceLocal.Execute(this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
+                m_cEqualizeDevicePreview.Execute(this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
             }
             // Unlocked whether or not the copy succeeded. Rendering happens after the lock is
             // released.
@@ -1516,7 +1524,7 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
             this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
 
-        var iExecuteTimeMilliseconds = m_cEqualizeDeviceLocal.ExecuteTime;
+        var iExecuteTimeMilliseconds = m_cEqualizeDevicePreview.ExecuteTime;
         // Passes the source datamap size, the preview datamap size and the measured preview time
         // to get the estimate shown for the full map.
         var iExecuteTimeMillisecondsEstimated = DateTimex.EstimatedMilliseconds(m_cEqualizeDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)iExecuteTimeMilliseconds);
