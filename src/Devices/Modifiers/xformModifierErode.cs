@@ -381,8 +381,8 @@ internal class xformModifierErode : XtraForm
 	private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 	{
 		// DoWork always sets Result to true, so the refresh runs unless DoWork threw, in which
-		// case reading Result itself throws.
-		if ((bool)e.Result)
+		// case Result is not read.
+		if (e.Error == null && (bool)e.Result)
 		{
 			((Control)(object)xucPreviewBitmapMain.PreviewDatamapPanel).Refresh();
 		}
