@@ -746,7 +746,7 @@ internal class xformModifierErosionThermal : XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
