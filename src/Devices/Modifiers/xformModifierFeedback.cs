@@ -209,7 +209,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         /// <summary>
         /// Control values are read into the local copy before copying it to the source, so the
-        /// applied depth is the spin edit's value truncated to an integer.
+        /// applied depth is the spin edit's value.
         /// </summary>
         private void simpleButtonOK_Click(object sender, EventArgs e)
         {
@@ -386,7 +386,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void GetPropertiesFromControls()
         {
             m_cFeedbackDeviceLocal.FeedbackType = (QUAMERA.HMES.Modifier.Feedback.EFeedbackType) comboBoxEditFeedbackType.SelectedIndex;
-            m_cFeedbackDeviceLocal.Depth = (int) spinEditDepth.Value;
+            m_cFeedbackDeviceLocal.Depth = (float) spinEditDepth.Value;
         }
 
         /// <summary>
