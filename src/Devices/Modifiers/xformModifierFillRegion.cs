@@ -355,6 +355,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             m_cFillRegionDeviceLocal.RegionShape = (QUAMERA.HMES.Modifier.FillRegion.ERegionShape)comboBoxEditRegionShape.SelectedIndex;
 
+            DrawPreview();
+
             // Enable calculations.
             m_nDoBlockEvents = false;
         }
