@@ -178,6 +178,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // from the local copy it creates.
             ResetForm();
             SetControlsToProperties();
+            UpdateDisplay();
 
 
             m_nDoBlockEvents = false;
