@@ -127,7 +127,7 @@ namespace QUAMERA.HMES.Devices.Modifiers {
         /// Unreal sizes and 9 Unity sizes, which is 103 with every setting on. Any new preset must
         /// keep the real count within this array.
         /// </summary>
-        private const int ITEMS_TOTAL = 88;
+        private const int ITEMS_TOTAL = 103;
         private PRESETITEM[] m_uaPresetItems = new PRESETITEM[ITEMS_TOTAL];
         private int m_iPresetCount;
         /// <summary>
