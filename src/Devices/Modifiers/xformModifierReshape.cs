@@ -756,9 +756,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
 
-            // Build time is reported from the working device and turned into an estimate for the
+            // Build time is reported from the preview device and turned into an estimate for the
             // full-size datamap from the ratio of the two datamap sizes.
-            int     nTimeElapsed = m_cReshapeDeviceLocal.ExecuteTime;
+            int     nTimeElapsed = m_cReshapeDevicePreview.ExecuteTime;
             int     nTimeEstimated = DateTimex.EstimatedMilliseconds(m_cReshapeDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nTimeElapsed);
             xucPreviewOpenGLMain.SetTimeToBuild(nTimeElapsed);
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nTimeEstimated);
