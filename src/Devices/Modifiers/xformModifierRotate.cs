@@ -120,7 +120,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 		private void simpleButtonOK_Click(object sender, EventArgs e)
 		{
-			// Control values are read into the local copy only here, so Copy, Paste and Reset work
+			// Control values are read into the local copy here and on Copy; Paste and Reset work
 			// on the last loaded or pasted values, not on unsaved edits in the controls.
 			GetPropertiesFromControls();
 			m_cRotateCustomDeviceSource.Copy(m_cRotateCustomDeviceLocal);
@@ -154,8 +154,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		private void simpleButtonCopy_Click(object sender, EventArgs e)
 		{
 			m_nDoBlockEvents = true;
-			// Copies the local device as last loaded, pasted, reset or defaulted; edits made in
-			// the controls since then are not included.
+			// Copies the values currently shown in the controls.
+			GetPropertiesFromControls();
 			m_cRotateCustomDeviceLocal.ToClipboard();
 			m_nDoBlockEvents = false;
 		}
