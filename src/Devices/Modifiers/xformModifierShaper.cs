@@ -494,6 +494,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				m_nIsBackgroundWorkerBusy = true;
 				simpleButtonOK.Enabled = false;
 				simpleButtonCancel.Enabled = false;
+				groupControlShapeSource.Enabled = false;
+				simpleButtonPaste.Enabled = false;
+				simpleButtonReset.Enabled = false;
+				simpleButtonDefault.Enabled = false;
 				FormCloseButton.Enable(this, false);
 				xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
 				xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
@@ -531,7 +535,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		private void backgroundWorker_RunWorkerCompleted(object sender,
 			System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			if ((bool)e.Result == true)
+			if (e.Error == null && (bool)e.Result == true)
 			{
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
@@ -547,6 +551,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
 			simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
+			groupControlShapeSource.Enabled = true;
+			simpleButtonPaste.Enabled = true;
+			simpleButtonReset.Enabled = true;
+			simpleButtonDefault.Enabled = true;
 			FormCloseButton.Enable(this, true);
 
 			progressBarControlBuild.Position = 0;
