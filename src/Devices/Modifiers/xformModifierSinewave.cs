@@ -507,7 +507,7 @@ internal partial class xformModifierSinewave : XtraForm
         {
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
-        int milliseconds = m_cSinewaveDeviceLocal.ExecuteTime;
+        int milliseconds = m_cSinewaveDevicePreview.ExecuteTime;
         // Projects the measured build time from the preview map's size to the source map's size,
         // to estimate the cost of applying the change at full size.
         int num = DateTimex.EstimatedMilliseconds(m_cSinewaveDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, milliseconds);
