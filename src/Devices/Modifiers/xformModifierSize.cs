@@ -753,6 +753,7 @@ internal class xformModifierSize : XtraForm
             customXOffset = customYOffset;
         }
         m_cSizeDeviceLocal.CustomXOffset = customXOffset;
+        spinEditCustomXOffset.Value = customXOffset;
     }
 
     /// <summary>
@@ -776,6 +777,7 @@ internal class xformModifierSize : XtraForm
             customYOffset = customXOffset;
         }
         m_cSizeDeviceLocal.CustomYOffset = customYOffset;
+        spinEditCustomYOffset.Value = customYOffset;
     }
 
     /// <summary>
