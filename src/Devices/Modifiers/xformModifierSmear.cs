@@ -386,7 +386,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 
 			// Time to build
-			int nTimeToBuild = m_cSmearDeviceLocal.ExecuteTime;
+			int nTimeToBuild = m_cSmearDevicePreview.ExecuteTime;
 
 			// Scales the build time measured on the preview map to the size of the source map.
 			int nEstimatedMilliseconds = DateTimex.EstimatedMilliseconds(m_cSmearDeviceSource.Datamap.Size,
