@@ -1713,6 +1713,10 @@ Resources.zFormModifierTerrace_Preset_Divider + "        ",
             iCount = number.GetNumber(0, 1);
             m_cTerraceDeviceLocal.RangeMode = (QUAMERA.HMES.Modifier.Terrace.ERangeMode)iCount;
 
+            m_nDoBlockEvents = true;
+            comboBoxEditRangeMode.SelectedIndex = iCount;
+            m_nDoBlockEvents = false;
+
             // Presets and this loop write rows up to index 24, so the terrace list must hold at
             // least 25 rows.
             for (i = 0; i < 25; i++)
