@@ -404,7 +404,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             if ((bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
 
-            int executeTime = m_cTransformDeviceLocal.ExecuteTime;
+            int executeTime = m_cTransformDevicePreview.ExecuteTime;
             int estimatedTime = DateTimex.EstimatedMilliseconds(m_cTransformDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
             xucPreviewOpenGLMain.SetTimeToBuild(executeTime);
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(estimatedTime);
