@@ -33,9 +33,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// Counts the device settings in the properties string; five identity fields precede them,
-        /// so a valid string splits into 14 parts.
+        /// so a valid string splits into 15 parts.
         /// </summary>
-        private const int PROPERTIES_COUNT = 9;
+        private const int PROPERTIES_COUNT = 10;
 
         private readonly Uphill m_cUphill = new();
         private readonly Smooth m_cSmooth = new();
@@ -332,7 +332,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 string[] azSplitProperties = zProperties.Split(',');
 
-                // Example: 9 settings plus 5 identity fields give 14 parts; any other count is
+                // Example: 10 settings plus 5 identity fields give 15 parts; any other count is
                 // rejected.
                 if (azSplitProperties.Length != PROPERTIES_COUNT + 5) throw new FormatException();
 
