@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -430,11 +431,11 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 builder.Append(m_zDeviceComment);
                 builder.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value.
-                builder.Append(m_fLow.ToString("G9"));
+                builder.Append(m_fLow.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
-                builder.Append(m_fHigh.ToString("G9"));
+                builder.Append(m_fHigh.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
-                builder.Append(m_fFalloff.ToString("G9"));
+                builder.Append(m_fFalloff.ToString("G9", CultureInfo.InvariantCulture));
                 builder.Append(",");
                 builder.Append(Convert.ToString(m_nDoInvert));
                 builder.Append(",");
@@ -507,17 +508,17 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 m_zDeviceComment = Stringx.Left(aProperties[idx++], 32);
 
                 // Set the low altitude cutoff
-                if (float.TryParse(aProperties[idx++], out float fLow))
+                if (float.TryParse(aProperties[idx++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fLow))
                     m_fLow = fLow;
                 else { throw new FormatException(); }
 
                 // Set the high altitude cutoff
-                if (float.TryParse(aProperties[idx++], out float fHigh))
+                if (float.TryParse(aProperties[idx++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fHigh))
                     m_fHigh = fHigh;
                 else { throw new FormatException(); }
 
                 // Set the falloff
-                if (float.TryParse(aProperties[idx++], out float fFalloff))
+                if (float.TryParse(aProperties[idx++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fFalloff))
                     m_fFalloff = fFalloff;
                 else { throw new FormatException(); }
 
