@@ -46,10 +46,10 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// This counts the serialized device properties. The properties string also carries five
-        /// leading fields: identifier, group, title, name and comment. That makes 16
+        /// leading fields: identifier, group, title, name and comment. That makes 17
         /// comma-separated fields in all.
         /// </summary>
-        private const int PROPERTIES_COUNT = 11;
+        private const int PROPERTIES_COUNT = 12;
 
         #endregion
         #region Private Properties
@@ -532,8 +532,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 
                 // Split properties into an array of strings (comma delimited)
                 zPropertyString = zProperties.Split(',');
-                // Example: 11 properties plus 5 header fields means exactly 16 parts. A filespec
-                // containing a comma produces 17 and is rejected.
+                // Example: 12 properties plus 5 header fields means exactly 17 parts. A filespec
+                // containing a comma produces 18 and is rejected.
                 if (zPropertyString.Length != (PROPERTIES_COUNT + 5))
                 {
                     // Invalid properties
