@@ -33,10 +33,10 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		/// </summary>
 		private const int FILE_BLOCK_PADDING = 8;
 		/// <summary>
-		/// The properties string holds these 11 settings plus 5 leading fields (identifier, group,
-		/// title, name and comment), so 16 comma-separated parts in all.
+		/// The properties string holds these 12 settings plus 5 leading fields (identifier, group,
+		/// title, name and comment), so 17 comma-separated parts in all.
 		/// </summary>
-		private const int PROPERTIES_COUNT = 11;
+		private const int PROPERTIES_COUNT = 12;
 
 		private int m_iDetail;
 		private int m_iStrength;
@@ -439,7 +439,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 				EColorComponent eFileAlpha;
 
 				zaString = zProperties.Split( ',' );
-				// Example: 11 settings + 5 leading fields = 16 parts; any other count is rejected.
+				// Example: 12 settings + 5 leading fields = 17 parts; any other count is rejected.
 				if( zaString.Length != PROPERTIES_COUNT + 5 )
 				{
 					throw new FormatException();
