@@ -506,7 +506,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 Smooth.ESmoothSize eValue2;
                 EMaskFormat eValue3;
                 EColorComponent eValue4;
-                String[] zStrings = zProperties.Split(',');
+                String[] zStrings = zProperties.Split(new Char[] { ',' }, PROPERTIES_COUNT + 6);
 
                 // The 6 extra fields are identifier, group, title, name, comment and file alpha;
                 // 11 + 6 = 17 fields in the order CreatePropertiesString writes them.
