@@ -29,7 +29,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private const long FILE_BLOCK_PROPERTIES_LENGTH = 296L;
         private const int FILE_BLOCK_PADDING = 8;
 
-        private const int PROPERTIES_COUNT = 11;
+        private const int PROPERTIES_COUNT = 12;
 
         #region // Fields
 
