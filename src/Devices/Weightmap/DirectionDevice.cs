@@ -6,6 +6,7 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -403,7 +404,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         stringBuilder.Append(m_iFalloff.ToString());
         stringBuilder.Append(",");
         // G9 keeps enough digits for a float to round-trip exactly through float.TryParse.
-        stringBuilder.Append(m_fFlatThreshold.ToString("G9"));
+        stringBuilder.Append(m_fFlatThreshold.ToString("G9", CultureInfo.InvariantCulture));
         stringBuilder.Append(",");
         stringBuilder.Append(m_nDoInvert.ToString());
         stringBuilder.Append(",");
@@ -508,7 +509,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         {
           throw new FormatException();
         }
-        if (float.TryParse(zFields[iField++], out fValue))
+        if (float.TryParse(zFields[iField++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
         {
           m_fFlatThreshold = fValue;
         }
