@@ -55,10 +55,10 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private const int FILE_BLOCK_PADDING = 12;
         /// <summary>
-        /// Count of settings fields; the properties string has 15 entries because it also carries
+        /// Count of settings fields; the properties string has 16 entries because it also carries
         /// identifier, group, title, name and comment.
         /// </summary>
-        private const int PROPERTIES_COUNT = 10;
+        private const int PROPERTIES_COUNT = 11;
 
         //********************************************************************
         //                     VARIABLE DECLARATIONS
@@ -684,7 +684,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         protected override string CreatePropertiesString()
         {
             // The field order here must match the index order in ParsePropertiesString, and the
-            // result must split into exactly 15 comma-separated fields.
+            // result must split into exactly 16 comma-separated fields.
             StringBuilder cPropertiesString;
 
             try
@@ -747,9 +747,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             {
                 string[] zProperty = zProperties.Split(',');
 
-                // Exactly 15 fields are required; an empty, short or long string is rejected and
+                // Exactly 16 fields are required; an empty, short or long string is rejected and
                 // all settings reset to defaults.
-                if (zProperty.Length != 15)
+                if (zProperty.Length != 16)
                 {
                     throw new FormatException();
                 }
