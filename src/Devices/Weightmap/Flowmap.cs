@@ -78,7 +78,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// <summary>
         /// ParsePropertiesString expects this count plus the 5 leading identity fields.
         /// </summary>
-        private const int PROPERTIES_COUNT = 10;
+        private const int PROPERTIES_COUNT = 11;
 
         private int m_iIterations;                               // Iterations.
         private int m_iBrightness;                               // Brightness level.
