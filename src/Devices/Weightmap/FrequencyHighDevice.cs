@@ -39,9 +39,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private const long FILE_BLOCK_SIZE = 416;
         /// <summary>
         /// Counts only the device's own settings; the properties string carries five more fields in
-        /// front (identifier, group, title, name, comment), so a valid string splits into 13 parts.
+        /// front (identifier, group, title, name, comment), so a valid string splits into 14 parts.
         /// </summary>
-        private const int PROPERTIES_COUNT = 8;
+        private const int PROPERTIES_COUNT = 9;
 
         // Instance values ---
 
@@ -340,7 +340,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 string[] azProperties = zProperties.Split(',');
 
-                // Example: 8 settings plus 5 header fields gives 13 parts; any other count is
+                // Example: 9 settings plus 5 header fields gives 14 parts; any other count is
                 // rejected.
                 if (azProperties.Length != PROPERTIES_COUNT + 5)
                 {
