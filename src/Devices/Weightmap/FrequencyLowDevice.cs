@@ -257,9 +257,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName);
+				cStringBuilder.Append(m_zDeviceName?.Replace(",", String.Empty));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment);
+				cStringBuilder.Append(m_zDeviceComment?.Replace(",", String.Empty));
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(Convert.ToString(m_iDetail));
 				cStringBuilder.Append(",");
@@ -298,7 +298,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			{
 				int iIndex = 0;
 
-				String[] azValues = zProperties.Split(',');
+				String[] azValues = zProperties.Split(new[] { ',' }, 14);
 				// Fourteen fields: 3 identity fields, name, comment, then 9 settings ending with
 				// the filespec.
 				if (azValues.Length != 14)
