@@ -3,6 +3,7 @@ using QUAMERA.HMES.FileIO;
 using QUAMERA.HMES.Modifier;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -239,12 +240,12 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cSB.Append(m_zDeviceComment);
                 cSB.Append(",");
                 // "G9" writes enough digits for a float to parse back to the same value.
-                cSB.Append(m_fSlopeMinimum.ToString("G9"));
+                cSB.Append(m_fSlopeMinimum.ToString("G9", CultureInfo.InvariantCulture));
                 cSB.Append(",");
-                cSB.Append(m_fSlopeMaximum.ToString("G9"));
+                cSB.Append(m_fSlopeMaximum.ToString("G9", CultureInfo.InvariantCulture));
 
                 cSB.Append(",");
-                cSB.Append(m_fFalloff.ToString("G9"));
+                cSB.Append(m_fFalloff.ToString("G9", CultureInfo.InvariantCulture));
 
                 cSB.Append(",");
                 cSB.Append(Convert.ToString(m_nDoInvert));
@@ -312,11 +313,11 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 m_zDeviceComment = Stringx.Left(azStrings[i++], 32);
 
                 //Parse the value.
-                if (float.TryParse(azStrings[i++], out float fValue)) m_fSlopeMinimum = fValue;
+                if (float.TryParse(azStrings[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fValue)) m_fSlopeMinimum = fValue;
                 else throw new FormatException();
-                if (float.TryParse(azStrings[i++], out fValue)) m_fSlopeMaximum = fValue;
+                if (float.TryParse(azStrings[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue)) m_fSlopeMaximum = fValue;
                 else throw new FormatException();
-                if (float.TryParse(azStrings[i++], out fValue)) m_fFalloff = fValue;
+                if (float.TryParse(azStrings[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue)) m_fFalloff = fValue;
                 else throw new FormatException();
                 //Parse the value.
                 if (bool.TryParse(azStrings[i++], out bool nValue)) m_nDoInvert = nValue;
