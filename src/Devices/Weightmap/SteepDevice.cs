@@ -41,9 +41,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// Counts only the device-specific settings; ParsePropertiesString adds 5 for identifier,
-        /// group, title, name and comment, giving 14 fields.
+        /// group, title, name and comment, giving 15 fields.
         /// </summary>
-        private const int PROPERTIES_COUNT = 9;
+        private const int PROPERTIES_COUNT = 10;
 
         #endregion
 
@@ -572,7 +572,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 ColorComponents.EColorComponent eFileAlpha;
 
                 String[] zProperty = zProperties.Split(',');
-                // Exactly 14 fields are required, for example
+                // Exactly 15 fields are required, for example
                 // "id,group,title,name,comment,0,0,0,False,False,0,0,0,0," for an empty filespec.
                 if (zProperty.Length != PROPERTIES_COUNT + 5)
                 {
