@@ -641,7 +641,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlCombinerA_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -671,7 +671,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlCombinerB_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -701,7 +701,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlExtractorA_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -731,7 +731,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlExtractorB_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -761,7 +761,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlExtractorC_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -791,7 +791,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlSmooth_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -806,7 +806,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void labelControlSmooth_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -821,7 +821,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void groupControlFile_Click(object sender, EventArgs e)
         {
-            if (m_nDoBlockEvents)
+            if (m_nDoBlockEvents || m_nIsBackgroundWorkerBusy)
             {
                 return;
             }
@@ -994,6 +994,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonNew.Enabled = nEnabled;
             simpleButtonBuild.Enabled = nEnabled;
             simpleButtonFileSave.Enabled = nEnabled;
+            comboBoxEditPresets.Enabled = nEnabled;
 
             // The title-bar close button follows the same state, since the form can't close while
             // a build runs.
