@@ -577,6 +577,10 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		/// </summary>
 		private void buttonEditFilespec_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 		{
+			if (m_nIsBackgroundWorkerBusy)
+			{
+				return;
+			}
 			int index = e.Button.Index;
 			if (index != 1)
 			{
