@@ -687,9 +687,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// One switch for the whole busy state: it covers the buttons, the window's close box and
-        /// the progress marquee together. The parameter controls stay enabled, so edits made during
-        /// a build are queued as pending.
+        /// One switch for the whole busy state: it covers the buttons, the file-name editor, the
+        /// window's close box and the progress marquee together. The parameter controls stay enabled,
+        /// so edits made during a build are queued as pending.
         /// </summary>
         private void SetInterfaceEnabled(bool nEnabled)
         {
@@ -699,6 +699,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonPaste.Enabled = nEnabled;
             simpleButtonReset.Enabled = nEnabled;
             simpleButtonDefault.Enabled = nEnabled;
+            buttonEditFilespec.Enabled = nEnabled;
             FormCloseButton.Enable(this, nEnabled);
             // The marquee runs while the interface is disabled and stops when it is enabled again.
             MarqueeProgressBarControlx.Stopped(marqueeProgressBarControlBuild, nEnabled);
