@@ -894,7 +894,17 @@ namespace QUAMERA.HMES.Devices.Weightmap
             }
 
             QUAMERA.HMES.DevExpressx.SplashScreenManagerx.ShowWaitForm(this, QUAMERA.HMES.Properties.Resources.zFormWait_Saving);
-            FileFormats.Common.MaskSave(m_zMaskFilespec, nFileFormat, nColorComponent, m_cCurveMaxDeviceLocal.ResultMaskA);
+            try
+            {
+                FileFormats.Common.MaskSave(m_zMaskFilespec, nFileFormat, nColorComponent, m_cCurveMaxDeviceLocal.ResultMaskA);
+            }
+            catch
+            {
+                QUAMERA.HMES.DevExpressx.SplashScreenManagerx.CloseWaitForm();
+                SetInterfaceEnabled(true);
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                throw;
+            }
             QUAMERA.HMES.DevExpressx.SplashScreenManagerx.CloseWaitForm();
 
             // The chosen format, alpha and path are kept on the local device only after a save, so
