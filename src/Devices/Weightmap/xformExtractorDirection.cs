@@ -270,7 +270,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// This handler has no block-flag check, so it also runs during setup. Rebuilding the list
+        /// This handler writes the type even while events are blocked, so it also runs during setup. Rebuilding the list
         /// and selecting index 0 changes the valid direction range, 0..7 or 0..15, and the slider
         /// range is kept to the same bounds. The new selection may also reset the direction.
         /// </summary>
@@ -297,7 +297,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                     comboBoxEditDirectionDirection.SelectedIndex = 0;
                     break;
             }
-            RealtimePreview();
+            if (!m_nDoBlockEvents)
+                RealtimePreview();
         }
 
         /// <summary>
@@ -590,6 +591,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonPaste.Enabled = nEnabled;
             simpleButtonReset.Enabled = nEnabled;
             simpleButtonDefault.Enabled = nEnabled;
+            buttonEditFilespec.Enabled = nEnabled;
             QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, nEnabled);
             DevExpressx.MarqueeProgressBarControlx.Stopped(marqueeProgressBarControlBuild, nEnabled);
         }
@@ -600,6 +602,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private void SetControlsToProperties()
         {
+            comboBoxEditDirectionType.SelectedIndex = (int)m_cDirectionDeviceLocal.DirectionType;
             trackBarControlDirectionDirection.Value = (int)m_cDirectionDeviceLocal.Direction;
             comboBoxEditDirectionDirection.SelectedIndex = m_cDirectionDeviceLocal.Direction;
 
@@ -705,15 +708,21 @@ namespace QUAMERA.HMES.Devices.Weightmap
             }
 
             QUAMERA.HMES.DevExpressx.SplashScreenManagerx.ShowWaitForm(this, Properties.Resources.zFormWait_Saving);
-            QUAMERA.HMES.FileFormats.Common.MaskSave(m_zMaskFilespec, eFormat, eAlpha, m_cDirectionDeviceLocal.ResultMaskA);
-            QUAMERA.HMES.DevExpressx.SplashScreenManagerx.CloseWaitForm();
+            try
+            {
+                QUAMERA.HMES.FileFormats.Common.MaskSave(m_zMaskFilespec, eFormat, eAlpha, m_cDirectionDeviceLocal.ResultMaskA);
 
-            m_cDirectionDeviceLocal.FileFormat = eFormat;
-            m_cDirectionDeviceLocal.FileAlpha = eAlpha;
-            m_cDirectionDeviceLocal.Filespec = m_zMaskFilespec;
+                m_cDirectionDeviceLocal.FileFormat = eFormat;
+                m_cDirectionDeviceLocal.FileAlpha = eAlpha;
+                m_cDirectionDeviceLocal.Filespec = m_zMaskFilespec;
+            }
+            finally
+            {
+                QUAMERA.HMES.DevExpressx.SplashScreenManagerx.CloseWaitForm();
 
-            SetInterfaceEnabled(true);
-            Cursor.Current = Cursors.Default;
+                SetInterfaceEnabled(true);
+                Cursor.Current = Cursors.Default;
+            }
         }
 
         /// <summary>
