@@ -719,18 +719,23 @@ namespace QUAMERA.HMES.Devices.Weightmap
             }
 
             SplashScreenManagerx.ShowWaitForm(this, Resources.zFormWait_Saving);
-            // Saves the mask from the last completed build. Changes made since then are not in the
-            // file until a preview runs.
-            FileFormats.Common.MaskSave(m_zMaskFilespec, nFileFormat, nColorComponent, m_cFlowlineDeviceLocal.ResultMaskA);
-            SplashScreenManagerx.CloseWaitForm();
-            // The device keeps the format, alpha and path actually used, so Close hands them to
-            // the caller.
-            m_cFlowlineDeviceLocal.FileFormat = nFileFormat;
-            m_cFlowlineDeviceLocal.FileAlpha = nColorComponent;
-            m_cFlowlineDeviceLocal.Filespec = m_zMaskFilespec;
-
-            SetInterfaceEnabled(true);
-            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            try
+            {
+                // Saves the mask from the last completed build. Changes made since then are not in the
+                // file until a preview runs.
+                FileFormats.Common.MaskSave(m_zMaskFilespec, nFileFormat, nColorComponent, m_cFlowlineDeviceLocal.ResultMaskA);
+                // The device keeps the format, alpha and path actually used, so Close hands them to
+                // the caller.
+                m_cFlowlineDeviceLocal.FileFormat = nFileFormat;
+                m_cFlowlineDeviceLocal.FileAlpha = nColorComponent;
+                m_cFlowlineDeviceLocal.Filespec = m_zMaskFilespec;
+            }
+            finally
+            {
+                SplashScreenManagerx.CloseWaitForm();
+                SetInterfaceEnabled(true);
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            }
         }
 
         private void RealtimePreview()
@@ -778,7 +783,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private void m_backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewMaskMain.PreviewMaskPanel.Refresh();
             }
