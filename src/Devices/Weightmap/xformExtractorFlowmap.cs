@@ -769,7 +769,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         {
             // The result is set to true at the end of DoWork, so the panel refreshes after every
             // build that finishes normally.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewMaskMain.PreviewMaskPanel.Refresh();
             }
