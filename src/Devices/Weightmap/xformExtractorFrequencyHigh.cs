@@ -747,7 +747,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result) xucPreviewMaskMain.PreviewMaskPanel.Refresh();
+            if (e.Error == null && (bool)e.Result) xucPreviewMaskMain.PreviewMaskPanel.Refresh();
             int nBuildTime = m_cFrequencyHighDeviceLocal.ExecuteTime;
             xucPreviewMaskMain.SetTimeToBuildCaption(nBuildTime);
             SetInterfaceEnabled(true);
