@@ -625,6 +625,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonPaste.Enabled = nEnabled;
             simpleButtonReset.Enabled = nEnabled;
             simpleButtonDefault.Enabled = nEnabled;
+            buttonEditFilespec.Enabled = nEnabled;
 
             FormCloseButton.Enable(this, nEnabled);
 
