@@ -613,6 +613,7 @@ internal class xformExtractorSteep : XtraForm
         simpleButtonPaste.Enabled = nEnabled;
         simpleButtonReset.Enabled = nEnabled;
         simpleButtonDefault.Enabled = nEnabled;
+        buttonEditFilespec.Enabled = nEnabled;
         FormCloseButton.Enable(this, nEnabled);
         marqueeProgressBarControlBuild.Stopped(nEnabled);
     }
