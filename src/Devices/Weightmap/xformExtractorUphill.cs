@@ -766,6 +766,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             this.simpleButtonPaste.Enabled = nEnabled;
             this.simpleButtonReset.Enabled = nEnabled;
             this.simpleButtonDefault.Enabled = nEnabled;
+            this.buttonEditFilespec.Enabled = nEnabled;
 
             FormCloseButton.Enable(this, nEnabled);
 
