@@ -307,17 +307,17 @@ namespace QUAMERA.HMES.Editor.Function {
         // The copy order must match the read order in the paste handler, line for line.
         sbClipboard.AppendLine(textEditName.Text);
         sbClipboard.AppendLine(Colorx.ColorToHexString(colorPickEditColor.Color));
-        sbClipboard.AppendLine(Convert.ToString(spinEditWidth.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditLength.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditSpacing.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditLocationX.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditLocationY.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditLocationZ.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditRotationX.Value));
-        sbClipboard.AppendLine(Convert.ToString(spinEditRotationY.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditWidth.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditLength.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditSpacing.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditLocationX.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditLocationY.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditLocationZ.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditRotationX.Value));
+        sbClipboard.AppendLine(Convert.ToString((int) spinEditRotationY.Value));
         // Append, not AppendLine, so the text has no trailing newline. Paste reads this field as
         // the final top line.
-        sbClipboard.Append(Convert.ToString(spinEditRotationZ.Value));
+        sbClipboard.Append(Convert.ToString((int) spinEditRotationZ.Value));
         //
         Clipboard.SetDataObject(sbClipboard.ToString());
         //
