@@ -253,7 +253,7 @@ namespace QUAMERA.HMES.Editor.Function
             m_cBackdrop.Copy(Settings.Scene.Backdrop);
             m_cBackdrop.Create();
 
-            SetControlsToClassValues();
+            RefreshSheet();
 
             OnSheetPropertyChanged(new EventArgs());
 
@@ -274,7 +274,7 @@ namespace QUAMERA.HMES.Editor.Function
             m_cBackdrop.Default();
             m_cBackdrop.Create();
 
-            SetControlsToClassValues();
+            RefreshSheet();
 
             OnSheetPropertyChanged(new EventArgs());
 
