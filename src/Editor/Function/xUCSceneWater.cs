@@ -755,6 +755,8 @@ namespace QUAMERA.HMES.Editor.Function
 
             m_cWater.MeshLocationY = fValue;
 
+            ShowDatamapHValue();
+
             // Event (Sheet)
 
             OnSheetPropertyChanged(new EventArgs());
@@ -779,7 +781,14 @@ namespace QUAMERA.HMES.Editor.Function
 
                     // Controls
 
-                    buttonEditTextureFilespec.Text = FileDialogx.GetTextureOpenFilespec();
+                    string zFilespec = FileDialogx.GetTextureOpenFilespec();
+
+                    if (string.IsNullOrEmpty(zFilespec))
+                    {
+                        break;
+                    }
+
+                    buttonEditTextureFilespec.Text = zFilespec;
 
                     // Values
 
