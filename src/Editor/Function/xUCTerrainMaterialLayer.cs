@@ -217,6 +217,10 @@ namespace QUAMERA.HMES.Editor.Function
             {
                 case BUTTONEDIT_BUTTONINDEX_ELLIPSES:
                     sFilespec = FileDialogx.GetTextureOpenFilespec();
+                    if (string.IsNullOrEmpty(sFilespec))
+                    {
+                        break;
+                    }
                     buttonEditLayer1Filespec.Text = sFilespec;
                     Layer.Layer1Filespec = sFilespec;
                     UpdateTerrain();
@@ -262,6 +266,10 @@ namespace QUAMERA.HMES.Editor.Function
             {
                 case BUTTONEDIT_BUTTONINDEX_ELLIPSES:
                     sFilespec = FileDialogx.GetTextureOpenFilespec();
+                    if (string.IsNullOrEmpty(sFilespec))
+                    {
+                        break;
+                    }
                     buttonEditLayer2Filespec.Text = sFilespec;
                     Layer.Layer2Filespec = sFilespec;
                     UpdateTerrain();
@@ -301,6 +309,10 @@ namespace QUAMERA.HMES.Editor.Function
             {
                 case BUTTONEDIT_BUTTONINDEX_ELLIPSES:
                     sFilespec = FileDialogx.GetTextureOpenFilespec();
+                    if (string.IsNullOrEmpty(sFilespec))
+                    {
+                        break;
+                    }
                     buttonEditLayer3Filespec.Text = sFilespec;
                     Layer.Layer3Filespec = sFilespec;
                     UpdateTerrain();
@@ -340,6 +352,10 @@ namespace QUAMERA.HMES.Editor.Function
             {
                 case BUTTONEDIT_BUTTONINDEX_ELLIPSES:
                     sFilespec = FileDialogx.GetTextureOpenFilespec();
+                    if (string.IsNullOrEmpty(sFilespec))
+                    {
+                        break;
+                    }
                     buttonEditLayer4Filespec.Text = sFilespec;
                     Layer.Layer4Filespec = sFilespec;
                     UpdateTerrain();
