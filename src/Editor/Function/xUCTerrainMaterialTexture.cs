@@ -78,7 +78,7 @@ internal class xUCTerrainMaterialTexture : XtraUserControl
 		buttonEditTextureFilespec.Text = Common.TextureDiffuseFilespec;
 		spinEditTextureUTiling.Value = (decimal)Common.TextureUTiling;
 		spinEditTextureVTiling.Value = (decimal)Common.TextureVTiling;
-		colorPickEditTextureVertexColor.Color = Colorx.ConvertARGBtoColor(Common.TextureVertexColor);
+		colorPickEditTextureVertexColor.Color = Colorx.ConvertABGRtoColor(Common.TextureVertexColor);
 	}
 
 	/// <summary>
@@ -152,7 +152,7 @@ internal class xUCTerrainMaterialTexture : XtraUserControl
 		Common.TextureDiffuseFilespec = this.buttonEditTextureFilespec.Text;
 		Common.TextureUTiling = (float)this.spinEditTextureUTiling.Value;
 		Common.TextureVTiling = (float)this.spinEditTextureVTiling.Value;
-		Common.TextureVertexColor = Colorx.ConvertColorToARGB(this.colorPickEditTextureVertexColor.Color);
+		Common.TextureVertexColor = Colorx.ConvertColorToABGR(this.colorPickEditTextureVertexColor.Color);
 	}
 
 
