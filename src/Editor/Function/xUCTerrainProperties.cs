@@ -289,9 +289,13 @@ internal class xUCTerrainProperties : XtraUserControl
   {
     m_nDoBlockEvents = true; // Start block of event chasing code
 
-    // Events are blocked, so this only shows the saved values in the edits. TerrainProperties
-    // keeps its current values, and listeners are told through SheetPropertyChanged.
+    // Events are blocked, so the saved values are shown in the edits and copied into
+    // TerrainProperties explicitly, and listeners are told through SheetPropertyChanged.
     SetControlsToClassValues();
+    TerrainProperties.SpacingX = QUAMERA.HMES.Settings.Units.WorldUnits.SpacingX;
+    TerrainProperties.SpacingY = QUAMERA.HMES.Settings.Units.WorldUnits.SpacingY;
+    TerrainProperties.SpacingH = QUAMERA.HMES.Settings.Units.WorldUnits.SpacingH;
+    TerrainProperties.ScaleH   = QUAMERA.HMES.Settings.Units.WorldUnits.ScaleH;
     this.OnSheetPropertyChanged(new EventArgs());
 
     m_nDoBlockEvents = false; // End of block
@@ -497,6 +501,8 @@ internal class xUCTerrainProperties : XtraUserControl
   {
     // Produces one "Property: Value" line per row, joined with CRLF.
     String strGridAsText = String.Join("\r\n", m_listTerrainPropertyItems);
+    if (strGridAsText.Length == 0)
+      return;
     Clipboard.SetText(strGridAsText);
   }
 
