@@ -937,6 +937,12 @@ namespace QUAMERA.HMES.Editor.Function
             // flattened area into the clipboard.
             m_cDatamapClipboard.CalculateProperties();
 
+            // Snapshot the terrain before the fill writes into it
+            SplashScreenManagerx.ShowWaitForm(m_cFormMain, Resources.zFormWait_UndoSaving);
+            m_cFormMain.dlgUndoManager.PushUndo(UndoManager.EUndoActionType.Datamap, "Topology Copy Cut", Stack.Items[0].Datamap);
+            m_cFormMain.SetInterfaceUndo();
+            SplashScreenManagerx.CloseWaitForm();
+
             // Fill the topology in the clipboard area to the lowest level
             m_cFillRegion.Execute(Stack.Items[0].Datamap, FillRegion.ERegionShape.Rectangle, iLeft, iTop, iWidth, iLength, FillRegion.EFillStyle.Low, 0, null);
             // The viewport terrain is rebuilt right away so the cut hole shows before any paste.
