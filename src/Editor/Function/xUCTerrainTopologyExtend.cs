@@ -597,7 +597,8 @@ namespace QUAMERA.HMES.Editor.Function
                 //
                 iCopyToX = iColumn * m_iTileWidth;
                 iCopyToY = iRow * m_iTileLength;
-                return m_cDatamapClipboard.CopyRegion(0, 0, m_cDatamapClipboard.Width, m_cDatamapClipboard.Length, iCopyToX, iCopyToY, TerrainStack.Stack.Items[0].Datamap);
+                if (!m_cDatamapClipboard.CopyRegion(0, 0, m_cDatamapClipboard.Width, m_cDatamapClipboard.Length, iCopyToX, iCopyToY, TerrainStack.Stack.Items[0].Datamap))
+                    return false;
             }
             else
             {
