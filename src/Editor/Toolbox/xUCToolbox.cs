@@ -250,6 +250,10 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonCamera_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonCamera.Checked)
+		{
+			return;
+		}
 		// Every edit-mode handler hides all panels, shows one, clears the selection to "None",
 		// then sets the widget mode and redraws.
 		HideChildSheets();
