@@ -31,9 +31,12 @@ namespace QUAMERA.HMES.Editor
 			{
 				if (cNew.ShowDialog() == DialogResult.OK)
 				{
-					// The return value of FileCloseProject is ignored here, so answering Cancel to
-					// the save prompt does not stop the new project from replacing the open one.
-					FileCloseProject();
+					// Answering Cancel to the save prompt stops the new project from replacing the
+					// open one.
+					if (FileCloseProject())
+					{
+						return;
+					}
 					SetApplicationToNewProjectState();
 					SplashScreenManagerx.ShowWaitForm(this, Properties.Resources.zFormMain_Wait_CreatingTerrain);
 					// Allocation runs only after FileCloseProject and
@@ -67,12 +70,12 @@ namespace QUAMERA.HMES.Editor
 			}
 
 			FileFormats.Hmes.TSworld cTSworld = new FileFormats.Hmes.TSworld();
-			// GetProperties reads only the header; an unreadable file resets the application
-			// before anything is closed or loaded.
+			// GetProperties reads only the header; an unreadable file closes the current project,
+			// with the save prompt, before anything is loaded.
 			if (!cTSworld.GetProperties(zFilespec))
 			{
 				MessageBoxx.Exclamation(Properties.Resources.zFormMain_FileOpenProjectFile_FileInvalidError);
-				SetApplicationToNewProjectState();
+				FileCloseProject();
 				return;
 			}
 
@@ -111,7 +114,10 @@ namespace QUAMERA.HMES.Editor
 
 			// The current project is closed and the viewport reset before the wait form is shown,
 			// so the save prompt in FileCloseProject is not hidden behind it.
-			FileCloseProject();
+			if (FileCloseProject())
+			{
+				return;
+			}
 			viewportControlMain.SetToNewState();
 			SplashScreenManagerx.ShowWaitForm(this);
 
@@ -263,8 +269,8 @@ namespace QUAMERA.HMES.Editor
 		}
 
 		/// <summary>
-		/// Returns true only when the user cancels the save prompt, meaning the project is still
-		/// open; every other path returns false.
+		/// Returns true only when the user cancels the save prompt or the save does not happen,
+		/// meaning the project is still open; every other path returns false.
 		/// </summary>
 		private bool FileCloseProject()
 		{
@@ -284,10 +290,14 @@ namespace QUAMERA.HMES.Editor
 					else if (iAnswer == DialogResult.Yes)
 					{
 						FileSaveProject(m_cProject.ProjectFilespec, null);
+						if (m_cProject.IsChanged == true)
+						{
+							return true;
+						}
 					}
 				}
-				// Both Yes and No reach the reset; after Yes a cancelled save dialog still
-				// discards the changes.
+				// Both Yes and No reach the reset; after Yes a cancelled or failed save keeps the
+				// project open.
 				SplashScreenManagerx.ShowWaitForm(this, Properties.Resources.zFormMain_Wait_ClearingProject);
 				SetApplicationToNewProjectState();
 				SplashScreenManagerx.CloseWaitForm();
