@@ -220,6 +220,10 @@ namespace QUAMERA.HMES.Editor
                     System.Windows.Forms.MessageBox.Show(Properties.Resources.zFormMain_InitializeForm_MinimumOS, Platform.Application.Name, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     this.Close();
                 }
+                if (this.IsDisposed)
+                {
+                    return;
+                }
             }
 
             // The log configuration is loaded before Initialize so the log starts with its stored
