@@ -539,8 +539,8 @@ namespace QUAMERA.HMES.Editor
             // Select mesh object by extension.
             string fileExt = Path.GetExtension(strFileSpec);
             // The writer is chosen by the exact extension string returned by Path.GetExtension,
-            // including the leading dot. The comparison is case sensitive.
-            switch (fileExt)
+            // including the leading dot. The comparison ignores case.
+            switch (fileExt.ToLowerInvariant())
             {
                 case ".fbx":
                 {
@@ -566,6 +566,12 @@ namespace QUAMERA.HMES.Editor
 
                     objMesh.SaveFile(strFileSpec, msh, null);
                     break;
+                }
+                default:
+                {
+                    DevExpressx.Menubarx.Enabled(barManagerMain, MENU_ID_MESHMAP, true);
+                    DevExpressx.MessageBoxx.Exclamation("Unsupported meshmap file type.");
+                    return;
                 }
             }
 
