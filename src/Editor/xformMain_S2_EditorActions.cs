@@ -45,6 +45,9 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.GeneratorFilledCircle:
 				this.menuGenerateItemFilledCircle_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.GeneratorFilledDiamond:
+				this.menuGenerateItemFilledDiamond_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.GeneratorFilledQuadrilateral:
 				this.menuGenerateItemFilledQuadrilateral_ItemClick(null, null);
 				return;
@@ -60,6 +63,9 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.GeneratorFilledTriangle:
 				this.menuGenerateItemFilledTriangle_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.GeneratorGradientBorder:
+				this.menuGenerateItemGradientBorder_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.GeneratorGradientDiagonal:
 				this.menuGenerateItemGradientDiagonal_ItemClick(null, null);
 				return;
@@ -71,6 +77,9 @@ namespace QUAMERA.HMES.Editor
 				return;
 			case DeviceManager.EDeviceType.GeneratorGradientLinear:
 				this.menuGenerateItemGradientLinear_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.GeneratorGradientPyramid:
+				this.menuGenerateItemGradientPyramid_ItemClick(null, null);
 				return;
 			case DeviceManager.EDeviceType.GeneratorGradientRadial:
 				this.menuGenerateItemGradientRadial_ItemClick(null, null);
