@@ -349,8 +349,8 @@ namespace QUAMERA.HMES
             int iArrayLength = saArray.Length;
             // Allocate an array large enough to hold a difference from
             // mean value for every array value
-            int[] iaBuffer;
-            try { iaBuffer = new int[iArrayLength]; }
+            long[] iaBuffer;
+            try { iaBuffer = new long[iArrayLength]; }
             catch
             {
                 DataLog.Write(DataLog.EEventLevel.Warning, DataLog.EEventID.Warning_Arrayx, MethodBase.GetCurrentMethod(), Properties.Resources.zArrayx_MemoryAllocationFailure);
@@ -366,10 +366,10 @@ namespace QUAMERA.HMES
             // Subtract mean and square times
             for (iValue = 0; iValue < iArrayLength; iValue++)
             {
-                // The square of a difference of at most 65535 fits in an int. The + 0.5 rounds the
-                // double returned by Math.Pow before the cast truncates it.
-                iaBuffer[iValue] = (int)(
-                    Math.Pow((int)(saArray[iValue]) - iMean, 2) + 0.5);
+                // A difference of up to 65535 squares past Int32.MaxValue, so the square is a long.
+                // The + 0.5 rounds the double returned by Math.Pow before the cast truncates it.
+                iaBuffer[iValue] = (long)(
+                    Math.Pow((long)(saArray[iValue]) - iMean, 2) + 0.5);
             }
             // Sum the differences
             lSum = 0;
@@ -378,7 +378,7 @@ namespace QUAMERA.HMES
                 lSum = lSum + iaBuffer[iValue];
             }
             // Calculate the sqrt of the sum divided by the array length
-            return (int)(Math.Sqrt((int)(lSum / iArrayLength)));
+            return (int)(Math.Sqrt(lSum / iArrayLength));
         }
 
         #endregion
