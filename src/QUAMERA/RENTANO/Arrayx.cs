@@ -633,7 +633,7 @@ namespace QUAMERA.HMES
 
             long lTotal;
 
-            int[] iaArray;
+            long[] iaArray;
 
 
             i = maArray.Length;
@@ -641,7 +641,7 @@ namespace QUAMERA.HMES
 
             try
             {
-                iaArray = new int[i];
+                iaArray = new long[i];
             }
             catch
             {
@@ -671,9 +671,8 @@ namespace QUAMERA.HMES
 
             for (iIndex = 0; iIndex < i; iIndex++)
             {
-                // The squared deviation of each truncated value is stored as an int and rounded; a
-                // deviation above about 46340 cannot fit.
-                iaArray[iIndex] = (int)(Math.Pow((int)maArray[iIndex] - iMean, 2) + 0.5);
+                // The squared deviation of each truncated value is stored as a long and rounded.
+                iaArray[iIndex] = (long)(Math.Pow((long)maArray[iIndex] - iMean, 2) + 0.5);
             }
 
 
@@ -689,7 +688,7 @@ namespace QUAMERA.HMES
             // The mean of the squares is divided by the count, as for a whole population,
             // truncated, and its square root is truncated again. Example: values 0 and 4 give mean
             // 2, squares 4 and 4, and a result of 2.
-            return (int)Math.Sqrt((int)(lTotal / i));
+            return (int)Math.Sqrt(lTotal / i);
         }
 
         public static bool IsNullOrEmpty(decimal[] maArray)
@@ -1737,7 +1736,7 @@ namespace QUAMERA.HMES
 
             long lTotal;
 
-            int[] iaArray;
+            long[] iaArray;
 
 
             i = daArray.Length;
@@ -1745,7 +1744,7 @@ namespace QUAMERA.HMES
 
             try
             {
-                iaArray = new int[i];
+                iaArray = new long[i];
             }
             catch
             {
@@ -1775,7 +1774,7 @@ namespace QUAMERA.HMES
 
             for (iIndex = 0; iIndex < i; iIndex++)
             {
-                iaArray[iIndex] = (int)(Math.Pow((int)daArray[iIndex] - iMean, 2) + 0.5);
+                iaArray[iIndex] = (long)(Math.Pow((long)daArray[iIndex] - iMean, 2) + 0.5);
             }
 
 
@@ -1790,7 +1789,7 @@ namespace QUAMERA.HMES
 
             // The mean of the squared deviations is divided by the count, as for a whole
             // population. The result is truncated to an int.
-            return (int)Math.Sqrt((int)(lTotal / i));
+            return (int)Math.Sqrt(lTotal / i);
         }
 
         public static bool IsNullOrEmpty(double[] daArray)
