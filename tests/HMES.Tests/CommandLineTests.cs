@@ -112,6 +112,9 @@ namespace HMES.Tests
             Assert.Equal(1, Run("-zz"));
             Assert.Equal(1, Run("-c", Path.Combine(m_zFolder, "missing.png"), "tif16u"));
             Assert.Equal(1, Run("-e", zPng, "-sideways"));
+            // A resample size that is not a number is refused, not converted at a size of zero.
+            Assert.Equal(1, Run("-c", zPng, "tif16u", "-r4xfour"));
+            Assert.False(File.Exists(Path.ChangeExtension(zPng, ".tif")));
         }
     }
 }
