@@ -273,6 +273,26 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void DatamapBlockLoadsIntoAMapOfAnotherSize()
+        {
+            // Opening a project reads its base map into the Datamap the program already holds.
+            Datamap cSaved = new Datamap();
+            Assert.True(cSaved.Allocate(5, 4));
+            cSaved.Array[3][4] = 60.0f;
+            cSaved.CalculateProperties();
+            MemoryStream cStream = new MemoryStream();
+            Assert.True(cSaved.WriteBlock(new BinaryWriter(cStream)));
+            cStream.Position = 0;
+
+            Datamap cOpened = new Datamap();
+            Assert.True(cOpened.Allocate(3, 2));
+            Assert.True(cOpened.ReadBlock(new BinaryReader(cStream)));
+            Assert.Equal(5, cOpened.Width);
+            Assert.Equal(4, cOpened.Array.Length);
+            Assert.Equal(60.0f, cOpened.Array[3][4]);
+        }
+
+        [Fact]
         public void InterfaceColorKeysAreUniqueAndCopiesStandApart()
         {
             var cColors = new InterfaceColors();
