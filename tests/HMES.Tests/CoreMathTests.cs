@@ -171,6 +171,18 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void StandardDeviationsHoldSquaresPastTheIntRange()
+        {
+            // Mean 16383; 65535 - 16383 = 49152, whose square passes Int32.MaxValue.
+            Assert.Equal(28377, Arrayx.GetStandardDeviation(new ushort[] { 0, 0, 0, 65535 }));
+            Assert.Equal(28377, Arrayx.GetStandardDeviation(new short[] { -32768, -32768, -32768, 32767 }));
+            Assert.Equal(28377, Arrayx.GetStandardDeviation(new int[] { 0, 0, 0, 65535 }));
+            Assert.Equal(28377, Arrayx.GetStandardDeviation(new uint[] { 0, 0, 0, 65535 }));
+            Assert.Equal(28377, Arrayx.GetStandardDeviation(new long[] { 0, 0, 0, 65535 }));
+            Assert.Equal(28377, Arrayx.GetStandardDeviation(new ulong[] { 0, 0, 0, 65535 }));
+        }
+
+        [Fact]
         public void RandomNumbersIncludeBothBounds()
         {
             // Devices cast GetNumber(0, n - 1) to an enum of n values, so the maximum must be
