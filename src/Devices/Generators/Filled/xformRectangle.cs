@@ -517,7 +517,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			if ((bool)e.Result) { this.xucPreviewBitmapMain.PreviewDatamapPanel.Refresh(); }
+			if (e.Error == null && (bool)e.Result) { this.xucPreviewBitmapMain.PreviewDatamapPanel.Refresh(); }
 			int nExecuteTime = this.m_cRectangleDeviceLocal.ExecuteTime;
 			this.xucPreviewBitmapMain.SetTimeToBuildCaption(nExecuteTime);
 			this.simpleButtonOK.Enabled = true;
