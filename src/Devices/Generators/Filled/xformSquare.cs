@@ -649,7 +649,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      if ((bool)e.Result)
+      if (e.Error == null && (bool)e.Result)
         xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
 
       // The caption shows the device's ExecuteTime even when Execute was skipped for that run.
