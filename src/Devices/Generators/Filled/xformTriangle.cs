@@ -1029,8 +1029,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 m_cTriangleDeviceLocal.Execute(xucPreviewBitmapMain.PreviewDatamapPanel.DatamapModified,
                     m_backgroundWorker);
             xucPreviewBitmapMain.PreviewDatamapPanel.Draw();
-            // Always true, so RunWorkerCompleted always refreshes the panel. An exception here
-            // would leave e.Result unreadable in RunWorkerCompleted.
+            // Always true, so RunWorkerCompleted always refreshes the panel. After an exception
+            // here RunWorkerCompleted sees e.Error, skips the refresh and re-enables the form.
             e.Result = true;
         }
 
@@ -1053,7 +1053,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         /// <param name="e"></param>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             int nTime = m_cTriangleDeviceLocal.ExecuteTime;
             xucPreviewBitmapMain.SetTimeToBuildCaption(nTime);
