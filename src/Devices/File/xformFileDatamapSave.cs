@@ -144,10 +144,10 @@ namespace QUAMERA.HMES.Devices.File
             DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // Get filespec from a file Save dialog
-            m_cDatamapSaveDevice.Filespec = FileDialogx.GetHeightmapSaveFilespec(buttonEditFilespec.Text);
+            string filespec = FileDialogx.GetHeightmapSaveFilespec(buttonEditFilespec.Text);
 
             // Show selected filespec in user interface
-            buttonEditFilespec.Text = m_cDatamapSaveDevice.Filespec;
+            buttonEditFilespec.Text = filespec;
 
             return;
         }
