@@ -778,12 +778,14 @@ namespace QUAMERA.HMES.Devices.Biome
 
             if (!m_nIsBackgroundWorkerBusy)
             {
-                // OK, Cancel, Build and the caption close button stay disabled for the whole
-                // build, so the form cannot be accepted or closed while the shared device and
-                // bitmap are still being written. RunWorkerCompleted turns them back on.
+                // OK, Cancel, Build, the editing controls and the caption close button stay
+                // disabled for the whole build, so the form cannot be accepted, edited or closed
+                // while the shared device and bitmap are still being written. RunWorkerCompleted
+                // turns them back on.
                 simpleButtonOK.Enabled = false;
                 simpleButtonCancel.Enabled = false;
                 simpleButtonBuild.Enabled = false;
+                SetEditControlsEnabled(false);
                 FormCloseButton.Enable(this, false);
 
                 xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
@@ -862,6 +864,7 @@ namespace QUAMERA.HMES.Devices.Biome
             simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
             simpleButtonBuild.Enabled = true;
+            SetEditControlsEnabled(true);
             FormCloseButton.Enable(this, true);
 
             // The progress bar returns to zero so that the next build starts from empty.
@@ -880,6 +883,19 @@ namespace QUAMERA.HMES.Devices.Biome
             // instead of setting the flag again. Several requests made during one build collapse
             // into a single rebuild.
             if (m_nIsBackgroundWorkerRunPending) { m_nIsBackgroundWorkerRunPending = false; DrawPreview(); }
+        }
+
+        private void SetEditControlsEnabled(bool enabled)
+        {
+            simpleButtonPaste.Enabled = enabled;
+            simpleButtonReset.Enabled = enabled;
+            simpleButtonDefault.Enabled = enabled;
+            groupControlParameters.Enabled = enabled;
+            groupControlRed.Enabled = enabled;
+            groupControlGreen.Enabled = enabled;
+            groupControlBlue.Enabled = enabled;
+            groupControlAlpha.Enabled = enabled;
+            groupControlFile.Enabled = enabled;
         }
 
         protected override bool SupportAdvancedTitlePainting { get { return false; } }
