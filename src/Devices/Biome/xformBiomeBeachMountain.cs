@@ -840,11 +840,12 @@ namespace QUAMERA.HMES.Devices.Biome
 			}
 			if (!m_nIsBackgroundWorkerBusy)
 			{
-				// OK, Cancel, Build and the close box are disabled so the dialog cannot be
-				// committed or closed during a build.
+				// OK, Cancel, Build, the editing controls and the close box are disabled so the
+				// dialog cannot be committed, edited or closed during a build.
 				simpleButtonOK.Enabled = false;
 				simpleButtonCancel.Enabled = false;
 				simpleButtonBuild.Enabled = false;
+				SetEditControlsEnabled(false);
 				QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, false);
 				xucPreviewOpenGLMain.SetTimeToBuild(Resources.z_building);
 				xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
@@ -917,6 +918,7 @@ namespace QUAMERA.HMES.Devices.Biome
 			simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
 			simpleButtonBuild.Enabled = true;
+			SetEditControlsEnabled(true);
 			QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, true);
 			progressBarControlBuild.Position = 0;
 			if (m_nBuildWithBuildButton)
@@ -932,6 +934,19 @@ namespace QUAMERA.HMES.Devices.Biome
 				m_nIsBackgroundWorkerRunPending = false;
 				DrawPreview();
 			}
+		}
+
+		private void SetEditControlsEnabled(bool enabled)
+		{
+			simpleButtonPaste.Enabled = enabled;
+			simpleButtonReset.Enabled = enabled;
+			simpleButtonDefault.Enabled = enabled;
+			groupControlParameters.Enabled = enabled;
+			groupControlRed.Enabled = enabled;
+			groupControlGreen.Enabled = enabled;
+			groupControlBlue.Enabled = enabled;
+			groupControlAlpha.Enabled = enabled;
+			groupControlFile.Enabled = enabled;
 		}
 
 		protected override void Dispose(bool disposing)
