@@ -430,16 +430,12 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
                 // ---
 
-                if (Enumx.ParseIntString(aFields[iFieldCount++], out EBlockIdentifier nDeviceIdentifier))
-                    m_eDeviceIdentifier = nDeviceIdentifier;
-                else
+                if (!Enumx.ParseIntString(aFields[iFieldCount++], out EBlockIdentifier nDeviceIdentifier))
                     throw new FormatException();
 
                 // ---
 
-                if (Enumx.ParseIntString(aFields[iFieldCount++], out EDeviceGroup nDeviceGroup))
-                    m_eDeviceGroup = nDeviceGroup;
-                else
+                if (!Enumx.ParseIntString(aFields[iFieldCount++], out EDeviceGroup nDeviceGroup))
                     throw new FormatException();
 
                 // ---
@@ -500,6 +496,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
                 // ---
 
+                m_eDeviceIdentifier = nDeviceIdentifier;
+                m_eDeviceGroup = nDeviceGroup;
+
                 ValidateProperties();
 
                 return true;
@@ -508,7 +507,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
             {
                 // Any failed field resets the six properties to their defaults. This keeps the
                 // device from being left with a mix of parsed and old values. The identifier and
-                // group may already have been overwritten by this point.
+                // group are only taken once every field has parsed.
                 Default();
                 return false;
             }
