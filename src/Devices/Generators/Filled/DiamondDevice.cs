@@ -383,15 +383,11 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
 
                 // Device information
 
-                if (Enumx.ParseIntString(zFields[iField++], out EBlockIdentifier eDeviceIdentifier) == true) {
-                    m_eDeviceIdentifier = eDeviceIdentifier;
-                }
+                if (Enumx.ParseIntString(zFields[iField++], out EBlockIdentifier eDeviceIdentifier) == true) { }
                 else {
                     throw new FormatException();
                 }
-                if (Enumx.ParseIntString(zFields[iField++], out EDeviceGroup eDeviceGroup) == true) {
-                    m_eDeviceGroup = eDeviceGroup;
-                }
+                if (Enumx.ParseIntString(zFields[iField++], out EDeviceGroup eDeviceGroup) == true) { }
                 else {
                     throw new FormatException();
                 }
@@ -445,6 +441,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
 
                 // Store the Properties
 
+                m_eDeviceIdentifier = eDeviceIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
                 m_iXOffset = iXOffset;
                 m_iYOffset = iYOffset;
                 m_iWidth = iWidth;
