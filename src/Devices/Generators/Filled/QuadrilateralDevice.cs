@@ -451,22 +451,14 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				}
 
 				// Device identifier
-				if (Enumx.ParseIntString(zValues[nValueIndex++], out eBlockIdentifier))
-				{
-					m_eDeviceIdentifier = eBlockIdentifier;
-				}
-				else
+				if (!Enumx.ParseIntString(zValues[nValueIndex++], out eBlockIdentifier))
 				{
 					// Syntax error - Leave current value as is
 					throw new FormatException();
 				}
 
 				// Device group
-				if (Enumx.ParseIntString(zValues[nValueIndex++], out eDeviceGroup))
-				{
-					m_eDeviceGroup = eDeviceGroup;
-				}
-				else
+				if (!Enumx.ParseIntString(zValues[nValueIndex++], out eDeviceGroup))
 				{
 					// Syntax error - Leave current value as is
 					throw new FormatException();
@@ -607,6 +599,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				}
 
 				// Parse ok!
+				m_eDeviceIdentifier = eBlockIdentifier;
+				m_eDeviceGroup = eDeviceGroup;
 
 				// Limit values
 				ValidateProperties();
