@@ -490,21 +490,13 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         }
 
         EBlockIdentifier eBlockIdentifier;
-        if(Enumx.ParseIntString<EBlockIdentifier>(zSplit[iIndex++], out eBlockIdentifier))
-        {
-          m_eDeviceIdentifier = eBlockIdentifier;
-        }
-        else
+        if(!Enumx.ParseIntString<EBlockIdentifier>(zSplit[iIndex++], out eBlockIdentifier))
         {
           throw new FormatException();
         }
 
         EDeviceGroup eDeviceGroup;
-        if(Enumx.ParseIntString<EDeviceGroup>(zSplit[iIndex++], out eDeviceGroup))
-        {
-          m_eDeviceGroup = eDeviceGroup;
-        }
-        else
+        if(!Enumx.ParseIntString<EDeviceGroup>(zSplit[iIndex++], out eDeviceGroup))
         {
           throw new FormatException();
         }
@@ -592,6 +584,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
           throw new FormatException();
         }
         
+        m_eDeviceIdentifier = eBlockIdentifier;
+        m_eDeviceGroup = eDeviceGroup;
+
         //Validate parameters
         ValidateProperties();
 
