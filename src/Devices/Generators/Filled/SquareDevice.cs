@@ -384,20 +384,12 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         }
         Int32 iIndex = 0;
         TSworld.EBlockIdentifier eNewDeviceIdentifier;
-        if (Enumx.ParseIntString(zSplit[iIndex++], out eNewDeviceIdentifier) == true)
-        {
-          this.m_eDeviceIdentifier = eNewDeviceIdentifier;
-        }
-        else
+        if (Enumx.ParseIntString(zSplit[iIndex++], out eNewDeviceIdentifier) != true)
         {
           throw new FormatException();
         }
         BDevice.EDeviceGroup eNewDeviceGroup;
-        if (Enumx.ParseIntString(zSplit[iIndex++], out eNewDeviceGroup) == true)
-        {
-          this.m_eDeviceGroup = eNewDeviceGroup;
-        }
-        else
+        if (Enumx.ParseIntString(zSplit[iIndex++], out eNewDeviceGroup) != true)
         {
           throw new FormatException();
         }
@@ -464,6 +456,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         {
           throw new FormatException();
         }
+        this.m_eDeviceIdentifier = eNewDeviceIdentifier;
+        this.m_eDeviceGroup = eNewDeviceGroup;
         // Parsed numbers are only checked for format, so range limits are applied here.
         this.ValidateProperties();
         return true; //Success, return OK.
