@@ -403,9 +403,9 @@ namespace QUAMERA.HMES.Devices.Biome
 				cData.Append(",");
 				cData.Append(m_zDeviceTitle);
 				cData.Append(",");
-				cData.Append(m_zDeviceName);
+				cData.Append(m_zDeviceName.Replace(',', ' '));
 				cData.Append(",");
-				cData.Append(m_zDeviceComment);
+				cData.Append(m_zDeviceComment.Replace(',', ' '));
 				cData.Append(",");
 				cData.Append(Enumx.ToIntToString(m_eSplatBlendMode));
 				cData.Append(",");
@@ -450,8 +450,8 @@ namespace QUAMERA.HMES.Devices.Biome
 				string[] zPropertyFields = zProperties.Split(',');
 
 				// The expected count is 17: identifier, group, title, name and comment, then the
-				// 12 settings. A comma inside the name, comment or filespec adds fields, so such a
-				// string is rejected here.
+				// 12 settings. A comma inside the filespec adds fields, so such a string is
+				// rejected here.
 				if (zPropertyFields.Length != (PROPERTIES_COUNT + 5)) throw new FormatException();
 
 				// Identifier
