@@ -341,9 +341,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         zBuilder.Append(",");
         zBuilder.Append(this.m_zDeviceTitle);
         zBuilder.Append(",");
-        zBuilder.Append(this.m_zDeviceName);
+        zBuilder.Append(this.m_zDeviceName.Replace(',', ' '));
         zBuilder.Append(",");
-        zBuilder.Append(this.m_zDeviceComment);
+        zBuilder.Append(this.m_zDeviceComment.Replace(',', ' '));
         zBuilder.Append(",");
         zBuilder.Append(this.m_iXOffset.ToString());
         zBuilder.Append(",");
@@ -376,8 +376,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
       {
         String[] zSplit = zProperties.Split(',');
         // The line holds 5 header fields (identifier, group, title, name, comment) plus the 6
-        // properties, for 11 in total. A name or comment containing a comma adds fields, so such a
-        // line is rejected.
+        // properties, for 11 in total. CreatePropertiesString writes the name and comment with
+        // their commas made spaces, so they add no fields.
         if (zSplit.Length != PROPERTIES_COUNT + 5)
         {
           throw new FormatException();
