@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 using QUAMERA.HMES;
@@ -147,6 +149,55 @@ namespace HMES.Tests
             Assert.True(cCircle.Execute((BackgroundWorker)null));
             Assert.Equal(80.0f, cCircle.Datamap.Array[16][16]);
             Assert.Equal(10.0f, cCircle.Datamap.Array[0][0]);
+        }
+
+        // Copy and Paste of a device dialog: the settings as text, and back.
+        private static string Copy(BDevice cDevice) => (string)typeof(BDevice).GetMethod("CreatePropertiesString", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cDevice, null);
+        private static bool Paste(BDevice cDevice, string zText) => (bool)typeof(BDevice).GetMethod("ParsePropertiesString", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cDevice, new object[] { zText });
+
+        [Theory]
+        [InlineData("GeneratorFilledCircleDevice", "OutsideValue")]
+        [InlineData("GeneratorFilledDiamondDevice", "OutsideValue")]
+        [InlineData("GeneratorFilledQuadrilateralDevice", "OutsideValue")]
+        [InlineData("GeneratorFilledRectangleDevice", "OutsideValue")]
+        [InlineData("GeneratorFilledSquareDevice", "OutsideValue")]
+        [InlineData("GeneratorFilledTriangleDevice", "OutsideValue")]
+        [InlineData("BiomeBeachIslandDevice", "SteepFalloff")]
+        [InlineData("BiomeBeachMountainDevice", "SteepFalloff")]
+        [InlineData("BiomeMeadowMountainDevice", "SteepFalloff")]
+        public void CopiedSettingsPasteBackUnderADecimalCommaWithACommaInTheComment(string zProperty, string zValue)
+        {
+            CultureInfo cCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Type tDevice = typeof(DeviceManager).GetProperty(zProperty).PropertyType;
+                BDevice cSource = (BDevice)Activator.CreateInstance(tDevice), cTarget = (BDevice)Activator.CreateInstance(tDevice);
+                tDevice.GetProperty(zValue).SetValue(cSource, 12.5f);
+                cSource.Comment = "north, wet";
+                string zText = Copy(cSource);
+                Assert.True(Paste(cTarget, zText), zText);
+                Assert.Equal(12.5f, tDevice.GetProperty(zValue).GetValue(cTarget));
+                Assert.Equal("north  wet", cTarget.Comment);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cCulture; }
+        }
+
+        // Two shapes whose settings have the same number of fields: pasting one into the other is refused
+        // and leaves the device its own identifier.
+        [Theory]
+        [InlineData("GeneratorFilledCircleDevice", "GeneratorFilledSquareDevice")]
+        [InlineData("GeneratorFilledSquareDevice", "GeneratorFilledCircleDevice")]
+        [InlineData("GeneratorFilledDiamondDevice", "GeneratorFilledRectangleDevice")]
+        [InlineData("GeneratorFilledRectangleDevice", "GeneratorFilledDiamondDevice")]
+        public void PastingAnotherShapesSettingsKeepsTheDevicesIdentifier(string zProperty, string zOther)
+        {
+            DeviceManager cDeviceManager = new DeviceManager();
+            BDevice cDevice = MenuDevice(cDeviceManager, zProperty, out _), cOther = MenuDevice(cDeviceManager, zOther, out _);
+            var eIdentifier = cDevice.Identifier;
+
+            Assert.False(Paste(cDevice, Copy(cOther)));
+            Assert.Equal(eIdentifier, cDevice.Identifier);
         }
 
         [Theory]
