@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using QUAMERA.HMES.Editor.Viewport;
@@ -485,10 +486,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 zResult.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.StandardDeviation));
                 zResult.Append(",");
 
-                zResult.Append(Convert.ToString(m_cNoisemap.OutputRange));
+                zResult.Append(Convert.ToString(m_cNoisemap.OutputRange, CultureInfo.InvariantCulture));
                 zResult.Append(",");
 
-                zResult.Append(Convert.ToString(m_cNoisemap.OutputOffset));
+                zResult.Append(Convert.ToString(m_cNoisemap.OutputOffset, CultureInfo.InvariantCulture));
                 zResult.Append(",");
 
                 zResult.Append(Enumx.ToIntToString(m_cNoisemap.SmoothStyle));
@@ -599,7 +600,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     throw new FormatException();
                 }
 
-                if (double.TryParse(tProperties[iCount++], out dTempDouble))
+                if (double.TryParse(tProperties[iCount++], NumberStyles.Float, CultureInfo.InvariantCulture, out dTempDouble))
                 {
                     m_cNoisemap.OutputRange = dTempDouble;
                 }
@@ -608,7 +609,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     throw new FormatException();
                 }
 
-                if (double.TryParse(tProperties[iCount++], out dTempDouble))
+                if (double.TryParse(tProperties[iCount++], NumberStyles.Float, CultureInfo.InvariantCulture, out dTempDouble))
                 {
                     m_cNoisemap.OutputOffset = dTempDouble;
                 }
