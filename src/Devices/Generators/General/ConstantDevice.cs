@@ -264,20 +264,19 @@ namespace QUAMERA.HMES.Devices.Generators.General
                     throw new FormatException ( );
 
                 // Fields are consumed strictly in the order CreatePropertiesString appends them.
-                if ( Enumx.ParseIntString ( zSplit [ nIndex++ ], out eDeviceIdentifier ) )
-                    m_eDeviceIdentifier = eDeviceIdentifier;
-                else
+                if ( !Enumx.ParseIntString ( zSplit [ nIndex++ ], out eDeviceIdentifier ) )
                     throw new FormatException ( );
 
-                if ( Enumx.ParseIntString ( zSplit [ nIndex++ ], out eDeviceGroup ) )
-                    m_eDeviceGroup = eDeviceGroup;
-                else
+                if ( !Enumx.ParseIntString ( zSplit [ nIndex++ ], out eDeviceGroup ) )
                     throw new FormatException ( );
 
                 // The title is only checked against this device's own title, never assigned. A
                 // mismatch means the string belongs to another device.
                 if ( !zSplit [ nIndex++ ].Equals ( m_zDeviceTitle ) )
                     throw new FormatException ( );
+
+                m_eDeviceIdentifier = eDeviceIdentifier;
+                m_eDeviceGroup      = eDeviceGroup;
 
                 String zName    = zSplit [ nIndex++ ];
                 // Truncate to 32 characters to match the binary slot width, so a parsed name can
