@@ -408,20 +408,12 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
           throw new FormatException();
         }
 
-        if (Enumx.ParseIntString(zArguments[iIndex++], out eDeviceIdentifier))
-        {
-          m_eDeviceIdentifier = eDeviceIdentifier;
-        }
-        else
+        if (Enumx.ParseIntString(zArguments[iIndex++], out eDeviceIdentifier) == false)
         {
           throw new FormatException();
         }
 
-        if (Enumx.ParseIntString(zArguments[iIndex++], out eDeviceGroup))
-        {
-          m_eDeviceGroup = eDeviceGroup;
-        }
-        else
+        if (Enumx.ParseIntString(zArguments[iIndex++], out eDeviceGroup) == false)
         {
           throw new FormatException();
         }
@@ -432,6 +424,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         {
           throw new FormatException();
         }
+
+        m_eDeviceIdentifier = eDeviceIdentifier;
+        m_eDeviceGroup = eDeviceGroup;
 
         string zName = zArguments[iIndex++];
         // Name and comment are cut to 32 characters to match the fixed 32-character fields written
