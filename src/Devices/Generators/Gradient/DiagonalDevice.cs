@@ -341,20 +341,12 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new FormatException();
 
                 //Base Device
-                if (Enumx.ParseIntString(zSplit[i++], out eBlockIdentifier))
-                {
-                    m_eDeviceIdentifier = eBlockIdentifier;
-                }
-                else
+                if (Enumx.ParseIntString(zSplit[i++], out eBlockIdentifier) == false)
                 {
                     throw new FormatException();
                 }
 
-                if (Enumx.ParseIntString(zSplit[i++], out eDeviceGroup))
-                {
-                    m_eDeviceGroup = eDeviceGroup;
-                }
-                else
+                if (Enumx.ParseIntString(zSplit[i++], out eDeviceGroup) == false)
                 {
                     throw new FormatException();
                 }
@@ -364,6 +356,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new FormatException();
                 }
+
+                m_eDeviceIdentifier = eBlockIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
+
                 String zName = zSplit[i++];
                 // Cut to 32 characters so the name fits the fixed field written to project files.
                 m_zDeviceName = zName.Length > 32 ? zName[..32] : zName;
