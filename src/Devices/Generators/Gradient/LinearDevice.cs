@@ -345,12 +345,14 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 // fields, so such a line fails here and falls back to defaults.
                 if (zSplitString.Length is not 14) throw (new FormatException());
 
-                if (zSplitString[iIndex++].ParseIntString(out EBlockIdentifier nBlockIdentifier)) m_eDeviceIdentifier = nBlockIdentifier; else throw (new FormatException());
-                if (zSplitString[iIndex++].ParseIntString(out EDeviceGroup nDeviceGroup)) m_eDeviceGroup = nDeviceGroup; else throw (new FormatException());
+                if (!zSplitString[iIndex++].ParseIntString(out EBlockIdentifier nBlockIdentifier)) throw (new FormatException());
+                if (!zSplitString[iIndex++].ParseIntString(out EDeviceGroup nDeviceGroup)) throw (new FormatException());
                 // The title is not read back but must equal this device's own resource title.
                 // Lines from another device type, or written under a different resource title, are
                 // rejected.
                 if (!string.Equals(zSplitString[iIndex++], m_zDeviceTitle)) throw (new FormatException());
+                m_eDeviceIdentifier = nBlockIdentifier;
+                m_eDeviceGroup = nDeviceGroup;
 
                 string zName = zSplitString[iIndex++];
                 // Names and comments are cut to 32 characters so they fit the 32-character fields
