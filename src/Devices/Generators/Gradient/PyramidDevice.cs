@@ -399,21 +399,13 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 }
 
                 // Device identifier.
-                if (nProperties[i++].ParseIntString<EBlockIdentifier>(out EBlockIdentifier eDeviceIdentifier))
-                {
-                    m_eDeviceIdentifier = eDeviceIdentifier;
-                }
-                else
+                if (nProperties[i++].ParseIntString<EBlockIdentifier>(out EBlockIdentifier eDeviceIdentifier) == false)
                 {
                     throw new System.FormatException();
                 }
 
                 // Device group.
-                if (nProperties[i++].ParseIntString<EDeviceGroup>(out EDeviceGroup eDeviceGroup))
-                {
-                    m_eDeviceGroup = eDeviceGroup;
-                }
-                else
+                if (nProperties[i++].ParseIntString<EDeviceGroup>(out EDeviceGroup eDeviceGroup) == false)
                 {
                     throw new System.FormatException();
                 }
@@ -423,6 +415,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new System.FormatException();
                 }
+
+                m_eDeviceIdentifier = eDeviceIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
 
                 // Device name.
                 String zDeviceName = nProperties[i++];
