@@ -455,13 +455,13 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				// followed by the seven properties, so exactly 12 comma-separated fields are
 				// required. A name or comment containing a comma adds fields and fails this check.
 				if (zString.Length != PROPERTIES_COUNT + 5) throw(new ThreadStateException());
-				if (Enumx.ParseIntString<EBlockIdentifier>(zString[i++], out EBlockIdentifier eIdentifier)) m_eDeviceIdentifier = eIdentifier;
-				else throw(new ThreadStateException());
-				if (Enumx.ParseIntString<EDeviceGroup>(zString[i++], out EDeviceGroup eGroup)) m_eDeviceGroup = eGroup;
-				else throw(new ThreadStateException());
+				if (Enumx.ParseIntString<EBlockIdentifier>(zString[i++], out EBlockIdentifier eIdentifier) == false) throw(new ThreadStateException());
+				if (Enumx.ParseIntString<EDeviceGroup>(zString[i++], out EDeviceGroup eGroup) == false) throw(new ThreadStateException());
 				// The title is not stored from the string. It must equal this device's own title,
 				// which rejects strings made by another device type.
 				if (string.Equals(zString[i++], m_zDeviceTitle) == false) throw(new ThreadStateException());
+				m_eDeviceIdentifier = eIdentifier;
+				m_eDeviceGroup = eGroup;
 				string zName = zString[i++];
 				// The name is cut to the same maximum length used for the file block, so both
 				// formats hold the same limit.
