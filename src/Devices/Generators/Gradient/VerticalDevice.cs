@@ -499,20 +499,12 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                     throw new FormatException();
                 }
 
-                if (Enumx.ParseIntString(zSplit[i++], out EBlockIdentifier eBlockIdentifier))
-                {
-                    m_eDeviceIdentifier = eBlockIdentifier;
-                }
-                else
+                if (Enumx.ParseIntString(zSplit[i++], out EBlockIdentifier eBlockIdentifier) == false)
                 {
                     throw new FormatException();
                 }
 
-                if (Enumx.ParseIntString(zSplit[i++], out EDeviceGroup eDeviceGroup))
-                {
-                    m_eDeviceGroup = eDeviceGroup;
-                }
-                else
+                if (Enumx.ParseIntString(zSplit[i++], out EDeviceGroup eDeviceGroup) == false)
                 {
                     throw new FormatException();
                 }
@@ -523,6 +515,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 {
                     throw new FormatException();
                 }
+
+                m_eDeviceIdentifier = eBlockIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
 
                 string zName = zSplit[i++];
                 // Name and comment are cut to FILE_BLOCK_PROPERTIES_LENGTH (32) characters, the
