@@ -540,24 +540,13 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 }
 
                 // parse values
-                if (Enumx.ParseIntString(azValues[nIndexString++], out EBlockIdentifier eIdentifier))
-                {
-                    // Fields are assigned as they are parsed. If a later field fails, the catch
-                    // calls Default, which resets the brick settings, but the identifier, group,
-                    // name and comment keep their newly parsed values.
-                    m_eDeviceIdentifier = eIdentifier;
-                }
-                else
+                if (Enumx.ParseIntString(azValues[nIndexString++], out EBlockIdentifier eIdentifier) == false)
                 {
                     // error
                     throw new FormatException();
                 }
 
-                if (Enumx.ParseIntString(azValues[nIndexString++], out EDeviceGroup eGroup))
-                {
-                    m_eDeviceGroup = eGroup;
-                }
-                else
+                if (Enumx.ParseIntString(azValues[nIndexString++], out EDeviceGroup eGroup) == false)
                 {
                     // error
                     throw new FormatException();
@@ -570,6 +559,12 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                     // error
                     throw new FormatException();
                 }
+
+                // Fields are assigned as they are parsed. If a later field fails, the catch
+                // calls Default, which resets the brick settings, but the identifier, group,
+                // name and comment keep their newly parsed values.
+                m_eDeviceIdentifier = eIdentifier;
+                m_eDeviceGroup = eGroup;
 
                 string zName = azValues[nIndexString++];
                 // The name is cut to 32 characters to fit the fixed field written by WriteBlock,
