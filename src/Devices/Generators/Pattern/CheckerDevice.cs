@@ -373,22 +373,14 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
                 FileFormats.Hmes.TSworld.EBlockIdentifier eBlockIdentifier;
 
-                if (Enumx.ParseIntString<FileFormats.Hmes.TSworld.EBlockIdentifier>(zParameters[iIndex++], out eBlockIdentifier) == true)
-                {
-                    m_eDeviceIdentifier = eBlockIdentifier;
-                }
-                else
+                if (Enumx.ParseIntString<FileFormats.Hmes.TSworld.EBlockIdentifier>(zParameters[iIndex++], out eBlockIdentifier) == false)
                 {
                     throw (new FormatException());
                 }
 
                 QUAMERA.HMES.Devices.BDevice.EDeviceGroup eDeviceGroup;
 
-                if (Enumx.ParseIntString<QUAMERA.HMES.Devices.BDevice.EDeviceGroup>(zParameters[iIndex++], out eDeviceGroup) == true)
-                {
-                    m_eDeviceGroup = eDeviceGroup;
-                }
-                else
+                if (Enumx.ParseIntString<QUAMERA.HMES.Devices.BDevice.EDeviceGroup>(zParameters[iIndex++], out eDeviceGroup) == false)
                 {
                     throw (new FormatException());
                 }
@@ -399,6 +391,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 {
                     throw (new FormatException());
                 }
+
+                m_eDeviceIdentifier = eBlockIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
 
                 string zName     = zParameters[iIndex++];
                 // Trimmed to 32 characters, the width the binary block stores for these strings.
