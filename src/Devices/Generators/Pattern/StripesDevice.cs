@@ -365,21 +365,13 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 // the count and rejects the whole string.
                 if (zSplit.Length != (2 + 2 + 5)) throw new FormatException();
 
-                if (Enumx.ParseIntString<DID.EBlockIdentifier>(zSplit[iIndex++], out var eDeviceIdentifier))
-                {
-                    this.m_eDeviceIdentifier = eDeviceIdentifier;
-                }
-                else
+                if (Enumx.ParseIntString<DID.EBlockIdentifier>(zSplit[iIndex++], out var eDeviceIdentifier) == false)
                 {
                     throw new FormatException();
                 }
 
                 // Device Group
-                if (Enumx.ParseIntString<EDeviceGroup>(zSplit[iIndex++], out EDeviceGroup eDeviceGroup))
-                {
-                    this.m_eDeviceGroup = eDeviceGroup;
-                }
-                else
+                if (Enumx.ParseIntString<EDeviceGroup>(zSplit[iIndex++], out EDeviceGroup eDeviceGroup) == false)
                 {
                     throw new FormatException();
                 }
@@ -387,6 +379,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 //1
                 if (!zSplit[iIndex++].Equals(m_zDeviceTitle))
                     throw new FormatException();
+
+                this.m_eDeviceIdentifier = eDeviceIdentifier;
+                this.m_eDeviceGroup = eDeviceGroup;
 
                 //2
                 var zName = zSplit[iIndex++];
