@@ -380,7 +380,6 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 if (Enumx.ParseIntString<EBlockIdentifier>(zValues[i], out eDeviceIdentifier))
                 {
                     i++;
-                    m_eDeviceIdentifier = eDeviceIdentifier;
                 }
                 else
                 {
@@ -390,7 +389,6 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 if (Enumx.ParseIntString<EDeviceGroup>(zValues[i], out eDeviceGroup))
                 {
                     i++;
-                    m_eDeviceGroup = eDeviceGroup;
                 }
                 else
                 {
@@ -407,6 +405,9 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 {
                     throw new FormatException();
                 }
+
+                m_eDeviceIdentifier = eDeviceIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
 
                 // Longer values are cut to 32 characters, the width of the file block string
                 // fields.
