@@ -360,7 +360,6 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 if (Enumx.ParseIntString<EBlockIdentifier>(zValues[i], out eDeviceIdentifier))
                 {
                     i++;
-                    m_eDeviceIdentifier = eDeviceIdentifier;
                 }
                 else
                 {
@@ -370,7 +369,6 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 if (Enumx.ParseIntString<EDeviceGroup>(zValues[i], out eDeviceGroup))
                 {
                     i++;
-                    m_eDeviceGroup = eDeviceGroup;
                 }
                 else
                 {
@@ -387,6 +385,9 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 {
                     throw new FormatException();
                 }
+
+                m_eDeviceIdentifier = eDeviceIdentifier;
+                m_eDeviceGroup = eDeviceGroup;
 
                 // Cut to 32 characters to fit the file block string field.
                 m_zDeviceName = zValues[i].Length > 32 ? zValues[i].Substring(0, 32) : zValues[i];
