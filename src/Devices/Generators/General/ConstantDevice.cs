@@ -230,9 +230,9 @@ namespace QUAMERA.HMES.Devices.Generators.General
                 cStringBuilder.Append ( m_zDeviceTitle );
                 cStringBuilder.Append ( "," );
 
-                cStringBuilder.Append ( m_zDeviceName );
+                cStringBuilder.Append ( m_zDeviceName?.Replace ( ",", String.Empty ) );
                 cStringBuilder.Append ( "," );
-                cStringBuilder.Append ( m_zDeviceComment );
+                cStringBuilder.Append ( m_zDeviceComment?.Replace ( ",", String.Empty ) );
                 cStringBuilder.Append ( "," );
                 // "G9" gives enough digits for a Single to parse back to the same value.
                 cStringBuilder.Append ( m_fConstantValue.ToString ( "G9", CultureInfo.InvariantCulture ) );
