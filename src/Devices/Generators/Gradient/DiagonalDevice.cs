@@ -292,9 +292,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 zSB.Append(",");
                 zSB.Append(m_zDeviceTitle);
                 zSB.Append(",");
-                zSB.Append(m_zDeviceName);
+                zSB.Append(m_zDeviceName?.Replace(",", string.Empty));
                 zSB.Append(",");
-                zSB.Append(m_zDeviceComment);
+                zSB.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 zSB.Append(",");
                 zSB.Append(Enumx.ToIntToString(m_eDirection));
                 zSB.Append(",");
