@@ -391,9 +391,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				zProperties.Append(",");
 				zProperties.Append(m_zDeviceTitle);
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceName);
+				zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceComment);
+				zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
 				zProperties.Append(",");
 	
 				zProperties.Append(m_iX.ToString());
