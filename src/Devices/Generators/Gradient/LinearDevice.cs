@@ -299,9 +299,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 builder.Append(",");
                 builder.Append(m_zDeviceTitle);
                 builder.Append(",");
-                builder.Append(m_zDeviceName);
+                builder.Append(m_zDeviceName?.Replace(",", string.Empty));
                 builder.Append(",");
-                builder.Append(m_zDeviceComment);
+                builder.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 builder.Append(",");
                 builder.Append(m_iX.ToString());
                 builder.Append(",");
