@@ -349,9 +349,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 zString.Append(",");
                 zString.Append(m_zDeviceTitle);
                 zString.Append(",");
-                zString.Append(m_zDeviceName);
+                zString.Append(m_zDeviceName?.Replace(",", string.Empty));
                 zString.Append(",");
-                zString.Append(m_zDeviceComment);
+                zString.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 zString.Append(",");
                 // The field order here must match the read order in ParsePropertiesString. Any
                 // change has to be made in both places.
