@@ -413,9 +413,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				sbTemp.Append(",");
 				sbTemp.Append(m_zDeviceTitle);
 				sbTemp.Append(",");
-				sbTemp.Append(m_zDeviceName);
+				sbTemp.Append(m_zDeviceName?.Replace(",", string.Empty));
 				sbTemp.Append(",");
-				sbTemp.Append(m_zDeviceComment);
+				sbTemp.Append(m_zDeviceComment?.Replace(",", string.Empty));
 				sbTemp.Append(",");
 				sbTemp.Append(m_iX.ToString());
 				sbTemp.Append(",");
