@@ -471,10 +471,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 zResult.Append(m_zDeviceTitle);
                 zResult.Append(",");
 
-                zResult.Append(m_zDeviceName);
+                zResult.Append(m_zDeviceName?.Replace(",", string.Empty));
                 zResult.Append(",");
 
-                zResult.Append(m_zDeviceComment);
+                zResult.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 zResult.Append(",");
 
                 zResult.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.Seed));
