@@ -686,9 +686,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				cValue.Append(m_zDeviceTitle);
 				cValue.Append(",");
 				
-				cValue.Append(m_zDeviceName);
+				cValue.Append(m_zDeviceName?.Replace(",", string.Empty));
 				cValue.Append(",");
-				cValue.Append(m_zDeviceComment);
+				cValue.Append(m_zDeviceComment?.Replace(",", string.Empty));
 				cValue.Append(",");
 					
 				cValue.Append(Convert.ToString(m_cNoisemap.OffsetX));
