@@ -560,9 +560,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             cStringBuilder.Append(zDelimiter);
             cStringBuilder.Append(m_zDeviceTitle);
             cStringBuilder.Append(zDelimiter);
-            cStringBuilder.Append(m_zDeviceName);
+            cStringBuilder.Append(m_zDeviceName?.Replace(",", string.Empty));
             cStringBuilder.Append(zDelimiter);
-            cStringBuilder.Append(m_zDeviceComment);
+            cStringBuilder.Append(m_zDeviceComment?.Replace(",", string.Empty));
             cStringBuilder.Append(zDelimiter);
 
             // Noisemap Generator
