@@ -527,9 +527,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         cStringBuilder.Append(",");
         cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceName);
+        cStringBuilder.Append(m_zDeviceName?.Replace(",", string.Empty));
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceComment);
+        cStringBuilder.Append(m_zDeviceComment?.Replace(",", string.Empty));
         cStringBuilder.Append(",");
 
         cStringBuilder.Append(Convert.ToString(m_cNoisemap.OffsetX));
