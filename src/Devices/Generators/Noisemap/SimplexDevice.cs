@@ -468,13 +468,13 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 sb.Append(",");
                 sb.Append(Enumx.ToIntToString(m_eDeviceGroup));                 // DeviceGroup
                 sb.Append(",");
-                // Title, name and comment go in unescaped. A comma in any of them adds a part, and
-                // the parse then fails on the count check.
+                // Title, name and comment go in unescaped. Commas are dropped from the name and
+                // comment, as a comma would add a part and fail the parse's count check.
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName);
+                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
                 sb.Append(",");
-                sb.Append(m_zDeviceComment);
+                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 sb.Append(",");
 
                 // Noisemap
