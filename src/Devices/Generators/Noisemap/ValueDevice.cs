@@ -494,9 +494,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				zProperties.Append(",");
 				zProperties.Append(m_zDeviceTitle);
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceName);
+				zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceComment);
+				zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
 				zProperties.Append(",");
 
 				zProperties.Append(Convert.ToString(m_cNoisemap.OffsetX));
