@@ -477,10 +477,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 sbProperties.Append(m_zDeviceTitle);
                 sbProperties.Append(",");
                 // 3 Device Name.
-                sbProperties.Append(m_zDeviceName);
+                sbProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
                 sbProperties.Append(",");
                 // 4 Device Comment.
-                sbProperties.Append(m_zDeviceComment);
+                sbProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 sbProperties.Append(",");
                 // 5 Offset X.
                 sbProperties.Append(Convert.ToString(m_cNoisemap.OffsetX));
