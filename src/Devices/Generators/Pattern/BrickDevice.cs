@@ -480,11 +480,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 cProperties.Append(",");
 
                 // format: (name)
-                cProperties.Append(m_zDeviceName);
+                cProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
                 cProperties.Append(",");
 
                 // format: (comment)
-                cProperties.Append(m_zDeviceComment);
+                cProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 cProperties.Append(",");
                 // properties
                 cProperties.Append(Enumx.ToIntToString(m_eBrickStyle));
