@@ -334,9 +334,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 zProperties.Append(",");
                 zProperties.Append(m_zDeviceTitle);
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceName);
+                zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceComment);
+                zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 zProperties.Append(",");
                 zProperties.Append(m_iCountX.ToString());
                 zProperties.Append(",");
