@@ -321,11 +321,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 cPropertiesString.Append(",");
 
                 //2
-                cPropertiesString.Append(m_zDeviceName);
+                cPropertiesString.Append(m_zDeviceName?.Replace(",", string.Empty));
                 cPropertiesString.Append(",");
 
                 //3,
-                cPropertiesString.Append(m_zDeviceComment);
+                cPropertiesString.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 cPropertiesString.Append(",");
 
                 //4
