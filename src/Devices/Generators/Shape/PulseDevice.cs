@@ -332,11 +332,11 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName);
+                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
                 sb.Append(",");
-                // A comma inside the name or comment adds fields, so parsing this string would
-                // then fail the count check.
-                sb.Append(m_zDeviceComment);
+                // Commas are dropped from the name and comment; they would add fields, so parsing
+                // this string would then fail the count check.
+                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 sb.Append(",");
                 sb.Append(m_iFrequency.ToString());
                 sb.Append(",");
