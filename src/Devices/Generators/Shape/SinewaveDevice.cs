@@ -314,11 +314,11 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName);
+                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
                 sb.Append(",");
-                // A comma in the name or comment changes the field count, so the parse would then
-                // fail.
-                sb.Append(m_zDeviceComment);
+                // Commas are dropped from the name and comment; they would change the field count,
+                // so the parse would then fail.
+                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
                 sb.Append(",");
                 sb.Append(m_iFrequency.ToString());
                 sb.Append(",");
