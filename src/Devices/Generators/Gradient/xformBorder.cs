@@ -573,7 +573,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         {
             // DoWork always returns true, so the refresh always runs. The check only matters if
             // DoWork starts reporting failure.
-            if ((Boolean)e.Result)
+            if (e.Error == null && (Boolean)e.Result)
             {
                 // Runs on the UI thread in RunWorkerCompleted, so the refreshed panel shows what
                 // Draw rendered on the worker.
