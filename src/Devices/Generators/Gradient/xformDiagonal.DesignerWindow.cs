@@ -746,7 +746,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object eventSender, RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
-            if ((bool)runWorkerCompletedEventArgs.Result)
+            if (runWorkerCompletedEventArgs.Error == null && (bool)runWorkerCompletedEventArgs.Result)
             {
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             }
