@@ -846,7 +846,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
     {
       // The result is always true as set in DoWork. A change there would have to keep it a bool,
       // because the cast would throw on null or on any other type.
-      if ((bool)e.Result == true)
+      if (e.Error == null && (bool)e.Result == true)
       {
         this.xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
       }
