@@ -675,7 +675,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         {
             // This runs on the UI thread after DoWork, which is the only safe place to refresh the
             // control.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
 
             // The execute time is read after the run has finished. It is shown in place of the
