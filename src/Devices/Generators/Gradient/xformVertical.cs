@@ -727,7 +727,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 
     private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
-      if ((bool)e.Result)
+      if (e.Error == null && (bool)e.Result)
       {
         this.xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
       }
