@@ -986,7 +986,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         {
             // Rendering is refreshed only when the worker reported success. The statistics and
             // timings below are updated in any case.
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
