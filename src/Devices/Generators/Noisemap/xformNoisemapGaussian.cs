@@ -2062,7 +2062,7 @@ internal class xformNoisemapGaussian : XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object? sender, RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             // Refreshes the 3D view only when the worker reported success.
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
