@@ -1614,7 +1614,7 @@ internal class xformNoisemapPerlin : XtraForm
    /// </summary>
    private void backgroundWorker_RunWorkerCompleted (object? sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
    {
-      if ((bool) e.Result) xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D ();
+      if (e.Error == null && (bool) e.Result) xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D ();
 
       SetInterfaceForBuild (true);
 
