@@ -1012,7 +1012,7 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object? sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 
         SetInterfaceForBuild(true);
