@@ -282,7 +282,7 @@ internal partial class xformNoisemapRidged : XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
