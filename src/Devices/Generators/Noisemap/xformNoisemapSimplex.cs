@@ -1655,8 +1655,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // DoWork only ever sets true. An exception in DoWork leaves Result unset, and reading
-            // e.Result then rethrows that exception here.
-            if ((bool)e.Result == true)
+            // e.Result would then rethrow that exception here, so Error is checked first.
+            if (e.Error == null && (bool)e.Result == true)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
