@@ -1291,9 +1291,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// This cast assumes DoWork finished normally. If DoWork throws, reading e.Result
-			// throws here instead.
-			if ((bool)e.Result)
+			// The cast is read only when DoWork finished normally. If DoWork threw, reading
+			// e.Result would throw here instead.
+			if (e.Error == null && (bool)e.Result)
 			{
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
