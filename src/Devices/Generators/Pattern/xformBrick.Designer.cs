@@ -561,7 +561,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
             {
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             }
