@@ -500,7 +500,7 @@ internal class xformStripes : XtraForm
     {
         // DoWork always sets Result to true, so this test only protects against a worker that ends
         // without setting it.
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
         }
