@@ -620,7 +620,7 @@ namespace QUAMERA.HMES.Devices.Generators
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if ((bool)(e.Result) == true)
+            if (e.Error == null && (bool)(e.Result) == true)
             {
                 this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
