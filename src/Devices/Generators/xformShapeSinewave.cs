@@ -582,8 +582,8 @@ namespace QUAMERA.HMES.Devices.Generators
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The result is boxed by the worker and cast back here; the worker sets it on every
-            // path it takes, so the cast has a value to read.
-            if ((bool)e.Result) this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
+            // path that does not throw, so the cast is read only when no error was raised.
+            if (e.Error == null && (bool)e.Result) this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 
             // The time is measured on the preview map and then scaled to the size of the source
             // map. This gives an estimate of how long the same settings would take on the full
