@@ -227,10 +227,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             m_cBorderDeviceLocal.StartValue = (Single)RN.GetNumber(0.0, 100.0);
             m_cBorderDeviceLocal.EndValue = (Single)RN.GetNumber(0.0, 100.0);
 
-            // m_nDoBlockEvents is not set here, so filling the controls can trigger real-time
-            // previews as well as the explicit DrawPreview below. Extra requests only collapse
-            // into the pending flag.
+            // Events are blocked while the controls are filled, so their handlers do not write
+            // truncated trackbar values back or start previews of their own.
+            m_nDoBlockEvents = true;
             SetControlsToProperties();
+            m_nDoBlockEvents = false;
 
             DrawPreview();
         }
