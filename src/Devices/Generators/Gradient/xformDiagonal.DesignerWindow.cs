@@ -299,9 +299,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             m_cDiagonalDeviceLocal.StartValue = (float)RandomNumber.GetNumber(0.0, 100.0);
             m_cDiagonalDeviceLocal.EndValue = (float)RandomNumber.GetNumber(0.0, 100.0);
 
-            // Events are not blocked here, so filling the controls may already start a real-time
-            // preview. Further requests queue as one pending rerun.
+            // Events are blocked while the controls are filled, so their handlers do not write
+            // truncated trackbar values back or start previews of their own.
+            m_nDoBlockEvents = true;
             SetControlsToProperties();
+            m_nDoBlockEvents = false;
 
             // Draws explicitly so the result shows even when real-time preview is off.
             DrawPreview();
