@@ -352,7 +352,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
       m_cHorizontalDeviceLocal.StartValue = (float)(cRandom.GetNumber(0.0, 100.0));
       m_cHorizontalDeviceLocal.EndValue = (float)(cRandom.GetNumber(0.0, 100.0));
 
+      m_nDoBlockEvents = true;
       this.SetControlsToProperties();
+      m_nDoBlockEvents = false;
       // The preview is requested explicitly so that Random shows its result even when real-time
       // preview is off.
       this.DrawPreview();
