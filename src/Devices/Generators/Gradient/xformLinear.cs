@@ -300,7 +300,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             m_cLinearDeviceLocal.StartValue = (float)nrnd.GetNumber((double)MinSV, (double)MaxSV);
             m_cLinearDeviceLocal.EndValue = (float)nrnd.GetNumber((double)MinEV, (double)MaxEV);
 
+            m_nDoBlockEvents = true;
             SetControlsToProperties();
+            m_nDoBlockEvents = false;
             DrawPreview();
         }
 
