@@ -225,10 +225,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			m_cPyramidDeviceLocal.StartValue = (float)cRandomNumber.GetNumber(0d, 100d);
 			m_cPyramidDeviceLocal.EndValue = (float)cRandomNumber.GetNumber(0d, 100d);
 
-			// Events are not blocked here, so setting the controls can trigger real-time previews
-			// before the explicit DrawPreview below; extra requests collapse into one pending
-			// rerun.
+			// Events are blocked while the controls are set, so their handlers do not write
+			// truncated trackbar values back or start previews of their own.
+			m_nDoBlockEvents = true;
 			SetControlsToProperties();
+			m_nDoBlockEvents = false;
 			DrawPreview();
 		}
 
