@@ -230,9 +230,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             m_cRadialDeviceLocal.CenterValue = (float)Random.GetNumber(0.0, 100.0);
             m_cRadialDeviceLocal.EdgeValue = (float)Random.GetNumber(0.0, 100.0);
 
-            // Events are not blocked here, so the control setters may also start real-time
-            // previews. Those requests are merged by the busy and pending flags in DrawPreview.
+            // Events are blocked while the controls are set, so their handlers do not write
+            // truncated trackbar values back or start previews of their own.
+            m_nDoBlockEvents = true;
             SetControlsToProperties();
+            m_nDoBlockEvents = false;
             DrawPreview();
         }
 
