@@ -275,10 +275,11 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
       // end are randomized.
       m_cVerticalDeviceLocal.StartValue = (float)cRandom.GetNumber(0.0, 100.0);
       m_cVerticalDeviceLocal.EndValue = (float)cRandom.GetNumber(0.0, 100.0);
-      // Events are not blocked here, so each control change may start a realtime preview before
-      // the explicit preview below. Any extra requests made during a build fold into one pending
-      // rebuild.
+      // Events are blocked while the controls are set, so their handlers do not write truncated
+      // trackbar values back or start previews of their own.
+      m_nDoBlockEvents = true;
       this.SetControlsToProperties();
+      m_nDoBlockEvents = false;
 
       this.DrawPreview();
     }
