@@ -11,6 +11,7 @@ using QUAMERA.HMES.Modifier;
 using QUAMERA.HMES.Properties;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -502,10 +503,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
           stringBuilder.Append(",");
           // Only output values are written, and the parser restores only outputs. "G9" gives
           // enough digits to keep a Single value intact.
-          stringBuilder.Append(this.m_cSplineCurve.GetOutputValue(nIndex).ToString("G9"));
+          stringBuilder.Append(this.m_cSplineCurve.GetOutputValue(nIndex).ToString("G9", CultureInfo.InvariantCulture));
         }
         stringBuilder.Append(",");
-        stringBuilder.Append(this.m_cSplineCurve.SplineTension.ToString("G9"));
+        stringBuilder.Append(this.m_cSplineCurve.SplineTension.ToString("G9", CultureInfo.InvariantCulture));
 
         return stringBuilder.ToString();
       }
@@ -570,13 +571,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
         for (Int32 nIndex2 = 0; nIndex2 < nCount; nIndex2++)
         {
-          if (Double.TryParse(zElements[nIndex++], out fNodeOutputValue))
+          if (Double.TryParse(zElements[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fNodeOutputValue))
             this.m_cSplineCurve.SetOutputValue(nIndex2, fNodeOutputValue);
           else
             throw new FormatException();
         }
 
-        if (Double.TryParse(zElements[nIndex++], out fSplineTension))
+        if (Double.TryParse(zElements[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fSplineTension))
           this.m_cSplineCurve.SplineTension = fSplineTension;
         else
           throw new FormatException();
