@@ -4,6 +4,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
     using System.Reflection;
     using System.ComponentModel;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
@@ -327,7 +328,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbString.Append(Enumx.ToIntToString(m_eBasicMathType));
                 sbString.Append(",");
                 //
-                sbString.Append(Convert.ToString(m_fBasicMathValue));
+                sbString.Append(Convert.ToString(m_fBasicMathValue, CultureInfo.InvariantCulture));
                 //
                 return sbString.ToString();
             }
@@ -397,10 +398,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                // float.TryParse and Convert.ToString both use the current culture. Text written
-                // under one culture may fail to parse under a culture with a different decimal
-                // separator.
-                if (float.TryParse(zArray[nArray++], out fBasicMathValue))
+                // float.TryParse and Convert.ToString both use the invariant culture, so the
+                // decimal separator is never a comma.
+                if (float.TryParse(zArray[nArray++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fBasicMathValue))
                 {
                     m_fBasicMathValue = fBasicMathValue;
                 }
