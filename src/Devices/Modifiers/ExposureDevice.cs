@@ -335,7 +335,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         // the string.
         string[] aList = zProperties.Split(new Char[] { ',' });
 
-        if (aList.Length != PROPERTIES_COUNT + 5)
+        if (aList.Length != PROPERTIES_COUNT + 1 + 5) // properties count + bypass flag + 5
           {
           throw new FormatException();
           }
