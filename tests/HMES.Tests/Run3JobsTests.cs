@@ -1,6 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 using QUAMERA.HMES;
@@ -599,6 +603,67 @@ namespace HMES.Tests
 
             Assert.Equal(25.0f, cFill.CustomFillValue);
             Assert.Equal(70.0f, cFix.Threshold);
+        }
+
+        [Fact]
+        public void ErosionDuneGivesAndSavesTheSedimentMaskAsResultMaskA()
+        {
+            string zFolder = Path.Combine(Path.GetTempPath(), "hmes-dune-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            try
+            {
+                ErosionDuneDevice cDevice = new ErosionDuneDevice { DoSaveMasks = true, MaskFolder = zFolder };
+                Run(cDevice, NewDatamap((x, y) => 10.0f + 80.0f * (float)Math.Exp(-((x - 16) * (x - 16) + (y - 16) * (y - 16)) / 60.0), 32, 32));
+
+                Assert.Same(cDevice.SedimentMask, cDevice.ResultMaskA);
+                Assert.Contains(Directory.GetFiles(zFolder), f => Path.GetFileName(f).StartsWith(cDevice.SedimentMaskFileName));
+            }
+            finally { Directory.Delete(zFolder, true); }
+        }
+
+        // COPY AND PASTE
+
+        /// <summary>
+        /// The dialogs' Copy and Paste: the settings text a device writes reads back into a new
+        /// device, also where the decimal separator is a comma.
+        /// </summary>
+        [Fact]
+        public void CopiedSettingsPasteBackAlsoWithADecimalComma()
+        {
+            CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                foreach (string zCulture in new[] { "en-US", "de-DE" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(zCulture);
+                    Assert.Equal(12.5f, PasteBack(new AltitudeDevice { AltitudeLow = 12.5f }).AltitudeLow);
+                    Assert.Equal(0.5f, PasteBack(new BasicMathDevice { BasicMathValue = 0.5f }).BasicMathValue);
+                    Assert.Equal(40.5f, PasteBack(new BeachDevice { BeachBottom = 40.5f }).BeachBottom);
+                    Assert.Equal(2.5f, PasteBack(new BiasGainLevelDevice { Level = 2.5f }).Level);
+                    Assert.Equal(20.5f, PasteBack(new BlendDevice { BlendAmount = 20.5f }).BlendAmount);
+                    Assert.Equal(1.5f, PasteBack(new BrushDevice { ScaleX = 1.5f }).ScaleX);
+                    Assert.Equal(20.5f, PasteBack(new CombineDevice { CombineAmount = 20.5f }).CombineAmount);
+                    Assert.Equal(1.5f, PasteBack(new ConvolutionDevice { KernelMultiplier = 1.5f }).KernelMultiplier);
+                    Assert.Equal(25.5f, PasteBack(new CraterDevice { OuterAltitude = 25.5f }).OuterAltitude);
+                    Assert.Equal(4, PasteBack(new CropDevice { CropLeft = 4 }).CropLeft);
+                    Assert.Equal(5.5f, PasteBack(new DeNoisePixelRemoverDevice { Variance = 5.5f }).Variance);
+                    Assert.Equal(0.5f, PasteBack(new DespikeDevice { MinimumDistance = 0.5f }).MinimumDistance);
+                    Assert.Equal(8, PasteBack(new DownsampleDevice { NewWidth = 8 }).NewWidth);
+                    PasteBack(new EqualizeDevice());
+                    Assert.Equal(300, PasteBack(new ErosionSlopeDevice { ErosionRate = 300 }).ErosionRate);
+                    Assert.Equal(1.5f, PasteBack(new ExposureDevice { GammaValue = 1.5f }).GammaValue);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = cCulture; }
+        }
+
+        private static T PasteBack<T>(T cDevice) where T : BDevice, new()
+        {
+            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object zText = typeof(BDevice).GetMethod("CreatePropertiesString", eFlags).Invoke(cDevice, null);
+            T cPasted = new T();
+            Assert.True((bool)typeof(BDevice).GetMethod("ParsePropertiesString", eFlags).Invoke(cPasted, new[] { zText }), (string)zText);
+            return cPasted;
         }
 
         private static DialogResult ShowAndPressOK(Form cForm)
