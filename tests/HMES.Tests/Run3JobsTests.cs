@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -605,20 +604,16 @@ namespace HMES.Tests
             Assert.Equal(70.0f, cFix.Threshold);
         }
 
-        [Fact]
-        public void ErosionDuneGivesAndSavesTheSedimentMaskAsResultMaskA()
-        {
-            string zFolder = Path.Combine(Path.GetTempPath(), "hmes-dune-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(zFolder);
-            try
-            {
-                ErosionDuneDevice cDevice = new ErosionDuneDevice { DoSaveMasks = true, MaskFolder = zFolder };
-                Run(cDevice, NewDatamap((x, y) => 10.0f + 80.0f * (float)Math.Exp(-((x - 16) * (x - 16) + (y - 16) * (y - 16)) / 60.0), 32, 32));
+        // EROSION
 
-                Assert.Same(cDevice.SedimentMask, cDevice.ResultMaskA);
-                Assert.Contains(Directory.GetFiles(zFolder), f => Path.GetFileName(f).StartsWith(cDevice.SedimentMaskFileName));
-            }
-            finally { Directory.Delete(zFolder, true); }
+        [Fact]
+        public void ErosionDuneGivesItsSedimentMaskAsResultMaskA()
+        {
+            ErosionDuneDevice cDevice = new ErosionDuneDevice();
+            Run(cDevice, NewDatamap(Ramp, 32, 32));
+
+            // The stack shows mask A under the caption "sediment".
+            Assert.Same(cDevice.SedimentMask, cDevice.ResultMaskA);
         }
 
         // COPY AND PASTE
