@@ -206,9 +206,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(',');
                 cBuilder.Append(m_zDeviceTitle);
                 cBuilder.Append(',');
-                cBuilder.Append(m_zDeviceName);
+                cBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cBuilder.Append(',');
-                cBuilder.Append(m_zDeviceComment);
+                cBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cBuilder.Append(',');
                 cBuilder.Append(((int)m_eFeedbackType).ToString());
                 cBuilder.Append(',');
@@ -229,8 +229,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 var nIndex = 0;
 
-                // Name and comment may not contain commas; one comma in either gives eight fields
-                // and the string is rejected.
                 var strArray = zProperties.Split(new[] { ',' });
                 // Five header fields (identifier, group, title, name, comment) plus the two
                 // settings, seven in all.
