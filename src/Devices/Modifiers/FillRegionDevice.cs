@@ -463,9 +463,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 zBuilder.Append(this.m_zDeviceTitle);
                 zBuilder.Append(",");
-                zBuilder.Append(this.m_zDeviceName);
+                zBuilder.Append(this.m_zDeviceName?.Replace(',', ';'));
                 zBuilder.Append(",");
-                zBuilder.Append(this.m_zDeviceComment);
+                zBuilder.Append(this.m_zDeviceComment?.Replace(',', ';'));
                 zBuilder.Append(",");
                 zBuilder.Append(this.m_eRegionShape.ToIntToString());
                 zBuilder.Append(",");
@@ -505,8 +505,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 string[] zParts = zProperties.Split(',');
                 // The string must hold exactly 12 fields: 5 shared fields (identifier, group,
-                // title, name, comment) plus the 7 device properties. A name or comment that
-                // contains a comma adds a field and makes the whole string fail to parse.
+                // title, name, comment) plus the 7 device properties.
                 if (zParts.Length != (PROPERTIES_COUNT + 5))
                 {
                     throw new FormatException();
