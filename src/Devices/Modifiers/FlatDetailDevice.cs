@@ -373,9 +373,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringbuilder.Append(",");
                 cStringbuilder.Append(m_zDeviceTitle);
                 cStringbuilder.Append(",");
-                cStringbuilder.Append(m_zDeviceName);
+                cStringbuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringbuilder.Append(",");
-                cStringbuilder.Append(m_zDeviceComment);
+                cStringbuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringbuilder.Append(",");
                 cStringbuilder.Append(Convert.ToString(m_iDetail));
                 cStringbuilder.Append(",");
@@ -410,8 +410,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 int nStringIndex = 0;
                 string[] zStringArray = zProperties.Split(',');
-                // 6 properties + 5 header fields = 11. A name or comment containing a comma adds
-                // parts, and the text is then rejected.
+                // 6 properties + 5 header fields = 11.
                 if (zStringArray.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();
