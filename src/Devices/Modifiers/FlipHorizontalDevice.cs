@@ -252,11 +252,9 @@ internal class FlipHorizontalDevice : BModifierDevice, IModifierDevice
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName);
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				// Name and comment are written unescaped, so a comma inside either one adds a
-				// field and makes the parse fail on the count check.
-				cStringBuilder.Append(m_zDeviceComment);
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
 				return cStringBuilder.ToString();
 			}
