@@ -230,17 +230,16 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			try
 			{
 				StringBuilder cStringBuilder = new StringBuilder();
-				// Comma-joined in the order the parser expects; a comma inside the name or comment
-				// breaks the round trip.
+				// Comma-joined in the order the parser expects.
 				cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceGroup));
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName);
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment);
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
 				return cStringBuilder.ToString();
 			}
