@@ -349,9 +349,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName);
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment);
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(Enumx.ToIntToString(m_eFloodLevelType));
 				cStringBuilder.Append(",");
