@@ -391,9 +391,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbProperties.Append(",");
                 sbProperties.Append(m_zDeviceTitle);
                 sbProperties.Append(",");
-                sbProperties.Append(m_zDeviceName);
+                sbProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 sbProperties.Append(",");
-                sbProperties.Append(m_zDeviceComment);
+                sbProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbProperties.Append(",");
                 // "G9" writes enough digits for a float to parse back to the same value, so a text
                 // round trip does not drift the gamma.
@@ -422,8 +422,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 string[] zSplit = zProperties.Split(',');
                 // A properties line has five fixed fields (identifier, group, title, name,
-                // comment) plus PROPERTIES_COUNT device values. That is six fields in all, so a
-                // name or comment containing a comma shifts the count and fails here.
+                // comment) plus PROPERTIES_COUNT device values. That is six fields in all.
                 if (zSplit.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();
