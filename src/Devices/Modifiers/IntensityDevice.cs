@@ -247,9 +247,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cPropertiesString.Append(",");
                 cPropertiesString.Append(m_zDeviceTitle);
                 cPropertiesString.Append(",");
-                cPropertiesString.Append(m_zDeviceName);
+                cPropertiesString.Append(m_zDeviceName?.Replace(',', ';'));
                 cPropertiesString.Append(",");
-                cPropertiesString.Append(m_zDeviceComment);
+                cPropertiesString.Append(m_zDeviceComment?.Replace(',', ';'));
                 cPropertiesString.Append(",");
                 cPropertiesString.Append(Convert.ToString(m_iIntensityValue));
 
