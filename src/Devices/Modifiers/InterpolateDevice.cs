@@ -284,9 +284,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         zProperties.Append(m_zDeviceTitle);
 
         zProperties.Append(",");
-        zProperties.Append(m_zDeviceName);
+        zProperties.Append(m_zDeviceName?.Replace(',', ';'));
         zProperties.Append(",");
-        zProperties.Append(m_zDeviceComment);
+        zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
 
         zProperties.Append(",");
         zProperties.Append(Convert.ToString(m_iWidthMultiplier));
@@ -311,8 +311,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         string[] zSplitProperties = zProperties.Split(',');
         // Five header fields (identifier, group, title, name, comment) plus the three properties
-        // make 8. A name or comment containing a comma splits into extra fields, so the string is
-        // rejected.
+        // make 8.
         if (zSplitProperties.Length != PROPERTIES_COUNT + 5) { throw new FormatException(); }
 
         if (Enumx.ParseIntString(zSplitProperties[iIndex++], out EBlockIdentifier eDeviceIdentifier) == true)
