@@ -399,8 +399,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbTemp.Append(Enumx.ToIntToString((Enum)m_eDeviceIdentifier)); sbTemp.Append(",");
                 sbTemp.Append(Enumx.ToIntToString((Enum)m_eDeviceGroup)); sbTemp.Append(",");
                 sbTemp.Append(m_zDeviceTitle); sbTemp.Append(",");
-                sbTemp.Append(m_zDeviceName); sbTemp.Append(",");
-                sbTemp.Append(m_zDeviceComment); sbTemp.Append(",");
+                sbTemp.Append(m_zDeviceName?.Replace(',', ';')); sbTemp.Append(",");
+                sbTemp.Append(m_zDeviceComment?.Replace(',', ';')); sbTemp.Append(",");
             
                 sbTemp.Append(Enumx.ToIntToString((Enum)m_eInvertType)); sbTemp.Append(",");
                 // "G9" gives enough digits for a float to parse back to the same value in
@@ -430,8 +430,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int nIndex = 0;
                 string[] pzProperties = zProperties.Split(',');
                 // Five shared fields (identifier, group, title, name, comment) plus
-                // PROPERTIES_COUNT device fields gives exactly 9 parts. A name or comment that
-                // contains a comma adds parts, fails this check and resets the device to defaults.
+                // PROPERTIES_COUNT device fields gives exactly 9 parts.
                 if (pzProperties.Length != (5 + PROPERTIES_COUNT))
                 {
                     // Throw exception.
