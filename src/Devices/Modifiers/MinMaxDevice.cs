@@ -305,10 +305,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(m_zDeviceTitle);
                 zBuilder.Append(",");
                 // Device name
-                zBuilder.Append(m_zDeviceName);
+                zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 zBuilder.Append(",");
                 // Device comment
-                zBuilder.Append(m_zDeviceComment);
+                zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 zBuilder.Append(",");
                 // Min
                 zBuilder.Append(m_fMin.ToString("G9", CultureInfo.InvariantCulture));
