@@ -248,9 +248,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 zProperties.Append(m_zDeviceTitle);
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceName);
+                zProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceComment);
+                zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 zProperties.Append(",");
 
                 zProperties.Append(Enumx.ToIntToString(m_eMirrorDirection));
