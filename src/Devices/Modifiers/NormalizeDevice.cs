@@ -242,8 +242,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         #region Helper
 
         /// <summary>
-        /// Format is identifier,group,title,name,comment, with exactly five fields. A comma inside
-        /// the name or comment would add a field and make ParsePropertiesString reject the string.
+        /// Format is identifier,group,title,name,comment, with exactly five fields.
         /// </summary>
         protected override String CreatePropertiesString()
         {
@@ -257,9 +256,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName);
+                sb.Append(m_zDeviceName?.Replace(',', ';'));
                 sb.Append(",");
-                sb.Append(m_zDeviceComment);
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));
 
                 return sb.ToString();
             }
