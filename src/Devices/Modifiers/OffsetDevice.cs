@@ -339,9 +339,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName);
+                sb.Append(m_zDeviceName?.Replace(',', ';'));
                 sb.Append(",");
-                sb.Append(m_zDeviceComment);
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));
                 sb.Append(",");
                 sb.Append(Convert.ToString(m_iXOffset));
                 sb.Append(",");
