@@ -402,14 +402,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
             zProperties.Append(",");
             zProperties.Append(Enumx.ToIntToString(m_eDeviceGroup));
             zProperties.Append(",");
-            // Title, name and comment are appended as they are. A comma inside any of them adds a
-            // field, and ParsePropertiesString then rejects the string because the count is no
-            // longer ten.
             zProperties.Append(m_zDeviceTitle);
             zProperties.Append(",");
-            zProperties.Append(m_zDeviceName);
+            zProperties.Append(m_zDeviceName?.Replace(',', ';'));
             zProperties.Append(",");
-            zProperties.Append(m_zDeviceComment);
+            zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
             zProperties.Append(",");
             // Convert.ToString uses the current culture here while int.TryParse reads it back the
             // same way, so both ends must run under the same culture.
