@@ -265,9 +265,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         sb.Append(",");
         sb.Append(m_zDeviceTitle);
         sb.Append(",");
-        sb.Append(m_zDeviceName);
+        sb.Append(m_zDeviceName?.Replace(',', ';'));
         sb.Append(",");
-        sb.Append(m_zDeviceComment);
+        sb.Append(m_zDeviceComment?.Replace(',', ';'));
         sb.Append(",");
         sb.Append(Enumx.ToIntToString(m_eCompressionType));
         sb.Append(",");
@@ -293,8 +293,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         string[] zParts = zProperties.Split(',');
         // Expects exactly 8 fields: identifier, group, title, name, comment, plus the
-        // PROPERTIES_COUNT parameters. A name or comment that itself contains a comma shifts the
-        // count and the whole string is rejected.
+        // PROPERTIES_COUNT parameters.
         if (zParts.Length != (PROPERTIES_COUNT + 5))
         {
           throw new FormatException();
