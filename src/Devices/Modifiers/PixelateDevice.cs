@@ -292,12 +292,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 propertiesString.Append(",");
                 propertiesString.Append(m_zDeviceTitle);                                // Device title
                 propertiesString.Append(",");
-                // Names and comments are written as they are. A comma inside one adds an extra
-                // field, so parsing that string fails the count check and the device resets to
-                // defaults.
-                propertiesString.Append(m_zDeviceName);                                 // Device name
+                propertiesString.Append(m_zDeviceName?.Replace(',', ';'));              // Device name
                 propertiesString.Append(",");
-                propertiesString.Append(m_zDeviceComment);                              // Device comment
+                propertiesString.Append(m_zDeviceComment?.Replace(',', ';'));           // Device comment
                 propertiesString.Append(",");
                 propertiesString.Append(Convert.ToString(m_iXSize));                    // Pixelate X size
                 propertiesString.Append(",");
