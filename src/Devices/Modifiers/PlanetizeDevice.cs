@@ -341,10 +341,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cProperties.Append(m_zDeviceTitle);
                 cProperties.Append(",");
 
-                cProperties.Append(m_zDeviceName);
+                cProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 cProperties.Append(",");
 
-                cProperties.Append(m_zDeviceComment);
+                cProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 cProperties.Append(",");
 
                 cProperties.Append(Enumx.ToIntToString(m_eCurveStyle));
