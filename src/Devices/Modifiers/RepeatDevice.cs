@@ -265,9 +265,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zSB.Append(",");
                 zSB.Append(m_zDeviceTitle);
                 zSB.Append(",");
-                zSB.Append(m_zDeviceName);
+                zSB.Append(m_zDeviceName?.Replace(',', ';'));
                 zSB.Append(",");
-                zSB.Append(m_zDeviceComment);
+                zSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 zSB.Append(",");
                 zSB.Append(m_iCountX.ToString());
                 zSB.Append(",");
