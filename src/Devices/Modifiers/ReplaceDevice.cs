@@ -160,9 +160,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cString.Append(",");
                 cString.Append(m_zDeviceTitle);
                 cString.Append(",");
-                cString.Append(m_zDeviceName);
+                cString.Append(m_zDeviceName?.Replace(',', ';'));
                 cString.Append(",");
-                cString.Append(m_zDeviceComment);
+                cString.Append(m_zDeviceComment?.Replace(',', ';'));
                 cString.Append(",");
                 // G9 keeps enough digits for a float to parse back to the same value, so the text
                 // copy loses no precision.
@@ -186,8 +186,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int i = 0;
                 string[] zArray = zProperties.Split(',');
                 // Five header fields (identifier, group, title, name, comment) come before the
-                // three values, so exactly eight comma-separated fields are required. A name or
-                // comment that contains a comma adds fields, and the whole string is rejected.
+                // three values, so exactly eight comma-separated fields are required.
                 if (zArray.Length != PROPERTIES_COUNT+5) throw new FormatException();
                 // The identifier must match this device type, so text copied from another device
                 // is rejected.
