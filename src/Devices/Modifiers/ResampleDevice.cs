@@ -387,9 +387,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 zBuilder.Append(m_zDeviceTitle);
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceName);
+                zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceComment);
+                zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 zBuilder.Append(",");
                 zBuilder.Append(Convert.ToString(m_iResampleWidth));
                 zBuilder.Append(",");
@@ -419,8 +419,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int ptr = 0;
 
                 // The format holds exactly 8 comma-separated fields: identifier, group, title,
-                // name, comment, width, length, quality. A name or comment that contains a comma
-                // changes the count and is rejected.
+                // name, comment, width, length, quality.
                 string[] zComma = zProperties.Split(',');
                 if (zComma.Length != 8)
                 {
