@@ -283,9 +283,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append(',');
         cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(',');
-        cStringBuilder.Append(m_zDeviceName);
+        cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(',');
-        cStringBuilder.Append(m_zDeviceComment);
+        cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         cStringBuilder.Append(',');
         // The field order here must stay the same as the order ParsePropertiesString reads.
         cStringBuilder.Append(Enumx.ToIntToString(m_eShapeType));
@@ -331,8 +331,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       {
         nIndex                                      = 0;
         zValues                                     = zProperties.Split(',');
-        // Three identity fields, name, comment and nine settings make 14; a name or comment
-        // holding a comma changes the count, so the whole string is rejected.
+        // Three identity fields, name, comment and nine settings make 14.
         if (zValues.Length != 14)
         {
           throw new FormatException();
