@@ -220,8 +220,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
     /// <summary>
     /// Produces "identifier,group,title,name,comment". This is the exact 5-field layout that
-    /// ParsePropertiesString expects. A comma inside any text field gives more than 5 fields, and
-    /// such a string is rejected on parsing.
+    /// ParsePropertiesString expects.
     /// </summary>
     protected override String CreatePropertiesString ()
       {
@@ -235,9 +234,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cProperties.Append (",");
         cProperties.Append (m_zDeviceTitle);
         cProperties.Append (",");
-        cProperties.Append (m_zDeviceName);
+        cProperties.Append (m_zDeviceName?.Replace (',', ';'));
         cProperties.Append (",");
-        cProperties.Append (m_zDeviceComment);
+        cProperties.Append (m_zDeviceComment?.Replace (',', ';'));
 
         return (cProperties.ToString ());
         }
