@@ -223,7 +223,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
     /// <summary>
     /// Layout is "identifier,group,title,name,comment" and must match the 5 fields that
-    /// ParsePropertiesString checks. Text containing a comma cannot be read back.
+    /// ParsePropertiesString checks.
     /// </summary>
     protected override String CreatePropertiesString ()
       {
@@ -237,9 +237,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cProperties.Append (",");
         cProperties.Append (m_zDeviceTitle);
         cProperties.Append (",");
-        cProperties.Append (m_zDeviceName);
+        cProperties.Append (m_zDeviceName?.Replace (',', ';'));
         cProperties.Append (",");
-        cProperties.Append (m_zDeviceComment);
+        cProperties.Append (m_zDeviceComment?.Replace (',', ';'));
 
         return (cProperties.ToString ());
         }
