@@ -221,7 +221,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
     /// <summary>
     /// Builds "identifier,group,title,name,comment". ParsePropertiesString needs exactly these 5
-    /// comma-separated parts, so text fields must not contain commas.
+    /// comma-separated parts.
     /// </summary>
     protected override String CreatePropertiesString ()
       {
@@ -235,9 +235,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cProperties.Append (",");
         cProperties.Append (m_zDeviceTitle);
         cProperties.Append (",");
-        cProperties.Append (m_zDeviceName);
+        cProperties.Append (m_zDeviceName?.Replace (',', ';'));
         cProperties.Append (",");
-        cProperties.Append (m_zDeviceComment);
+        cProperties.Append (m_zDeviceComment?.Replace (',', ';'));
 
         return (cProperties.ToString ());
         }
