@@ -370,9 +370,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 zBuilder.Append(m_zDeviceTitle);
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceName);
+                zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceComment);
+                zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 zBuilder.Append(",");
 
                 zBuilder.Append(m_eRotateStyle.ToIntToString());
@@ -405,9 +405,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 String[] zPropertiesArray = zProperties.Split(',');
                 // The line must have exactly 11 fields: five header fields (identifier, group,
-                // title, name, comment) followed by the six rotation settings. A name or comment
-                // containing a comma adds fields, so the whole line is rejected and the catch
-                // below restores defaults.
+                // title, name, comment) followed by the six rotation settings.
                 if (zPropertiesArray.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();
