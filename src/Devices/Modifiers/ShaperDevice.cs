@@ -581,9 +581,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zProperties.Append(",");
                 zProperties.Append(Convert.ToString(m_zDeviceTitle));
                 zProperties.Append(",");
-                zProperties.Append(Convert.ToString(m_zDeviceName));
+                zProperties.Append(Convert.ToString(m_zDeviceName?.Replace(',', ';')));
                 zProperties.Append(",");
-                zProperties.Append(Convert.ToString(m_zDeviceComment));
+                zProperties.Append(Convert.ToString(m_zDeviceComment?.Replace(',', ';')));
                 zProperties.Append(",");
                 zProperties.Append(Enumx.ToIntToString(m_eShaperSource));
                 zProperties.Append(",");
