@@ -341,9 +341,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 stringbuilder.Append(",");
                 stringbuilder.Append(m_zDeviceTitle);
                 stringbuilder.Append(",");
-                stringbuilder.Append(m_zDeviceName);
+                stringbuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 stringbuilder.Append(",");
-                stringbuilder.Append(m_zDeviceComment);
+                stringbuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 stringbuilder.Append(",");
                 // Device properties.
                 stringbuilder.Append(Convert.ToString(m_iXWaveCount));
@@ -371,8 +371,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 EBlockIdentifier eBlockIdentifier;
                 EDeviceGroup eDeviceGroup;
                 string[] zParts = zProperties.Split(',');
-                // There must be exactly 9 comma-separated parts. A name or comment that contains a
-                // comma adds parts, so parsing fails and the settings fall back to defaults.
+                // There must be exactly 9 comma-separated parts.
                 if (zParts.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();
