@@ -327,9 +327,9 @@ internal class SizeDevice : BModifierDevice
             stringBuilder.Append(",");
             stringBuilder.Append(m_zDeviceTitle);
             stringBuilder.Append(",");
-            stringBuilder.Append(m_zDeviceName);
+            stringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
             stringBuilder.Append(",");
-            stringBuilder.Append(m_zDeviceComment);
+            stringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
             stringBuilder.Append(",");
             stringBuilder.Append(Convert.ToString(m_iNewWidth));
             stringBuilder.Append(",");
@@ -361,8 +361,7 @@ internal class SizeDevice : BModifierDevice
         {
             string[] array = zProperties.Split(',');
             // The text form always has 12 comma-separated fields: five identity fields followed by
-            // the seven properties in CreatePropertiesString order. A device name or comment
-            // containing a comma changes the count and makes parsing fail.
+            // the seven properties in CreatePropertiesString order.
             if (array.Length != 12)
             {
                 throw new FormatException();
