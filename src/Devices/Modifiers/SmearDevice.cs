@@ -400,8 +400,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         sbPropertiesString.Append(Enumx.ToIntToString((Enum)m_eDeviceIdentifier)); sbPropertiesString.Append(",");
         sbPropertiesString.Append(Enumx.ToIntToString((Enum)m_eDeviceGroup)); sbPropertiesString.Append(",");
         sbPropertiesString.Append(m_zDeviceTitle); sbPropertiesString.Append(",");
-        sbPropertiesString.Append(m_zDeviceName); sbPropertiesString.Append(",");
-        sbPropertiesString.Append(m_zDeviceComment); sbPropertiesString.Append(",");
+        sbPropertiesString.Append(m_zDeviceName?.Replace(',', ';')); sbPropertiesString.Append(",");
+        sbPropertiesString.Append(m_zDeviceComment?.Replace(',', ';')); sbPropertiesString.Append(",");
 
         // The amount must stay the last field, because ParsePropertiesString reads the fields by
         // position.
@@ -438,8 +438,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         // Split up the properties string into its elements.
         string[] zProperty = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
         // The text must hold exactly six comma-separated fields: identifier, group, title, name,
-        // comment and amount. A name or comment that itself contains a comma changes the count and
-        // the whole parse fails.
+        // comment and amount.
         if (zProperty.Length != SIZE) throw new FormatException();
 
         {
