@@ -383,9 +383,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
           sb.Append(",");
           sb.Append(m_zDeviceTitle);
           sb.Append(",");
-          sb.Append(m_zDeviceName);
+          sb.Append(m_zDeviceName?.Replace(',', ';'));
           sb.Append(",");
-          sb.Append(m_zDeviceComment);
+          sb.Append(m_zDeviceComment?.Replace(',', ';'));
           sb.Append(",");
           sb.Append(Enumx.ToIntToString(m_eSmoothStyle));
           sb.Append(",");
@@ -424,7 +424,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
           String[] zSplit = zProperties.Split(',');
           // The string holds PROPERTIES_COUNT device settings plus five leading fields
           // (identifier, group, title, name, comment), so exactly 10 comma-separated fields are
-          // expected. A name or comment containing a comma adds a field and makes the parse fail.
+          // expected.
           if (zSplit.Length != PROPERTIES_COUNT + 5)
             throw new FormatException();
           // Parse parameters.
