@@ -402,8 +402,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(m_eDeviceIdentifier.ToIntToString()); cBuilder.Append(",");
                 cBuilder.Append(m_eDeviceGroup.ToIntToString()); cBuilder.Append(",");
                 cBuilder.Append(m_zDeviceTitle); cBuilder.Append(",");
-                cBuilder.Append(m_zDeviceName); cBuilder.Append(",");
-                cBuilder.Append(m_zDeviceComment); cBuilder.Append(",");
+                cBuilder.Append(m_zDeviceName?.Replace(',', ';')); cBuilder.Append(",");
+                cBuilder.Append(m_zDeviceComment?.Replace(',', ';')); cBuilder.Append(",");
                 // "G9" gives 9 significant digits, which is enough for a float to parse back to
                 // the same value.
                 cBuilder.Append(m_fAngle.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
@@ -435,8 +435,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 string[] zSplit = zProperties.Split(',');
                 // The string must hold exactly 10 fields: identifier, group, title, name and
-                // comment, then the five properties. A name or comment that contains a comma adds
-                // a field and fails this check.
+                // comment, then the five properties.
                 if (zSplit.Length != 5 + PROPERTIES_COUNT) throw new FormatException();
 
                 // The identifier and group must match this device type, so a string built by
