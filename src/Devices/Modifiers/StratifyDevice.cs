@@ -316,8 +316,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sb.Append(Enumx.ToIntToString(m_eDeviceIdentifier)); sb.Append(",");
                 sb.Append(Enumx.ToIntToString(m_eDeviceGroup)); sb.Append(",");
                 sb.Append(m_zDeviceTitle); sb.Append(",");
-                sb.Append(m_zDeviceName); sb.Append(",");
-                sb.Append(m_zDeviceComment); sb.Append(",");
+                sb.Append(m_zDeviceName?.Replace(',', ';')); sb.Append(",");
+                sb.Append(m_zDeviceComment?.Replace(',', ';')); sb.Append(",");
 
                 sb.Append(Convert.ToString(m_iStratusCount)); sb.Append(",");
                 sb.Append(Convert.ToString(m_iStratusDepth)); sb.Append(",");
@@ -347,9 +347,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 var zTokenArray = zProperties.Split(',');
 
                 // The text holds five header tokens (identifier, group, title, name, comment) and
-                // five settings, so exactly 10 comma-separated tokens are required. A name or
-                // comment that contains a comma adds tokens and causes the whole string to be
-                // rejected.
+                // five settings, so exactly 10 comma-separated tokens are required.
                 if (zTokenArray.Length != (PROPERTIES_COUNT * 2))
                 {
                     throw new FormatException(); // Number of properties.
