@@ -265,9 +265,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cString.Append(",");
                 cString.Append(m_zDeviceTitle);
                 cString.Append(",");
-                cString.Append(m_zDeviceName);
+                cString.Append(m_zDeviceName?.Replace(',', ';'));
                 cString.Append(",");
-                cString.Append(m_zDeviceComment);
+                cString.Append(m_zDeviceComment?.Replace(',', ';'));
 
                 cString.Append(",");
                 cString.Append(Convert.ToString(m_iStretchWidth));
@@ -291,8 +291,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 var zStringArray = zProperties.Split(',');
                 // Five fixed fields (identifier, group, title, name, comment) precede the device's
-                // own values, so the line must hold exactly PROPERTIES_COUNT + 5 fields. A name or
-                // comment containing a comma adds fields and makes the whole line rejected.
+                // own values, so the line must hold exactly PROPERTIES_COUNT + 5 fields.
                 if (zStringArray.Length != (PROPERTIES_COUNT + 5))
                     throw new System.FormatException();
 
