@@ -304,9 +304,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				stringBuilder.Append(",");
 				stringBuilder.Append(m_zDeviceTitle);
 				stringBuilder.Append(",");
-				stringBuilder.Append(m_zDeviceName);
+				stringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				stringBuilder.Append(",");
-				stringBuilder.Append(m_zDeviceComment);
+				stringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 				stringBuilder.Append(",");
 				stringBuilder.Append(Enumx.ToIntToString(m_eRangeMode));
 				for (int i = 0; i < 25; i++)
@@ -346,8 +346,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			{
 				int num = 0;
 				string[] array = zProperties.Split(',');
-				// A string whose field count is not 181, such as a name or comment containing a
-				// comma, fails here before anything is assigned.
+				// A string whose field count is not 181 fails here before anything is assigned.
 				if (array.Length != 6 + 25 * 7)
 				{
 					throw new FormatException();
