@@ -306,8 +306,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(Enumx.ToIntToString(m_eDeviceIdentifier)); cBuilder.Append(",");
                 cBuilder.Append(Enumx.ToIntToString(m_eDeviceGroup)); cBuilder.Append(",");
                 cBuilder.Append(m_zDeviceTitle); cBuilder.Append(",");
-                cBuilder.Append(m_zDeviceName); cBuilder.Append(",");
-                cBuilder.Append(m_zDeviceComment); cBuilder.Append(",");
+                cBuilder.Append(m_zDeviceName?.Replace(',', ';')); cBuilder.Append(",");
+                cBuilder.Append(m_zDeviceComment?.Replace(',', ';')); cBuilder.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value, e.g.
                 // 33.3333321.
                 cBuilder.Append(m_fThreshold.ToString("G9", CultureInfo.InvariantCulture)); cBuilder.Append(",");
@@ -334,8 +334,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 // once per field.
                 string[] zSplit = zProperties.Split(',');
                 // The first 5 fields are identifier, group, title, name and comment, followed by
-                // the 3 properties, so 8 fields in all. A comma inside the name or comment adds a
-                // field and the whole string is rejected.
+                // the 3 properties, so 8 fields in all.
                 if (zSplit.Length != (PROPERTIES_COUNT + 5))
                     throw new FormatException();
 
