@@ -315,8 +315,7 @@ internal class TileableDevice : BModifierDevice, IModifierDevice
  #region Protected utility methods
 
  /// <summary>
- /// Field order here must match the order ParsePropertiesString reads; a comma inside the name or
- /// comment would add a field and make the string fail to parse.
+ /// Field order here must match the order ParsePropertiesString reads.
  /// </summary>
  protected override string CreatePropertiesString()
  {
@@ -327,8 +326,8 @@ internal class TileableDevice : BModifierDevice, IModifierDevice
    _ = cBuilder.Append(((int)this.m_eDeviceIdentifier).ToString() + ',');
   _ = cBuilder.Append(((int)this.m_eDeviceGroup).ToString() + ',');
   _ = cBuilder.Append(this.m_zDeviceTitle + ',');
-  _ = cBuilder.Append(this.m_zDeviceName + ',');
-  _ = cBuilder.Append(this.m_zDeviceComment + ',');
+  _ = cBuilder.Append(this.m_zDeviceName?.Replace(',', ';') + ',');
+  _ = cBuilder.Append(this.m_zDeviceComment?.Replace(',', ';') + ',');
   _ = cBuilder.Append(Convert.ToString(this.HBlendWidth) + ',');
   _ = cBuilder.Append(((int)this.HBlendStyle).ToString() + ',');
   _ = cBuilder.Append(Convert.ToString(this.HBlendLeft) + ',');
