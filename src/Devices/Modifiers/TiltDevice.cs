@@ -330,9 +330,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zProperties.Append(@",");
                 zProperties.Append(m_zDeviceTitle);
                 zProperties.Append(@",");
-                zProperties.Append(m_zDeviceName);
+                zProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 zProperties.Append(@",");
-                zProperties.Append(m_zDeviceComment);
+                zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 zProperties.Append(@",");
                 // "G9" with the invariant culture gives enough digits for a float to parse back to
                 // the same value. It also always uses '.' as the decimal separator, which cannot
@@ -366,8 +366,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 var zPropertiesArray = zProperties.Split(',');
 
                 // Seven fields are expected: five header fields (identifier, group, title, name,
-                // comment) plus the PROPERTIES_COUNT tilt values. A name or comment containing a
-                // comma changes the count, so the whole line is rejected.
+                // comment) plus the PROPERTIES_COUNT tilt values.
                 if (zPropertiesArray.Length != (PROPERTIES_COUNT + 5))
                 {
                     // Invalid properties count.
