@@ -297,9 +297,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(Convert.ToString(m_iXOffset));
                 cStringBuilder.Append(",");
@@ -325,8 +325,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 int i = 0;
 
-                // The string is split on every comma, so a name or comment containing a comma
-                // yields more than 8 parts and the whole string is rejected.
                 string[] azProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
                 // Eight fields: identifier, group, title, name, comment, X, Y, H, in the order
                 // CreatePropertiesString writes them.
