@@ -273,11 +273,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zPropertiesString.Append(",");
                 zPropertiesString.Append(m_zDeviceTitle);                               // string
                 zPropertiesString.Append(",");
-                // Name and comment are written as they stand. A comma inside either of them shifts
-                // every later field and makes the count check fail on parse.
-                zPropertiesString.Append(m_zDeviceName);                                // string
+                zPropertiesString.Append(m_zDeviceName?.Replace(',', ';'));             // string
                 zPropertiesString.Append(",");
-                zPropertiesString.Append(m_zDeviceComment);                             // string
+                zPropertiesString.Append(m_zDeviceComment?.Replace(',', ';'));          // string
                 zPropertiesString.Append(",");
                 zPropertiesString.Append(Enumx.ToIntToString(m_eVoidFillType));         // EVoidFillType 
                 zPropertiesString.Append(",");
