@@ -325,9 +325,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append(",");
         cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceName);
+        cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceComment);
+        cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         cStringBuilder.Append(",");
         // "G9" writes enough digits for a float to round-trip exactly through float.TryParse.
         cStringBuilder.Append(m_fThreshold.ToString("G9", CultureInfo.InvariantCulture));
@@ -359,8 +359,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
         float    fFloatParse;
       
         
-        // The string splits on commas, so a name or comment that contains a comma gives the wrong
-        // field count and the whole parse is rejected.
         String[]     cPropertyStrings=zProperties.Split(',');
         // Five device fields come first: identifier, group, title, name, comment. The
         // PROPERTIES_COUNT values follow, so PROPERTIES_COUNT must match the values that
