@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -214,7 +215,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(',');
                 // G9 keeps enough digits for a float to parse back to the same value, e.g.
                 // 33.3333321.
-                cBuilder.Append(m_fDepth.ToString("G9"));
+                cBuilder.Append(m_fDepth.ToString("G9", CultureInfo.InvariantCulture));
                 return cBuilder.ToString();
             }
             catch
@@ -290,9 +291,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                // Parses with the current culture while G9 formatting also used it; a string moved
-                // across cultures with a comma decimal separator splits into extra fields.
-                if (float.TryParse(strArray[nIndex++], out var nValue))
+                // Parses with the invariant culture, as the G9 formatting above writes it.
+                if (float.TryParse(strArray[nIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var nValue))
                 {
                     m_fDepth = nValue;
                 }
