@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -280,13 +281,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zPropertiesString.Append(Enumx.ToIntToString(m_eVoidFillType));         // EVoidFillType 
                 zPropertiesString.Append(",");
                 // "G9" keeps enough digits that a float survives the round trip through
-                // ParsePropertiesString unchanged. The result uses the current culture, as does
-                // float.TryParse on the way back. A culture with a comma decimal separator would
-                // add extra fields to the comma-separated list, so the count check in
-                // ParsePropertiesString would reject the string.
-                zPropertiesString.Append(m_fVoidNodataValue.ToString("G9"));            // float
+                // ParsePropertiesString unchanged. The result uses the invariant culture, as does
+                // float.TryParse on the way back, so the decimal separator is always a point.
+                zPropertiesString.Append(m_fVoidNodataValue.ToString("G9", CultureInfo.InvariantCulture)); // float
                 zPropertiesString.Append(",");
-                zPropertiesString.Append(m_fCustomFillValue.ToString("G9"));            // float
+                zPropertiesString.Append(m_fCustomFillValue.ToString("G9", CultureInfo.InvariantCulture)); // float
                 zPropertiesString.Append(",");
                 zPropertiesString.Append(m_iFillHolesDistance.ToString());              // Int32
 
@@ -360,7 +359,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new System.FormatException();
                 }
 
-                if (float.TryParse(zProperty[iIndex++], out float fVoidNodataValue))
+                if (float.TryParse(zProperty[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fVoidNodataValue))
                 {
                     m_fVoidNodataValue = fVoidNodataValue;
                 }
@@ -369,7 +368,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new System.FormatException();
                 }
 
-                if (float.TryParse(zProperty[iIndex++], out float fCustomFillValue))
+                if (float.TryParse(zProperty[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fCustomFillValue))
                 {
                     m_fCustomFillValue = fCustomFillValue;
                 }
