@@ -42,7 +42,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       /// This is the number of device-specific settings in the properties string.
       /// ParsePropertiesString adds the five common fields to it.
       /// </summary>
-      private const Int32 PROPERTIES_COUNT = 5;
+      private const Int32 PROPERTIES_COUNT = 6;
 
       // Default property values.
       private const Boolean BYPASS_DEFAULT = false;
@@ -423,7 +423,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
           // Split properties.
           String[] zSplit = zProperties.Split(',');
           // The string holds PROPERTIES_COUNT device settings plus five leading fields
-          // (identifier, group, title, name, comment), so exactly 10 comma-separated fields are
+          // (identifier, group, title, name, comment), so exactly 11 comma-separated fields are
           // expected.
           if (zSplit.Length != PROPERTIES_COUNT + 5)
             throw new FormatException();
