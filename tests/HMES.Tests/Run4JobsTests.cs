@@ -1,8 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 using QUAMERA.HMES;
@@ -202,6 +205,35 @@ namespace HMES.Tests
                 Stack.Delete(2);
                 Assert.Equal(2, Stack.Count);
                 Stack.Clear(true);
+            }
+        }
+
+        [Fact]
+        public void StackDuplicateKeepsTheSettingsUnderADecimalCommaAndWithACommaInTheComment()
+        {
+            // Duplicate and Paste hand a device's settings over as its properties string.
+            const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
+            MethodInfo cCreate = typeof(QUAMERA.HMES.Devices.BDevice).GetMethod("CreatePropertiesString", PRIVATE);
+            MethodInfo cParse = typeof(QUAMERA.HMES.Devices.BDevice).GetMethod("ParsePropertiesString", PRIVATE);
+            CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                foreach (Type t in new[] { typeof(FeedbackDevice), typeof(FlatDetailDevice), typeof(FlattenEdgesDevice), typeof(FloodLevelDevice), typeof(GammaDevice), typeof(InvertDevice), typeof(LensWarpDevice), typeof(MinMaxDevice), typeof(OffsetDevice), typeof(PeakCompressorDevice), typeof(PlanetizeDevice), typeof(ReplaceDevice), typeof(RotateCustomDevice), typeof(ShaperDevice), typeof(SizeDevice), typeof(SmoothDevice), typeof(SpinDevice), typeof(ThresholdDevice), typeof(VoidFillDevice), typeof(VoidFixDevice) })
+                {
+                    var cSource = (QUAMERA.HMES.Devices.BDevice)Activator.CreateInstance(t, true);
+                    foreach (FieldInfo f in t.GetFields(PRIVATE).Where(f => f.FieldType == typeof(float))) f.SetValue(cSource, 5.5f);
+                    cSource.Comment = "north, steep";
+                    typeof(QUAMERA.HMES.Devices.BDevice).GetMethod("ValidateProperties", PRIVATE).Invoke(cSource, null);
+                    string zProperties = (string)cCreate.Invoke(cSource, null);
+                    var cCopy = (QUAMERA.HMES.Devices.BDevice)Activator.CreateInstance(t, true);
+                    Assert.True((bool)cParse.Invoke(cCopy, new object[] { zProperties }), t.Name + ": " + zProperties);
+                    Assert.Equal(zProperties, (string)cCreate.Invoke(cCopy, null));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cCulture;
             }
         }
 
