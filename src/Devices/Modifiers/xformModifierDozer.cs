@@ -810,9 +810,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
 
-            // Time measured on the full datamap, scaled by the size ratio of the two datamaps into
-            // an estimate for the preview.
-            int nExecuteTimeOriginal = m_cDozerDeviceLocal.ExecuteTime;
+            // Time measured on the preview datamap, scaled by the size ratio of the two datamaps into
+            // an estimate for the full datamap.
+            int nExecuteTimeOriginal = m_cDozerDevicePreview.ExecuteTime;
 
             int nExecuteTimeModified = DateTimex.EstimatedMilliseconds(m_cDozerDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nExecuteTimeOriginal);
 
