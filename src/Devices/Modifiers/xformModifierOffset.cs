@@ -739,8 +739,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Make operative buttons accessible on form.
             // Since both preview and source start execution simultaneously update the
-            // estimated time from the source.
-            int nElapsedTimeMsecs = m_cOffsetDeviceLocal.ExecuteTime;
+            // estimated time from the preview.
+            int nElapsedTimeMsecs = m_cOffsetDevicePreview.ExecuteTime;
             int nEstimatedTimeMsecs =
                 DateTimex.EstimatedMilliseconds(
                 m_cOffsetDeviceSource.Datamap.Size,
