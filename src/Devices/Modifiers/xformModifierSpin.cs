@@ -569,11 +569,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
-            int nLocalExecuteTime = m_cSpinDeviceLocal.ExecuteTime;
+            int nPreviewExecuteTime = m_cSpinDevicePreview.ExecuteTime;
             // The time measured on the preview map is scaled by the two map sizes to estimate how
             // long the full source map will take.
-            int milliseconds = DateTimex.EstimatedMilliseconds(m_cSpinDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nLocalExecuteTime);
-            xucPreviewOpenGLMain.SetTimeToBuild(nLocalExecuteTime);
+            int milliseconds = DateTimex.EstimatedMilliseconds(m_cSpinDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nPreviewExecuteTime);
+            xucPreviewOpenGLMain.SetTimeToBuild(nPreviewExecuteTime);
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(milliseconds);
             xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
             simpleButtonOK.Enabled = true;
