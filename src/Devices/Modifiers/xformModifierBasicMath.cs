@@ -384,7 +384,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
-      if ((bool)e.Result)
+      if (e.Error == null && (bool)e.Result)
         this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
       int executeTime = this.m_cBasicMathDeviceLocal.ExecuteTime;
       // The estimate scales the measured time from the preview map size to the full source map
