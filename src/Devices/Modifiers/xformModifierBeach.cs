@@ -764,9 +764,9 @@ internal class xformModifierBeach : XtraForm {
     }
     //-------------------------------------------------------------------------
     private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
-        // This cast assumes DoWork always sets Result. An exception thrown inside DoWork would
-        // leave Result unusable here.
-        if ((bool) e.Result) {
+        // DoWork always sets Result. It is not read when DoWork threw, since reading it would
+        // then rethrow the exception.
+        if (e.Error == null && (bool) e.Result) {
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
 
