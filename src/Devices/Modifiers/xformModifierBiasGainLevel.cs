@@ -625,7 +625,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
+            if (e.Error == null && (bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
 
             int nExecuteTime = m_cBiasGainLevelDevice.ExecuteTime;
             // Derives an estimate for the full source datamap from the time measured on the
