@@ -505,9 +505,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is always a Boolean, since DoWork sets it on both paths. An exception thrown
-            // in DoWork would leave Result unreadable here.
-            if ((Boolean)e.Result == true)
+            // Result is always a Boolean, since DoWork sets it on both paths. It is not read when
+            // DoWork threw, since it is then unreadable.
+            if (e.Error == null && (Boolean)e.Result == true)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
