@@ -1119,8 +1119,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Result is always set by DoWork, so the cast holds unless DoWork throws, in which
-            // case reading Result throws as well.
-            if ((bool)e.Result)
+            // case Result is not read.
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
