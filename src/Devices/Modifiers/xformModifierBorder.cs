@@ -717,7 +717,7 @@ internal class xformModifierBorder : XtraForm
     {
         // The result is false when the access lock could not be taken. The 3D view is then left as
         // it was, but the timing labels and buttons below are still updated.
-        if ((bool)e.Result == true)
+        if (e.Error == null && (bool)e.Result == true)
         {
             this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
