@@ -504,8 +504,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// This cast fails if DoWork threw an exception, because Result then cannot be read.
-			bool bSuccess = (bool)e.Result;
+			// Result is not read if DoWork threw an exception, because it then cannot be read.
+			bool bSuccess = e.Error == null && (bool)e.Result;
 			if (bSuccess)
 			{
 				this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
