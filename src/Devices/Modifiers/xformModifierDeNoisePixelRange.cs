@@ -325,7 +325,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Result is always true here because cancellation is turned off.
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
             {
                 // Update Image Viewer if we didn't get cancelled:
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
