@@ -302,7 +302,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		private void backgroundWorker_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
 		{
 			// DoWork always sets the result to true, so the refresh always runs.
-			if( (bool)e.Result == true ) { xucPreviewBitmapMain.PreviewDatamapPanel.Refresh(); }
+			if( e.Error == null && (bool)e.Result == true ) { xucPreviewBitmapMain.PreviewDatamapPanel.Refresh(); }
 			// Shows the run time of this pass's Execute on the local device.
 			int time = m_cPixelRemoverDeviceLocal.ExecuteTime;
 			xucPreviewBitmapMain.SetTimeToBuildCaption( time );
