@@ -356,7 +356,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
         private void backgroundWorker_RunWorkerCompleted(object? sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result!)
+            if (e.Error == null && (bool)e.Result!)
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             // ExecuteTime is read from the local device after the run, for the build time caption.
             int nTime = m_cDilateDeviceLocal.ExecuteTime;
