@@ -1519,7 +1519,7 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
 
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
