@@ -718,7 +718,7 @@ namespace QUAMERA.HMES.Devices.Modifiers {
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
       // The result is always set to a bool by DoWork, so this cast holds for every run that ends
       // without an exception.
-      if ((bool)e.Result) {
+      if (e.Error == null && (bool)e.Result) {
         xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
       }
 
