@@ -1389,7 +1389,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // If the background worked refreshed the datamap, update the display.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 // Run the GLSL shaders to render the content with the new data.
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
