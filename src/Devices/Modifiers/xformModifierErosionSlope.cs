@@ -814,7 +814,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		{	
 			// A false result means the panel lock was refused. The 3D view is then not refreshed,
 			// but the timing and buttons are still restored.
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 				{
 					// Refresh 3D view
 				    xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
