@@ -423,7 +423,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		{
 			// Result is false when the panel's access lock was not taken; the 3D view is then not
 			// refreshed, but the build times and buttons below are still updated.
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
