@@ -751,7 +751,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Check if preview data have been modified.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
