@@ -593,7 +593,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		{
 			// Refresh3D is skipped when the lock failed, but the flags and buttons are still
 			// restored below so the form never stays locked.
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
