@@ -251,7 +251,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             // This handler runs on the UI thread, so the panel refresh and control updates happen
             // here and not in DoWork.
-            if ((bool)e.Result) { xucPreviewBitmapMain.PreviewDatamapPanel.Refresh(); }
+            if (e.Error == null && (bool)e.Result) { xucPreviewBitmapMain.PreviewDatamapPanel.Refresh(); }
             int nExecuteTime = m_cGammaDeviceLocal.ExecuteTime;
             xucPreviewBitmapMain.SetTimeToBuildCaption(nExecuteTime);
             altitudePanelMain.AltitudeLow = xucPreviewBitmapMain.PreviewDatamapPanel.DatamapModified.Low;
