@@ -346,7 +346,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 				xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
 			int nExecuteTime = m_cIntensityDeviceLocal.ExecuteTime;
 			xucPreviewBitmapMain.SetTimeToBuildCaption(nExecuteTime);
