@@ -561,7 +561,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if ((Boolean)e.Result == true)
+			if (e.Error == null && (Boolean)e.Result == true)
 			{
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
