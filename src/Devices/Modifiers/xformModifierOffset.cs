@@ -732,7 +732,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Update the preview image.
             // In rare cases, the datamap lock is in use, and the preview must not proceed.
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
