@@ -741,7 +741,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
           RunWorkerCompletedEventArgs e)
     {
       // This runs on the UI thread, so Refresh3D and the control updates need no marshalling.
-      if ((bool)e.Result)
+      if (e.Error == null && (bool)e.Result)
       {
         xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
       }
