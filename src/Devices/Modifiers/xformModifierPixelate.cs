@@ -589,7 +589,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		//
 		private void backgroundWorker_RunWorkerCompleted(Object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			if ((Boolean)e.Result == true)
+			if (e.Error == null && (Boolean)e.Result == true)
 			{
 				this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
