@@ -549,7 +549,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // RunWorkerCompleted fires on the UI thread, so the 3D view is refreshed here rather
             // than in DoWork. It is skipped when DoWork could not take the panel lock and set the
             // result to false.
-            if((Boolean)e.Result)
+            if(e.Error == null && (Boolean)e.Result)
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 
             // Save time for statistics
