@@ -752,7 +752,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Result is a bool set on both DoWork paths.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
 
