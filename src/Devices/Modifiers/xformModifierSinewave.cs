@@ -503,7 +503,7 @@ internal partial class xformModifierSinewave : XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
