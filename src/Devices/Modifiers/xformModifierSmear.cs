@@ -382,7 +382,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			// Refresh 3D graphics if rendering OpenGL was successful
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 
 			// Time to build
