@@ -565,7 +565,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             // Refresh3D runs here on the UI thread, not in DoWork, and only after a build that
             // actually held the lock.
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
