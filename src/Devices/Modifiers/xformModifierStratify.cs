@@ -800,7 +800,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       // Refresh the preview
-      if ((bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
+      if (e.Error == null && (bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
 
       // Compute the estimated time
       int nEstimatedTime = m_cStratifyDeviceLocal.ExecuteTime;
