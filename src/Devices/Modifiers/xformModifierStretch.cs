@@ -438,7 +438,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             // Result is a boxed bool set by DoWork, so it is compared with Equals rather than
             // cast.
-            if (e.Result.Equals(true))
+            if (e.Error == null && e.Result.Equals(true))
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
