@@ -1952,7 +1952,7 @@ Resources.zFormModifierTerrace_Preset_Divider + "        ",
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             //Process running completed, you can obtain the result via e.result and paint it
-            if ((bool)e.Result == true)
+            if (e.Error == null && (bool)e.Result == true)
             {
                 // The 3D view is redrawn only when the worker held the panel lock.
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
