@@ -410,7 +410,7 @@ namespace QUAMERA.HMES.Devices.Modifiers {
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
 
-            if ((bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
+            if (e.Error == null && (bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
 
             int milliseconds = m_cThresholdDeviceLocal.ExecuteTime;
             // Scales the preview build time up to the full source datamap size, giving an estimate
