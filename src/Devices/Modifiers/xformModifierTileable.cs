@@ -496,9 +496,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // e.Result is always set to a bool by DoWork. The cast would throw if DoWork had
-            // thrown instead, because reading Result then rethrows the error.
-            if ((bool)e.Result)
+            // e.Result is always set to a bool by DoWork. It is not read if DoWork threw
+            // instead, because reading Result then rethrows the error.
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
