@@ -402,7 +402,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
+            if (e.Error == null && (bool)e.Result) { xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D(); }
 
             int executeTime = m_cTransformDevicePreview.ExecuteTime;
             int estimatedTime = DateTimex.EstimatedMilliseconds(m_cTransformDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
