@@ -553,6 +553,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void hToggleSwitchDisplaceXMagnitudePosNeg_Toggled(object sender, EventArgs e)
         {
+            if (m_nDoBlockEvents)
+                return;
+
             m_cDisplaceDeviceLocal.XMagnitudeIsMinus = hToggleSwitchDisplaceXMagnitudePosNeg.IsOn;
             DrawPreview();
         }
@@ -625,6 +628,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         private void hToggleSwitchDisplaceYMagnitudePosNeg_Toggled(object sender, EventArgs e)
         {
+            if (m_nDoBlockEvents)
+                return;
+
             m_cDisplaceDeviceLocal.YMagnitudeIsMinus = hToggleSwitchDisplaceYMagnitudePosNeg.IsOn;
             DrawPreview();
         }
