@@ -242,9 +242,9 @@ namespace QUAMERA.HMES.Devices.Modifiers {
             if (m_nDoBlockEvents) { return; }
             m_nDoBlockEvents = true;
 
-            // The threshold is truncated to an int here, but the spin edit's value is kept when OK
-            // reads the controls.
-            m_cThresholdDeviceLocal.Threshold = (int)spinEditThreshold.Value;
+            // The device keeps the spin edit's value, as OK does when it reads the controls; the
+            // track bar takes its whole part.
+            m_cThresholdDeviceLocal.Threshold = (float)spinEditThreshold.Value;
             trackBarControlThreshold.Value = (int)spinEditThreshold.Value;
 
             DrawPreview();
