@@ -1422,6 +1422,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 simpleButtonPreview.Focus();
             }
 
+            // The worker puts back the amount it read before scaling, which may predate an edit
+            // made during the build. The controls always hold the current amount, so take it again
+            // before any queued build starts.
+            m_cErosionRainDeviceLocal.RainAmount = (int)spinEditRainAmount.Value;
+
             // Flag not busy.
             m_nIsBackgroundWorkerBusy = false;
 
