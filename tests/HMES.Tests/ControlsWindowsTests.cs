@@ -21,6 +21,7 @@ using Xunit;
 
 using ESplatBlendMode = QUAMERA.HMES.Splatmap.Common.ESplatBlendMode;
 using Stack = QUAMERA.HMES.TerrainStack.Stack;
+using DimensionSettings = QUAMERA.HMES.Settings.Dimensions;
 using StackItem = QUAMERA.HMES.TerrainStack.Item;
 
 namespace HMES.Tests
@@ -219,6 +220,129 @@ namespace HMES.Tests
             }
 
             Assert.False(xformSatmapSplatmap.Convert(null, caPlanes, ESplatBlendMode.Blend, out _, out _));
+        }
+
+        // The modifier dialogs, opened as the Modify menu opens them: on a device that holds the
+        // terrain, OK copying the dialog's values into it.
+        private static T OnTerrain<T>(T cDevice) where T : QUAMERA.HMES.Devices.BDevice
+        {
+            QUAMERA.HMES.Material.Colorset.Initialize();
+            Datamap cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(64, 64, 0.0f));
+            for (int y = 0; y < 64; y++)
+                for (int x = 0; x < 64; x++)
+                    cDatamap.Array[y][x] = x + y;
+            cDatamap.CalculateProperties();
+            cDevice.Datamap = cDatamap;
+            return cDevice;
+        }
+
+        // OK stays disabled while a preview builds.
+        private static void PressOKWhenBuilt(Form cForm)
+        {
+            SimpleButton cOK = FindControl<SimpleButton>(cForm, "simpleButtonOK");
+            DateTime dtEnd = DateTime.Now.AddSeconds(20);
+            while (!cOK.Enabled && DateTime.Now < dtEnd) Application.DoEvents();
+            cOK.PerformClick();
+        }
+
+        [Fact]
+        public void ResampleDialogOpensWithEveryPresetGroupOn()
+        {
+            bool[] naSaved = { DimensionSettings.PowerOfTwo, DimensionSettings.PowerOfTwoPlus1, DimensionSettings.PowerOfTwoPlus1Intermediate,
+                DimensionSettings.CryEngine, DimensionSettings.ShowUnrealEngine, DimensionSettings.UnityEngine };
+            void SetGroups(bool[] na)
+            {
+                DimensionSettings.PowerOfTwo = na[0]; DimensionSettings.PowerOfTwoPlus1 = na[1]; DimensionSettings.PowerOfTwoPlus1Intermediate = na[2];
+                DimensionSettings.CryEngine = na[3]; DimensionSettings.ShowUnrealEngine = na[4]; DimensionSettings.UnityEngine = na[5];
+            }
+            SetGroups(new[] { true, true, true, true, true, true });
+            try
+            {
+                using (var f = new QUAMERA.HMES.Devices.Modifiers.xformModifierResample { dlgResampleDevice = OnTerrain(new QUAMERA.HMES.Devices.Modifiers.ResampleDevice()) })
+                {
+                    f.Show();
+                    // Custom, 6 headers, 14 percents, 23 + 23 power-of-two sizes, 9 CryEngine, 7 Unreal, 9 Unity.
+                    Assert.Equal(92, FindControl<ComboBoxEdit>(f, "comboBoxEditPresets").Properties.Items.Count);
+                    f.Close();
+                }
+            }
+            finally
+            {
+                SetGroups(naSaved);
+            }
+        }
+
+        [Fact]
+        public void FeedbackDialogAppliesTheFractionalDepthItPreviews()
+        {
+            var cDevice = OnTerrain(new QUAMERA.HMES.Devices.Modifiers.FeedbackDevice());
+            using (var f = new QUAMERA.HMES.Devices.Modifiers.xformModifierFeedback { dlgFeedbackDevice = cDevice })
+            {
+                f.Show();
+                FindControl<SpinEdit>(f, "spinEditDepth").Value = 37.5m;
+                PressOKWhenBuilt(f);
+            }
+            Assert.Equal(37.5f, cDevice.Depth);
+        }
+
+        [Fact]
+        public void SizeDialogAppliesTheLockedOffsetToBothAxes()
+        {
+            var cDevice = OnTerrain(new QUAMERA.HMES.Devices.Modifiers.SizeDevice());
+            cDevice.NewWidth = cDevice.NewLength = 96;
+            using (var f = new QUAMERA.HMES.Devices.Modifiers.xformModifierSize { dlgSizeDevice = cDevice })
+            {
+                f.Show();
+                FindControl<ComboBoxEdit>(f, "comboBoxEditPlacement").SelectedIndex = 9;
+                FindControl<CheckEdit>(f, "checkEditLockCustomOffsets").Checked = true;
+                FindControl<SpinEdit>(f, "spinEditCustomXOffset").Value = 10m;
+                PressOKWhenBuilt(f);
+            }
+            Assert.Equal(10, cDevice.CustomXOffset);
+            Assert.Equal(10, cDevice.CustomYOffset);
+        }
+
+        [Fact]
+        public void EqualizeDialogNodeCountReplacesTheCurvesPoints()
+        {
+            var cDevice = OnTerrain(new QUAMERA.HMES.Devices.Modifiers.EqualizeDevice());
+            using (var f = new QUAMERA.HMES.Devices.Modifiers.xformModifierEqualize { dlgEqualizeDevice = cDevice })
+            {
+                f.Show();
+                FindControl<ComboBoxEdit>(f, "comboBoxEditNodeCount").SelectedIndex = (int)QUAMERA.HMES.Devices.Modifiers.EqualizeDevice.ENodeCount.Five;
+                PressOKWhenBuilt(f);
+            }
+            Assert.Equal(5, cDevice.SplineCurve.ControlPointsCount);
+        }
+
+        [Fact]
+        public void DownsampleResetAfterAPresetFreesTheSizeControls()
+        {
+            using (var f = new QUAMERA.HMES.Devices.Modifiers.xformModifierDownsample { dlgDownsampleDevice = OnTerrain(new QUAMERA.HMES.Devices.Modifiers.DownsampleDevice()) })
+            {
+                f.Show();
+                ComboBoxEdit cPresets = FindControl<ComboBoxEdit>(f, "comboBoxEditPresets");
+                cPresets.SelectedIndex = 2;
+                Assert.False(FindControl<SpinEdit>(f, "spinEditWidth").Enabled);
+                FindControl<SimpleButton>(f, "simpleButtonReset").PerformClick();
+                Assert.Equal(0, cPresets.SelectedIndex);
+                Assert.True(FindControl<SpinEdit>(f, "spinEditWidth").Enabled);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void MirrorDialogPreviewOpensOnTheStoredDirection()
+        {
+            var cDevice = OnTerrain(new QUAMERA.HMES.Devices.Modifiers.MirrorDevice());
+            cDevice.MirrorDirection = QUAMERA.HMES.Modifier.Mirror.EMirrorDirection.Bottom;
+            using (var f = new QUAMERA.HMES.Devices.Modifiers.xformModifierMirror { dlgMirrorDevice = cDevice })
+            {
+                f.Show();
+                Assert.Equal(QUAMERA.HMES.Modifier.Mirror.EMirrorDirection.Bottom, FindControl<QUAMERA.HMES.Devices.Modifiers.xUCMirrorPreview>(f, "xUCMirrorPreviewMain").MirrorDirection);
+                f.Close();
+            }
         }
     }
 }
