@@ -44,7 +44,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private const int FILE_BLOCK_PADDING = 0;
 
         // Device properties
-        private const int PROPERTIES_COUNT = 9;
+        private const int PROPERTIES_COUNT = 10;
 
         // Extractor properties
         private float m_fLow;
@@ -418,7 +418,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             try
             {
                 StringBuilder builder = new StringBuilder();
-                // Field order is fixed, 14 fields in all, and ParsePropertiesString reads them by
+                // Field order is fixed, 15 fields in all, and ParsePropertiesString reads them by
                 // position; reordering breaks saved strings.
                 builder.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
                 builder.Append(",");
@@ -474,7 +474,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 // Split the device properties string and test the property count
                 string[] aProperties = zProperties.Split(',');
-                // Five device fields plus nine extractor properties make 14 fields; any other
+                // Five device fields plus ten extractor properties make 15 fields; any other
                 // count is rejected.
                 if (aProperties.Length != PROPERTIES_COUNT + 5)
                     throw new System.FormatException();
