@@ -32,7 +32,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
     //====================================================
     // Properties
     //====================================================
-    private const int PROPERTIES_COUNT = 10;
+    private const int PROPERTIES_COUNT = 11;
     private Direction.EDirectionType m_eDirectionType;
     private int m_iDirection;
     private int m_iFalloff;
@@ -446,8 +446,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         float fValue;
 
         string[] zFields = zProperties.Split(',');
-        // Five header fields (identifier, group, title, name, comment) precede the ten properties,
-        // giving 15 comma-separated fields.
+        // Five header fields (identifier, group, title, name, comment) precede the eleven properties,
+        // giving 16 comma-separated fields.
         if (zFields.Length != PROPERTIES_COUNT + 5)
         {
           throw new FormatException();
