@@ -3,6 +3,7 @@
 //============================================================================
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -702,11 +703,11 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cPropertiesString.Append(m_zDeviceComment);
                 cPropertiesString.Append(",");
                 // G9 gives enough digits for a float to round-trip exactly through float.TryParse.
-                cPropertiesString.Append(m_fSlopeMinimum.ToString("G9"));
+                cPropertiesString.Append(m_fSlopeMinimum.ToString("G9", CultureInfo.InvariantCulture));
                 cPropertiesString.Append(",");
-                cPropertiesString.Append(m_fSlopeMaximum.ToString("G9"));
+                cPropertiesString.Append(m_fSlopeMaximum.ToString("G9", CultureInfo.InvariantCulture));
                 cPropertiesString.Append(",");
-                cPropertiesString.Append(m_fSlopeDivisor.ToString("G9"));
+                cPropertiesString.Append(m_fSlopeDivisor.ToString("G9", CultureInfo.InvariantCulture));
                 cPropertiesString.Append(",");
                 cPropertiesString.Append(Convert.ToString(m_nDoInvert));
                 cPropertiesString.Append(",");
@@ -799,9 +800,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 m_zDeviceComment = Stringx.Left(zProperty[i++],
                                    32);
 
-                // Parsing uses the current culture, while ToString("G9") also writes in the
-                // current culture, so both sides must share the same decimal separator.
-                if (float.TryParse(zProperty[i++],
+                if (float.TryParse(zProperty[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture,
                                    out float fSlopeMinimum) == true)
                 {
                     m_fSlopeMinimum = fSlopeMinimum;
@@ -811,7 +810,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                     throw new FormatException();
                 }
 
-                if (float.TryParse(zProperty[i++],
+                if (float.TryParse(zProperty[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture,
                                    out float fSlopeMaximum) == true)
                 {
                     m_fSlopeMaximum = fSlopeMaximum;
@@ -821,7 +820,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                     throw new FormatException();
                 }
 
-                if (float.TryParse(zProperty[i++],
+                if (float.TryParse(zProperty[i++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture,
                                    out float fSlopeDivisor) == true)
                 {
                     m_fSlopeDivisor = fSlopeDivisor;
