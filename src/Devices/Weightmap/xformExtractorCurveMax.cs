@@ -753,6 +753,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             this.simpleButtonPaste.Enabled = nEnabled;
             this.simpleButtonReset.Enabled = nEnabled;
             this.simpleButtonDefault.Enabled = nEnabled;
+            this.buttonEditFilespec.Enabled = nEnabled;
             QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, nEnabled);
             // Marquee Progress Bar.
             QUAMERA.HMES.DevExpressx.MarqueeProgressBarControlx.Stopped(marqueeProgressBarControlBuild, nEnabled);
