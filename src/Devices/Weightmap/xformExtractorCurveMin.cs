@@ -711,6 +711,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			simpleButtonPaste.Enabled = nEnabled;
 			simpleButtonReset.Enabled = nEnabled;
 			simpleButtonDefault.Enabled = nEnabled;
+			buttonEditFilespec.Enabled = nEnabled;
 			FormCloseButton.Enable(this, nEnabled);
 			MarqueeProgressBarControlx.Stopped(marqueeProgressBarControlBuild, nEnabled);
 		}
