@@ -607,6 +607,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonPaste.Enabled = nEnabled;
             simpleButtonReset.Enabled = nEnabled;
             simpleButtonDefault.Enabled = nEnabled;
+            buttonEditFilespec.Enabled = nEnabled;
             FormCloseButton.Enable(this, nEnabled);
             // The argument doubles as the "stopped" flag, so the marquee runs exactly while the
             // buttons are disabled.
