@@ -613,6 +613,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonPaste.Enabled = nEnabled;
             simpleButtonReset.Enabled = nEnabled;
             simpleButtonDefault.Enabled = nEnabled;
+            buttonEditFilespec.Enabled = nEnabled;
             // Cancel system close
             FormCloseButton.Enable(this, nEnabled);
         } // SetInterfaceEnabled()
