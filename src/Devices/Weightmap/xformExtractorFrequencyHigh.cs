@@ -587,6 +587,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             simpleButtonPaste.Enabled = nEnabled;
             simpleButtonReset.Enabled = nEnabled;
             simpleButtonDefault.Enabled = nEnabled;
+            buttonEditFilespec.Enabled = nEnabled;
             // Buttons and the window close box are disabled while a build or save runs. The
             // marquee animates only while they are disabled.
             FormCloseButton.Enable(this, nEnabled);
