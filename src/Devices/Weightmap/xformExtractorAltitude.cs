@@ -783,7 +783,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The panel is refreshed back on the UI thread once the build has finished.
-            if ((bool)e.Result) xucPreviewMaskMain.PreviewMaskPanel.Refresh();
+            if (e.Error == null && (bool)e.Result) xucPreviewMaskMain.PreviewMaskPanel.Refresh();
 
             int nBuildTime = m_cAltitudeDeviceLocal.ExecuteTime;
             xucPreviewMaskMain.SetTimeToBuildCaption(nBuildTime);
