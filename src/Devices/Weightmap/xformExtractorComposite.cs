@@ -1495,7 +1495,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewMaskMain.PreviewMaskPanel.Refresh();
             }
