@@ -918,7 +918,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // DoWork always sets the Result to true, so the refresh runs after every completed
             // build; the cast would throw if the Result were ever left null.
-            if((bool)e.Result)
+            if(e.Error == null && (bool)e.Result)
             {
                 xucPreviewMaskMain.PreviewMaskPanel.Refresh();
             }
