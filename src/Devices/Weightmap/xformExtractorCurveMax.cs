@@ -967,9 +967,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             this.xucPreviewMaskMain.PreviewMaskPanel.Draw();
 
-            // RunWorkerCompleted casts e.Result to bool without a check, so this assignment must
-            // stay. If Execute throws, Result is never set, and reading e.Result in the completed
-            // handler raises the exception again.
+            // RunWorkerCompleted casts e.Result to bool when DoWork ends without an error, so this
+            // assignment must stay.
             e.Result = true;
         }
 
@@ -980,7 +979,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewMaskMain.PreviewMaskPanel.Refresh();
             }
