@@ -771,7 +771,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
                 xucPreviewMaskMain.PreviewMaskPanel.Refresh();
 
             int nExecuteTime = m_cDirectionDeviceLocal.ExecuteTime;
