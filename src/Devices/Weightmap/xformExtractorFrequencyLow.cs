@@ -776,11 +776,11 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		}
 
 		/// <summary>
-		/// If DoWork threw, reading e.Result throws here as well, and busy is never cleared.
+		/// If DoWork threw, e.Result is not read, so busy is still cleared.
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				this.xucPreviewMaskMain.PreviewMaskPanel.Refresh();
 			}
