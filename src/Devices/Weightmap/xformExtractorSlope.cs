@@ -779,8 +779,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         private void backgroundWorker_RunWorkerCompleted(object? sender, RunWorkerCompletedEventArgs e)
         {
-            // DoWork always sets the result to true, so the panel is always refreshed here.
-            if ((bool)e.Result!) { xucPreviewMaskMain.PreviewMaskPanel.Refresh(); }
+            // DoWork always sets the result to true, so the panel is refreshed after every build
+            // that ends without an error.
+            if (e.Error == null && (bool)e.Result!) { xucPreviewMaskMain.PreviewMaskPanel.Refresh(); }
             int nExecuteTime = m_cSlopeDeviceLocal.ExecuteTime;
             xucPreviewMaskMain.SetTimeToBuildCaption(nExecuteTime);
 
