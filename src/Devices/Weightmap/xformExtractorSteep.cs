@@ -769,7 +769,7 @@ internal class xformExtractorSteep : XtraForm
     /// </summary>
     private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        if ((bool)e.Result)
+        if (e.Error == null && (bool)e.Result)
         {
             xucPreviewMaskMain.PreviewMaskPanel.Refresh();
         }
