@@ -957,8 +957,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             this.m_cUphillDeviceLocal.Execute(this.m_cUphillDeviceLocal.Datamap, this.m_cUphillDeviceLocal.ResultMaskA, null);
             this.xucPreviewMaskMain.PreviewMaskPanel.Draw();
 
-            // Always true. An exception in Execute would instead surface in RunWorkerCompleted,
-            // where reading e.Result throws.
+            // Always true. An exception in Execute sets e.Error instead, and RunWorkerCompleted
+            // then leaves e.Result unread.
             e.Result = true;
 
             return;
@@ -970,7 +970,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result == true) { this.xucPreviewMaskMain.PreviewMaskPanel.Refresh(); }
+            if (e.Error == null && (bool)e.Result == true) { this.xucPreviewMaskMain.PreviewMaskPanel.Refresh(); }
 
             int e_nExecuteTime = this.m_cUphillDeviceLocal.ExecuteTime;
             this.xucPreviewMaskMain.SetTimeToBuildCaption(e_nExecuteTime);
