@@ -1,5 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 
 using QUAMERA.HMES;
 using QUAMERA.HMES.Devices;
@@ -14,7 +18,8 @@ namespace HMES.Tests
 {
     /// <summary>
     /// The Weightmap menu devices run as xformMain runs them (slot 0 as the datamap, a fresh mask
-    /// as result A), and the splat blend rule the biome devices rest on.
+    /// as result A), the settings text their dialogs copy and paste, the Direction dialog's 16-way type, and the splat blend
+    /// rule the biome devices rest on.
     /// </summary>
     public class DevicesSweepTests
     {
@@ -70,6 +75,70 @@ namespace HMES.Tests
             Assert.True(cMask.IsValid);
             Assert.InRange(cMask.Low, 0.0f, 100.0f);
             Assert.InRange(cMask.High, 0.0f, 100.0f);
+        }
+
+        [Fact]
+        public void DirectionDialogShowsAndKeepsASixteenWayDirection()
+        {
+            // The colour tables that the main window sets up at its start.
+            QUAMERA.HMES.Material.Colorset.Initialize();
+            DirectionDevice cDevice = new DirectionDevice { DirectionType = Direction.EDirectionType.Direction16, Direction = 12 };
+            cDevice.Datamap = NewDatamap((x, y) => x * 10.0f);
+            cDevice.ResultMaskA = new Datamap();
+            Assert.True(cDevice.ResultMaskA.Allocate(SIZE, SIZE));
+
+            using (xformExtractorDirection cForm = new xformExtractorDirection { dlgDirectionDevice = cDevice })
+            {
+                cForm.Show();
+                System.Windows.Forms.Control simpleButtonClose = cForm.Controls.Find("simpleButtonClose", true)[0];
+                DateTime dtEnd = DateTime.Now.AddSeconds(20);
+                while (!simpleButtonClose.Enabled && DateTime.Now < dtEnd) System.Windows.Forms.Application.DoEvents();
+                Assert.Equal(Direction.DirectionTypeList[1], cForm.Controls.Find("comboBoxEditDirectionType", true)[0].Text);
+                Assert.Equal(QUAMERA.HMES.Extractor.Direction16.Direction16List[12], cForm.Controls.Find("comboBoxEditDirectionDirection", true)[0].Text);
+                ((System.Windows.Forms.IButtonControl)simpleButtonClose).PerformClick();
+            }
+
+            Assert.Equal(Direction.EDirectionType.Direction16, cDevice.DirectionType);
+            Assert.Equal(12, cDevice.Direction);
+        }
+
+        // What the dialogs' Copy button writes (BDevice.ToClipboard), read back as Paste does; a refused string resets every setting.
+        private static bool PropertiesStringReadsBack(BDevice cDevice)
+        {
+            const BindingFlags eFlags = BindingFlags.Instance | BindingFlags.NonPublic;
+            object zProperties = cDevice.GetType().GetMethod("CreatePropertiesString", eFlags).Invoke(cDevice, null);
+            return (bool)cDevice.GetType().GetMethod("ParsePropertiesString", eFlags).Invoke(cDevice, new[] { zProperties });
+        }
+
+        [Fact]
+        public void EveryWeightmapDeviceReadsBackTheSettingsItCopies()
+        {
+            BDevice[] acDevice = { new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(),
+                                   new DirectionDevice(), new FlowlineDevice(), new FlowmapDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(),
+                                   new SlopeDevice(), new SteepDevice(), new UphillDevice() };
+
+            Assert.Empty(acDevice.Where(c => !PropertiesStringReadsBack(c)).Select(c => c.GetType().Name));
+        }
+
+        [Fact]
+        public void FractionalSettingsReadBackUnderADecimalCommaLocale()
+        {
+            CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                AltitudeDevice cAltitude = new AltitudeDevice { Low = 12.5f };
+                DirectionDevice cDirection = new DirectionDevice { FlatThreshold = 2.5f };
+                FlowlineDevice cFlowline = new FlowlineDevice { SlopeMaximum = 45.5f };
+                SlopeDevice cSlope = new SlopeDevice { Maximum = 45.5f };
+
+                Assert.Empty(new BDevice[] { cAltitude, cDirection, cFlowline, cSlope }.Where(c => !PropertiesStringReadsBack(c)).Select(c => c.GetType().Name));
+                Assert.Equal(new[] { 12.5f, 2.5f, 45.5f, 45.5f }, new[] { cAltitude.Low, cDirection.FlatThreshold, cFlowline.SlopeMaximum, cSlope.Maximum });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cCulture;
+            }
         }
 
         [Theory]
