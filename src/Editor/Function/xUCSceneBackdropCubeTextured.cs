@@ -429,9 +429,13 @@ internal class xUCSceneBackdropCubeTextured : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			// The dialog result is written to the box and to the backdrop as it is. What comes
-			// back on cancel depends on FileDialogx.
-			buttonEditTextureTopFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			// A cancelled dialog gives no path and leaves the box and the backdrop as they were.
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureTopFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropCubeTextured.CubeTopFilespec = buttonEditTextureTopFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			SetButtonEditToolTipsToFilespecs();
@@ -454,7 +458,12 @@ internal class xUCSceneBackdropCubeTextured : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			buttonEditTextureBottomFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureBottomFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropCubeTextured.CubeBottomFilespec = buttonEditTextureBottomFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			SetButtonEditToolTipsToFilespecs();
@@ -477,7 +486,12 @@ internal class xUCSceneBackdropCubeTextured : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			buttonEditTextureFrontFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureFrontFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropCubeTextured.CubeFrontFilespec = buttonEditTextureFrontFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			SetButtonEditToolTipsToFilespecs();
@@ -500,7 +514,12 @@ internal class xUCSceneBackdropCubeTextured : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			buttonEditTextureBackFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureBackFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropCubeTextured.CubeBackFilespec = buttonEditTextureBackFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			SetButtonEditToolTipsToFilespecs();
@@ -523,7 +542,12 @@ internal class xUCSceneBackdropCubeTextured : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			buttonEditTextureLeftFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureLeftFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropCubeTextured.CubeLeftFilespec = buttonEditTextureLeftFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			SetButtonEditToolTipsToFilespecs();
@@ -546,7 +570,12 @@ internal class xUCSceneBackdropCubeTextured : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			buttonEditTextureRightFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureRightFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropCubeTextured.CubeRightFilespec = buttonEditTextureRightFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			SetButtonEditToolTipsToFilespecs();
