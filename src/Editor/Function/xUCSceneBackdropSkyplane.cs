@@ -299,7 +299,12 @@ internal class xUCSceneBackdropSkyplane : XtraUserControl
 		switch (buttonEdit.Properties.Buttons.IndexOf(e.Button))
 		{
 		case 0:
-			buttonEditTextureFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+			string zFilespec = FileDialogx.GetSkyOpenFilespec();
+			if (string.IsNullOrEmpty(zFilespec))
+			{
+				break;
+			}
+			buttonEditTextureFilespec.Text = zFilespec;
 			m_cBackdrop.BackdropSkyplane.SkyplaneTextureFilespec = buttonEditTextureFilespec.Text;
 			m_cBackdrop.UpdateTextureList();
 			ShowTextureInformation();
