@@ -260,9 +260,14 @@ namespace QUAMERA.HMES.Editor.Function
             switch( nIndex )
             {
                 case BUTTONEDIT_BUTTON_BROWSE:
-                    // Whatever string the dialog returns is written to the text box and then
-                    // applied as the texture file spec.
-                    buttonEditTextureFilespec.Text = FileDialogx.GetSkyOpenFilespec();
+                    // The chosen path is written to the text box and then applied as the texture
+                    // file spec; a cancelled dialog changes nothing.
+                    string zFilespec = FileDialogx.GetSkyOpenFilespec();
+                    if( string.IsNullOrEmpty( zFilespec ) )
+                    {
+                        break;
+                    }
+                    buttonEditTextureFilespec.Text = zFilespec;
                     m_cBackdrop.BackdropSkydome.SkydomeTextureFilespec = buttonEditTextureFilespec.Text;
                     m_cBackdrop.UpdateTextureList();
                     ShowTextureInformation();
