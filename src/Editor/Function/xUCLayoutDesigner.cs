@@ -311,8 +311,13 @@ namespace QUAMERA.HMES.Editor.Function
 			{
 				case BUTTONEDIT_BUTTON_BROWSE:
 					// The browse result goes straight into the text box and is then handled the
-					// same way as the Load button.
-					buttonEditTextureFilespec.Text = FileDialogx.GetTextureOpenFilespec();
+					// same way as the Load button; a cancelled dialog changes nothing.
+					string zFilespec = FileDialogx.GetTextureOpenFilespec();
+					if (string.IsNullOrEmpty(zFilespec))
+					{
+						break;
+					}
+					buttonEditTextureFilespec.Text = zFilespec;
 
 					// Texture as Mesh
 					if (m_cDesigner.DoTextureDrapeOverTerrain == false)
