@@ -167,6 +167,10 @@ internal class xUCTerrainMaterialTexture : XtraUserControl
 		case 0:
 		{
 			string textureOpenFilespec = FileDialogx.GetTextureOpenFilespec();
+			if (string.IsNullOrEmpty(textureOpenFilespec))
+			{
+				break;
+			}
 			this.buttonEditTextureFilespec.Text = textureOpenFilespec;
 			Common.TextureDiffuseFilespec = textureOpenFilespec;
 			this.UpdateTerrain();
