@@ -995,9 +995,12 @@ namespace QUAMERA.HMES.Editor.Function
             switch (b.Properties.Buttons.IndexOf(e.Button))
             {
                 case BUTTONEDIT_BUTTON_BROWSE:
-                    // A cancelled dialog returns an empty path, which clears the box. The MaskFile
-                    // preview then shows an empty mask.
+                    // A cancelled dialog returns an empty path, which leaves the box as it was.
                     string zFilespecMergeFile = FileDialogx.GetHeightmapOpenFilespec();
+                    if (string.IsNullOrEmpty(zFilespecMergeFile) == true)
+                    {
+                        break;
+                    }
                     buttonEditMaskFile.Text = zFilespecMergeFile;
                     break;
             }
