@@ -682,6 +682,10 @@ namespace QUAMERA.HMES.Editor.Function
                 default:
                 {
                     string strFilespec = FileDialogx.GetHeightmapOpenFilespec();
+                    if (string.IsNullOrEmpty(strFilespec))
+                    {
+                        break;
+                    }
 
                     buttonEditMaskFile.Text = strFilespec;
 
