@@ -693,6 +693,10 @@ namespace QUAMERA.HMES.Editor.Function
             {
                 case BUTTONEDIT_BUTTON_BROWSE:
                     string strFilespec = FileDialogx.GetHeightmapOpenFilespec();
+                    if (string.IsNullOrEmpty(strFilespec))
+                    {
+                        break;
+                    }
                     ((Control)buttonEditMaskFile).Text = strFilespec;
                     break;
                 case BUTTONEDIT_BUTTON_LOAD:
