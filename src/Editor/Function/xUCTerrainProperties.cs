@@ -322,6 +322,10 @@ internal class xUCTerrainProperties : XtraUserControl
     // The defaults are restored first so that the following call shows them in the edits.
     QUAMERA.HMES.Settings.Units.Defaults();
     this.SetControlsToClassValues();
+    TerrainProperties.SpacingX = QUAMERA.HMES.Settings.Units.WorldUnits.SpacingX;
+    TerrainProperties.SpacingY = QUAMERA.HMES.Settings.Units.WorldUnits.SpacingY;
+    TerrainProperties.SpacingH = QUAMERA.HMES.Settings.Units.WorldUnits.SpacingH;
+    TerrainProperties.ScaleH   = QUAMERA.HMES.Settings.Units.WorldUnits.ScaleH;
 
     this.OnSheetPropertyChanged(new EventArgs());
 
