@@ -230,21 +230,37 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonPointer_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonPointer.Checked)
+		{
+			return;
+		}
 		SetViewportInputMode(xUCViewportControl.EInputMode.CameraPointer);
 	}
 
 	private void checkButtonTruckPedestal_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonTruckPedestal.Checked)
+		{
+			return;
+		}
 		SetViewportInputMode(xUCViewportControl.EInputMode.CameraTruckPedestal);
 	}
 
 	private void checkButtonDolly_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonDolly.Checked)
+		{
+			return;
+		}
 		SetViewportInputMode(xUCViewportControl.EInputMode.CameraDolly);
 	}
 
 	private void checkButtonOrbit_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonOrbit.Checked)
+		{
+			return;
+		}
 		SetViewportInputMode(xUCViewportControl.EInputMode.CameraOrbit);
 	}
 
@@ -265,6 +281,10 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonTranslate_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonTranslate.Checked)
+		{
+			return;
+		}
 		HideChildSheets();
 		m_xucSelection.Visible = true;
 		m_xucSelection.SetSelectionItem("None");
@@ -274,6 +294,10 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonRotate_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonRotate.Checked)
+		{
+			return;
+		}
 		HideChildSheets();
 		m_xucSelection.Visible = true;
 		m_xucSelection.SetSelectionItem("None");
@@ -283,6 +307,10 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonScale_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonScale.Checked)
+		{
+			return;
+		}
 		HideChildSheets();
 		m_xucSelection.Visible = true;
 		m_xucSelection.SetSelectionItem("None");
@@ -292,6 +320,10 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonRegion_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonRegion.Checked)
+		{
+			return;
+		}
 		HideChildSheets();
 		m_xucRegion.Visible = true;
 		m_xucSelection.SetSelectionItem("None");
@@ -301,6 +333,10 @@ internal class xUCToolbox : XtraUserControl
 
 	private void checkButtonSculpt_CheckedChanged(object sender, EventArgs e)
 	{
+		if (!checkButtonSculpt.Checked)
+		{
+			return;
+		}
 		HideChildSheets();
 		m_xucSculpt.Visible = true;
 		m_xucSelection.SetSelectionItem("None");
