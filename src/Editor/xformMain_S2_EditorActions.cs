@@ -87,6 +87,15 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.GeneratorGradientVertical:
 				this.menuGenerateItemGradientVertical_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.GeneratorPatternBrick:
+				this.menuGenerateItemPatternBrick_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.GeneratorPatternChecker:
+				this.menuGenerateItemPatternChecker_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.GeneratorPatternStripes:
+				this.menuGenerateItemPatternStripes_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.GeneratorShapePulse:
 				this.menuGenerateItemShapePulse_ItemClick(null, null);
 				return;
@@ -195,6 +204,12 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.ModifierConvolution:
 				this.menuFilterItemConvolution_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.ModifierDeNoisePixelRange:
+				this.menuFilterItemDeNoisePixelRange_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.ModifierDeNoisePixelRemover:
+				this.menuFilterItemDeNoisePixelRemover_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.ModifierDilate:
 				this.menuFilterItemDilate_ItemClick(null, null);
 				return;
@@ -245,6 +260,9 @@ namespace QUAMERA.HMES.Editor
 				return;
 			case DeviceManager.EDeviceType.ModifierAltitudeBottom:
 				this.menuModifyItemAltitudeBottom_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.ModifierBasicMath:
+				this.menuModifyItemBasicMath_ItemClick(null, null);
 				return;
 			case DeviceManager.EDeviceType.ModifierBiasGainLevel:
 				this.menuModifyItemBiasGainLevel_ItemClick(null, null);
@@ -308,6 +326,9 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.ModifierFillRegion:
 				this.menuTransformItemFillRegion_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.ModifierFlatDetail:
+				this.menuTransformItemFlatDetail_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.ModifierFlattenEdges:
 				this.menuTransformItemFlattenEdges_ItemClick(null, null);
 				return;
@@ -325,6 +346,9 @@ namespace QUAMERA.HMES.Editor
 				return;
 			case DeviceManager.EDeviceType.ModifierPixelate:
 				this.menuTransformItemPixelate_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.ModifierRepeat:
+				this.menuTransformItemRepeat_ItemClick(null, null);
 				return;
 			case DeviceManager.EDeviceType.ModifierReplace:
 				this.menuTransformItemReplace_ItemClick(null, null);
@@ -350,6 +374,9 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.ModifierVoidFill:
 				this.menuTransformItemVoidFill_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.ModifierVoidFix:
+				this.menuTransformItemVoidFix_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.ModifierBeach:
 				this.menuGeologyItemBeach_ItemClick(null, null);
 				return;
@@ -362,11 +389,17 @@ namespace QUAMERA.HMES.Editor
 			case DeviceManager.EDeviceType.ModifierCombine:
 				this.menuGeologyItemCombine_ItemClick(null, null);
 				return;
+			case DeviceManager.EDeviceType.ModifierCrater:
+				this.menuGeologyItemCrater_ItemClick(null, null);
+				return;
 			case DeviceManager.EDeviceType.ModifierPather:
 				this.menuGeologyItemPather_ItemClick(null, null);
 				return;
 			case DeviceManager.EDeviceType.ModifierPlanetize:
 				this.menuGeologyItemPlanetize_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.ModifierReshape:
+				this.menuGeologyItemReshape_ItemClick(null, null);
 				return;
 			case DeviceManager.EDeviceType.ModifierShaper:
 				this.menuGeologyItemShaper_ItemClick(null, null);
@@ -376,6 +409,15 @@ namespace QUAMERA.HMES.Editor
 				return;
 			case DeviceManager.EDeviceType.ModifierTerrace:
 				this.menuGeologyItemTerrace_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.BiomeBeachIsland:
+				this.menuBiomeItemBeachIsland_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.BiomeBeachMountain:
+				this.menuBiomeItemBeachMountain_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.BiomeMeadowMountain:
+				this.menuBiomeItemMeadowMountain_ItemClick(null, null);
 				return;
 			// The erosion types are the last cases. Each one runs its erosion menu handler.
 			case DeviceManager.EDeviceType.ModifierErosionHydraulic:
@@ -389,6 +431,9 @@ namespace QUAMERA.HMES.Editor
 				return;
 			case DeviceManager.EDeviceType.ModifierErosionThermal:
 				this.menuErosionItemThermal_ItemClick(null, null);
+				return;
+			case DeviceManager.EDeviceType.ModifierErosionDune:
+				this.menuErosionItemDune_ItemClick(null, null);
 				return;
 			}
 		}
