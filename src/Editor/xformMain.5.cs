@@ -387,8 +387,8 @@ namespace QUAMERA.HMES.Editor
                     // Return error - File not valid (a HMES/TSW file found in HOME folder, but failed file structure check, likely an empty TSW file)
                     MessageBoxx.Exclamation( Resources.zFormMain_FileOpenProjectFile_FileInvalidError );
 
-                    // Set the project to an empty state
-                    this.SetApplicationToNewProjectState();
+                    // Close the current project, with the save prompt
+                    this.FileCloseProject();
                 }
                 // Pull all the HMES/TSW data
                 else if( cHmesProps.ShowOpenDialog( sFilespec ) == true )
