@@ -271,20 +271,60 @@ namespace HMES.Tests
         public void F4AfterADeviceDialogRepeatsTheLastDevice()
         {
             NewProject();
-            int iPerlinDialogs = 0;
-            m_cMain.OnDialog = f => f is QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapPerlin && Press(f, iPerlinDialogs == 0 ? "simpleButtonOK" : "simpleButtonCancel") && ++iPerlinDialogs > 0;
-            ClickMenu("Noisemap", "Perlin");
-            Assert.Equal(1, iPerlinDialogs);
-
-            // The keyboard is back at the viewport once the dialog and the progress window have gone.
-            m_cMain.Pump(500);
-            Assert.True(m_cMain.Run(() => Viewport.Focused), "no control has the keyboard");
-            m_cMain.Run(() =>
+            // Perlin, and generators whose type Repeat once had no case for.
+            foreach (var cDevice in new[] { Tuple.Create("Noisemap", "Perlin", typeof(QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapPerlin)), Tuple.Create("Generate", "Filled Diamond", typeof(QUAMERA.HMES.Devices.Generators.Filled.xformDiamond)), Tuple.Create("Generate", "Pattern Checker", typeof(QUAMERA.HMES.Devices.Generators.Pattern.xformChecker)) })
             {
-                Message cKey = Message.Create(Viewport.Handle, 0x0100, (IntPtr)Keys.F4, IntPtr.Zero);
-                return Viewport.PreProcessMessage(ref cKey);
-            });
-            Assert.Equal(2, iPerlinDialogs);
+                int iPerlinDialogs = 0;
+                m_cMain.OnDialog = f => f.GetType() == cDevice.Item3 && Press(f, iPerlinDialogs == 0 ? "simpleButtonOK" : "simpleButtonCancel") && ++iPerlinDialogs > 0;
+                ClickMenu(cDevice.Item1, cDevice.Item2);
+                Assert.Equal(1, iPerlinDialogs);
+
+                // The keyboard is back at the viewport once the dialog and the progress window have gone.
+                m_cMain.Pump(500);
+                Assert.True(m_cMain.Run(() => Viewport.Focused), "no control has the keyboard");
+                m_cMain.Run(() =>
+                {
+                    Message cKey = Message.Create(Viewport.Handle, 0x0100, (IntPtr)Keys.F4, IntPtr.Zero);
+                    return Viewport.PreProcessMessage(ref cKey);
+                });
+                Assert.True(2 == iPerlinDialogs, cDevice.Item2 + " not repeated");
+            }
+        }
+
+        [Fact]
+        public void NewProjectKeepsAChangedProjectWhenItsSaveIsCancelled()
+        {
+            NewProject();
+            Project cProject = (Project)typeof(xformMain).GetField("m_cProject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_cMain.Window);
+            cProject.IsChanged = true;
+            // Cancel at the save prompt; then Yes, and the save file dialog closed without a name.
+            foreach (string zAnswer in new[] { "Cancel", "Yes" })
+            {
+                m_cMain.OnDialog = f =>
+                {
+                    if (f is QUAMERA.HMES.Formx.xformNew) { return Press(f, "simpleButtonOK"); }
+                    Button cButton = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == zAnswer);
+                    cButton?.PerformClick();
+                    return cButton != null;
+                };
+                ClickMenu("File", "New Project");
+                Assert.True(cProject.IsOpen && cProject.IsChanged, "the changed project was replaced after " + zAnswer);
+            }
+            cProject.IsChanged = false;
+        }
+
+        [Fact]
+        public void TextureVertexColourIsKeptAsTheTerrainDrawsItAndReadsBackAsPicked()
+        {
+            NewProject();
+            var cSheet = m_cMain.Find<QUAMERA.HMES.Editor.Function.xUCTerrainMaterialTexture>("xUCTerrainMaterialTexture");
+            var cPicker = m_cMain.Find<DevExpress.XtraEditors.ColorPickEdit>("colorPickEditTextureVertexColor", cSheet);
+            m_cMain.Run(() => cPicker.Color = Color.FromArgb(255, 200, 0, 0));
+            // The terrain puts the value into its vertices as R, G, B, A bytes (ABGR).
+            Assert.Equal(0xFF0000C8u, QUAMERA.HMES.Material.Common.TextureVertexColor);
+            m_cMain.Run(() => { cSheet.RefreshSheet(); return true; });
+            Assert.Equal(Color.FromArgb(255, 200, 0, 0).ToArgb(), cPicker.Color.ToArgb());
+            m_cMain.Run(() => { cSheet.ResetSheet(); return true; });
         }
 
         [Fact]
