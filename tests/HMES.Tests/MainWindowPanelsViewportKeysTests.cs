@@ -328,6 +328,20 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void TopologyCutCanBeUndone()
+        {
+            NewProject();
+            const System.Reflection.BindingFlags PRIVATE = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object cCopy = typeof(QUAMERA.HMES.Editor.Function.xUCTerrainTopology).GetField("m_xUCTerrainTopologyCopy", PRIVATE).GetValue(m_cMain.Find<Control>("xUCTerrainTopology"));
+            UndoManager cUndo = m_cMain.Window.dlgUndoManager;
+            int iUndo = cUndo.UndoCount;
+            m_cMain.Run(() => cCopy.GetType().GetMethod("simpleButtonCut_Click", PRIVATE).Invoke(cCopy, new object[] { null, EventArgs.Empty }));
+            // The cut's hole is one step back.
+            Assert.Equal(iUndo + 1, cUndo.UndoCount);
+            m_cMain.Run(() => cUndo.PopUndo(QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap) && cCopy.GetType().GetMethod("RefreshSheet").Invoke(cCopy, null) == null);
+        }
+
+        [Fact]
         public void MainWindowOpensAtLeastAtItsMinimumSizeWithEverySelectorButtonInIt()
         {
             m_cMain.Run(() =>
