@@ -333,9 +333,9 @@ namespace QUAMERA.HMES.Devices.Control
                 zBuilder.Append(",");
                 zBuilder.Append(m_zDeviceTitle);
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceName);
+                zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceComment);
+                zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 zBuilder.Append(",");
                 zBuilder.Append(Convert.ToString(m_iItemIndex));
                 zBuilder.Append(",");
@@ -364,9 +364,7 @@ namespace QUAMERA.HMES.Devices.Control
                 string[] zToken = zProperties.Split(',');
 
                 // Eight tokens are expected: identifier, group, title, name, comment, item index,
-                // GUID and source. That is PROPERTIES_COUNT (3) plus the five common fields. A
-                // comma inside the name or comment changes the count, so the whole string is
-                // rejected.
+                // GUID and source. That is PROPERTIES_COUNT (3) plus the five common fields.
                 if (zToken.Length != (PROPERTIES_COUNT + 5))
                 {
                     throw new FormatException();
