@@ -216,9 +216,9 @@ namespace QUAMERA.HMES.Devices.Control
 				zPropertiesString.Append(",");
 				zPropertiesString.Append(m_zDeviceTitle);
 				zPropertiesString.Append(",");
-				zPropertiesString.Append(m_zDeviceName);
+				zPropertiesString.Append(m_zDeviceName?.Replace(',', ';'));
 				zPropertiesString.Append(",");
-				zPropertiesString.Append(m_zDeviceComment);
+				zPropertiesString.Append(m_zDeviceComment?.Replace(',', ';'));
 				zPropertiesString.Append(",");
 				zPropertiesString.Append(Convert.ToString(m_iWidth));
 				zPropertiesString.Append(",");
@@ -240,8 +240,7 @@ namespace QUAMERA.HMES.Devices.Control
 
 				string[] azItems = zProperties.Split(',');
 
-				// Expects exactly 7 items. A comma inside the name or comment adds an item, so the
-				// whole string is rejected.
+				// Expects exactly 7 items.
 				if (azItems.Length != PROPERTIES_COUNT + 5)
 				{
 					throw new FormatException();
