@@ -271,17 +271,17 @@ namespace QUAMERA.HMES.Devices.Modifiers
             try
             {
                 StringBuilder sbString = new StringBuilder();
-                // The field order must match ParsePropertiesString. A name or comment containing a
-                // comma adds fields, and the text then fails to parse.
+                // The field order must match ParsePropertiesString. A comma in the name or comment
+                // is written as a semicolon.
                 sbString.Append(m_eDeviceIdentifier.ToIntToString());
                 sbString.Append(",");
                 sbString.Append(m_eDeviceGroup.ToIntToString());
                 sbString.Append(",");
                 sbString.Append(m_zDeviceTitle);
                 sbString.Append(",");
-                sbString.Append(m_zDeviceName);
+                sbString.Append(m_zDeviceName?.Replace(',', ';'));
                 sbString.Append(",");
-                sbString.Append(m_zDeviceComment);
+                sbString.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbString.Append(",");
                 sbString.Append(Convert.ToString(m_iSize));
                 sbString.Append(",");
@@ -308,8 +308,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 string[] azComponents = zProperties.Split(',');
 
-                // With FILE_BLOCK_PROPERTIES_LENGTH at 8, exactly 7 fields are required. Names or
-                // comments with commas give more fields and are rejected.
+                // With FILE_BLOCK_PROPERTIES_LENGTH at 8, exactly 7 fields are required.
                 if (azComponents.Length != FILE_BLOCK_PROPERTIES_LENGTH - 1)
                 {
                     throw new FormatException();
