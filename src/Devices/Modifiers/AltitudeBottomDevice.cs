@@ -183,9 +183,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cSB.Append(",");
                 cSB.Append(m_zDeviceTitle);
                 cSB.Append(",");
-                cSB.Append(m_zDeviceName);
+                cSB.Append(m_zDeviceName?.Replace(',', ';'));
                 cSB.Append(",");
-                cSB.Append(m_zDeviceComment);
+                cSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 return cSB.ToString();
             }
             catch
@@ -199,8 +199,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int i = 0;
                 EBlockIdentifier eDeviceIdentifier;
                 EDeviceGroup eDeviceGroup;
-                // A name or comment holding a comma gives more than five parts, so the parse
-                // fails.
                 string[] zParts = zProperties.Split(',');
                 if (zParts.Length != 5)
                 { throw new FormatException(); }
