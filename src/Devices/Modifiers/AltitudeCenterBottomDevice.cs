@@ -178,9 +178,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cSB.Append(",");
                 cSB.Append(m_zDeviceTitle);
                 cSB.Append(",");
-                cSB.Append(m_zDeviceName);
+                cSB.Append(m_zDeviceName?.Replace(',', ';'));
                 cSB.Append(",");
-                cSB.Append(m_zDeviceComment);
+                cSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 return cSB.ToString();
             }
             catch
@@ -194,8 +194,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int i = 0;
                 EBlockIdentifier eDeviceIdentifier;
                 EDeviceGroup eDeviceGroup;
-                // A comma inside the name or comment makes more than five parts and fails the
-                // parse.
                 string[] zParts = zProperties.Split(',');
                 if (zParts.Length != 5)
                 { throw new FormatException(); }
