@@ -176,9 +176,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cSB.Append(",");
                 cSB.Append(m_zDeviceTitle);
                 cSB.Append(",");
-                cSB.Append(m_zDeviceName);
+                cSB.Append(m_zDeviceName?.Replace(',', ';'));
                 cSB.Append(",");
-                cSB.Append(m_zDeviceComment);
+                cSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 return cSB.ToString();
             }
             catch
@@ -192,7 +192,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int i = 0;
                 EBlockIdentifier eDeviceIdentifier;
                 EDeviceGroup eDeviceGroup;
-                // A comma within the name or comment produces extra parts and fails the parse.
                 string[] zParts = zProperties.Split(',');
                 if (zParts.Length != 5)
                 { throw new FormatException(); }
