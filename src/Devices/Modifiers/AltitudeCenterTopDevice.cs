@@ -176,9 +176,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cSB.Append(",");
                 cSB.Append(m_zDeviceTitle);
                 cSB.Append(",");
-                cSB.Append(m_zDeviceName);
+                cSB.Append(m_zDeviceName?.Replace(',', ';'));
                 cSB.Append(",");
-                cSB.Append(m_zDeviceComment);
+                cSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 return cSB.ToString();
             }
             catch
@@ -192,8 +192,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int i = 0;
                 EBlockIdentifier eDeviceIdentifier;
                 EDeviceGroup eDeviceGroup;
-                // A comma in the name or comment gives more than five parts and makes the parse
-                // fail.
                 string[] zParts = zProperties.Split(',');
                 if (zParts.Length != 5)
                 { throw new FormatException(); }
