@@ -362,9 +362,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(",");
                 // G9 keeps enough digits for a float to parse back to the same value.
                 cStringBuilder.Append(m_fAltitudeLow.ToString("G9", CultureInfo.InvariantCulture));
