@@ -281,16 +281,16 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 StringBuilder cStringBuilder = new StringBuilder();
 
                 // The field order here is the order ParsePropertiesString reads; a comma inside
-                // the name or comment changes the field count and the text then fails to parse.
+                // the name or comment is written as a semicolon, so the field count stays the same.
                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceGroup));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
                 return (cStringBuilder.ToString());
             }
