@@ -320,9 +320,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbString.Append(m_zDeviceTitle);
                 sbString.Append(",");
                 //
-                sbString.Append(m_zDeviceName);
+                sbString.Append(m_zDeviceName?.Replace(',', ';'));
                 sbString.Append(",");
-                sbString.Append(m_zDeviceComment);
+                sbString.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbString.Append(",");
                 //
                 sbString.Append(Enumx.ToIntToString(m_eBasicMathType));
@@ -351,8 +351,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 //
                 string[] zArray = zProperties.Split(',');
                 // Seven fields are expected, matching the seven pieces joined by
-                // CreatePropertiesString. A name or comment that contains a comma changes the
-                // count, and the parse fails.
+                // CreatePropertiesString.
                 if (zArray.Length != 7)
                 {
                     throw new FormatException();
