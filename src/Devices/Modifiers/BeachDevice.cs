@@ -305,9 +305,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cSB.Append(',');
                 cSB.Append(m_zDeviceTitle);
                 cSB.Append(',');
-                cSB.Append(m_zDeviceName);
+                cSB.Append(m_zDeviceName?.Replace(',', ';'));
                 cSB.Append(',');
-                cSB.Append(m_zDeviceComment);
+                cSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 cSB.Append(',');
                 // "G9" gives enough digits for a float to round-trip through Single.TryParse.
                 // Formatting and parsing both use the invariant culture.
@@ -343,8 +343,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 string[] zValues = zProperties.Split(',');
                 // The five header fields (identifier, group, title, name, comment) come before the
                 // nine settings, so exactly 14 comma-separated parts are expected. The split has
-                // no escaping. A comma inside the name, comment or mask filespec gives more parts,
-                // so the string is rejected.
+                // no escaping. A comma inside the mask filespec gives more parts, so the string is
+                // rejected.
                 if (zValues.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();
