@@ -407,17 +407,17 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 StringBuilder cStringBuilder = new StringBuilder();
 
                 // Produces 10 comma-separated fields in the order ParsePropertiesString expects. A
-                // comma inside the title, name or comment adds a field, and the string then fails
-                // the count check on parse.
+                // comma inside the name or comment is written as a semicolon; one inside the title
+                // adds a field, and the string then fails the count check on parse.
                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceGroup));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value; ints need no
                 // format.
