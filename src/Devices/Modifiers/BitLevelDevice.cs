@@ -233,9 +233,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbBuffer.Append(",");
                 sbBuffer.Append(m_zDeviceTitle);
                 sbBuffer.Append(",");
-                sbBuffer.Append(m_zDeviceName);
+                sbBuffer.Append(m_zDeviceName?.Replace(',', ';'));
                 sbBuffer.Append(",");
-                sbBuffer.Append(m_zDeviceComment);
+                sbBuffer.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbBuffer.Append(",");
                 // This must remain the sixth field, because ParsePropertiesString reads the fields
                 // back by position.
@@ -255,8 +255,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 int iIndex = 0;
 
                 string[] zSplit = zProperties.Split(',');
-                // Name and comment are written unescaped, so a comma in either one gives more than
-                // six fields, and the string is rejected.
                 if (zSplit.Length != 6)
                 {
                     throw new FormatException();
