@@ -306,9 +306,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				zDataLine.Append(",");
 				zDataLine.Append(m_zDeviceTitle);
 				zDataLine.Append(",");
-				zDataLine.Append(m_zDeviceName);
+				zDataLine.Append(m_zDeviceName?.Replace(',', ';'));
 				zDataLine.Append(",");
-				zDataLine.Append(m_zDeviceComment);
+				zDataLine.Append(m_zDeviceComment?.Replace(',', ';'));
 
 				zDataLine.Append(",");
 				zDataLine.Append(Enumx.ToIntToString(m_eBlurStyle));
@@ -343,8 +343,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			try
 			{
 				string[] zPropertyArray = zProperties.Split(',');
-				// Exactly 11 fields are required, so a name or comment containing a comma shifts
-				// the split and the whole line is rejected.
+				// Exactly 11 fields are required, or the whole line is rejected.
 				if (zPropertyArray.Length != 11) { throw new FormatException(); } // { EBlockIdentifier }, { EDeviceGroup }, { TITLE }, { NAME }, { COMMENT }, { EBlurStyle }, { EEdgeStyle }, { Radius }, { Strength }, { Passes }, { Bypass }
 
 				// The identifier, group and title must match this device's own values, so a line
