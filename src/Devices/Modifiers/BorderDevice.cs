@@ -275,11 +275,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				builder.Append(",");
 
 				//		Name
-				builder.Append(m_zDeviceName);
+				builder.Append(m_zDeviceName?.Replace(',', ';'));
 				builder.Append(",");
 
 				//		Comment
-				builder.Append(m_zDeviceComment);
+				builder.Append(m_zDeviceComment?.Replace(',', ';'));
 				builder.Append(",");
 
 				//		Shape
@@ -311,8 +311,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				string[] zProps = zProperties.Split(',');
 
 				// The line holds five device fields and then the three border properties, so it
-				// must split into exactly 8 parts. A name or comment containing a comma breaks
-				// this count and the whole line is rejected.
+				// must split into exactly 8 parts.
 				if (zProps.Length != PROPERTIES_COUNT + 5) throw new FormatException();
 
 
