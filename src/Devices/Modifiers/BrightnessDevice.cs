@@ -256,9 +256,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(",");
                 // This must remain the sixth field, because ParsePropertiesString reads the fields
                 // by position.
@@ -284,8 +284,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 String[] zParts = zProperties.Split(',');
 
-                // Exactly six comma-separated fields are expected. A name or comment that contains
-                // a comma adds fields and makes the whole string fail to parse.
+                // Exactly six comma-separated fields are expected.
                 if (zParts.Length != 6)
                 {
                     throw (new FormatException());
