@@ -479,9 +479,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 result.Append(",");
                 result.Append(m_zDeviceTitle);
                 result.Append(",");
-                result.Append(m_zDeviceName);
+                result.Append(m_zDeviceName?.Replace(',', ';'));
                 result.Append(",");
-                result.Append(m_zDeviceComment);
+                result.Append(m_zDeviceComment?.Replace(',', ';'));
                 result.Append(",");
                 result.Append(Enumx.ToIntToString(m_eBrushSource));
                 result.Append(",");
