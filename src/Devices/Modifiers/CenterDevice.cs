@@ -227,11 +227,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append((String)m_zDeviceTitle);
         cStringBuilder.Append(",");
 
-        cStringBuilder.Append((String)m_zDeviceName);
+        cStringBuilder.Append((String)m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
 
         // The comment is the last field, so no trailing comma follows it.
-        cStringBuilder.Append((String)m_zDeviceComment);
+        cStringBuilder.Append((String)m_zDeviceComment?.Replace(',', ';'));
 
         return cStringBuilder.ToString();
       }
@@ -254,8 +254,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         EDeviceGroup eDeviceGroup;
 
         String[] cProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
-        // Exactly 5 fields are required; a comma inside the name or comment makes the count wrong
-        // and the parse fails.
+        // Exactly 5 fields are required.
         if (cProperties.Length != (PROPERTIES_COUNT + 5))
         {
           throw new FormatException();
