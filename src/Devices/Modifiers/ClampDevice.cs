@@ -305,9 +305,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append((String)m_zDeviceTitle);
         cStringBuilder.Append(",");
 
-        cStringBuilder.Append((String)m_zDeviceName);
+        cStringBuilder.Append((String)m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
-        cStringBuilder.Append((String)m_zDeviceComment);
+        cStringBuilder.Append((String)m_zDeviceComment?.Replace(',', ';'));
         cStringBuilder.Append(",");
 
         // G9 with the invariant culture gives a float text that parses back to the same value, and
@@ -338,8 +338,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
         EDeviceGroup eDeviceGroup;
         Single fSingle;
 
-        // The name and comment are written without escaping, so a comma in either adds a field and
-        // makes the count check fail.
         String[] cProperties = zProperties.Split(new[] { ',' }, StringSplitOptions.None);
         // Exactly 7 fields are accepted, for example "id,group,title,name,comment,10,90"; any
         // other count falls into the catch.
