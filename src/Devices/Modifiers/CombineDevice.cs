@@ -906,9 +906,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 zBuilder.Append(m_zDeviceTitle);
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceName);
+                zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 zBuilder.Append(",");
-                zBuilder.Append(m_zDeviceComment);
+                zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 zBuilder.Append(",");
 
                 zBuilder.Append(m_eCombineSource.ToIntToString());
