@@ -199,9 +199,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName);
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment);
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 				cStringBuilder.Append(",");
 				// The value is written last, and ParsePropertiesString reads it as the sixth
 				// field.
@@ -225,9 +225,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			const int NAME_LENGTH = 1;
 			const int COMMENT_LENGTH = 1;
 
-			// This local constant hides the class field of the same name and evaluates to 6. If a
-			// name or comment contains a comma, the split produces more fields and the whole
-			// string is rejected.
+			// This local constant hides the class field of the same name and evaluates to 6.
 			const int PROPERTIES_COUNT = IDENTIFIER_LENGTH
 					+ GROUP_LENGTH
 					+ TITLE_LENGTH
