@@ -389,13 +389,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_eDeviceGroup.ToIntToString());
                 cStringBuilder.Append(",");
-                // Name and comment are written as they stand, so a comma inside either would shift
-                // every later field when parsed.
+                // A comma in the name or comment is written as a semicolon, so it cannot shift
+                // the later fields when parsed.
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(Convert.ToString(m_iKernelSize));
                 cStringBuilder.Append(",");
