@@ -294,10 +294,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sb.Append(m_eDeviceIdentifier.ToIntToString());     sb.Append(",");
                 sb.Append(m_eDeviceGroup.ToIntToString());          sb.Append(",");
                 sb.Append(m_zDeviceTitle);                          sb.Append(",");
-                // The parts are only comma-joined, so a comma in the name or comment adds parts.
-                // Parsing that line back then fails on the count check and resets to defaults.
-                sb.Append(m_zDeviceName);                           sb.Append(",");
-                sb.Append(m_zDeviceComment);                        sb.Append(",");
+                // A comma in the name or comment is written as a semicolon, so it adds no parts.
+                sb.Append(m_zDeviceName?.Replace(',', ';'));        sb.Append(",");
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));     sb.Append(",");
                 sb.Append(Convert.ToString(m_iXCenter));            sb.Append(",");
                 sb.Append(Convert.ToString(m_iYCenter));            sb.Append(",");
                 sb.Append(Convert.ToString(m_iOuterRadius));        sb.Append(",");
