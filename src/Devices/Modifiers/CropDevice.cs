@@ -331,9 +331,9 @@ using System.Windows.Forms;
 
                 sbProperties.Append(m_zDeviceTitle);
                 sbProperties.Append(",");
-                sbProperties.Append(m_zDeviceName);
+                sbProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 sbProperties.Append(",");
-                sbProperties.Append(m_zDeviceComment);
+                sbProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbProperties.Append(",");
                 sbProperties.Append(Convert.ToString(m_iCropLeft));
                 sbProperties.Append(",");
@@ -376,8 +376,7 @@ using System.Windows.Forms;
                 string[] values = zProperties.Split(',');
 
                 // The text holds exactly 9 comma-separated fields: identifier, group, title,
-                // name, comment, left, top, width, length. A name or comment that contains a comma
-                // changes the count, and the whole string is rejected.
+                // name, comment, left, top, width, length.
                 if (values.Length != 9)
                     throw new FormatException();
 
