@@ -207,8 +207,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         /// <summary>
         /// Field order is identifier, group, title, name, comment, and must match
-        /// ParsePropertiesString. A comma inside the name or comment would add fields and make the
-        /// string fail to parse.
+        /// ParsePropertiesString. A comma in the name or comment is written as a semicolon.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -222,9 +221,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cBuilder.Append(",");
                 cBuilder.Append(m_zDeviceTitle);
                 cBuilder.Append(",");
-                cBuilder.Append(m_zDeviceName);
+                cBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cBuilder.Append(",");
-                cBuilder.Append(m_zDeviceComment);
+                cBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
                 return cBuilder.ToString();
             }
