@@ -304,10 +304,10 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 			sbProperties.Append(m_zDeviceTitle);
 			sbProperties.Append(",");
 
-			sbProperties.Append(m_zDeviceName);
+			sbProperties.Append(m_zDeviceName?.Replace(',', ';'));
 			sbProperties.Append(",");
 
-			sbProperties.Append(m_zDeviceComment);
+			sbProperties.Append(m_zDeviceComment?.Replace(',', ';'));
 			sbProperties.Append(",");
 
 			sbProperties.Append(Enumx.ToIntToString(m_ePixelSize));
