@@ -228,9 +228,9 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 			stringBuilder.Append(",");
 			stringBuilder.Append(m_zDeviceTitle);
 			stringBuilder.Append(",");
-			stringBuilder.Append(m_zDeviceName);
+			stringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 			stringBuilder.Append(",");
-			stringBuilder.Append(m_zDeviceComment);
+			stringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 			stringBuilder.Append(",");
 			// "G9" writes enough digits for a float to parse back to the same value.
 			stringBuilder.Append(m_fMinimumDistance.ToString("G9", CultureInfo.InvariantCulture));
@@ -251,8 +251,6 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 		try
 		{
 			int num = 0;
-			// A name or comment that contains a comma adds a field. That makes the count wrong, so
-			// the whole string is rejected.
 			if (zProperties.Split(',').Length != 8)
 			{
 				throw new FormatException();
