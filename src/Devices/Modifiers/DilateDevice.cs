@@ -205,10 +205,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 stringBuilder.Append(m_zDeviceTitle);
                 stringBuilder.Append(",");
 
-                stringBuilder.Append(m_zDeviceName);
+                stringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 stringBuilder.Append(",");
 
-                stringBuilder.Append(m_zDeviceComment);
+                stringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 stringBuilder.Append(",");
 
                 stringBuilder.Append(Convert.ToString(m_iCellSize));
@@ -235,8 +235,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 string[] lines = zProperties.Split(',');
 
                 // Seven fields are expected: identifier, group, title, name, comment, cell size,
-                // loop count. A comma inside the name or comment adds a field, so the string fails
-                // here.
+                // loop count.
                 if (lines.Length != (PROPERTIES_COUNT + 5))
                 {
                     throw new System.FormatException();
