@@ -726,9 +726,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             tProperties.Append(",");
             tProperties.Append(m_zDeviceTitle);
             tProperties.Append(",");
-            tProperties.Append(m_zDeviceName);
+            tProperties.Append(m_zDeviceName?.Replace(',', ';'));
             tProperties.Append(",");
-            tProperties.Append(m_zDeviceComment);
+            tProperties.Append(m_zDeviceComment?.Replace(',', ';'));
             tProperties.Append(",");
 
             tProperties.Append(m_eDisplaceSource.ToIntToString());
@@ -794,8 +794,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
          {  // Try
             int iIndex = 0;
 
-            // Splitting on commas means a name, comment or filespec that itself contains a comma
-            // yields too many items, and the whole string is rejected by the length check below.
+            // Splitting on commas means a filespec that itself contains a comma yields too many
+            // items, and the whole string is rejected by the length check below.
             string[] tProperties = zProperties.Split(',');
 
             // The text form holds five leading fields (identifier, group, title, name, comment)
