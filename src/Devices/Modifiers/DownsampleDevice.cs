@@ -227,8 +227,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				sb.Append(Enumx.ToIntToString(m_eDeviceIdentifier));	sb.Append(",");
 				sb.Append(Enumx.ToIntToString(m_eDeviceGroup));			sb.Append(",");
 				sb.Append(m_zDeviceTitle);								sb.Append(",");
-				sb.Append(m_zDeviceName);								sb.Append(",");
-				sb.Append(m_zDeviceComment);							sb.Append(",");
+				sb.Append(m_zDeviceName?.Replace(',', ';'));			sb.Append(",");
+				sb.Append(m_zDeviceComment?.Replace(',', ';'));			sb.Append(",");
 
 				sb.Append(Convert.ToString(m_iNewWidth));				sb.Append(",");
 				sb.Append(Convert.ToString(m_iNewLength));
