@@ -477,9 +477,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cBuilder.Append(',');
         cBuilder.Append(m_zDeviceTitle); // 3
         cBuilder.Append(',');
-        cBuilder.Append(m_zDeviceName); // 4
+        cBuilder.Append(m_zDeviceName?.Replace(',', ';')); // 4
         cBuilder.Append(',');
-        cBuilder.Append(m_zDeviceComment); // 5
+        cBuilder.Append(m_zDeviceComment?.Replace(',', ';')); // 5
         cBuilder.Append(',');
         cBuilder.Append(Enumx.ToIntToString(m_eShapeType)); // 6
         cBuilder.Append(',');
@@ -518,8 +518,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
         Int32 iIndex = 0;
         Int32 iValue;
         Single fValue;
-        // Fields are split on every comma, so a comma inside the name or the comment changes the
-        // field count. The string is then rejected, and the device is reset to defaults.
         String[] zParts = zProperties.Split(',');
         // Exactly 14 fields are needed, one for each position numbered in CreatePropertiesString.
         if (zParts.Length != 14) // 14
