@@ -240,11 +240,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
         // another device.
         stringBuilder.Append(this.m_zDeviceTitle);
         stringBuilder.Append(",");
-        // A comma in the name or comment adds fields, and the parser will then reject the whole
-        // string.
-        stringBuilder.Append(this.m_zDeviceName);
+        // A comma in the name or comment is written as a semicolon, so the parser can read
+        // the string back.
+        stringBuilder.Append(this.m_zDeviceName?.Replace(',', ';'));
         stringBuilder.Append(",");
-        stringBuilder.Append(this.m_zDeviceComment);
+        stringBuilder.Append(this.m_zDeviceComment?.Replace(',', ';'));
 
         return stringBuilder.ToString();
       }
