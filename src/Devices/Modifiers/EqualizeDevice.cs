@@ -488,9 +488,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         stringBuilder.Append(",");
         stringBuilder.Append(this.m_zDeviceTitle);
         stringBuilder.Append(",");
-        stringBuilder.Append(this.m_zDeviceName);
+        stringBuilder.Append(this.m_zDeviceName?.Replace(',', ';'));
         stringBuilder.Append(",");
-        stringBuilder.Append(this.m_zDeviceComment);
+        stringBuilder.Append(this.m_zDeviceComment?.Replace(',', ';'));
         stringBuilder.Append(",");
         // The node count is written before the point values because the parser uses it to know how
         // many values follow.
