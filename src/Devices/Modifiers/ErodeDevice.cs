@@ -382,17 +382,17 @@ namespace QUAMERA.HMES.Devices.Modifiers
                                 StringBuilder cStringBuilder = new StringBuilder();
 
                                 // For example, a device with cell size 3 and seven passes ends its
-                                // line with ",3,7". Name and comment are not escaped, so a comma
-                                // inside them adds extra fields.
+                                // line with ",3,7". A comma in the name or comment is written as a
+                                // semicolon, so it adds no fields.
                                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceIdentifier));
                                 cStringBuilder.Append(',');
                                 cStringBuilder.Append(Enumx.ToIntToString(m_eDeviceGroup));
                                 cStringBuilder.Append(',');
                                 cStringBuilder.Append(m_zDeviceTitle);
                                 cStringBuilder.Append(',');
-                                cStringBuilder.Append(m_zDeviceName);
+                                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                                 cStringBuilder.Append(',');
-                                cStringBuilder.Append(m_zDeviceComment);
+                                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                                 cStringBuilder.Append(',');
                                 cStringBuilder.Append(Convert.ToString(m_iCellSize));
                                 cStringBuilder.Append(',');
@@ -419,9 +419,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                                 TSworld.EBlockIdentifier eBlockIdentifier;
                                 EDeviceGroup eDeviceGroup;
 
-                                // A comma inside the name or comment gives more than seven parts.
-                                // The line is then rejected and the erosion values fall back to
-                                // their defaults.
                                 String[] zArray = zProperties.Split(',');
                                 // 8 - 1 = 7 parts are required: identifier, group, title, name,
                                 // comment, cell size and loop count.
