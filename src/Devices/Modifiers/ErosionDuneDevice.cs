@@ -703,9 +703,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 		/// <summary>
 		/// Field order must match ParsePropertiesString: five header fields followed by the 17
-		/// settings. Values are joined with commas, so a comma inside a name, comment, folder or
-		/// file name would shift every later field when parsed. Any exception yields an empty
-		/// string.
+		/// settings. Values are joined with commas; a comma in the name or comment is written as a
+		/// semicolon, but one inside a folder or file name would shift every later field when
+		/// parsed. Any exception yields an empty string.
 		/// </summary>
 		protected override string CreatePropertiesString()
 		{
@@ -719,9 +719,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName);
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment);
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(Convert.ToString(m_iRainAmount));
