@@ -854,9 +854,9 @@ internal class ErosionHydraulicDevice : BModifierDevice
 
     /// <summary>
     /// Builds the comma-separated form read by ParsePropertiesString: five identity fields followed
-    /// by the 16 settings. Free-text values (name, comment, folder, file names) are written
-    /// unescaped. A comma inside any of them changes the field count, so the string no longer
-    /// parses. Any exception gives an empty string.
+    /// by the 16 settings. A comma in the name or comment is written as a semicolon; the folder
+    /// and file names are written unescaped, and a comma inside one changes the field count, so
+    /// the string no longer parses. Any exception gives an empty string.
     /// </summary>
     protected override string CreatePropertiesString()
     {
@@ -870,9 +870,9 @@ internal class ErosionHydraulicDevice : BModifierDevice
             cStringBuilder.Append(",");
             cStringBuilder.Append(m_zDeviceTitle);
             cStringBuilder.Append(",");
-            cStringBuilder.Append(m_zDeviceName);
+            cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
             cStringBuilder.Append(",");
-            cStringBuilder.Append(m_zDeviceComment);
+            cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
             cStringBuilder.Append(",");
             cStringBuilder.Append(Convert.ToString(m_iSedimentCapacity));
             cStringBuilder.Append(",");
