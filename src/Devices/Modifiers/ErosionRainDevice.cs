@@ -890,8 +890,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cPropertiesString.Append(Enumx.ToIntToString(m_eDeviceIdentifier)); cPropertiesString.Append(",");
 				cPropertiesString.Append(Enumx.ToIntToString(m_eDeviceGroup)); cPropertiesString.Append(",");
 				cPropertiesString.Append(m_zDeviceTitle); cPropertiesString.Append(",");
-				cPropertiesString.Append(m_zDeviceName); cPropertiesString.Append(",");
-				cPropertiesString.Append(m_zDeviceComment); cPropertiesString.Append(",");
+				cPropertiesString.Append(m_zDeviceName?.Replace(',', ';')); cPropertiesString.Append(",");
+				cPropertiesString.Append(m_zDeviceComment?.Replace(',', ';')); cPropertiesString.Append(",");
 				// Device Properties :            
 				cPropertiesString.Append(Convert.ToString(m_iRainAmount)); cPropertiesString.Append(",");
 				cPropertiesString.Append(Convert.ToString(m_iDepositionRate)); cPropertiesString.Append(",");
@@ -915,8 +915,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cPropertiesString.Append(Convert.ToString(m_nDoAutoExposureMasks)); cPropertiesString.Append(",");
 				cPropertiesString.Append(Convert.ToString(m_nDoSmoothMasks)); cPropertiesString.Append(",");
 				cPropertiesString.Append(Enumx.ToIntToString(m_eMaskFormat)); cPropertiesString.Append(",");
-				// Strings are written without escaping. A name, comment, folder or file name that
-				// contains a comma adds fields, and parsing then fails the count check.
+				// A comma in the name or comment is written as a semicolon. The folder and file
+				// name are written without escaping, so a comma in them adds fields, and parsing
+				// then fails the count check.
 				cPropertiesString.Append(m_zMaskFolder); cPropertiesString.Append(",");
 				cPropertiesString.Append(m_zErosionMaskFileName); cPropertiesString.Append(",");
 				cPropertiesString.Append(m_zSedimentMaskFileName);
