@@ -696,9 +696,9 @@ internal class ErosionSlopeDevice : BModifierDevice
             zProperties.Append(",");
             zProperties.Append(m_zDeviceTitle);
             zProperties.Append(",");
-            zProperties.Append(m_zDeviceName);
+            zProperties.Append(m_zDeviceName?.Replace(',', ';'));
             zProperties.Append(",");
-            zProperties.Append(m_zDeviceComment);
+            zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
             zProperties.Append(",");
             zProperties.Append(Convert.ToString(m_iErosionRate));
             zProperties.Append(",");
