@@ -454,9 +454,9 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 				zBuilder.Append(',');
 				zBuilder.Append(m_zDeviceTitle);
 				zBuilder.Append(',');
-				zBuilder.Append(m_zDeviceName);
+				zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				zBuilder.Append(',');
-				zBuilder.Append(m_zDeviceComment);
+				zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 				zBuilder.Append(',');
 				zBuilder.Append( Convert.ToString(m_iLowerThreshold) );
 				zBuilder.Append(',');
@@ -495,8 +495,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 			try {
 				string[] zProps = zProperties.Split(',');
 				// The string must have exactly 5 header parts plus PROPERTIES_COUNT settings,
-				// which is 16 parts. A comma inside the name, comment, folder or file name changes
-				// the count, and the whole parse then fails.
+				// which is 16 parts. A comma inside the folder or file name changes the count,
+				// and the whole parse then fails.
 				if (zProps.Length != 5 + PROPERTIES_COUNT) {
 					throw new FormatException();
 				}
