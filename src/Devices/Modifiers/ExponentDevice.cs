@@ -243,9 +243,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append(",");
         cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceName);
+        cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceComment);
+        cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         cStringBuilder.Append(",");
         cStringBuilder.Append(Convert.ToString(m_iExponent));
         cStringBuilder.Append(",");
@@ -270,8 +270,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         string[] zTokens = zProperties.Split(',');
 
         // Five fixed fields (identifier, group, title, name, comment) come before the properties,
-        // so a valid string has 2 + 5 = 7 tokens. A comma inside a name or comment adds a token
-        // and makes the string invalid.
+        // so a valid string has 2 + 5 = 7 tokens.
         if (zTokens.Length != (PROPERTIES_COUNT + 5))
           throw new FormatException();
 
