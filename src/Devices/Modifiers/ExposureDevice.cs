@@ -302,9 +302,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         zBuilder.Append(",");
         zBuilder.Append(m_zDeviceTitle);
         zBuilder.Append(",");
-        zBuilder.Append(m_zDeviceName);
+        zBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         zBuilder.Append(",");
-        zBuilder.Append(m_zDeviceComment);
+        zBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         zBuilder.Append(",");
         zBuilder.Append(Convert.ToString(m_iBrightnessValue));
         zBuilder.Append(",");
@@ -331,8 +331,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
         int Index = 0;
 
-        // A name or comment that contains a comma adds fields, so the count check below rejects
-        // the string.
         string[] aList = zProperties.Split(new Char[] { ',' });
 
         if (aList.Length != PROPERTIES_COUNT + 1 + 5) // properties count + bypass flag + 5
