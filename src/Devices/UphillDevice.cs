@@ -275,8 +275,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// Order here must match ParsePropertiesString. A comma inside the name, comment or
-        /// filespec adds a split part, so parsing rejects the string.
+        /// Order here must match ParsePropertiesString. A comma in the name or comment is written
+        /// as a semicolon; one inside the filespec adds a split part, so parsing rejects the
+        /// string.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -290,9 +291,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cProperties.Append(',');
                 cProperties.Append(m_zDeviceTitle);
                 cProperties.Append(',');
-                cProperties.Append(m_zDeviceName);
+                cProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 cProperties.Append(',');
-                cProperties.Append(m_zDeviceComment);
+                cProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 cProperties.Append(',');
                 cProperties.Append(Convert.ToString(m_iBrightness));
                 cProperties.Append(',');
