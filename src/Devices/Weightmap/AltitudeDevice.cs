@@ -426,9 +426,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 builder.Append(",");
                 builder.Append(m_zDeviceTitle);
                 builder.Append(",");
-                builder.Append(m_zDeviceName);
+                builder.Append(m_zDeviceName?.Replace(',', ';'));
                 builder.Append(",");
-                builder.Append(m_zDeviceComment);
+                builder.Append(m_zDeviceComment?.Replace(',', ';'));
                 builder.Append(",");
                 // G9 gives enough digits for a float to parse back to the same value.
                 builder.Append(m_fLow.ToString("G9", CultureInfo.InvariantCulture));
