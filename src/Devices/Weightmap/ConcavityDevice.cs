@@ -459,9 +459,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         #region Protected Methods
 
         /// <summary>
-        /// The field order must match ParsePropertiesString exactly. The values are not escaped, so
-        /// a comma inside the name, comment or filespec makes the field count come out wrong when
-        /// the string is parsed again.
+        /// The field order must match ParsePropertiesString exactly. A comma in the name or comment
+        /// is written as a semicolon; one inside the filespec makes the field count come out wrong
+        /// when the string is parsed again.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -477,9 +477,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 sbBuilder.Append(",");
 
                 // Device Metadata
-                sbBuilder.Append(m_zDeviceName);
+                sbBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 sbBuilder.Append(",");
-                sbBuilder.Append(m_zDeviceComment);
+                sbBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbBuilder.Append(",");
 
                 // Properties
