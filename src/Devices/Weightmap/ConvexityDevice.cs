@@ -369,8 +369,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		}
 		
 		/// <summary>
-		/// The field order must match ParsePropertiesString. Commas are not escaped, so a name,
-		/// comment or filespec that holds a comma makes the string fail to parse later.
+		/// The field order must match ParsePropertiesString. A comma in the name or comment is
+		/// written as a semicolon; a filespec that holds a comma makes the string fail to parse
+		/// later.
 		/// </summary>
 		protected override string CreatePropertiesString()
 		{
@@ -384,9 +385,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 				zString.Append( "," );
 				zString.Append( m_zDeviceTitle );
 				zString.Append( "," );
-				zString.Append( m_zDeviceName );
+				zString.Append( m_zDeviceName?.Replace( ',', ';' ) );
 				zString.Append( "," );
-				zString.Append( m_zDeviceComment );
+				zString.Append( m_zDeviceComment?.Replace( ',', ';' ) );
 				zString.Append( "," );
 				zString.Append( Convert.ToString( m_iDetail ) );
 				zString.Append( "," );
