@@ -454,9 +454,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 zProperties.Append(",");
                 zProperties.Append(m_zDeviceTitle);
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceName);
+                zProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceComment);
+                zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 zProperties.Append(",");
                 zProperties.Append(Convert.ToString(m_iCellSize));
                 zProperties.Append(",");
