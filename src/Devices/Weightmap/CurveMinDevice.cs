@@ -398,9 +398,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cStringBuilder.Append(',');
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(',');
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(',');
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(',');
 
                 cStringBuilder.Append(Convert.ToString(m_iCellSize));
