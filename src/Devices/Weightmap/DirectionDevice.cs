@@ -393,9 +393,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         stringBuilder.Append(",");
         stringBuilder.Append(m_zDeviceTitle);
         stringBuilder.Append(",");
-        stringBuilder.Append(m_zDeviceName);
+        stringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         stringBuilder.Append(",");
-        stringBuilder.Append(m_zDeviceComment);
+        stringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         stringBuilder.Append(",");
         stringBuilder.Append(Enumx.ToIntToString(m_eDirectionType));
         stringBuilder.Append(",");
