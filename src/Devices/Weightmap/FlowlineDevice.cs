@@ -698,9 +698,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cPropertiesString.Append(",");
                 cPropertiesString.Append(m_zDeviceTitle);
                 cPropertiesString.Append(",");
-                cPropertiesString.Append(m_zDeviceName);
+                cPropertiesString.Append(m_zDeviceName?.Replace(',', ';'));
                 cPropertiesString.Append(",");
-                cPropertiesString.Append(m_zDeviceComment);
+                cPropertiesString.Append(m_zDeviceComment?.Replace(',', ';'));
                 cPropertiesString.Append(",");
                 // G9 gives enough digits for a float to round-trip exactly through float.TryParse.
                 cPropertiesString.Append(m_fSlopeMinimum.ToString("G9", CultureInfo.InvariantCulture));
@@ -723,8 +723,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cPropertiesString.Append(",");
                 cPropertiesString.Append(Enumx.ToIntToString(m_eFileAlpha));
                 cPropertiesString.Append(",");
-                // Name, comment and filespec are appended raw; a comma inside any of them changes
-                // the field count, and the parse then fails.
+                // Name and comment are written with a semicolon for each comma; the filespec is
+                // appended raw, so a comma inside it changes the field count, and the parse then
+                // fails.
                 cPropertiesString.Append(m_zFilespec);
             }
             catch
