@@ -429,8 +429,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cStringBuilder.Append(m_eDeviceIdentifier.ToIntToString()); cStringBuilder.Append(',');
                 cStringBuilder.Append(m_eDeviceGroup.ToIntToString()); cStringBuilder.Append(',');
                 cStringBuilder.Append(m_zDeviceTitle); cStringBuilder.Append(',');
-                cStringBuilder.Append(m_zDeviceName); cStringBuilder.Append(',');
-                cStringBuilder.Append(m_zDeviceComment); cStringBuilder.Append(',');
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';')); cStringBuilder.Append(',');
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';')); cStringBuilder.Append(',');
 
                 cStringBuilder.Append(Convert.ToString(m_iIterations)); cStringBuilder.Append(',');
                 cStringBuilder.Append(Convert.ToString(m_iBrightness)); cStringBuilder.Append(',');
@@ -462,8 +462,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             {
                 int iIndex = 0;
 
-                // Fields are split on every comma, so a comma inside the name, comment or filespec
-                // shifts the fields and makes the count check fail.
+                // Fields are split on every comma, so a comma inside the filespec shifts the fields
+                // and makes the count check fail.
                 string[] zVector = zProperties.Split(',');
                 if (zVector.Length != (PROPERTIES_COUNT + 5)) throw new FormatException();
 
