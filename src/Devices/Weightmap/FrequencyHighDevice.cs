@@ -284,8 +284,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// Fields are comma-joined with no escaping, so a comma inside the name, comment or
-        /// filespec adds a split part and makes ParsePropertiesString reject the string.
+        /// Fields are comma-joined; a comma in the name or comment is written as a semicolon, but
+        /// one inside the filespec adds a split part and makes ParsePropertiesString reject the
+        /// string.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -299,9 +300,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_zDeviceTitle);
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName);
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment);
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(System.Convert.ToString(m_iDetail));
                 cStringBuilder.Append(",");
