@@ -217,8 +217,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         #region PROTECTED METHODS
 
         /// <summary>
-        /// Writes 15 fields in the order ParsePropertiesString reads them. The text holds no
-        /// escaping, so a comma in the title, name, comment or filespec would change the field
+        /// Writes 15 fields in the order ParsePropertiesString reads them. A comma in the name or
+        /// comment is written as a semicolon; one in the title or filespec would change the field
         /// count and break parsing. Any exception yields an empty string.
         /// </summary>
         protected override string CreatePropertiesString()
@@ -235,9 +235,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cSB.Append(",");
                 cSB.Append(m_zDeviceTitle);
                 cSB.Append(",");
-                cSB.Append(m_zDeviceName);
+                cSB.Append(m_zDeviceName?.Replace(',', ';'));
                 cSB.Append(",");
-                cSB.Append(m_zDeviceComment);
+                cSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 cSB.Append(",");
                 // "G9" writes enough digits for a float to parse back to the same value.
                 cSB.Append(m_fSlopeMinimum.ToString("G9", CultureInfo.InvariantCulture));
