@@ -503,9 +503,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// Comma-separated with no escaping; a name, comment or filespec containing a comma changes
-        /// the field count, and parsing then rejects the string. Field order must match
-        /// ParsePropertiesString.
+        /// Comma-separated; a comma in the name or comment is written as a semicolon, but a
+        /// filespec containing a comma changes the field count, and parsing then rejects the
+        /// string. Field order must match ParsePropertiesString.
         /// </summary>
         protected override String CreatePropertiesString()
         {
@@ -519,9 +519,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 sbProperties.Append(",");
                 sbProperties.Append(m_zDeviceTitle);
                 sbProperties.Append(",");
-                sbProperties.Append(m_zDeviceName);
+                sbProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 sbProperties.Append(",");
-                sbProperties.Append(m_zDeviceComment);
+                sbProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbProperties.Append(",");
                 sbProperties.Append(Convert.ToString(m_iBrightness));
                 sbProperties.Append(",");
