@@ -403,9 +403,9 @@ namespace QUAMERA.HMES.Devices.Biome
 				cData.Append(",");
 				cData.Append(m_zDeviceTitle);
 				cData.Append(",");
-				cData.Append(m_zDeviceName.Replace(',', ' '));
+				cData.Append(m_zDeviceName.Replace(',', ';'));
 				cData.Append(",");
-				cData.Append(m_zDeviceComment.Replace(',', ' '));
+				cData.Append(m_zDeviceComment.Replace(',', ';'));
 				cData.Append(",");
 				cData.Append(Enumx.ToIntToString(m_eSplatBlendMode));
 				cData.Append(",");

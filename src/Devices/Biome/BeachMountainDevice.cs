@@ -465,9 +465,9 @@ namespace QUAMERA.HMES.Devices.Biome
         zProperties.Append(","); 
         zProperties.Append(m_zDeviceTitle);
         zProperties.Append(","); 
-        zProperties.Append(m_zDeviceName.Replace(',', ' '));
+        zProperties.Append(m_zDeviceName.Replace(',', ';'));
         zProperties.Append(","); 
-        zProperties.Append(m_zDeviceComment.Replace(',', ' '));
+        zProperties.Append(m_zDeviceComment.Replace(',', ';'));
         zProperties.Append(","); 
         zProperties.Append(Enumx.ToIntToString(m_eSplatBlendMode));
         zProperties.Append(","); 

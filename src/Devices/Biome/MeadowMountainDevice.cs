@@ -515,9 +515,9 @@ namespace QUAMERA.HMES.Devices.Biome
                 cString.Append(",");
                 cString.Append(m_zDeviceTitle);
                 cString.Append(",");
-                cString.Append(m_zDeviceName.Replace(',', ' '));
+                cString.Append(m_zDeviceName.Replace(',', ';'));
                 cString.Append(",");
-                cString.Append(m_zDeviceComment.Replace(',', ' '));
+                cString.Append(m_zDeviceComment.Replace(',', ';'));
                 cString.Append(",");
 
                 cString.Append(Enumx.ToIntToString(m_eSplatBlendMode));                                       // Blend mode

@@ -469,9 +469,9 @@ namespace QUAMERA.HMES.Devices.File
                 zBuffer.Append(",");
                 zBuffer.Append(m_zDeviceTitle);
                 zBuffer.Append(",");
-                zBuffer.Append(m_zDeviceName.Replace(',', ' '));
+                zBuffer.Append(m_zDeviceName.Replace(',', ';'));
                 zBuffer.Append(",");
-                zBuffer.Append(m_zDeviceComment.Replace(',', ' '));
+                zBuffer.Append(m_zDeviceComment.Replace(',', ';'));
                 zBuffer.Append(",");
                 // A comma inside the filespec adds an extra field, and that string then fails to
                 // parse back.

@@ -257,9 +257,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName?.Replace(",", String.Empty));
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment?.Replace(",", String.Empty));
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(Convert.ToString(m_iDetail));
 				cStringBuilder.Append(",");

@@ -379,10 +379,10 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 sbProperties.Append(m_zDeviceTitle);
                 sbProperties.Append(",");
 
-                sbProperties.Append(m_zDeviceName.Replace(',', ' '));
+                sbProperties.Append(m_zDeviceName.Replace(',', ';'));
                 sbProperties.Append(",");
 
-                sbProperties.Append(m_zDeviceComment.Replace(',', ' '));
+                sbProperties.Append(m_zDeviceComment.Replace(',', ';'));
                 sbProperties.Append(",");
 
                 sbProperties.Append(m_iCenterX.ToString());

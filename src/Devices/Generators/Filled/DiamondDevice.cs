@@ -341,9 +341,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
                 cResult.Append(",");
                 cResult.Append(m_zDeviceTitle);
                 cResult.Append(",");
-                cResult.Append(m_zDeviceName.Replace(',', ' '));
+                cResult.Append(m_zDeviceName.Replace(',', ';'));
                 cResult.Append(",");
-                cResult.Append(m_zDeviceComment.Replace(',', ' '));
+                cResult.Append(m_zDeviceComment.Replace(',', ';'));
                 cResult.Append(",");
 
                 cResult.Append(m_iXOffset.ToString());

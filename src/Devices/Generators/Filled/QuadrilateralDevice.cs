@@ -388,9 +388,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				sbPropertiesString.Append(",");
 				sbPropertiesString.Append(m_zDeviceTitle);
 				sbPropertiesString.Append(",");
-				sbPropertiesString.Append(m_zDeviceName.Replace(',', ' '));
+				sbPropertiesString.Append(m_zDeviceName.Replace(',', ';'));
 				sbPropertiesString.Append(",");
-				sbPropertiesString.Append(m_zDeviceComment.Replace(',', ' '));
+				sbPropertiesString.Append(m_zDeviceComment.Replace(',', ';'));
 				sbPropertiesString.Append(",");
 				sbPropertiesString.Append(m_iX0.ToString());
 				sbPropertiesString.Append(",");

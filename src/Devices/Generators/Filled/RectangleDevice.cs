@@ -440,9 +440,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         sbBuilder.Append(",");
         sbBuilder.Append(m_zDeviceTitle);
         sbBuilder.Append(",");
-        sbBuilder.Append(m_zDeviceName.Replace(',', ' '));
+        sbBuilder.Append(m_zDeviceName.Replace(',', ';'));
         sbBuilder.Append(",");
-        sbBuilder.Append(m_zDeviceComment.Replace(',', ' '));
+        sbBuilder.Append(m_zDeviceComment.Replace(',', ';'));
         sbBuilder.Append(",");
         sbBuilder.Append(m_iXOffset.ToString());
         sbBuilder.Append(",");

@@ -341,9 +341,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         zBuilder.Append(",");
         zBuilder.Append(this.m_zDeviceTitle);
         zBuilder.Append(",");
-        zBuilder.Append(this.m_zDeviceName.Replace(',', ' '));
+        zBuilder.Append(this.m_zDeviceName.Replace(',', ';'));
         zBuilder.Append(",");
-        zBuilder.Append(this.m_zDeviceComment.Replace(',', ' '));
+        zBuilder.Append(this.m_zDeviceComment.Replace(',', ';'));
         zBuilder.Append(",");
         zBuilder.Append(this.m_iXOffset.ToString());
         zBuilder.Append(",");
@@ -377,7 +377,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         String[] zSplit = zProperties.Split(',');
         // The line holds 5 header fields (identifier, group, title, name, comment) plus the 6
         // properties, for 11 in total. CreatePropertiesString writes the name and comment with
-        // their commas made spaces, so they add no fields.
+        // their commas made semicolons, so they add no fields.
         if (zSplit.Length != PROPERTIES_COUNT + 5)
         {
           throw new FormatException();

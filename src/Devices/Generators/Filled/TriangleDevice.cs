@@ -571,10 +571,10 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 cProperties.Append(m_zDeviceTitle);
                 cProperties.Append(",");
 
-                cProperties.Append(m_zDeviceName.Replace(',', ' '));
+                cProperties.Append(m_zDeviceName.Replace(',', ';'));
                 cProperties.Append(",");
 
-                cProperties.Append(m_zDeviceComment.Replace(',', ' '));
+                cProperties.Append(m_zDeviceComment.Replace(',', ';'));
                 cProperties.Append(",");
 
                 cProperties.Append(Enumx.ToIntToString(m_eStyle));
@@ -649,7 +649,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
                 // The split expects 20 fields: the 15 device properties plus 5 header fields
                 // (identifier, group, title, name, comment). CreatePropertiesString writes the
-                // name and comment with their commas made spaces, so they add no fields.
+                // name and comment with their commas made semicolons, so they add no fields.
                 string[] aProperties = zProperties.Split(',');
                 if (aProperties.Length != PROPERTIES_COUNT + 5)
                 {

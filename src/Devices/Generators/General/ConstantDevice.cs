@@ -230,9 +230,9 @@ namespace QUAMERA.HMES.Devices.Generators.General
                 cStringBuilder.Append ( m_zDeviceTitle );
                 cStringBuilder.Append ( "," );
 
-                cStringBuilder.Append ( m_zDeviceName?.Replace ( ",", String.Empty ) );
+                cStringBuilder.Append ( m_zDeviceName?.Replace ( ',', ';' ) );
                 cStringBuilder.Append ( "," );
-                cStringBuilder.Append ( m_zDeviceComment?.Replace ( ",", String.Empty ) );
+                cStringBuilder.Append ( m_zDeviceComment?.Replace ( ',', ';' ) );
                 cStringBuilder.Append ( "," );
                 // "G9" gives enough digits for a Single to parse back to the same value.
                 cStringBuilder.Append ( m_fConstantValue.ToString ( "G9", CultureInfo.InvariantCulture ) );
@@ -258,8 +258,7 @@ namespace QUAMERA.HMES.Devices.Generators.General
 
                 String [ ] zSplit = zProperties.Split ( ',' );
 
-                // Exactly six fields are expected. A name or comment that contains a comma adds
-                // fields, so the whole string is rejected.
+                // Exactly six fields are expected.
                 if ( zSplit.Length != 6 )
                     throw new FormatException ( );
 

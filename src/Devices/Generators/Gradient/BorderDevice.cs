@@ -363,9 +363,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         sbProperties.Append(",");
         sbProperties.Append(m_zDeviceTitle);
         sbProperties.Append(",");
-        sbProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+        sbProperties.Append(m_zDeviceName?.Replace(',', ';'));
         sbProperties.Append(",");
-        sbProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+        sbProperties.Append(m_zDeviceComment?.Replace(',', ';'));
         sbProperties.Append(",");
         sbProperties.Append(m_iBorderWidth.ToString());
         sbProperties.Append(",");

@@ -292,9 +292,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 zSB.Append(",");
                 zSB.Append(m_zDeviceTitle);
                 zSB.Append(",");
-                zSB.Append(m_zDeviceName?.Replace(",", string.Empty));
+                zSB.Append(m_zDeviceName?.Replace(',', ';'));
                 zSB.Append(",");
-                zSB.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                zSB.Append(m_zDeviceComment?.Replace(',', ';'));
                 zSB.Append(",");
                 zSB.Append(Enumx.ToIntToString(m_eDirection));
                 zSB.Append(",");
@@ -333,8 +333,6 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 Diagonal.EDirection eDirection;
                 bool nFillOutside;
 
-                // A comma inside the name or comment adds extra fields, so the count check rejects
-                // such text.
                 String[] zSplit = zProperties.Split(',');
                 // Exactly 14 fields are required: five base fields plus nine ramp settings.
                 if (zSplit.Length != PROPERTIES_COUNT + 5) //the first 5 properties are stored in the base properties, not this derived properties

@@ -329,9 +329,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_zDeviceTitle);
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceName?.Replace(",", string.Empty));
+				cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zDeviceComment?.Replace(",", string.Empty));
+				cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(m_iX.ToString());

@@ -391,9 +391,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				zProperties.Append(",");
 				zProperties.Append(m_zDeviceTitle);
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+				zProperties.Append(m_zDeviceName?.Replace(',', ';'));
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+				zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
 				zProperties.Append(",");
 	
 				zProperties.Append(m_iX.ToString());
@@ -448,8 +448,6 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 	
 				// The text holds 5 header fields (identifier, group, title, name, comment)
 				// followed by the PROPERTIES_COUNT values, so a valid string splits into 13 parts.
-				// A comma inside the name or comment changes that count, and the whole string is
-				// then rejected.
 				if(zPropertyList.Length != PROPERTIES_COUNT + 5)
 				{
 					throw new FormatException();

@@ -299,9 +299,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 builder.Append(",");
                 builder.Append(m_zDeviceTitle);
                 builder.Append(",");
-                builder.Append(m_zDeviceName?.Replace(",", string.Empty));
+                builder.Append(m_zDeviceName?.Replace(',', ';'));
                 builder.Append(",");
-                builder.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                builder.Append(m_zDeviceComment?.Replace(',', ';'));
                 builder.Append(",");
                 builder.Append(m_iX.ToString());
                 builder.Append(",");
@@ -341,8 +341,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 string[] zSplitString = zProperties.Split(',');
 
                 // Five header fields (identifier, group, title, name, comment) plus the nine
-                // properties give 14. A comma inside the name or comment splits it into extra
-                // fields, so such a line fails here and falls back to defaults.
+                // properties give 14.
                 if (zSplitString.Length is not 14) throw (new FormatException());
 
                 if (!zSplitString[iIndex++].ParseIntString(out EBlockIdentifier nBlockIdentifier)) throw (new FormatException());

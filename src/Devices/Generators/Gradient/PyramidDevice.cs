@@ -349,9 +349,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 zString.Append(",");
                 zString.Append(m_zDeviceTitle);
                 zString.Append(",");
-                zString.Append(m_zDeviceName?.Replace(",", string.Empty));
+                zString.Append(m_zDeviceName?.Replace(',', ';'));
                 zString.Append(",");
-                zString.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                zString.Append(m_zDeviceComment?.Replace(',', ';'));
                 zString.Append(",");
                 // The field order here must match the read order in ParsePropertiesString. Any
                 // change has to be made in both places.
@@ -391,8 +391,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 // Split properties string at ,.
                 String[] nProperties = zProperties.Split(',');
                 // Twelve fields are expected: the five header fields (identifier, group, title,
-                // name, comment) plus the seven PROPERTIES_COUNT values. A comma inside the name
-                // or comment changes the count, so the whole string is rejected.
+                // name, comment) plus the seven PROPERTIES_COUNT values.
                 if (nProperties.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new System.FormatException();

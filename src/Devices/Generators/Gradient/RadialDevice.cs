@@ -413,9 +413,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				sbTemp.Append(",");
 				sbTemp.Append(m_zDeviceTitle);
 				sbTemp.Append(",");
-				sbTemp.Append(m_zDeviceName?.Replace(",", string.Empty));
+				sbTemp.Append(m_zDeviceName?.Replace(',', ';'));
 				sbTemp.Append(",");
-				sbTemp.Append(m_zDeviceComment?.Replace(",", string.Empty));
+				sbTemp.Append(m_zDeviceComment?.Replace(',', ';'));
 				sbTemp.Append(",");
 				sbTemp.Append(m_iX.ToString());
 				sbTemp.Append(",");
@@ -453,7 +453,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				string[] zString = zProperties.Split(',');
 				// The string holds five header fields (identifier, group, title, name, comment)
 				// followed by the seven properties, so exactly 12 comma-separated fields are
-				// required. A name or comment containing a comma adds fields and fails this check.
+				// required.
 				if (zString.Length != PROPERTIES_COUNT + 5) throw(new ThreadStateException());
 				if (Enumx.ParseIntString<EBlockIdentifier>(zString[i++], out EBlockIdentifier eIdentifier) == false) throw(new ThreadStateException());
 				if (Enumx.ParseIntString<EDeviceGroup>(zString[i++], out EDeviceGroup eGroup) == false) throw(new ThreadStateException());

@@ -446,9 +446,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 cStringBuilder.Append(m_zDeviceTitle);
 
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceName?.Replace(",", string.Empty));
+                cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
                 cStringBuilder.Append(",");
-                cStringBuilder.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
                 cStringBuilder.Append(",");
                 cStringBuilder.Append(m_iX.ToString());
@@ -492,8 +492,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 string[]        zSplit = zProperties.Split(',');
 
                 // Exactly 13 comma-separated fields are expected: identifier, group, title, name
-                // and comment, then the 8 user properties (PROPERTIES_COUNT + 5). A name or
-                // comment containing a comma adds fields, so the whole string is rejected.
+                // and comment, then the 8 user properties (PROPERTIES_COUNT + 5).
                 if (zSplit.Length != (PROPERTIES_COUNT + 5))
                 {
                     throw new FormatException();

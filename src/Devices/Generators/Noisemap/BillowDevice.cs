@@ -394,8 +394,8 @@ internal class BillowDevice : BNoisemapDevice
 	}
 
 	/// <summary>
-	/// Fields are joined with commas and nothing is escaped; commas are dropped from the name and
-	/// comment so that they add no fields. Any exception yields an empty string.
+	/// Fields are joined with commas; a comma in the name or comment is written as a semicolon so
+	/// that it adds no fields. Any exception yields an empty string.
 	/// </summary>
 	protected override string CreatePropertiesString()
 	{
@@ -409,9 +409,9 @@ internal class BillowDevice : BNoisemapDevice
 			sb.Append(",");
 			sb.Append(m_zDeviceTitle);
 			sb.Append(",");
-			sb.Append(m_zDeviceName?.Replace(",", string.Empty));
+			sb.Append(m_zDeviceName?.Replace(',', ';'));
 			sb.Append(",");
-			sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
+			sb.Append(m_zDeviceComment?.Replace(',', ';'));
 			sb.Append(",");
 			sb.Append(Convert.ToString(m_cNoisemap.OffsetX));
 			sb.Append(",");

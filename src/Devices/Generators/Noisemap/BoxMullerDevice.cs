@@ -471,10 +471,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 zResult.Append(m_zDeviceTitle);
                 zResult.Append(",");
 
-                zResult.Append(m_zDeviceName?.Replace(",", string.Empty));
+                zResult.Append(m_zDeviceName?.Replace(',', ';'));
                 zResult.Append(",");
 
-                zResult.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                zResult.Append(m_zDeviceComment?.Replace(',', ';'));
                 zResult.Append(",");
 
                 zResult.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.Seed));
@@ -528,8 +528,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 string[] tProperties = zProperties.Split(',');
                 // The string holds the device identifier, group, title, name and comment ahead of
                 // the PROPERTIES_COUNT settings, so 8 + 5 = 13 comma-separated fields are
-                // expected. A name or comment that itself contains a comma changes the count and
-                // the whole string is rejected.
+                // expected.
                 if (tProperties.Length != (PROPERTIES_COUNT + 5))
                 {
                     throw new FormatException();

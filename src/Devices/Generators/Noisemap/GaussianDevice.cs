@@ -598,11 +598,11 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 zProperties.Append(",");
                 zProperties.Append(m_zDeviceTitle);
                 zProperties.Append(",");
-                // Commas are dropped from the name and comment. A comma in either one would raise
-                // the field count above 13, and the parse would then reject the line.
-                zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+                // Commas in the name and comment are written as semicolons. A comma in either one
+                // would raise the field count above 13, and the parse would then reject the line.
+                zProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 zProperties.Append(",");
                 zProperties.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.Seed));
                 zProperties.Append(",");

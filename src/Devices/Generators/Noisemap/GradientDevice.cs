@@ -686,9 +686,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				cValue.Append(m_zDeviceTitle);
 				cValue.Append(",");
 				
-				cValue.Append(m_zDeviceName?.Replace(",", string.Empty));
+				cValue.Append(m_zDeviceName?.Replace(',', ';'));
 				cValue.Append(",");
-				cValue.Append(m_zDeviceComment?.Replace(",", string.Empty));
+				cValue.Append(m_zDeviceComment?.Replace(',', ';'));
 				cValue.Append(",");
 					
 				cValue.Append(Convert.ToString(m_cNoisemap.OffsetX));
@@ -782,8 +782,6 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				
 				
 				
-				// A name or comment containing a comma adds parts, so the count check fails and
-				// the string is rejected.
 				zParameter = zProperties.Split(',');
 				if( zParameter.Length != PROPERTIES_COUNT+5 )
 				{

@@ -560,9 +560,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             cStringBuilder.Append(zDelimiter);
             cStringBuilder.Append(m_zDeviceTitle);
             cStringBuilder.Append(zDelimiter);
-            cStringBuilder.Append(m_zDeviceName?.Replace(",", string.Empty));
+            cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
             cStringBuilder.Append(zDelimiter);
-            cStringBuilder.Append(m_zDeviceComment?.Replace(",", string.Empty));
+            cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
             cStringBuilder.Append(zDelimiter);
 
             // Noisemap Generator
@@ -620,8 +620,6 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
          {
          try
             {
-            // A comma inside the name or comment adds extra entries, so the count check below
-            // fails.
             String[] zArray = zProperties.Split(',');
             // Expects 18 generator fields plus five device fields (identifier, group, title, name,
             // comment), which is 23 entries.

@@ -341,9 +341,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
+                sb.Append(m_zDeviceName?.Replace(',', ';'));
                 sb.Append(",");
-                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));
                 sb.Append(",");
                 sb.Append(Convert.ToString(m_cNoisemap.NoiseGenerator.Seed));
                 sb.Append(",");

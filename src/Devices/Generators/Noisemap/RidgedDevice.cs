@@ -527,9 +527,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         cStringBuilder.Append(",");
         cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceName?.Replace(",", string.Empty));
+        cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
-        cStringBuilder.Append(m_zDeviceComment?.Replace(",", string.Empty));
+        cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         cStringBuilder.Append(",");
 
         cStringBuilder.Append(Convert.ToString(m_cNoisemap.OffsetX));
@@ -595,8 +595,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         String[] azProperties = zProperties.Split(',');
 
         // The string has the 19 settings plus five leading fields (identifier, group, title, name,
-        // comment), so exactly 24 comma-separated parts are required. A name or comment that
-        // contains a comma changes the count, and the whole string is then rejected.
+        // comment), so exactly 24 comma-separated parts are required.
         if (azProperties.Length != PROPERTIES_COUNT + 5)
           throw new FormatException();
 

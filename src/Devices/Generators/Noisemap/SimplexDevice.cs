@@ -468,13 +468,13 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 sb.Append(",");
                 sb.Append(Enumx.ToIntToString(m_eDeviceGroup));                 // DeviceGroup
                 sb.Append(",");
-                // Title, name and comment go in unescaped. Commas are dropped from the name and
-                // comment, as a comma would add a part and fail the parse's count check.
+                // The title goes in unescaped. Commas in the name and comment are written as
+                // semicolons, as a comma would add a part and fail the parse's count check.
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
+                sb.Append(m_zDeviceName?.Replace(',', ';'));
                 sb.Append(",");
-                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));
                 sb.Append(",");
 
                 // Noisemap

@@ -494,9 +494,9 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				zProperties.Append(",");
 				zProperties.Append(m_zDeviceTitle);
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+				zProperties.Append(m_zDeviceName?.Replace(',', ';'));
 				zProperties.Append(",");
-				zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+				zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
 				zProperties.Append(",");
 
 				zProperties.Append(Convert.ToString(m_cNoisemap.OffsetX));
@@ -554,9 +554,6 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			{
 				int iToken	=	0;
 
-				// Names and comments are split on commas with no escaping. A comma typed into
-				// either one adds a token, the count check fails, and the device falls back to
-				// defaults.
 				string[] zTokens = zProperties.Split(',');
 				// Any other token count rejects the whole string before any field is assigned, so
 				// a short or long string never leaves half-applied settings.

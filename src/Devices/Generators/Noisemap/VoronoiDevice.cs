@@ -477,10 +477,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 sbProperties.Append(m_zDeviceTitle);
                 sbProperties.Append(",");
                 // 3 Device Name.
-                sbProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+                sbProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 sbProperties.Append(",");
                 // 4 Device Comment.
-                sbProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                sbProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 sbProperties.Append(",");
                 // 5 Offset X.
                 sbProperties.Append(Convert.ToString(m_cNoisemap.OffsetX));
@@ -547,8 +547,6 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 int iIndex = 0;
 
                 string[] zProperty = zProperties.Split(new char[] { ',' });
-                // If a name or comment contains a comma, it splits into extra fields, so the count
-                // is no longer 20 and the string is rejected.
                 if (zProperty.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();

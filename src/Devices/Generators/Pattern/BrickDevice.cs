@@ -480,11 +480,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 cProperties.Append(",");
 
                 // format: (name)
-                cProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+                cProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 cProperties.Append(",");
 
                 // format: (comment)
-                cProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                cProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 cProperties.Append(",");
                 // properties
                 cProperties.Append(Enumx.ToIntToString(m_eBrickStyle));
@@ -527,9 +527,6 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             {
                 // split string at delimiters
                 int nIndexString = 0;
-                // Name and comment are split like every other field. A name or comment that
-                // contains a comma raises the count above 11, so the whole string is rejected and
-                // defaults are restored.
                 string[] azValues = zProperties.Split(',');
 
                 // check string value count

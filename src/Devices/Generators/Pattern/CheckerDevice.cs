@@ -334,9 +334,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 zProperties.Append(",");
                 zProperties.Append(m_zDeviceTitle);
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceName?.Replace(",", string.Empty));
+                zProperties.Append(m_zDeviceName?.Replace(',', ';'));
                 zProperties.Append(",");
-                zProperties.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                zProperties.Append(m_zDeviceComment?.Replace(',', ';'));
                 zProperties.Append(",");
                 zProperties.Append(m_iCountX.ToString());
                 zProperties.Append(",");
@@ -364,8 +364,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
                 string[] zParameters = zProperties.Split(',');
 
-                // Exactly 5 shared fields plus 4 device fields. A name or comment that contains a
-                // comma adds a field, so the whole string is rejected.
+                // Exactly 5 shared fields plus 4 device fields.
                 if (zParameters.Length != (PROPERTIES_COUNT + 5))
                 {
                     throw (new FormatException());

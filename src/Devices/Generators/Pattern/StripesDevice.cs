@@ -321,11 +321,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 cPropertiesString.Append(",");
 
                 //2
-                cPropertiesString.Append(m_zDeviceName?.Replace(",", string.Empty));
+                cPropertiesString.Append(m_zDeviceName?.Replace(',', ';'));
                 cPropertiesString.Append(",");
 
                 //3,
-                cPropertiesString.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                cPropertiesString.Append(m_zDeviceComment?.Replace(',', ';'));
                 cPropertiesString.Append(",");
 
                 //4
@@ -361,8 +361,7 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 // Device Identifier
                 var zSplit = zProperties.Split(',');
                 // The text form has nine comma-separated fields: identifier, group, title, name,
-                // comment and the four stripe values. A comma inside the name or comment changes
-                // the count and rejects the whole string.
+                // comment and the four stripe values.
                 if (zSplit.Length != (2 + 2 + 5)) throw new FormatException();
 
                 if (Enumx.ParseIntString<DID.EBlockIdentifier>(zSplit[iIndex++], out var eDeviceIdentifier) == false)

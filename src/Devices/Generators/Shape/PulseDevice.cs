@@ -332,11 +332,11 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
+                sb.Append(m_zDeviceName?.Replace(',', ';'));
                 sb.Append(",");
-                // Commas are dropped from the name and comment; they would add fields, so parsing
-                // this string would then fail the count check.
-                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                // Commas in the name and comment are written as semicolons; they would add fields,
+                // so parsing this string would then fail the count check.
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));
                 sb.Append(",");
                 sb.Append(m_iFrequency.ToString());
                 sb.Append(",");

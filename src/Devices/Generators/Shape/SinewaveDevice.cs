@@ -314,11 +314,11 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 sb.Append(",");
                 sb.Append(m_zDeviceTitle);
                 sb.Append(",");
-                sb.Append(m_zDeviceName?.Replace(",", string.Empty));
+                sb.Append(m_zDeviceName?.Replace(',', ';'));
                 sb.Append(",");
-                // Commas are dropped from the name and comment; they would change the field count,
-                // so the parse would then fail.
-                sb.Append(m_zDeviceComment?.Replace(",", string.Empty));
+                // Commas in the name and comment are written as semicolons; they would change the
+                // field count, so the parse would then fail.
+                sb.Append(m_zDeviceComment?.Replace(',', ';'));
                 sb.Append(",");
                 sb.Append(m_iFrequency.ToString());
                 sb.Append(",");
