@@ -178,7 +178,7 @@ namespace HMES.Tests
                 string zText = Copy(cSource);
                 Assert.True(Paste(cTarget, zText), zText);
                 Assert.Equal(12.5f, tDevice.GetProperty(zValue).GetValue(cTarget));
-                Assert.Equal("north  wet", cTarget.Comment);
+                Assert.Equal("north; wet", cTarget.Comment);
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = cCulture; }
         }

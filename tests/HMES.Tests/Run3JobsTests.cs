@@ -620,7 +620,8 @@ namespace HMES.Tests
 
         /// <summary>
         /// The dialogs' Copy and Paste: the settings text a device writes reads back into a new
-        /// device, also where the decimal separator is a comma.
+        /// device, also where the decimal separator is a comma, and a comma in the comment reads
+        /// back as a semicolon.
         /// </summary>
         [Fact]
         public void CopiedSettingsPasteBackAlsoWithADecimalComma()
@@ -655,9 +656,11 @@ namespace HMES.Tests
         private static T PasteBack<T>(T cDevice) where T : BDevice, new()
         {
             BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            cDevice.Comment = "north, wet";
             object zText = typeof(BDevice).GetMethod("CreatePropertiesString", eFlags).Invoke(cDevice, null);
             T cPasted = new T();
             Assert.True((bool)typeof(BDevice).GetMethod("ParsePropertiesString", eFlags).Invoke(cPasted, new[] { zText }), (string)zText);
+            Assert.Equal("north; wet", cPasted.Comment);
             return cPasted;
         }
 
