@@ -377,7 +377,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -1510,7 +1510,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -1582,7 +1582,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -1654,7 +1654,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -1725,7 +1725,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -1846,7 +1846,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             string strMessage;
             // Load workers return a string result, unlike the bool used by the delete, flip and
             // mode workers.
-            strMessage = (string)e.Result;
+            strMessage = (e.Error == null) ? (string)e.Result : QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap;
 
             // Success
             if (strMessage == null)
@@ -1991,7 +1991,7 @@ namespace QUAMERA.HMES.SplatmapCreator
 
             // Showing failure message ?
             string strMessage;
-            strMessage = (string)e.Result;
+            strMessage = (e.Error == null) ? (string)e.Result : QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap;
 
             // Success
             if (strMessage == null)
@@ -2136,7 +2136,7 @@ namespace QUAMERA.HMES.SplatmapCreator
 
             // Showing failure message ?
             string strMessage;
-            strMessage = (string)e.Result;
+            strMessage = (e.Error == null) ? (string)e.Result : QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap;
 
             // Success
             if (strMessage == null)
@@ -2274,7 +2274,7 @@ namespace QUAMERA.HMES.SplatmapCreator
 
             // Showing failure message ?
             string strMessage;
-            strMessage = (string)e.Result;
+            strMessage = (e.Error == null) ? (string)e.Result : QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap;
 
             // Success
             if (strMessage == null)
@@ -2433,7 +2433,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -2502,7 +2502,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -2576,7 +2576,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
@@ -2644,7 +2644,7 @@ namespace QUAMERA.HMES.SplatmapCreator
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             // Result
-            if ((bool)e.Result == false)
+            if (e.Error != null || (bool)e.Result == false)
             {
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Error_CreateSplatmap);
             }
