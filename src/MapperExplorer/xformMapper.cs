@@ -2598,8 +2598,8 @@ namespace QUAMERA.HMES.MapperExplorer
 
     /// <summary>
     /// Runs on the worker thread. Every branch must set e.Result to a Boolean, because
-    /// RunWorkerCompleted unboxes it unconditionally. Fetch and load times are summed into fields
-    /// that are read only after completion.
+    /// RunWorkerCompleted unboxes it whenever DoWork did not throw. Fetch and load times are
+    /// summed into fields that are read only after completion.
     /// </summary>
     private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
     {
@@ -3405,7 +3405,7 @@ namespace QUAMERA.HMES.MapperExplorer
     {
       TaskbarAssistantx.NoProgress(m_taskbarAssistant);
 
-      if ((Boolean)e.Result)
+      if (e.Error == null && (Boolean)e.Result)
       {
         this.RenderDatamapsToBackBuffer();
 
@@ -3434,7 +3434,7 @@ namespace QUAMERA.HMES.MapperExplorer
 
       progressBarControlDownload.Visible = false;
 
-      if ((Boolean)e.Result)
+      if (e.Error == null && (Boolean)e.Result)
       {
         switch (m_eBackgroundTask)
         {
