@@ -379,9 +379,10 @@ namespace QUAMERA.HMES.TerrainStack
             }
             Cursor = Cursors.Default;
 
-            // DoWork sets Result to a bool on every path it returns through. A false result shows
-            // the error box and ends the dialog with Abort.
-            if ((bool)e.Result == false)
+            // DoWork sets Result to a bool on every path it returns through. An exception in DoWork
+            // is checked first, as reading Result would rethrow it; it and a false result show the
+            // error box and end the dialog with Abort.
+            if ((e.Error != null) || ((bool)e.Result == false))
             {
                 ErrorManager.ShowErrorMsgbox();
                 DataLog.Write(DataLog.EEventLevel.Warning, DataLog.EEventID.Warning_General, MethodBase.GetCurrentMethod(), Resources.zTerrainStack_xformBuildProgress_EventLog_BuildError);
