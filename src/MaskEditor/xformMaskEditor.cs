@@ -1747,7 +1747,7 @@ namespace QUAMERA.HMES.MaskEditor
 			DevExpressx.SplashScreenManagerx.CloseWaitForm();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-			if ((bool)e.Result == false)
+			if (e.Error != null || (bool)e.Result == false)
 				DevExpressx.MessageBoxx.Exclamation("An error occurred opening the file.");
 		}
 		#endregion
@@ -1849,7 +1849,7 @@ namespace QUAMERA.HMES.MaskEditor
 			DevExpressx.SplashScreenManagerx.CloseWaitForm();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-			if ((bool)e.Result == false)
+			if (e.Error != null || (bool)e.Result == false)
 				DevExpressx.MessageBoxx.Exclamation("An error occurred saving the file.");
 		}
 		#endregion
