@@ -464,7 +464,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Reset display.
-            if ((bool) e.Result)
+            if (e.Error == null && (bool) e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
