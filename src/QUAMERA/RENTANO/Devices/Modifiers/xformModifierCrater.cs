@@ -965,7 +965,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
             }
