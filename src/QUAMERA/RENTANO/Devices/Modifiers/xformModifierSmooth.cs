@@ -606,7 +606,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if((bool) e.Result) xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
+            if(e.Error == null && (bool) e.Result) xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 
             int nTimeActual = m_cSmoothDeviceLocal.ExecuteTime;
             // The full-size build time is estimated by scaling the time measured on the preview
