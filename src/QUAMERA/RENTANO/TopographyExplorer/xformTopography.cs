@@ -2476,7 +2476,7 @@ DevExpressx.TaskbarAssistantx.NoProgress(m_taskbarAssistant);
 
 // Rendering and recomputing the counts only follow a successful task. After a failure the
 // backbuffer keeps its previous picture.
-if ((bool)e.Result)
+if (e.Error == null && (bool)e.Result)
 {
 RenderImagesToBackBuffer();
 CalculateTileCount();
@@ -2500,7 +2500,7 @@ simpleButtonCancel.Visible = false;
 progressBarControlDownload.Visible = false;
 
 // The task-specific follow-up runs only after success, and after the controls are restored.
-if ((bool)e.Result)
+if (e.Error == null && (bool)e.Result)
 {
 switch (m_eBackgroundTask)
 {
