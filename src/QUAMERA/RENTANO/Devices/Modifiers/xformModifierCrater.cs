@@ -972,7 +972,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // The measured time is for the preview-sized map. The estimate scales it by the ratio
             // of source size to preview size to predict the full build.
-            int nTimeMilliseconds = m_cCraterDeviceLocal.ExecuteTime;
+            int nTimeMilliseconds = m_cCraterDevicePreview.ExecuteTime;
             int nTimeMillisecondsEstimated = DateTimex.EstimatedMilliseconds(m_cCraterDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nTimeMilliseconds);
 
             xucPreviewOpenGLMain.SetTimeToBuild(nTimeMilliseconds);
