@@ -34,7 +34,9 @@ namespace QUAMERA.HMES
                 return 0;
             }
 
-            Application.Run(new Editor.xformMain());
+            // A failed start-up check closes and disposes the main window in its constructor.
+            Editor.xformMain xMain = new Editor.xformMain();
+            if (!xMain.IsDisposed) Application.Run(xMain);
             return 0;
         }
     }
