@@ -160,6 +160,32 @@ namespace QUAMERA.HMES.GDIImage
         #region Datamap to Bitmap
 
         /// <summary>
+        /// Copies a bitmap that wraps a pinned buffer into one that owns its pixels, with the same
+        /// format and palette, so that the buffer can be unpinned; the wrapping bitmap is disposed.
+        /// </summary>
+        private static Bitmap CopyWrappedBitmap(Bitmap cWrapped)
+        {
+            Rectangle oRectangle = new Rectangle(0, 0, cWrapped.Width, cWrapped.Height);
+            Bitmap cCopy = new Bitmap(cWrapped.Width, cWrapped.Height, cWrapped.PixelFormat);
+            if ((cWrapped.PixelFormat & PixelFormat.Indexed) != 0)
+            {
+                cCopy.Palette = cWrapped.Palette;
+            }
+            BitmapData oSource = cWrapped.LockBits(oRectangle, ImageLockMode.ReadOnly, cWrapped.PixelFormat);
+            BitmapData oTarget = cCopy.LockBits(oRectangle, ImageLockMode.WriteOnly, cCopy.PixelFormat);
+            byte[] baRow = new byte[Math.Min(oSource.Stride, oTarget.Stride)];
+            for (int y = 0; y < oRectangle.Height; y++)
+            {
+                Marshal.Copy(oSource.Scan0 + y * oSource.Stride, baRow, 0, baRow.Length);
+                Marshal.Copy(baRow, 0, oTarget.Scan0 + y * oTarget.Stride, baRow.Length);
+            }
+            cWrapped.UnlockBits(oSource);
+            cCopy.UnlockBits(oTarget);
+            cWrapped.Dispose();
+            return cCopy;
+        }
+
+        /// <summary>
         /// Renders the datamap into a new 24bpp bitmap, written through a pinned managed buffer.
         /// Any bitmap already in cBitmap is disposed of first and replaced. The caller owns the
         /// bitmap that is returned.
@@ -257,6 +283,7 @@ namespace QUAMERA.HMES.GDIImage
                         oThreadStrip[i].Thread.Join();
                     }
                 }
+                cBitmap = CopyWrappedBitmap(cBitmap);
                 oGCBitmapArray.Free();
                 pnBitmapArray = IntPtr.Zero;
                 return true;
@@ -345,6 +372,7 @@ namespace QUAMERA.HMES.GDIImage
                         oThreadStrip[i].Thread.Join();
                     }
                 }
+                cBitmap = CopyWrappedBitmap(cBitmap);
                 oGCBitmapArray.Free();
                 pnBitmapArray = IntPtr.Zero;
                 return true;
@@ -487,6 +515,7 @@ namespace QUAMERA.HMES.GDIImage
                         oThreadStrip[i].Thread.Join();
                     }
                 }
+                cBitmap = CopyWrappedBitmap(cBitmap);
                 oGCBitmapArray.Free();
                 pnBitmapArray = IntPtr.Zero;
                 return true;
