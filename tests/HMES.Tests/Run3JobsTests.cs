@@ -649,6 +649,15 @@ namespace HMES.Tests
                     Assert.Equal(300, PasteBack(new ErosionSlopeDevice { ErosionRate = 300 }).ErosionRate);
                     Assert.Equal(1.5f, PasteBack(new ExposureDevice { GammaValue = 1.5f }).GammaValue);
                 }
+
+                // A curve of another node count pastes in with that many points.
+                EqualizeDevice cFive = new EqualizeDevice { NodeCount = EqualizeDevice.ENodeCount.Five };
+                cFive.SplineCurve.ClearControlPoints();
+                for (int i = 0; i < 5; i++) cFive.SplineCurve.AddControlPoint(i, i * 25.0, i * 25.0);
+                EqualizeDevice cPasted = PasteBack(cFive);
+                Assert.Equal(5, cPasted.SplineCurve.ControlPointsCount);
+                Assert.Equal(75.0, cPasted.SplineCurve.GetInputValue(3));
+                Assert.Equal(100.0, cPasted.SplineCurve.GetOutputValue(4));
             }
             finally { Thread.CurrentThread.CurrentCulture = cCulture; }
         }
