@@ -201,6 +201,30 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void GdiImageExportWritesTheHeightsOfTheMap()
+        {
+            // The image exports' GDI writer saves the bitmap after its buffer was unpinned.
+            Datamap cDatamap = new Datamap(64, 48);
+            for (int y = 0; y < 48; y++)
+                for (int x = 0; x < 64; x++)
+                    cDatamap.Array[y][x] = x * 100.0f / 63;
+            string zFile = Path.Combine(Path.GetTempPath(), "HMES.Tests." + Guid.NewGuid().ToString("N") + ".bmp");
+            try
+            {
+                Assert.True(QUAMERA.HMES.GDIImage.Datamapx.SaveImage(zFile, QUAMERA.HMES.GDIImage.Common.EGDIImageExportFormat.BMP8, cDatamap, ColorComponents.EColorComponent.Grayscale, null));
+                using (Bitmap cLoaded = new Bitmap(zFile))
+                {
+                    Assert.Equal(0, cLoaded.GetPixel(0, 10).R);
+                    Assert.Equal(255, cLoaded.GetPixel(63, 10).R);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(zFile);
+            }
+        }
+
+        [Fact]
         public void SaveBitmapWritesTheFormatOfTheExtension()
         {
             // Tools > Save Colorset Bitmap / Save Vertex Color Bitmap save through this call.
