@@ -148,7 +148,7 @@ namespace QUAMERA.HMES
 			}
 			catch
 			{
-				return new byte[1];
+				throw;
 			}
 		}
 
