@@ -280,6 +280,7 @@ internal class ErosionDune
 
                     // 'Update the sediment.
                     cArray[y][x] += fSedimentChange;
+                    aSedimentMask[y][x] -= fSedimentChange;
 
                     // 'Direct the indexes of the adjacent pixels.
                     int x0 = x - 1;
