@@ -393,8 +393,7 @@ namespace QUAMERA.HMES.Erosion
                                     }
                                     else
                                     {
-                                        iLowest = ik * iWidth + ij;
-                                        fNeighbour = faIn[iLowest];
+                                        fNeighbour = faIn[ik * iWidth + ij];
                                         fDifference = fHeight - fNeighbour;
                                         if (fDifference <= 0.0f)
                                         {
@@ -421,6 +420,8 @@ namespace QUAMERA.HMES.Erosion
                                         }
                                     }
                                 }
+                                else
+                                    iDirCount++;    // The centre counts too, so 4 is the cell itself
                             }
                         }
                         baSlopeArray[ip] = (byte)iLowest;
@@ -445,10 +446,15 @@ namespace QUAMERA.HMES.Erosion
                                     ij = ii + i;
                                     ik = iy + iDy;
                                     if ((ij < 0) || (ij >= iWidth) || (ik < 0) || (ik >= iLength))
+                                    {
+                                        iDirCount++;
                                         continue;
+                                    }
 
                                     iLowest = ik * iWidth + ij;
-
+                                    // A neighbour whose steepest step points back here flows in.
+                                    if (baSlopeArray[iLowest] == 8 - iDirCount)
+                                        iInflows++;
                                 }
                                 iDirCount++;
                             }
@@ -646,7 +652,7 @@ namespace QUAMERA.HMES.Erosion
                     for (i = 1; i < 9; i++)
                     {
                         il = (ij + yo[i]) * iWidth + (ii + xo[i]);
-                        if (il >= lo && il <= hi)
+                        if (il >= lo && il <= hi && ii + xo[i] >= 0 && ii + xo[i] < iWidth)
                         {
                             if (faHeightmapArray[il] < dh)
                             {
@@ -688,7 +694,7 @@ namespace QUAMERA.HMES.Erosion
                         for (i = 1; i < 9; i++)
                         {
                             int il = (ij + yo[i]) * iWidth + (ii + xo[i]);
-                            if (il < lo || il > hi)
+                            if (il < lo || il > hi || ii + xo[i] < 0 || ii + xo[i] >= iWidth)
                                 continue;
 
                             float dv = faHeightmap1[il];
@@ -753,7 +759,7 @@ namespace QUAMERA.HMES.Erosion
                     {
                         il = (ij + yo[i + 1]) * iWidth + (ii + xo[i + 1]);
 
-                        if (il < lo || il > hi) continue;
+                        if (il < lo || il > hi || ii + xo[i + 1] < 0 || ii + xo[i + 1] >= iWidth) continue;
                         hf = faHeightmapArray[il];
                         hk += hf;
                     }
