@@ -632,6 +632,7 @@ namespace QUAMERA.HMES.Erosion
 				erosions[i].MinimumSlope = fMinimumSlope;
 				erosions[i].Gravity = fGravity;
 				erosions[i].SubterrainDepth = fSubterrainDepth2;
+				erosions[i].CancelWorker = cBackgroundWorker;
 			}
 
 			// Only thread 0 gets the worker, so only its droplet count drives the progress
@@ -860,6 +861,7 @@ namespace QUAMERA.HMES.Erosion
 			private float m_fGravity;
 			private float m_fSubterrainDepth;
 			private System.ComponentModel.BackgroundWorker m_cBackgroundWorker;
+			private System.ComponentModel.BackgroundWorker m_cCancelWorker;
 
 			public Thread Thread
 			{
@@ -939,6 +941,10 @@ namespace QUAMERA.HMES.Erosion
 			public System.ComponentModel.BackgroundWorker BackgroundWorker
 			{
 				set { m_cBackgroundWorker = value; }
+			}
+			public System.ComponentModel.BackgroundWorker CancelWorker
+			{
+				set { m_cCancelWorker = value; }
 			}
 			public TErosion()
 			{
@@ -1244,6 +1250,11 @@ namespace QUAMERA.HMES.Erosion
 					}
 
 					Report.ReportProgress(i, m_cBackgroundWorker);
+
+					if (BackgroundWorkerx.CancellationPending(m_cCancelWorker))
+					{
+						break;
+					}
 				}
 			}
 			/// <summary>
