@@ -305,11 +305,11 @@ namespace QUAMERA.HMES.Erosion
 						rOwnAlt   	 = cDatamap.Array[y][x];
 
 						// Start values for the searches. rDiffAlt keeps this value when no
-						// qualifying higher neighbour is found, and the later test on 100 relies
-						// on that.
+						// neighbour at or above the cell is found, and the later test on
+						// float.MaxValue relies on that.
 						rNeighborAlt = 100.0f;
-						rRiv         = 100.0f;
-						rDiffAlt     = 100.0f;
+						rRiv         = float.MaxValue;
+						rDiffAlt     = float.MaxValue;
 
 						rDiffuse     =   0.0f;
 
@@ -343,9 +343,9 @@ namespace QUAMERA.HMES.Erosion
 										minY = yc;
 									}
 
-									// Nearest neighbour above this cell. A cell with no lower
-									// neighbour is raised to this height.
-									if( rNeighborAlt > rOwnAlt && rNeighborAlt < rDiffAlt)
+									// Lowest neighbour at or above this cell. A cell with no lower
+									// neighbour is raised to it, so a pit fills and a level cell stays.
+									if( rNeighborAlt >= rOwnAlt && rNeighborAlt < rDiffAlt)
 										rDiffAlt = rNeighborAlt;
 
 									rDiffuse += rNeighborAlt;
@@ -399,7 +399,7 @@ namespace QUAMERA.HMES.Erosion
 							    cnewAltitude.Array[y][x] = rRiv;
 						}
 						else
-						if( fTempComponent < 0.0f && rDiffAlt != 100 )
+						if( minX == -1 && rDiffAlt != float.MaxValue )
 						    cnewAltitude.Array[y][x] = rDiffAlt;
 						
 						// Moves the cell toward its neighbours' average. For example, neighbour
@@ -794,8 +794,8 @@ namespace QUAMERA.HMES.Erosion
 						rOwnAlt   = m_cDatamap.Array[y][x];
 
 						rNeighborAlt = 100.0f;
-						rRiv         = 100.0f;
-						rDiffAlt     = 100.0f;
+						rRiv         = float.MaxValue;
+						rDiffAlt     = float.MaxValue;
 						rDiffuse     = 0.0f;
 						nNeighbors   = 0;
 
@@ -823,7 +823,7 @@ namespace QUAMERA.HMES.Erosion
 										minY = yc;
 									}
 
-									if (rNeighborAlt > rOwnAlt && rNeighborAlt < rDiffAlt)
+									if (rNeighborAlt >= rOwnAlt && rNeighborAlt < rDiffAlt)
 										rDiffAlt = rNeighborAlt;
 
 									rDiffuse += rNeighborAlt;
@@ -849,7 +849,10 @@ namespace QUAMERA.HMES.Erosion
 
 						if(minX != -1 )
 						{
-							m_cWatermapNext.Array[minY][minX] += m_cWatermap.Array[y][x];
+							lock( m_cWatermapNext )
+							{
+								m_cWatermapNext.Array[minY][minX] += m_cWatermap.Array[y][x];
+							}
 							fTempComponent = rOwnAlt - rRiv;
 						} 
 						else
@@ -866,7 +869,7 @@ namespace QUAMERA.HMES.Erosion
 								m_cAltitudemapNext.Array[y][x] = rRiv;
 						}
 						else
-						if( fTempComponent < 0.0f && rDiffAlt != 100 )
+						if( minX == -1 && rDiffAlt != float.MaxValue )
 						    m_cAltitudemapNext.Array[y][x] = rDiffAlt;
 						
 						if( m_fDiffusionRate > 0 )
