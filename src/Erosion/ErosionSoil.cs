@@ -210,7 +210,7 @@ namespace QUAMERA.HMES.Erosion
                             }
                         }
 
-                        if( neighborsCount != 0 )
+                        if( neighborsCount != 0 && pointsTotal > 0.0f )
                         {
                             // Move water from this square to its neighbors
                             var moveAmount = Math.Min(watermap, capacity);
