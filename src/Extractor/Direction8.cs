@@ -203,10 +203,10 @@ namespace QUAMERA.HMES.Extractor
                     d225 = a4 - a5;
                     d315 = a1 - a8;
 
-                    delta315 = a2 - a7;
-                    delta225 = a3 - a6;
-                    delta135 = a5 - a4;
-                    delta45  = a8 - a1;
+                    delta315 = a8 - a1;
+                    delta225 = a5 - a4;
+                    delta135 = a3 - a6;
+                    delta45  = a2 - a7;
 
                     // Candidates are tested in a fixed order with strict greater-than. On a tie
                     // the earlier code wins, e.g. equal d45 and d135 keeps direction 0.
@@ -663,10 +663,10 @@ namespace QUAMERA.HMES.Extractor
                         d225 = a4 - a5;
                         d315 = a1 - a8;
 
-                        delta315 = a2 - a7;
-                        delta225 = a3 - a6;
-                        delta135 = a5 - a4;
-                        delta45  = a8 - a1;
+                        delta315 = a8 - a1;
+                        delta225 = a5 - a4;
+                        delta135 = a3 - a6;
+                        delta45  = a2 - a7;
 
                         direction = Direction8.DIRECTION_DIRECTION8_DEFAULT;
                         delta = d45;
