@@ -365,10 +365,10 @@ namespace QUAMERA.HMES.FileFormats
                     zFilespec = zFilespecWithoutExtension + global::QUAMERA.HMES.Properties.Resources.z_FileExtension_TIF;
                     return LibTIF.Image.Write(zFilespec, cDatamap, LibTIF.Image.ETifFormat.G16U, LibTIF.Image.ETifCompression.None, ColorComponents.EColorComponent.Grayscale, null);
                 case EHeightmapFormat.TIF_F32:
-                    // TIF_F32 takes the TIF extension resource here, while AddHeightmapExtension
-                    // and GetHeightmapSaveFormat pair TIF_F32 with the TIFF extension. A round
-                    // trip through the extension can therefore land on a different format.
-                    zFilespec = zFilespecWithoutExtension + global::QUAMERA.HMES.Properties.Resources.z_FileExtension_TIF;
+                    // TIF_F32 takes the TIFF extension resource here, as AddHeightmapExtension
+                    // and GetHeightmapSaveFormat do, so a round trip through the extension keeps
+                    // the format.
+                    zFilespec = zFilespecWithoutExtension + global::QUAMERA.HMES.Properties.Resources.z_FileExtension_TIFF;
                     return LibTIF.Image.Write(zFilespec, cDatamap, LibTIF.Image.ETifFormat.F32, LibTIF.Image.ETifCompression.None, ColorComponents.EColorComponent.Grayscale, null);
                 case EHeightmapFormat.TSmap:
                     zFilespec = zFilespecWithoutExtension + global::QUAMERA.HMES.Properties.Resources.z_FileExtension_TSmap;
