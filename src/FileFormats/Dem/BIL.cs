@@ -239,6 +239,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             if (iResult == 8)
             {
                 iDataSize = 1;
+                m_eImportDataType = EBILDataType.Byte;
             }
             else if (iResult == 16)
             {
@@ -247,17 +248,23 @@ namespace QUAMERA.HMES.FileFormats.Dem
             else if (iResult == 32)
             {
                 iDataSize = 4;
+                m_eImportDataType = EBILDataType.Single;
             }
             else
             {
-                // NCOLS and NROWS have not been read yet, so the sample size is implied from the
-                // square guess. A 2048 by 2048 guess with 16,777,216 bytes gives 4 bytes per
-                // sample. Integer division drops any remainder, and any result other than 1, 2 or
-                // 4 fails the parse.
-                iResult = (int)(lLength / ((long)m_iWidth * (long)m_iLength));
+                // The sample size is implied from NCOLS and NROWS in the header. A 2048 by 2048
+                // raster with 16,777,216 bytes gives 4 bytes per sample. Integer division drops
+                // any remainder, and any result other than 1, 2 or 4 fails the parse.
+                int iCols;
+                int iRows;
+                cKeyValuePair.Search("NCOLS", out iCols, 0);
+                cKeyValuePair.Search("NROWS", out iRows, 0);
+                long lCells = (long)iCols * (long)iRows;
+                iResult = (lCells > 0) ? (int)(lLength / lCells) : 0;
                 if (iResult == 1)
                 {
                     iDataSize = 1;
+                    m_eImportDataType = EBILDataType.Byte;
                 }
                 else if (iResult == 2)
                 {
@@ -266,6 +273,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
                 else if (iResult == 4)
                 {
                     iDataSize = 4;
+                    m_eImportDataType = EBILDataType.Single;
                 }
                 else
                 {
