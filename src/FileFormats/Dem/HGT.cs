@@ -99,6 +99,15 @@ namespace QUAMERA.HMES.FileFormats.Dem
 
     m_nImportDoesHeaderExist = false;
 
+    FileScale.ScaleValues.Default();
+    GIS.Common.Default();
+    FileScale.ScaleValues.VoidValue = m_fVoidNodataValue;
+    GIS.Common.VoidValue        = m_fVoidNodataValue;
+    GIS.Common.Width            = m_iWidth;
+    GIS.Common.Length           = m_iLength;
+    GIS.Common.SetHGTProperties();
+    GIS.Common.DEMFileFormat         = GIS.Common.EDEMFileFormat.HGT;
+
     return (true);
    }
    m_nImportDoesHeaderExist = true;
