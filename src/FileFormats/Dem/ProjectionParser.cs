@@ -129,7 +129,8 @@ namespace QUAMERA.HMES.FileFormats.Dem {
 		private static readonly string[] WKT_DATUM = new string[] {
 			"DATUM",
 			"GEODETICDATUM",
-			"TRF"
+			"TRF",
+			"ENSEMBLE"
 		};
 
 		private static readonly string[] WKT_VERTDATUM = new string[] {
