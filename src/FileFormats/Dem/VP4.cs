@@ -483,7 +483,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
                         {
                             for (x = 0; x < m_iWidth; x++)
                             {
-                                iAltitudeInteger = cReader.ReadUInt16();
+                                iAltitudeInteger = cReader.ReadByte();
+                                iAltitudeInteger = (ushort)((iAltitudeInteger << 8) + cReader.ReadByte());
                                 if (iAltitudeInteger
                                     == VOID_VALUE)
                                 {
@@ -836,7 +837,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
                                         break;
                                 }
                                 iAltitudeInteger = (ushort)fltAltitudeFloat;
-                                cWriter.Write(iAltitudeInteger);
+                                cWriter.Write((byte)(iAltitudeInteger >> 8));
+                                cWriter.Write((byte)(iAltitudeInteger & 0xff));
                             }
                             BackgroundWorkerx.ReportProgress(cBackgroundWorker, ((iLength - 1) - y), iLength);
 
