@@ -357,6 +357,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             comboBoxEditDataType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             comboBoxEditDataType.Size = new System.Drawing.Size(145, 20);
             comboBoxEditDataType.TabIndex = 1;
+            comboBoxEditDataType.SelectedIndexChanged += comboBoxEditDataType_SelectedIndexChanged;
             comboBoxEditDataType.HelpRequested += comboBoxEditDataType_HelpRequested;
             // 
             // comboBoxEditFileScale
