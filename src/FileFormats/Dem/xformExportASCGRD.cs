@@ -109,7 +109,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             SimpleButtonx.DialogResult(simpleButtonOK, simpleButtonCancel);
             checkEditUppercaseHeader.Checked = m_cASCGRD.UppercaseHeader;
             SpinEditx.MaskNumericDecimal(spinEditXllCorner);
-            // The spin range is wider than int, but the OK handler casts the value to int.
+            // The spin range is wider than int, and the OK handler casts the value to double.
             SpinEditx.MinimumMaximum(spinEditXllCorner, -2147484000m, 2147484000m);
             spinEditXllCorner.Value = (decimal)m_cASCGRD.XllCorner;
             SpinEditx.MaskNumericDecimal(spinEditYllCorner);
@@ -152,11 +152,11 @@ namespace QUAMERA.HMES.FileFormats.Dem
             // are kept.
             m_cASCGRD.XllCenter = 0f;
             m_cASCGRD.YllCenter = 0f;
-            // A decimal-to-int cast truncates toward zero, so 12.7 becomes 12 and -3.9 becomes -3.
+            // A decimal-to-double cast keeps the fractional part, so 12.7 stays 12.7.
             // The same applies to YllCorner and CellSize.
-            m_cASCGRD.XllCorner = (int)spinEditXllCorner.Value;
-            m_cASCGRD.YllCorner = (int)spinEditYllCorner.Value;
-            m_cASCGRD.CellSize = (int)spinEditCellSize.Value;
+            m_cASCGRD.XllCorner = (double)spinEditXllCorner.Value;
+            m_cASCGRD.YllCorner = (double)spinEditYllCorner.Value;
+            m_cASCGRD.CellSize = (double)spinEditCellSize.Value;
             m_cASCGRD.ZOffset = (float)spinEditZOffset.Value;
             m_cASCGRD.ZScale = (float)spinEditZScale.Value;
             m_cASCGRD.Accuracy = (int)spinEditAccuracy.Value;
