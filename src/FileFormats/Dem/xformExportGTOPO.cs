@@ -461,6 +461,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboBoxEditDataType.Size = new System.Drawing.Size(145, 20);
             this.comboBoxEditDataType.TabIndex = 1;
+            this.comboBoxEditDataType.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditDataType_SelectedIndexChanged);
             this.comboBoxEditDataType.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.comboBoxEditDataType_HelpRequested);
             // 
             // comboBoxEditFileScale
