@@ -98,6 +98,8 @@ internal class xformExportHGT : XtraForm
 		// spacing falls outside this range, it may be clamped or rejected when assigned in
 		// SetInterface.
 		SpinEditx.MinimumMaximum(spinEditResolution, 0.0m, 100000.0m);
+		checkEditUseUnits.Checked = m_cHGT.ExportDoUseUnitsForResolution;
+		spinEditResolution.Value = (decimal)m_cHGT.SpatialResolution;
 		SetInterface();
 		labelControlFilespecValue.Text = m_zFilespec;
 		labelControlStatisticsValue.Text = Resources.z_Samples + ": " + m_cDatamap.FormattedSize + "    " + Resources.z_Resolution + ": " + m_cDatamap.FormattedDimensions;
