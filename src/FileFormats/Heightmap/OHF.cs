@@ -114,7 +114,9 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                     while (iBytesRead < iRowSizeBytes) {
                         int iCount = deflateStream.Read (byteArray, iBytesRead, iRowSizeBytes - iBytesRead);
                         if (iCount == 0) {
-                            break;
+                            binaryReader.Close();
+                            fileStream.Dispose();
+                            return false;
                         }
                         iBytesRead += iCount;
                     }
