@@ -795,6 +795,11 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           // Store data offset to start of image data.
           m_lDataOffset = binaryReader.BaseStream.Position;
         }
+        if (bPnmFormat == false)
+        {
+          ErrorManager.SetError(Properties.Resources.z_File_Error_FileFormatUnsupported);
+          return false;
+        }
         if (bPnmFormat == true)
         {
           m_ePnmFormat = ePnmFormat;
@@ -1794,9 +1799,10 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           return SaveFilePFG(zFilespec, cDatamap, cBackgroundWorker);
         case EPnmFormat.PF: // 32-bit floating point RGB.
           return SaveFilePFRGB(zFilespec, cDatamap, cBackgroundWorker);
-        // A format with no case reports success without writing a file.
+        // A format with no case is reported as unsupported and no file is written.
         default:
-          return true;
+          ErrorManager.SetError(Properties.Resources.z_File_Error_FileFormatUnsupported);
+          return false;
       }
     }
 
@@ -1981,27 +1987,30 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           {
             for (iCol = 0; iCol < iWd; iCol++)
             {
-              if (m_eExportDataType == EDataType.UnsignedByte)
+              for (int iSample = 0; iSample < 3; iSample++)
               {
-                // Writes the one height value per pixel as a single number.
-                byValue1 = cDatamap.GetValueAsByte(iCol, iRow, false);
-                streamWriter.Write(string.Format(zFormatString, byValue1));
+                if (m_eExportDataType == EDataType.UnsignedByte)
+                {
+                  // Writes the one height value per pixel as three equal R, G and B samples.
+                  byValue1 = cDatamap.GetValueAsByte(iCol, iRow, false);
+                  streamWriter.Write(string.Format(zFormatString, byValue1));
+                }
+                else
+                {
+                  usValue1 = cDatamap.GetValueAsUShort(iCol, iRow, false);
+                  streamWriter.Write(string.Format(zFormatString, usValue1));
+                }
+                iTotalValues++;
+                // When the limit is reached an end-of-line replaces the separator, so no line ends
+                // with a trailing space.
+                if (iTotalValues >= iMaxValuesPerLine)
+                {
+                  FileIO.Stream.WriteEOL(streamWriter, m_eEOLDelimiter);
+                  iTotalValues = 0;
+                }
+                else
+                  streamWriter.Write(" ");
               }
-              else
-              {
-                usValue1 = cDatamap.GetValueAsUShort(iCol, iRow, false);
-                streamWriter.Write(string.Format(zFormatString, usValue1));
-              }
-              iTotalValues++;
-              // When the limit is reached an end-of-line replaces the separator, so no line ends
-              // with a trailing space.
-              if (iTotalValues >= iMaxValuesPerLine)
-              {
-                FileIO.Stream.WriteEOL(streamWriter, m_eEOLDelimiter);
-                iTotalValues = 0;
-              }
-              else
-                streamWriter.Write(" ");
             }
             // Progress is reported once per row. Cancelling leaves a truncated file behind.
             BackgroundWorkerx.ReportProgress(cBackgroundWorker, iRow, iHt);
