@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -767,7 +768,9 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 					zDelimiter = new char[] { '\x0009' };
 					break;
 				case ETXTDelimiter.UnitSeparator:
-					zDelimiter = new char[] { Convert.ToChar(0x1F) };
+					// The record separator that ends each row is split on as well, since ReadLine
+					// does not break lines on it.
+					zDelimiter = new char[] { Convert.ToChar(0x1F), Convert.ToChar(0x1E) };
 					break;
 				default:
 					zDelimiter = new char[] { ' ' };
@@ -794,16 +797,23 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 							// Empty entries are dropped, so repeated delimiters such as runs of
 							// spaces count as one separator and produce no zero values.
 							string[] zRow = zLine.Split(zDelimiter, StringSplitOptions.RemoveEmptyEntries);
+							// A field header at the start of the file holds eight name/value
+							// fields and no heights.
+							int iHeaderFields = (iArrayRow == 0 && zRow.Length >= 8 && zRow[0] == "Width") ? 8 : 0;
 							// The array grows by the number of fields on each line, so lines of
 							// different lengths are all appended to one flat sequence.
-							iArrayColumn+= zRow.Length;
+							iArrayColumn+= zRow.Length - iHeaderFields;
 							Array.Resize(ref fArray, iArrayColumn);
 							foreach (string zValue in zRow)
 							{
+								if (iHeaderFields > 0)
+								{
+									iHeaderFields--;
+									continue;
+								}
 								float fValue;
-								// A field that does not parse, such as a header word, is stored as
-								// 0 rather than aborting the load. Parsing uses the current
-								// culture.
+								// A field that does not parse is stored as 0 rather than aborting
+								// the load. Parsing uses the current culture.
 								if(float.TryParse(zValue, out fValue) == false)
 								{
 									// iArrayRow is the running index into the flat array across
@@ -820,10 +830,13 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 					}
 				}
 
-				// This shrinks the array to one element fewer than the number of values read. If
-				// nothing was read, the length becomes -1, which throws and is reported as a read
-				// error.
-				Array.Resize(ref fArray, iArrayRow - 1);
+				// This trims the array to the number of values read, which then fill the datamap
+				// row by row.
+				Array.Resize(ref fArray, iArrayRow);
+				for (int i = 0; i < fArray.Length && i / cDatamap.Width < cDatamap.Length; i++)
+				{
+					cDatamap.Array[i / cDatamap.Width][i % cDatamap.Width] = fArray[i];
+				}
 				cDatamap.CalculateProperties();
 
 				DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodBase.GetCurrentMethod(), Stringx.JoinWithSpace(Resources.zFileFormatsHeightmapTXT_EventLog_LoadFileSuccessful, zFilespec));
@@ -984,9 +997,9 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 								default:
 									// The format gives at least three integer digits and exactly
 									// four decimals, so 5.5 is written as "005.5000". It uses the
-									// current culture, so the decimal mark follows the machine's
-									// regional settings.
-									streamWriter.Write(string.Format("{0:000.0000}", fValue));
+									// current culture unless its decimal mark equals the delimiter,
+									// in which case the invariant culture is used.
+									streamWriter.Write(string.Format(zDelimiter == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture, "{0:000.0000}", fValue));
 									break;
 							}
 							// A delimiter goes only between values. The last value of each row
