@@ -946,6 +946,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 			this.checkEditLockWidthLength.Properties.Caption = "Lock";
 			this.checkEditLockWidthLength.Size = new System.Drawing.Size(49, 20);
 			this.checkEditLockWidthLength.TabIndex = 5;
+			this.checkEditLockWidthLength.CheckedChanged += new System.EventHandler(checkEditLockWidthLength_CheckedChanged);
 			// 
 			// spinEditLength
 			// 
