@@ -191,7 +191,7 @@ internal class xformExportRAW : XtraForm
         this.m_cRAW.ExportDataType = (FileLayout.EDataType) this.comboBoxEditDataType.SelectedIndex;
         break;
       case RAW.ERAWFormat.Sb:
-        this.m_cRAW.ExportDataType = FileLayout.EDataType.Byte;
+        this.m_cRAW.ExportDataType = FileLayout.EDataType.SByte;
         break;
     }
     this.SetInterfaceForDataType();
