@@ -84,9 +84,9 @@ namespace QUAMERA.HMES.FileFormats.Hmes
         private const Int32 HEADER_SAVETIME_LENGTH = 8;
 
         /// <summary>
-        /// This works out to 84 + 8 + 12 + 8 = 112, the first byte after the save time field.
+        /// This works out to 84 + 8 + 12 + 8 + 4 = 116, the first byte after the flags field.
         /// </summary>
-        private const Int64 HEADER_AREACOUNT_OFFSET = HEADER_FILELENGTH_OFFSET + HEADER_FILELENGTH_LENGTH + HEADER_SAVEDATE_LENGTH + HEADER_SAVETIME_LENGTH;
+        private const Int64 HEADER_AREACOUNT_OFFSET = HEADER_FILELENGTH_OFFSET + HEADER_FILELENGTH_LENGTH + HEADER_SAVEDATE_LENGTH + HEADER_SAVETIME_LENGTH + HEADER_FLAGS_LENGTH;
         private const Int32 HEADER_AREACOUNT_LENGTH = 4;
 
         private const Int32 HEADER_FLAGS_LENGTH = 4;
@@ -1360,7 +1360,7 @@ namespace QUAMERA.HMES.FileFormats.Hmes
         }
 
         /// <summary>
-        /// Seeks to absolute offset 112 and leaves the stream just past the written field. The
+        /// Seeks to absolute offset 116 and leaves the stream just past the written field. The
         /// caller must seek back to the end before writing any more.
         /// </summary>
         public static void WriteHeaderAreaCountField(BinaryWriter binaryWriter, uint uiAreaCount)
