@@ -559,6 +559,7 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 			try
 			{
 				cFileStream = new FileStream(zFilespec, FileMode.Create, FileAccess.Write, FileShare.Write);
+				bool bCancelled = false;
 				using (BinaryWriter cBinaryWriter = new BinaryWriter(cFileStream, Encoding.ASCII))
 				{
 
@@ -576,11 +577,14 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 					cBinaryWriter.Write((float)m_fScaleX);
 					cBinaryWriter.Write((float)m_fScaleY);
 					cBinaryWriter.Write((float)m_fScaleH);
-					Binary.WriteString(cBinaryWriter, m_zComment, COMMENT_LENGTH);
-					// The thumbnail is rebuilt from the map being saved, so a loaded thumbnail is
-					// never written back unchanged.
-					Common.ThumbnailDatamapToByteArray(cDatamap, m_baThumbnailByteArray);
-					cBinaryWriter.Write(m_baThumbnailByteArray);
+					if (m_iFileVersion == FILE_VERSION_0200)
+					{
+						Binary.WriteString(cBinaryWriter, m_zComment, COMMENT_LENGTH);
+						// The thumbnail is rebuilt from the map being saved, so a loaded thumbnail is
+						// never written back unchanged.
+						Common.ThumbnailDatamapToByteArray(cDatamap, m_baThumbnailByteArray);
+						cBinaryWriter.Write(m_baThumbnailByteArray);
+					}
 					switch (m_eFileCompression)
 					{
 						case ECompression.None:
@@ -594,7 +598,10 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 									}
 									BackgroundWorkerx.ReportProgress(cBackgroundWorker, iY, cDatamap.Length, Resources.zFileLoadSave_SavingData);
 									if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+									{
+										bCancelled = true;
 										break;
+									}
 								}
 								cBinaryWriter.Flush();
 								break;
@@ -630,6 +637,11 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 								break;
 							}
 					}
+				}
+				if (bCancelled)
+				{
+					File.Delete(zFilespec);
+					return false;
 				}
 				DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_General, MethodBase.GetCurrentMethod(),
 					Stringx.JoinWithSpace(Resources.zFileFormatsHmesTSmap_EventLog_FileSaveSuccessful, zFilespec));
