@@ -306,7 +306,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 					cBIH.biClrUsed = cReader.ReadInt32();
 					cBIH.biClrImportant = cReader.ReadInt32();
 
-					m_iPaletteColorsUsed = cBIH.biClrUsed;
+					m_iPaletteColorsUsed = ((cBIH.biClrUsed == 0) && (cBIH.biBitCount == 8)) ? 256 : cBIH.biClrUsed;
 
 					//Should always be 1
 					if (cBIH.biPlanes == 1)
@@ -454,7 +454,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 						}
 
 						//Calculate stride
-						i = cBIH.biSizeImage / cBIH.biHeight;
+						i = cBIH.biSizeImage / m_iLength;
 
 						// Expected row size in bytes, rounded up to a multiple of 4. Example:
 						// width 101 at 24 bits gives 303 + 3 = 306, masked to 304. Bit counts
@@ -462,7 +462,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 						int k = (((cBIH.biWidth * (cBIH.biBitCount / 8)) + 3) & ~3);
 
 						//Win32
-						if ((i - k) == 0)
+						if (((i - k) == 0) || (cBIH.biSizeImage == 0))
 						{
 							m_iStride = (int)Stride.Win32;
 						}
@@ -477,12 +477,16 @@ namespace QUAMERA.HMES.FileFormats.Image
 				}
 				else if (cBIH.biSize == SIZEOF_BCH)
 				{
+					m_nBitmapInfoHeaderType = false;
+
 					//Get core header
 					cBCH.bcSize = cBIH.biSize;
 					cBCH.bcWidth = cReader.ReadInt16();
 					cBCH.bcHeight = cReader.ReadInt16();
 					cBCH.bcPlanes = cReader.ReadInt16();
 					cBCH.bcBitCount = cReader.ReadInt16();
+
+					m_iPaletteColorsUsed = (cBCH.bcBitCount == 8) ? 256 : 0;
 
 					//Should always be 1
 					if (cBCH.bcPlanes == 1)
@@ -1035,8 +1039,8 @@ namespace QUAMERA.HMES.FileFormats.Image
 					else
 					{
 						// Core-header files always read 256 triples, but only when
-						// m_iPaletteColorsUsed is positive. That field is set only by the
-						// info-header branch.
+						// m_iPaletteColorsUsed is positive, which the core-header branch sets for
+						// 8-bit files.
 						cReader.BaseStream.Position = SIZEOF_BFH + SIZEOF_BCH;
 
 						for (iBPP = 0; iBPP < 256; iBPP++)
@@ -1319,7 +1323,11 @@ namespace QUAMERA.HMES.FileFormats.Image
 								red = cReader.ReadByte();
 
 								iGray = bMap[red];
-								break;
+
+								//Save as G8
+								uiaARGBArray[iArrayY * m_iWidth + iBPP] = Colorx.ComponentsToARGB(0xFF, (byte)iGray, (byte)iGray, (byte)iGray);
+
+								continue;
 
 							case EBMPColorFormat.Grayscale8:
 								iGray = cReader.ReadByte();
@@ -1586,10 +1594,9 @@ namespace QUAMERA.HMES.FileFormats.Image
 
 						//BITMAPFILEHEADER
 						cWriter.Write((UInt16)0x4D42);
-						// 54 is the 14-byte file header plus the 40-byte info header. The size
-						// here counts no row padding, and no padding is written in the pixel loop
-						// below.
-						cWriter.Write(54 + (iW * iL * 2));
+						// 54 is the 14-byte file header plus the 40-byte info header. Padding
+						// adds iB bytes to every row.
+						cWriter.Write(54 + (iW * iL * 2) + (iB * iL));
 						cWriter.Write((UInt16)0);
 						cWriter.Write((UInt16)0);
 						cWriter.Write(54);
@@ -1601,7 +1608,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 						cWriter.Write((Int16)1);
 						cWriter.Write((Int16)16);
 						cWriter.Write(BI_RGB);
-						cWriter.Write((iW * iL * 2));
+						cWriter.Write((iW * iL * 2) + (iB * iL));
 						cWriter.Write(0);
 						cWriter.Write(0);
 						cWriter.Write(0);
@@ -1620,6 +1627,15 @@ namespace QUAMERA.HMES.FileFormats.Image
 								fGray *= 655.35f;
 
 								cWriter.Write((UInt16)fGray);
+							}
+
+							//Padding
+							if (iB != 0)
+							{
+								for (i2 = 0; i2 < iB; i2++)
+								{
+									cWriter.Write((byte)0);
+								}
 							}
 
 							//Show progress, if required
