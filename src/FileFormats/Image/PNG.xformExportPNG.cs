@@ -206,9 +206,12 @@ internal partial class xformExportPNG : XtraForm
         }
         // Stores the source list's index cast straight to EColorComponent. When the source combo
         // holds only Grayscale, index 0 is stored, so Grayscale must be the enum's value 0 for the
-        // stored source to match what was shown. When the combo was disabled and never filled,
-        // SelectedIndex is whatever the empty editor reports.
-        m_cPNG.ExportColorSource = (ColorComponents.EColorComponent)comboBoxEditColorSource.SelectedIndex;
+        // stored source to match what was shown. When the combo is disabled for a gray source,
+        // the existing source is kept.
+        if (comboBoxEditColorSource.Enabled)
+        {
+            m_cPNG.ExportColorSource = (ColorComponents.EColorComponent)comboBoxEditColorSource.SelectedIndex;
+        }
         DialogResult = DialogResult.OK;
         Close();
     }
