@@ -102,9 +102,9 @@ internal class xformExportBMP : XtraForm
 			labelControlNoSettings.Visible = false;
 		}
 		DevExpressx.ComboBoxEditx.AddRange(comboBoxEditColorFormat, BMP.BMPExportColorFormatList);
-		// Index 1 maps to BGR24 in the format handler, but the handler is blocked here, so
-		// m_cBMP.ColorFormat is not changed by this default selection.
-		comboBoxEditColorFormat.SelectedIndex = 1;
+		// The index follows the format handler's mapping for the BMP's current format; the handler
+		// is blocked here, so m_cBMP.ColorFormat is not changed by this selection.
+		comboBoxEditColorFormat.SelectedIndex = (m_cBMP.ColorFormat == BMP.EBMPColorFormat.Palette8) ? 0 : ((m_cBMP.ColorFormat == BMP.EBMPColorFormat.BGRA32) ? 2 : 1);
 		SetColorSourceComboList();
 		ValidateMaximumResolution();
 		labelControlFilespecValue.Text = FileSystem.Filespec.Compact(m_zFilespec, labelControlFilespecValue);
