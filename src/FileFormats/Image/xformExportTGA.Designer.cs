@@ -93,10 +93,13 @@ namespace QUAMERA.HMES.FileFormats.Image
             //  Set some things up based on the user's input.
             switch (m_cTGA.ColorFormat)
             {
-                case TGA.ETGAColorFormat.CMap8Pal24: 
                 case TGA.ETGAColorFormat.Grayscale8: 
                 case TGA.ETGAColorFormat.Grayscale16: 
                 case TGA.ETGAColorFormat.Grayscale32: 
+                    m_cTGA.ExportColorSource = ((ColorComponents.EColorComponent)comboBoxEditColorSource.SelectedIndex);
+                    break;
+
+                case TGA.ETGAColorFormat.CMap8Pal24: 
                 case TGA.ETGAColorFormat.BGR24: 
                     m_cTGA.ExportColorSource = m_eSourceGRGB;
                     break;
