@@ -484,7 +484,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, nIndex, (nLength * 2));
                         if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true)
                         {
-                            break;
+                            return false;
                         }
                     }
 
@@ -554,7 +554,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, (nLength + nIndex), (nLength * 2));
                         if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true)
                         {
-                            break;
+                            return false;
                         }
                     }
 
