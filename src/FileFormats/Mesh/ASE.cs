@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QUAMERA.HMES.FileFormats.Mesh
@@ -266,10 +267,9 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, iVertexPointerY, (iDatamapLength * 2));
                         if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
                         {
-                            // Cancelling only leaves the current loop; the face pass and closing
-                            // braces are still written, so the file ends up with fewer entries
-                            // than the counts in its header.
-                            break;
+                            // Cancelling stops the save here and reports failure; the partly
+                            // written file is left in place.
+                            return false;
                         }
                     }
                     // End of Vertices
@@ -322,7 +322,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, iVertexPointerY, (iDatamapLength * 2));
                         if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
                         {
-                            break;
+                            return false;
                         }
                     }
                     // End of Faces
@@ -379,9 +379,9 @@ namespace QUAMERA.HMES.FileFormats.Mesh
         private String VertexString(string zAccuracyFormat, int iItemNumber, float fVertexX, float fVertexY, float fVertexZ)
         {
             string zItemNumber = iItemNumber.ToString().PadLeft(6);
-            string zVertexX = String.Format(zAccuracyFormat, fVertexX);
-            string zVertexY = String.Format(zAccuracyFormat, fVertexY);
-            string zVertexZ = String.Format(zAccuracyFormat, fVertexZ);
+            string zVertexX = String.Format(CultureInfo.InvariantCulture, zAccuracyFormat, fVertexX);
+            string zVertexY = String.Format(CultureInfo.InvariantCulture, zAccuracyFormat, fVertexY);
+            string zVertexZ = String.Format(CultureInfo.InvariantCulture, zAccuracyFormat, fVertexZ);
             // build string
             return "  " + "\t\t\t" + "*MESH_VERTEX  " + zItemNumber + "\t" + zVertexX + "\t" + zVertexY + "\t" + zVertexZ;
         }
