@@ -365,9 +365,9 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                     if (y == m_iLength - 1)
                     {
                         // The final grid row has no cells of its own. The index restarts at the
-                        // first vertex of the final row of cells, which is (W-1)*6 entries before
-                        // the end of the buffer.
-                        ya = (m_iImportVertexCount) - ((m_iWidth - 1) * 6);
+                        // second vertex of the final row of cells, which is (W-1)*6 entries before
+                        // the end of the buffer plus one, the cell's corner on the next row.
+                        ya = (m_iImportVertexCount) - ((m_iWidth - 1) * 6) + 1;
                     }
 
                     for (x = 0; x < m_iWidth; x++)
@@ -377,8 +377,9 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         {
                             // The last column has no cell starting on it. ya-3 is the first vertex
                             // of the previous cell's second triangle, which in the default winding
-                            // is that cell's corner at x+1 on the same row.
-                            fValue = faBuffer[ya - 3];
+                            // is that cell's corner at x+1 on the same row. On the final grid row,
+                            // ya-2 is that cell's last vertex, its corner at x+1 on the next row.
+                            fValue = faBuffer[(y == m_iLength - 1) ? ya - 2 : ya - 3];
                         }
                         else
                         {
@@ -497,14 +498,14 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                     // take the last vertex entry relative to the width in the vertex list
                     if (y == m_iLength - 1)
                     {
-                        ya = (m_iImportVertexCount) - ((m_iWidth - 1) * 6);
+                        ya = (m_iImportVertexCount) - ((m_iWidth - 1) * 6) + 1;
                     }
                     for (x = 0; x < m_iWidth; x++)
                     {
                         // Make sure last entry maintains the same as the rest of the mesh
                         if (x == m_iWidth - 1)
                         {
-                            fValue = faBuffer[ya - 3];
+                            fValue = faBuffer[(y == m_iLength - 1) ? ya - 2 : ya - 3];
                         }
                         else
                         {
