@@ -148,8 +148,8 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                 int iSizeX;
                 int iSizeY;
                 // With UnrealEd orientation the datamap length becomes the X size and the width
-                // becomes the Y size. The Width and Height written in the TerrainHeight header are
-                // never swapped.
+                // becomes the Y size. The Width and Height written in the TerrainHeight header
+                // follow these sizes.
                 if (!this.m_nDoUseUnrealEdOrientation)
                 {
                     iSizeX = width;
@@ -207,11 +207,11 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                 w.Write("            LightingChannels=5\r\n");
                 w.Write("         End TerrainActorMembers\r\n");
                 w.Write("         Begin TerrainHeight\tExporter=TerrainHeightMapExporterTextT3D\r\n");
-                w.Write("            Count=" + Convert.ToString(width * length) + "\tWidth=" + Convert.ToString(width) + "\tHeight=" + Convert.ToString(length) + "\r\n");
+                w.Write("            Count=" + Convert.ToString(width * length) + "\tWidth=" + Convert.ToString(iSizeX) + "\tHeight=" + Convert.ToString(iSizeY) + "\r\n");
                 // Values are written eight to a line. iColumnCount runs 1..8 and is never reset at
                 // row boundaries, so a line can hold the end of one row and the start of the next.
-                // If the total count is not a multiple of eight, the last line has no line break
-                // before the End tag.
+                // If the total count is not a multiple of eight, the last line is ended before the
+                // End tag.
                 iColumnCount = 1;
                 if (!this.m_nDoUseUnrealEdOrientation)
                 {
@@ -267,6 +267,8 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                             cBackgroundWorker.ReportProgress(ProgressBarx.GetProgressValueFromLength(iWidthCount, width));
                     }
                 }
+                if (iColumnCount != 1)
+                    w.Write("\r\n");
                 w.Write("         End TerrainHeight\r\n");
                 w.Write("         Begin TerrainInfoData\r\n");
                 w.Write("            Count=" + Convert.ToString(width * length) + "\r\n");
@@ -293,6 +295,8 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                     if (cBackgroundWorker != null)
                         cBackgroundWorker.ReportProgress(ProgressBarx.GetProgressValueFromLength(iLengthCount, length));
                 }
+                if (iColumnCount != 1)
+                    w.Write("\r\n");
                 w.Write("         End TerrainInfoData\r\n");
                 w.Write("      End Terrain\r\n");
                 w.Write("   End Level\r\n");
