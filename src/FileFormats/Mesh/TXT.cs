@@ -214,9 +214,9 @@ namespace QUAMERA.HMES.FileFormats.Mesh {
                     BackgroundWorkerx.ReportProgress(cBackgroundWorker, iY, iRows);
                     // Check Cancel
                     if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) {
-                        // Cancelling stops after the current row, yet the method still flushes,
-                        // logs success and returns true, leaving a partial file.
-                        break;
+                        // Cancelling stops after the current row and returns false, so the
+                        // partial file is not reported as a successful save.
+                        return (false);
                     }
                 }
                 // Flush before logging so a write failure surfaces in the catch and is reported
