@@ -112,11 +112,13 @@ namespace QUAMERA.HMES.FileFormats.Mesh
 
 			SpinEditx.MaskNumericDecimal(spinEditXOriginOffset);
 			// The limits match the int range so that the (int) casts on OK cannot overflow. The
-			// offsets are never loaded from m_cA3DS, so they always open at the designer's zero.
+			// offsets are loaded from m_cA3DS once the limits are set.
 			SpinEditx.MinimumMaximum(spinEditXOriginOffset, Int32.MinValue, Int32.MaxValue);
+			spinEditXOriginOffset.Value = m_cA3DS.ExportXOriginOffset;
 
 			SpinEditx.MaskNumericDecimal(spinEditYOriginOffset);
 			SpinEditx.MinimumMaximum(spinEditYOriginOffset, Int32.MinValue, Int32.MaxValue);
+			spinEditYOriginOffset.Value = m_cA3DS.ExportYOriginOffset;
 
 			ComboBoxEditx.DisableTextEditor(comboBoxEditZOffset);
 			ComboBoxEditx.AddRange(comboBoxEditZOffset, FileLayout.MeshZOffsetList);
@@ -404,6 +406,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
 			spinEditZScale.Size = new Size(81, 20);
 			spinEditZScale.TabIndex = 9;
 			spinEditZScale.HelpRequested += spinEditZScale_HelpRequested;
+			spinEditZScale.ValueChanged += spinEditZScale_ValueChanged;
 			// 
 			// spinEditYOriginOffset
 			// 
