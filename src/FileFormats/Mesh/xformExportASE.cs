@@ -118,8 +118,10 @@ internal class xformExportASE : XtraForm
 		SpinEditx.MaskNumericDecimal(spinEditXOriginOffset);
 		// Full int range, so the (int) casts in simpleButtonOK_Click cannot overflow.
 		SpinEditx.MinimumMaximum(spinEditXOriginOffset, int.MinValue, int.MaxValue);
+		spinEditXOriginOffset.Value = m_cASE.ExportXOriginOffset;
 		SpinEditx.MaskNumericDecimal(spinEditYOriginOffset);
 		SpinEditx.MinimumMaximum(spinEditYOriginOffset, int.MinValue, int.MaxValue);
+		spinEditYOriginOffset.Value = m_cASE.ExportYOriginOffset;
 		ComboBoxEditx.DisableTextEditor(comboBoxEditZOffset);
 		// The list position is the EMeshZOffset value. MeshZOffsetList must keep the same order as
 		// the enum, because both this line and simpleButtonOK_Click cast between index and enum.
