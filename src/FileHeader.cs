@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using QUAMERA.HMES.Properties;
@@ -60,7 +61,7 @@ namespace QUAMERA.HMES
                             {
                                 // A matching key with an unparsable value ends the search with
                                 // false; later lines with the same key are not tried.
-                                if (float.TryParse(zValue, out fCandidate))
+                                if (float.TryParse(zValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fCandidate))
                                 {
                                     fValue = fCandidate;
                                     return true;
@@ -206,7 +207,10 @@ namespace QUAMERA.HMES
                         }
 
                         // advance to the next line
-                        FileIO.Binary.AdvanceToNextLine(binaryReader, lEndOfFilePosition);
+                        if (iByte != (byte)'\n')
+                        {
+                            FileIO.Binary.AdvanceToNextLine(binaryReader, lEndOfFilePosition);
+                        }
                     }
                 }
 
