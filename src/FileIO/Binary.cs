@@ -64,7 +64,7 @@ namespace QUAMERA.HMES.FileIO
 
         public static bool IsEOF(BinaryReader binaryReader, long lLength)
         {
-            if (binaryReader.BaseStream.Position >= lLength - 1)
+            if (binaryReader.BaseStream.Position >= lLength)
             {
                 return true;
             }
