@@ -2,6 +2,7 @@
 
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using QUAMERA.HMES.FileIO;
@@ -818,9 +819,11 @@ namespace QUAMERA.HMES
                         for(int i = 0; i < zaSplit.Length; i += 1)
                         {
                            // Tokens that do not parse are skipped without using a cell, so labels
-                           // or stray text shift nothing. float.TryParse uses the current culture,
-                           // so the decimal separator follows the user's locale.
-                           if(float.TryParse(zaSplit[i], out fData))
+                           // or stray text shift nothing. The user's locale is tried first without
+                           // group separators, then the invariant culture, so a period decimal point
+                           // is never read as a group separator.
+                           if(float.TryParse(zaSplit[i], NumberStyles.Float, CultureInfo.CurrentCulture, out fData) ||
+                              float.TryParse(zaSplit[i], NumberStyles.Float, CultureInfo.InvariantCulture, out fData))
                            {
                               FileScale.ScaleValues.SetNewValue(fData);
                               faArray[iRowIndex][iColumnIndex] = fData;
