@@ -188,6 +188,18 @@ namespace QUAMERA.HMES.Filter
         }
 
         /// <summary>
+        /// True if a neighbour lying in eight-neighbour direction iSlope from a cell has a down code
+        /// that points back at that cell, in full or as one half of a half-step.
+        /// </summary>
+        private static bool DrainsInto( int iNeighborSlope, int iSlope )
+        {
+            int iBack = ((iSlope + 3) % 8) * 2 + 1;
+            int iBefore = (iBack == NW) ? WNW : iBack - 1;
+
+            return iNeighborSlope == iBack || iNeighborSlope == iBefore || iNeighborSlope == iBack + 1;
+        }
+
+        /// <summary>
         /// Stores the lowest and highest of the 17 direction codes for every cell; the cast to byte
         /// keeps them because they never exceed 16.
         /// </summary>
@@ -248,9 +260,9 @@ namespace QUAMERA.HMES.Filter
                                 if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax )
                                 {
                                     iNeighborSlope = baSlopeArray[iNeighbor];
-                                    // Neighbour offset plus its own down offset equals zero only
-                                    // if the neighbour drains straight into this cell.
-                                    if( x9o[iNeighborSlope] + x9o[iSlope] == 0 && y9o[iNeighborSlope] + y9o[iSlope] == 0 &&
+                                    // True only if the neighbour's down code points into this
+                                    // cell, in full or as half of a half-step.
+                                    if( DrainsInto( iNeighborSlope, iSlope ) &&
                                             (baPeakFlagArray[iNeighbor] & PFA_SUMMED) != PFA_SUMMED )
                                     {
                                         bFlowOK = false;
@@ -268,7 +280,7 @@ namespace QUAMERA.HMES.Filter
                                     if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax )
                                     {
                                         iNeighborSlope = baSlopeArray[iNeighbor];
-                                        if( x9o[iNeighborSlope] + x9o[iSlope] == 0 && y9o[iNeighborSlope] + y9o[iSlope] == 0 )
+                                        if( DrainsInto( iNeighborSlope, iSlope ) )
                                         {
                                             uaSum += baUphillAreaArray[iNeighbor];
                                         }
