@@ -361,8 +361,8 @@ namespace QUAMERA.HMES.Filter
 
           dValue = dWeightY * dN + dYFraction * dS;
 
-          // Adds 0.5 before clamping, so results are shifted up by half a unit.
-          fValue = (float)(dValue + 0.5);
+          // Clamps the interpolated height to the valid range.
+          fValue = (float)dValue;
 
           if (fValue < FLOAT_MINIMUM)
             fValue = FLOAT_MINIMUM;
@@ -565,7 +565,7 @@ namespace QUAMERA.HMES.Filter
 
       if (a < 2.0)
       {
-        a = (-(7.0 / 3.0)) * (a * b) + 12.0 * b - 20.0 * a + (40.0 / 3.0);
+        a = (-(7.0 / 3.0)) * (a * b) + 12.0 * b - 20.0 * a + (32.0 / 3.0);
         return (a / 6.0);
       }
 
