@@ -234,8 +234,7 @@ namespace QUAMERA.HMES.Formx
             this.m_charLastOperation = chOp;
 
             // Update the display
-            ((System.Windows.Forms.Control)this.textEditDisplay).Text = (chOp == '=' ? System.Convert.ToString (this.m_lAccumulator)
-                                                                                     : System.Convert.ToString (this.m_lCurrentValue));
+            ((System.Windows.Forms.Control)this.textEditDisplay).Text = System.Convert.ToString (this.m_lAccumulator);
 
             // The next digit then clears the display and starts a new operand.
             this.m_eLastButtonType = LastButtonType.Operator;
