@@ -227,6 +227,8 @@ namespace QUAMERA.HMES.Formx
 				{
 					// Overwrite writes to the path the source was loaded from. Otherwise the text
 					// box path is used as typed.
+					m_bmpSource?.Dispose();
+					m_bmpSource = null;
 					Bitmapx.SaveBitmap(m_bmpTarget, m_zFilespec);
 				}
 				else
