@@ -456,7 +456,7 @@ namespace QUAMERA.HMES.GDIImage
             // Fills an existing image object whose own Width and Length set the target size, so
             // the caller sizes the image before loading.
             int pixelAddr, x, y;
-            uint pixelValueABGR;
+            uint pixelValueARGB;
             byte Red, Green, Blue;
             System.Drawing.Bitmap bGDI_Bitmap = null;
 
@@ -531,15 +531,15 @@ namespace QUAMERA.HMES.GDIImage
                         //............................................................
                         //. set pixel color
                         {
-                            pixelValueABGR = (uint)(
+                            pixelValueARGB = (uint)(
                                 (baBitmap[pixelAddr + 3] << 24) +
-                                (Blue << 16) +
+                                (Red << 16) +
                                 (Green << 8) +
-                                (Red << 0)
+                                (Blue << 0)
                             );
 
                             // Stored as a jagged array indexed by row, then column.
-                            cImage.Array[y][x] = pixelValueABGR;
+                            cImage.Array[y][x] = pixelValueARGB;
                         }
                     }
                 }
@@ -569,14 +569,14 @@ namespace QUAMERA.HMES.GDIImage
                         //............................................................
                         //. set pixel color
                         {
-                            pixelValueABGR = (uint)(
+                            pixelValueARGB = (uint)(
                                 (baBitmap[pixelAddr + 3] << 24) +
                                 (Red << 16) +
                                 (Green << 8) +
                                 (Blue << 0)
                             );
 
-                            cImage.Array[y][x] = pixelValueABGR;
+                            cImage.Array[y][x] = pixelValueARGB;
                         }
                     }
                 }
