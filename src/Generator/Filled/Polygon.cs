@@ -76,7 +76,7 @@ namespace QUAMERA.HMES.Generator.Filled
             // Each row is tested against all four edges; an edge counts when the row lies above
             // its lower end and at or below its upper end, so a shared vertex is counted only
             // once.
-            for (y = miny; y <= maxy; y++)
+            for (y = Math.Max(miny, 0); y <= Math.Min(maxy, iLength - 1); y++)
             {
                 k = 0;
                 j = numpolyverts - 1;
@@ -176,6 +176,8 @@ namespace QUAMERA.HMES.Generator.Filled
         private bool
         poly_IsALessThanB(int aX, int aY, int bX, int bY, int centerX, int centerY)
         {
+            if ((aX == bX) && (aY == bY))
+                return true;
 
             // Points on the right of the center come before points on the left; after that, order
             // follows the sign of the cross product, with the farther point first when both lie on
