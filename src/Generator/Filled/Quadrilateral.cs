@@ -324,7 +324,7 @@ namespace QUAMERA.HMES.Generator.Filled
         /// </summary>
         private static bool IsALessThanB(int aX, int aY, int bX, int bY, int centerX, int centerY)
         {
-            int alpha, beta, cross;
+            long alpha, beta, cross;
 
             // Points on the right half (x at or past the center) order before points on the left
             // half.
@@ -342,7 +342,7 @@ namespace QUAMERA.HMES.Generator.Filled
             // The sign of the cross product of the two center offsets decides which point comes
             // first by angle. Example: center (0,0), a=(1,0), b=(0,1): cross = 1*1 - 0*0 = 1, so a
             // is not less than b.
-            cross = (aX - centerX) * (bY - centerY) - (bX - centerX) * (aY - centerY);
+            cross = (long)(aX - centerX) * (bY - centerY) - (long)(bX - centerX) * (aY - centerY);
 
             if (cross < 0)
                 return true;
@@ -351,8 +351,8 @@ namespace QUAMERA.HMES.Generator.Filled
                 return false;
 
             // On the same ray, the point farther from the center orders first.
-            alpha = (aX - centerX) * (aX - centerX) + (aY - centerY) * (aY - centerY);
-            beta = (bX - centerX) * (bX - centerX) + (bY - centerY) * (bY - centerY);
+            alpha = (long)(aX - centerX) * (aX - centerX) + (long)(aY - centerY) * (aY - centerY);
+            beta = (long)(bX - centerX) * (bX - centerX) + (long)(bY - centerY) * (bY - centerY);
 
             return alpha > beta;
         }
