@@ -91,22 +91,23 @@ namespace QUAMERA.HMES.Generator.Filled
             if (nFillOutside)
                 cDatamap.Fill(fOutsideValue);
 
-            // Overhang on either axis is subtracted from the one shared size, so a square cut on
-            // the left is also shortened vertically. Example: x=-2, y=0, size 5 fills 3x3.
+            // End bounds are taken before clipping, so overhang on one axis leaves the other
+            // axis's extent intact. Example: x=-2, y=0, size 5 fills 3x5.
+            c = iX + iSize;
+            d = iY + iSize;
+
             if (iX < 0)
             {
-                iSize -= Math.Abs(iX);
                 iX = 0;
             }
 
             if (iY < 0)
             {
-                iSize -= Math.Abs(iY);
                 iY = 0;
             }
 
             // The square lies wholly left of or above the map.
-            if (iSize <= 0)
+            if (c <= 0 || d <= 0)
                 return;
 
             if (iX >= iWidthMap)
@@ -116,9 +117,6 @@ namespace QUAMERA.HMES.Generator.Filled
                 return;
 
             // c and d are exclusive end bounds, clipped to the map size.
-            c = iX + iSize;
-            d = iY + iSize;
-
             if (c > iWidthMap)
                 c = iWidthMap;
 
