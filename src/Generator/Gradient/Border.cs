@@ -35,13 +35,16 @@ namespace QUAMERA.HMES.Generator.Gradient
 			if(iBorderWidth == 0)
 				return;
 
+			if(iEdgePad < 0)
+				iEdgePad = 0;
+
 			// Keeps the rings within half the remaining size so opposite sides meet rather than
 			// cross.
-			if(iBorderWidth > ((iWidth-iEdgePad)/2))
-				iBorderWidth = (iWidth-iEdgePad)/2;
+			if(iBorderWidth > ((iWidth-2*iEdgePad)/2))
+				iBorderWidth = (iWidth-2*iEdgePad)/2;
 
-			if(iBorderWidth > ((iLength-iEdgePad)/2))
-				iBorderWidth = (iLength-iEdgePad)/2;
+			if(iBorderWidth > ((iLength-2*iEdgePad)/2))
+				iBorderWidth = (iLength-2*iEdgePad)/2;
 
 			if(fStartValue < 0.0f)
 				fStartValue = 0.0f;
@@ -70,7 +73,7 @@ namespace QUAMERA.HMES.Generator.Gradient
 
 			// Edge padding rings are painted flat in the start value before the gradient begins
 			// inside them.
-			while(a < iEdgePad)
+			while(a < iEdgePad && d < f && e < g)
 				{
 				c = e;
 				b = d;
