@@ -57,9 +57,9 @@ namespace QUAMERA.HMES.Generator.Gradient
             if (nFillOutside) cDatamap.Fill(fFillValue); // Color outside
 
             // The center is clamped only to the constant range, not to the map, so a center
-            // outside the grid indexes past the array; the outside fill above runs first so the
+            // outside the grid is not written; the outside fill above runs first so the
             // pyramid overwrites it.
-            cDatamap.Array[iY][iX] = fStartValue; // Center point
+            if (iX >= 0 && iX <= iMaximumX && iY >= 0 && iY <= iMaximumY) cDatamap.Array[iY][iX] = fStartValue; // Center point
 
             //=================================================================
 
@@ -98,7 +98,7 @@ namespace QUAMERA.HMES.Generator.Gradient
                 {
                     do
                     {
-                        for (A = iXLeft; A <= iXRight; A++) cDatamap.Array[iRow][A] = fData;
+                        if (iRow <= iMaximumY) for (A = iXLeft; A <= iXRight; A++) cDatamap.Array[iRow][A] = fData;
 
                         iXLeft--;
                         if (iXLeft < 0) iXLeft = 0;
@@ -133,7 +133,7 @@ namespace QUAMERA.HMES.Generator.Gradient
                 {
                     do
                     {
-                        for (A = iXLeft; A <= iXRight; A++) cDatamap.Array[iRow][A] = fData;
+                        if (iRow >= 0) for (A = iXLeft; A <= iXRight; A++) cDatamap.Array[iRow][A] = fData;
 
                         iXLeft--;
                         if (iXLeft < 0) iXLeft = 0;
@@ -173,7 +173,7 @@ namespace QUAMERA.HMES.Generator.Gradient
                 {
                     do
                     {
-                        for (iRow = iYUp; iRow <= iYDown; iRow++) cDatamap.Array[iRow][iXRight] = fData;
+                        if (iXRight >= 0) for (iRow = iYUp; iRow <= iYDown; iRow++) cDatamap.Array[iRow][iXRight] = fData;
 
                         iYUp--;
                         if (iYUp < 0) iYUp = 0;
@@ -208,7 +208,7 @@ namespace QUAMERA.HMES.Generator.Gradient
                 {
                     do
                     {
-                        for (iRow = iYUp; iRow <= iYDown; iRow++) cDatamap.Array[iRow][iXLeft] = fData;
+                        if (iXLeft <= iMaximumX) for (iRow = iYUp; iRow <= iYDown; iRow++) cDatamap.Array[iRow][iXLeft] = fData;
 
                         iYUp--;
                         if (iYUp < 0) iYUp = 0;
