@@ -142,8 +142,8 @@ namespace QUAMERA.HMES.Generator.Shape
 							pfHeightMap[b][a + e] = v;
 						}
 					}
-					// Advancing a inside the loop, plus the loop's own increment, skips one extra
-					// cell per period, which keeps its old value.
+					// Advancing a inside the loop is reduced by one at the period end so the loop's
+					// own increment lands on the next unwritten cell.
 					a += iStart;
 
 					for (c = 0; c < n1; c++)
@@ -184,7 +184,7 @@ namespace QUAMERA.HMES.Generator.Shape
 							pfHeightMap[b][a + d] = v;
 						}
 					}
-					a += n0;
+					a += (iStart + n1 + n0 > 0) ? n0 - 1 : n0;
 				}
 				
 				BackgroundWorkerProgress.Report.ReportProgress(b, cBackgroundWorker);
@@ -344,7 +344,7 @@ namespace QUAMERA.HMES.Generator.Shape
 								pfHeightMap[b][a + d] = v;
 							}
 						}
-						a += m_iNegativeSteps;
+						a += (m_iStart + m_iPositiveSteps + m_iNegativeSteps > 0) ? m_iNegativeSteps - 1 : m_iNegativeSteps;
 					}
 				
 					BackgroundWorkerProgress.Report.ReportProgress(iReportIndex, m_cBackgroundWorker);
