@@ -424,8 +424,15 @@ public partial class xformImportTile : XtraForm
 				break;
 			}
 		}
-		// The file is written through the format object that the DEM cases create.
-		bFileFormat.SaveFile(zFilespec, datamap);
+		// The file is written through the format object that the matching case created.
+		if (bFileFormat != null)
+		{
+			bFileFormat.SaveFile(zFilespec, datamap);
+		}
+		else
+		{
+			bFileFormatImage.SaveFile(zFilespec, datamap);
+		}
 		SplashScreenManager.CloseForm();
 	}
 
