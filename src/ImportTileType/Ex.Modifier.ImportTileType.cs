@@ -259,16 +259,21 @@ namespace QUAMERA.HMES.ImportTileType
 
             for (int i = 0; i < m_TIFTileList.Count; i++)
             {
+                if (m_TIFTileList[i].SkipTile)
+                {
+                    continue;
+                }
+
                 if (m_TIFTileList[i].ModelTiePointTagX < m_dBoundsMinX)
                 {
                     m_dBoundsMinX = m_TIFTileList[i].ModelTiePointTagX;
                 }
 
-                // The far edge is the tie point plus the pixel count. With tie X 500 and Width
-                // 1000, it is 1500.
-                if (m_TIFTileList[i].ModelTiePointTagX + m_TIFTileList[i].Width > m_dBoundsMaxX)
+                // The far edge is the tie point plus the pixel count times the pixel scale. With
+                // tie X 500, Width 1000 and scale 1, it is 1500.
+                if (m_TIFTileList[i].ModelTiePointTagX + m_TIFTileList[i].Width * m_TIFTileList[i].ModelPixelScaleTagX > m_dBoundsMaxX)
                 {
-                    m_dBoundsMaxX = m_TIFTileList[i].ModelTiePointTagX + m_TIFTileList[i].Width;
+                    m_dBoundsMaxX = m_TIFTileList[i].ModelTiePointTagX + m_TIFTileList[i].Width * m_TIFTileList[i].ModelPixelScaleTagX;
                 }
 
                 if (m_TIFTileList[i].ModelTiePointTagY < m_dBoundsMinY)
@@ -276,14 +281,14 @@ namespace QUAMERA.HMES.ImportTileType
                     m_dBoundsMinY = m_TIFTileList[i].ModelTiePointTagY;
                 }
 
-                if (m_TIFTileList[i].ModelTiePointTagY + m_TIFTileList[i].Length > m_dBoundsMaxY)
+                if (m_TIFTileList[i].ModelTiePointTagY + m_TIFTileList[i].Length * m_TIFTileList[i].ModelPixelScaleTagY > m_dBoundsMaxY)
                 {
-                    m_dBoundsMaxY = m_TIFTileList[i].ModelTiePointTagY + m_TIFTileList[i].Length;
+                    m_dBoundsMaxY = m_TIFTileList[i].ModelTiePointTagY + m_TIFTileList[i].Length * m_TIFTileList[i].ModelPixelScaleTagY;
                 }
             }
 
-            // With min X 0 and max X 1500, SizeX is 1500. AllocateDatamap truncates this to an int
-            // for the grid width.
+            // With min X 0 and max X 1500, SizeX is 1500. AllocateDatamap divides this by tile 0's
+            // pixel scale and rounds it to an int for the grid width.
             m_dSizeX = m_dBoundsMaxX - m_dBoundsMinX;
             m_dSizeY = m_dBoundsMaxY - m_dBoundsMinY;
 
@@ -308,13 +313,13 @@ namespace QUAMERA.HMES.ImportTileType
             for (int i = 0; i < m_TIFTileList.Count; i++)
             {
                 TIFTile s = m_TIFTileList[i];
-                // Column offset from the left edge of the extent. With tie X 500 and min X 0, the
-                // offset is 500. The cast drops any fraction.
-                s.OffsetX = (int)(s.ModelTiePointTagX - m_dBoundsMinX);
+                // Column offset from the left edge of the extent. With tie X 500, min X 0 and
+                // scale 1, the offset is 500. It is rounded to the nearest whole cell.
+                s.OffsetX = (int)Math.Round((s.ModelTiePointTagX - m_dBoundsMinX) / m_TIFTileList[0].ModelPixelScaleTagX);
                 // Rows count downward while Y grows upward, so the offset is measured from max Y.
                 // With max Y 2000, tie Y 1000 and Length 1000, the offset is 2000 - 1000 - 1000 =
                 // 0.
-                s.OffsetY = (int)(m_dBoundsMaxY - s.ModelTiePointTagY - s.Length);
+                s.OffsetY = (int)Math.Round((m_dBoundsMaxY - s.ModelTiePointTagY) / m_TIFTileList[0].ModelPixelScaleTagY) - s.Length;
                 // Writes the offsets back into the list; the struct was a copy.
                 m_TIFTileList[i] = s;
             }
@@ -341,7 +346,7 @@ namespace QUAMERA.HMES.ImportTileType
 
             //  Be sure to use Stack Item Datamap, which is Min/Max normalized...
 
-            return TSM.Stack.Items[0].Datamap.Allocate((int)m_dSizeX, (int)m_dSizeY, EMPTY_VALUE);
+            return TSM.Stack.Items[0].Datamap.Allocate((int)Math.Round(m_dSizeX / m_TIFTileList[0].ModelPixelScaleTagX), (int)Math.Round(m_dSizeY / m_TIFTileList[0].ModelPixelScaleTagY), EMPTY_VALUE);
         }
         /// <summary> Copy TIF tiles to Datamap to the size specified by bounds min and max </summary>
         /// @return All TIF tiles were copied
@@ -363,6 +368,15 @@ namespace QUAMERA.HMES.ImportTileType
 
             for (int i = 0; i < m_TIFTileList.Count; i++)
             {
+                if (m_TIFTileList[i].SkipTile)
+                {
+                    if (aProgress != null)
+                    {
+                        aProgress((i + 1) * 100 / m_TIFTileList.Count);
+                    }
+                    continue;
+                }
+
                 int iSizeX = m_TIFTileList[i].Width;
                 int iSizeY = m_TIFTileList[i].Length;
 
