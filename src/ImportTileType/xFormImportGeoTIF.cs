@@ -298,12 +298,13 @@ internal class xFormImportGeoTIF : XtraForm
 
 	private void SetComboBoxEditTiles()
 	{
+		comboBoxEditTiles.Properties.Items.Clear();
 		if (m_cMosaic.TIFFilespecs == null)
 		{
 			return;
 		}
-		// Items are only added here and never cleared, so scanning again appends a second set of
-		// names after the first.
+		// Items from any earlier scan are cleared above, so the list holds only the names from
+		// this scan.
 		for (int i = 0; i < m_cMosaic.TIFFilespecs.Length; i++)
 		{
 			// The three-digit prefix is the array position, so 7 shows as 007. It keeps the list
