@@ -163,9 +163,9 @@ namespace QUAMERA.HMES.ImportTileType
 						// Only files that share the prefix before "_x" are matched.
 						string searchPattern = Stringx.Left(text, num) + "*.tif";
 						string[] files = System.IO.Directory.GetFiles(global::QUAMERA.HMES.FileSystem.Directory.GetDirectoryName(this.m_zFilespec), searchPattern);
-						// With one matching file or fewer the extent fields keep their earlier
-						// values, and the labels below still show them.
-						if (files.Length > 1)
+						// With no matching file the extent fields keep their earlier values, and
+						// the labels below still show them.
+						if (files.Length > 0)
 						{
 							for (int i = 0; i < files.Length; i++)
 							{
@@ -179,11 +179,11 @@ namespace QUAMERA.HMES.ImportTileType
 								string s2 = text2.Substring(num2 + 5, 3);
 								int num3 = 0;
 								int num4 = 0;
-								// Any file whose digits fail to parse ends the scan, so later
-								// files in the listing are never counted toward the extent.
+								// Any file whose digits fail to parse is skipped, and later
+								// files in the listing are still counted toward the extent.
 								if (!int.TryParse(s, out num3) || !int.TryParse(s2, out num4))
 								{
-									break;
+									continue;
 								}
 								if (num3 < this.m_iTileSetXMinimum)
 								{
@@ -239,6 +239,7 @@ namespace QUAMERA.HMES.ImportTileType
 			}
 			catch
 			{
+				this.m_zFilespec = null;
 				this.labelControlFilespecValue.Text = "";
 				this.labelControlStatisticsValue.Text = "";
 				this.labelControlTileXCountValue.Text = "";
