@@ -192,6 +192,8 @@ internal class xFormImportPNG : XtraForm
             m_iLength = Common.ImageProperties.Height;
             m_iTileSetXCount = 0;
             m_iTileSetYCount = 0;
+            m_iTileSetXResolution = m_iWidth;
+            m_iTileSetYResolution = m_iLength;
             string fileNameWithoutExtension = QUAMERA.HMES.FileSystem.FileName.GetFileNameWithoutExtension(m_zFilespec);
             fileNameWithoutExtension = fileNameWithoutExtension.ToLower();
             // Only a first tile ending in "_x0_y0" starts a grid search. Any other PNG is shown as
@@ -209,13 +211,17 @@ internal class xFormImportPNG : XtraForm
                 {
                     for (int i = 0; i < files.Length; i++)
                     {
-                        string text2 = files[i].ToLower();
-                        // Indices come from the lowercased full path: X sits between "_x" and
-                        // "_y", Y between "_y" and the first dot. For "terrain_x3_y12.png" that
-                        // gives X 3 and Y 12.
-                        int num = text2.IndexOf("_x");
-                        int num2 = text2.IndexOf("_y");
-                        int num3 = text2.IndexOf('.');
+                        string text2 = Path.GetFileName(files[i]).ToLower();
+                        // Indices come from the lowercased file name: X sits between the last "_x"
+                        // and the last "_y", Y between that "_y" and the last dot. For
+                        // "terrain_x3_y12.png" that gives X 3 and Y 12.
+                        int num = text2.LastIndexOf("_x");
+                        int num2 = text2.LastIndexOf("_y");
+                        int num3 = text2.LastIndexOf('.');
+                        if (num < 0 || num2 < num + 2 || num3 < num2 + 2)
+                        {
+                            continue;
+                        }
                         string s = text2.Substring(num + 2, num2 - (num + 2));
                         string s2 = text2.Substring(num2 + 2, num3 - (num2 + 2));
                         int result = 0;
@@ -266,6 +272,8 @@ internal class xFormImportPNG : XtraForm
         }
         catch
         {
+            m_zFilespec = null;
+            ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_File_Error_Open);
             ((Control)(object)labelControlFilespecValue).Text = "";
             ((Control)(object)labelControlStatisticsValue).Text = "";
             ((Control)(object)labelControlTileXCountValue).Text = "";
