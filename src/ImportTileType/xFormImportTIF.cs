@@ -238,7 +238,7 @@ namespace QUAMERA.HMES.ImportTileType
         private void MergeTiles()
         {
             // The stitched heightmap replaces the data in the first stack item. That item is
-            // reallocated below, before any tile has been read.
+            // reallocated below, only after every tile has been read.
             Datamap dmo = TerrainStack.Stack.Items[0].Datamap;
 
             Datamap quamera = new Datamap();
@@ -252,7 +252,8 @@ namespace QUAMERA.HMES.ImportTileType
 
             // If the scan found no set, the resolutions are 0, and this allocation decides whether
             // merging goes ahead.
-            if (!dmo.Allocate(m_iTileSetXResolution, m_iTileSetYResolution))
+            Datamap merged = new Datamap();
+            if (!merged.Allocate(m_iTileSetXResolution, m_iTileSetYResolution))
             {
                 ErrorManager.SetError(Resources.z_Error_DatamapAllocationFailure);
                 return;
@@ -272,15 +273,15 @@ namespace QUAMERA.HMES.ImportTileType
                 for (int x = 0; x <= m_iTileSetXCount; x++)
                 {
                     // Tiles are read row by row, in Y then X order. A missing tile stops the merge
-                    // and leaves the target partly filled.
+                    // and leaves the stack as it was.
                     if (!QUAMERA.HMES.LibTIF.Image.Read(path + @"_x" + x + @"_y" + y + @".tif", quamera, ColorComponents.EColorComponent.Grayscale, null))
                     {
                         ErrorManager.SetError(Resources.z_File_Error_Open);
                         return;
                     }
 
-                    // Copy the tile into the stack.
-                    if (!quamera.CopyRegion(0, 0, m_iWidth, m_iLength, (m_iWidth * x), (m_iLength * y), dmo))
+                    // Copy the tile into the merged map.
+                    if (!quamera.CopyRegion(0, 0, m_iWidth, m_iLength, (m_iWidth * x), (m_iLength * y), merged))
                     {
                         ErrorManager.SetError(Resources.z_Error_ArrayCopyFailure);
                         return;
@@ -291,6 +292,18 @@ namespace QUAMERA.HMES.ImportTileType
                     progressBarControl1.Position = ((y * (m_iTileSetXCount + 1)) + x);
                     progressBarControl1.Refresh();
                 }
+            }
+
+            if (!dmo.Allocate(m_iTileSetXResolution, m_iTileSetYResolution))
+            {
+                ErrorManager.SetError(Resources.z_Error_DatamapAllocationFailure);
+                return;
+            }
+
+            if (!merged.CopyRegion(0, 0, m_iTileSetXResolution, m_iTileSetYResolution, 0, 0, dmo))
+            {
+                ErrorManager.SetError(Resources.z_Error_ArrayCopyFailure);
+                return;
             }
 
             // Calculate stack histogram/statistics.
