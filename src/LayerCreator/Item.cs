@@ -58,9 +58,10 @@ namespace QUAMERA.HMES.LayerCreator
         public void Clear()
         {
             m_zFilespec = null;
-            // The bitmap is disposed but the reference is kept, so Bitmap still returns the
-            // disposed object after Clear.
+            // The bitmap is disposed and the reference is cleared, so Bitmap returns null
+            // after Clear.
             m_cBitmap?.Dispose();
+            m_cBitmap = null;
             // Release is skipped for null or empty datamaps.
             if (!QUAMERA.HMES.Datamap.IsNullOrEmpty(m_cDatamap)) {
                 m_cDatamap.Release();
@@ -93,6 +94,7 @@ namespace QUAMERA.HMES.LayerCreator
             // Does the same work as Clear.
             m_zFilespec = null;
             m_cBitmap?.Dispose();
+            m_cBitmap = null;
             if (!QUAMERA.HMES.Datamap.IsNullOrEmpty(m_cDatamap)) {
                 m_cDatamap.Release();
             }
