@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace QUAMERA.HMES.LibFBX {
@@ -96,10 +97,10 @@ namespace QUAMERA.HMES.LibFBX {
                 for (int x = 0; x < width; x++) {
                     // Heights are shifted by 50 before scaling, so a sample of 50 lands at Z = 0.
                     float fPosH = ((arrayFloat[y][x] - 50f) * fSpacingH) * fScaleH;
-                    // ToString here uses the current culture. The values are separated by commas,
-                    // so the output relies on a culture that writes a dot as the decimal
+                    // ToString here uses the invariant culture. The values are separated by commas,
+                    // so the output always writes a dot as the decimal
                     // separator.
-                    streamWriter.Write("" + (iCol * iSpacingX).ToString() + "," + (iRow * iSpacingY).ToString() + "," + fPosH.ToString() + ",");
+                    streamWriter.Write("" + (iCol * iSpacingX).ToString(CultureInfo.InvariantCulture) + "," + (iRow * iSpacingY).ToString(CultureInfo.InvariantCulture) + "," + fPosH.ToString(CultureInfo.InvariantCulture) + ",");
                     iCol++;
                 }
                 iRow++;
@@ -163,13 +164,13 @@ namespace QUAMERA.HMES.LibFBX {
                     // The three normal variables are reused for each call and written out at once.
                     // Each corner's values must be written before the next call overwrites them.
                     VectorMath.VectorNormal(x1, y1, z1, x3, y3, z3, x2, y2, z2, ref x1Normal, ref y1Normal, ref z1Normal);
-                    streamWriter.Write(x1Normal.ToString() + "," + y1Normal.ToString() + "," + z1Normal.ToString() + ",");
+                    streamWriter.Write(x1Normal.ToString(CultureInfo.InvariantCulture) + "," + y1Normal.ToString(CultureInfo.InvariantCulture) + "," + z1Normal.ToString(CultureInfo.InvariantCulture) + ",");
                     VectorMath.VectorNormal(x2, y2, z2, x1, y1, z1, x4, y4, z4, ref x1Normal, ref y1Normal, ref z1Normal);
-                    streamWriter.Write(x1Normal.ToString() + "," + y1Normal.ToString() + "," + z1Normal.ToString() + ",");
+                    streamWriter.Write(x1Normal.ToString(CultureInfo.InvariantCulture) + "," + y1Normal.ToString(CultureInfo.InvariantCulture) + "," + z1Normal.ToString(CultureInfo.InvariantCulture) + ",");
                     VectorMath.VectorNormal(x3, y3, z3, x4, y4, z4, x1, y1, z1, ref x1Normal, ref y1Normal, ref z1Normal);
-                    streamWriter.Write(x1Normal.ToString() + "," + y1Normal.ToString() + "," + z1Normal.ToString() + ",");
+                    streamWriter.Write(x1Normal.ToString(CultureInfo.InvariantCulture) + "," + y1Normal.ToString(CultureInfo.InvariantCulture) + "," + z1Normal.ToString(CultureInfo.InvariantCulture) + ",");
                     VectorMath.VectorNormal(x4, y4, z4, x2, y2, z2, x3, y3, z3, ref x1Normal, ref y1Normal, ref z1Normal);
-                    streamWriter.Write(x1Normal.ToString() + "," + y1Normal.ToString() + "," + z1Normal.ToString() + ",");
+                    streamWriter.Write(x1Normal.ToString(CultureInfo.InvariantCulture) + "," + y1Normal.ToString(CultureInfo.InvariantCulture) + "," + z1Normal.ToString(CultureInfo.InvariantCulture) + ",");
                 }
             }
             streamWriter.Write("\r\n"); //No Tabs
@@ -205,7 +206,7 @@ namespace QUAMERA.HMES.LibFBX {
                     // 1.
                     float U = (x / (float)iPolygonWidth);
                     float V = ((iPolygonLength - y) / (float)iPolygonLength);
-                    streamWriter.Write("" + U.ToString() + "," + V.ToString() + ",");
+                    streamWriter.Write("" + U.ToString(CultureInfo.InvariantCulture) + "," + V.ToString(CultureInfo.InvariantCulture) + ",");
                 }
             }
             streamWriter.Write("\r\n"); //No Tabs
@@ -392,7 +393,7 @@ namespace QUAMERA.HMES.LibFBX {
             float fYOffset = iYOriginOffset * TerrainProperties.SpacingY;
             for (int i = 0; i < cMeshmap.VerticesCount; i++) {
                 zVertexOne = cMeshmap.GetVertex(i);
-                streamWriter.Write((zVertexOne.Position.X + fXOffset).ToString() + "," + (zVertexOne.Position.Y + fYOffset).ToString() + "," + zVertexOne.Position.Z.ToString());
+                streamWriter.Write((zVertexOne.Position.X + fXOffset).ToString(CultureInfo.InvariantCulture) + "," + (zVertexOne.Position.Y + fYOffset).ToString(CultureInfo.InvariantCulture) + "," + zVertexOne.Position.Z.ToString(CultureInfo.InvariantCulture));
                 // A comma separates vertices but is not written after the last one.
                 if (i != cMeshmap.VerticesCount - 1) {
                     streamWriter.Write(",");
@@ -441,9 +442,9 @@ namespace QUAMERA.HMES.LibFBX {
                 zVertexNormalThree = cMeshmap.GetVertex(zTriangle.C);
                 // The third vertex's normal ends without a comma, and the separator between
                 // triangles is added below.
-                streamWriter.Write(zVertexNormalOne.Normal.X.ToString() + "," + zVertexNormalOne.Normal.Y.ToString() + "," + zVertexNormalOne.Normal.Z.ToString() + ",");
-                streamWriter.Write(zVertexNormalTwo.Normal.X.ToString() + "," + zVertexNormalTwo.Normal.Y.ToString() + "," + zVertexNormalTwo.Normal.Z.ToString() + ",");
-                streamWriter.Write(zVertexNormalThree.Normal.X.ToString() + "," + zVertexNormalThree.Normal.Y.ToString() + "," + zVertexNormalThree.Normal.Z.ToString());
+                streamWriter.Write(zVertexNormalOne.Normal.X.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalOne.Normal.Y.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalOne.Normal.Z.ToString(CultureInfo.InvariantCulture) + ",");
+                streamWriter.Write(zVertexNormalTwo.Normal.X.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalTwo.Normal.Y.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalTwo.Normal.Z.ToString(CultureInfo.InvariantCulture) + ",");
+                streamWriter.Write(zVertexNormalThree.Normal.X.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalThree.Normal.Y.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalThree.Normal.Z.ToString(CultureInfo.InvariantCulture));
                 if (i < iTriCount - 1) {
                     streamWriter.Write(",");
                 }
@@ -475,7 +476,7 @@ namespace QUAMERA.HMES.LibFBX {
             Meshmap.Vertex zVertexNormalTemp = new Meshmap.Vertex();
             for (int i = 0; i < cMeshmap.VerticesCount; i++) {
                 zVertexNormalTemp = cMeshmap.GetVertex(i);
-                streamWriter.Write("" + zVertexNormalTemp.UV.X.ToString() + "," + zVertexNormalTemp.UV.Y.ToString() + "");
+                streamWriter.Write("" + zVertexNormalTemp.UV.X.ToString(CultureInfo.InvariantCulture) + "," + zVertexNormalTemp.UV.Y.ToString(CultureInfo.InvariantCulture) + "");
                 if (i != cMeshmap.VerticesCount - 1) {
                     streamWriter.Write(",");
                 }
