@@ -838,12 +838,12 @@ namespace QUAMERA.HMES.LibTIF
                         switch (eFileScale) {
                             // Normal multiplies by 42949672.95, so 100 reaches the uint maximum of
                             // 4294967295 and 50 gives about 2147483647. The multiplication is done
-                            // in float, so large results are rounded to float precision.
+                            // in double, so large results keep enough precision to stay in range.
                             case EFileScale.Normal: {
                                     //
                                     //  Normal 32-bit Signed
                                     //
-                                    ui = (uint)(cDatamap.Array[c][b] * 42949672.95f);
+                                    ui = (uint)(cDatamap.Array[c][b] * 42949672.95);
                                     //
                                     break;
                                 }
@@ -861,7 +861,7 @@ namespace QUAMERA.HMES.LibTIF
                                     //
                                     //  Normal 32-bit Signed
                                     //
-                                    ui = (uint)(cDatamap.Array[c][b] * 42949672.95f);
+                                    ui = (uint)(cDatamap.Array[c][b] * 42949672.95);
                                     //
                                     break;
                                 }
