@@ -683,6 +683,7 @@ internal static partial class Image
             // Four samples per pixel with PHOTOMETRIC RGB. The fourth sample carries the image
             // alpha.
             img.SetField(TiffTag.SAMPLESPERPIXEL, 4);
+            img.SetField(TiffTag.EXTRASAMPLES, 1, new short[] { (short)ExtraSample.UNASSALPHA });
             img.SetField(TiffTag.BITSPERSAMPLE, 8);
             img.SetField(TiffTag.ORIENTATION, Orientation.TOPLEFT);
             img.SetField(TiffTag.ROWSPERSTRIP, imageLength);
