@@ -154,9 +154,9 @@ namespace QUAMERA.HMES.LibTIF
                     // using block, and the caller gets false.
                     if (!cTiff.WriteScanline(pBuffer, y)) return false;
                     Report.ReportProgress(y, cBackgroundWorker);
-                    // Cancelling stops after the current row and still returns true, leaving a
-                    // file with fewer rows than its declared length.
-                    if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) break;
+                    // Cancelling stops after the current row and returns false, since the file
+                    // then has fewer rows than its declared length.
+                    if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) return false;
                 }
             }
 
