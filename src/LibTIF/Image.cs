@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -519,10 +520,10 @@ namespace QUAMERA.HMES.LibTIF
 							m_nHaveTagNODATA = true;
 							// The no-data tag is stored as ASCII text. Its first field value is
 							// kept as the length and its text is parsed as a float. If parsing
-							// fails, TryParse writes 0 into m_fVoidValue rather than leaving
-							// float.MinValue.
+							// fails, m_fVoidValue keeps float.MinValue.
 							m_iVoidValueLength = faValue[0].ToInt();
-							float.TryParse(faValue[1].ToString(), out m_fVoidValue);
+							float fVoidValue;
+							if (float.TryParse(faValue[1].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out fVoidValue)) { m_fVoidValue = fVoidValue; }
 						}
 					}
 				}
