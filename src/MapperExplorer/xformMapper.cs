@@ -1198,13 +1198,13 @@ namespace QUAMERA.HMES.MapperExplorer
 
       Double dLatitude = (Double)spinEditLatitude.Value;
 
-      // The latitude maps to the top row of the view, and the result is clamped to the level-14
-      // tile range.
+      // The latitude maps to the top row of the view, and the result is clamped to the last valid
+      // origin at the current zoom.
       Int32 iTileY = this.CalculateLatitudeToTileY(dLatitude, m_iZoomLevel);
 
       if (iTileY < TILE_MINIMUM) iTileY = TILE_MINIMUM;
 
-      if (iTileY > TILE_MAXIMUM) iTileY = TILE_MAXIMUM;
+      if (iTileY > this.GetMaximumTileNumber() - 3) iTileY = this.GetMaximumTileNumber() - 3;
 
       m_iTileY = iTileY;
 
@@ -1231,7 +1231,7 @@ namespace QUAMERA.HMES.MapperExplorer
 
       if (iTileX < TILE_MINIMUM) iTileX = TILE_MINIMUM;
 
-      if (iTileX > TILE_MAXIMUM) iTileX = TILE_MAXIMUM;
+      if (iTileX > this.GetMaximumTileNumber() - 3) iTileX = this.GetMaximumTileNumber() - 3;
 
       m_iTileX = iTileX;
 
