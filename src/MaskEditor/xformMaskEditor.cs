@@ -1249,6 +1249,12 @@ namespace QUAMERA.HMES.MaskEditor
 		/// </summary>
 		private void xformMaskEditor_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			if (m_nIsBackgroundWorkerBusy)
+			{
+				e.Cancel = true;
+				return;
+			}
+
 			FileClose();
 		}
 
@@ -1689,11 +1695,14 @@ namespace QUAMERA.HMES.MaskEditor
 		/// </summary>
 		private void FileOpen()
 		{
-			m_zFilespec = FileDialogx.GetImageOpenFilespec(Properties.Resources.zOpenFileDialog_Title_ImageMask, FileFilter.FilterImageGray8Open);
-			// A cancelled dialog returns an empty path. Note that m_zFilespec has already been
-			// overwritten at this point.
-			if (string.IsNullOrEmpty(m_zFilespec))
+			if (m_nIsBackgroundWorkerBusy)
 				return;
+
+			string zFilespec = FileDialogx.GetImageOpenFilespec(Properties.Resources.zOpenFileDialog_Title_ImageMask, FileFilter.FilterImageGray8Open);
+			// A cancelled dialog returns an empty path. The current path is kept in that case.
+			if (string.IsNullOrEmpty(zFilespec))
+				return;
+			m_zFilespec = zFilespec;
 
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			DevExpressx.SplashScreenManagerx.ShowWaitForm(this, "Opening...");
@@ -1866,9 +1875,10 @@ namespace QUAMERA.HMES.MaskEditor
 
 			// m_zFilespec is replaced by the chosen path, so later Save calls write to the new
 			// file.
-			m_zFilespec = FileDialogx.GetImageSaveFilespec(Properties.Resources.zFileDialogx_GetMaskSaveFilespec_Title, FileFilter.FilterImageGray8Save, m_zFilespec);
-			if (string.IsNullOrEmpty(m_zFilespec))
+			string zFilespec = FileDialogx.GetImageSaveFilespec(Properties.Resources.zFileDialogx_GetMaskSaveFilespec_Title, FileFilter.FilterImageGray8Save, m_zFilespec);
+			if (string.IsNullOrEmpty(zFilespec))
 				return;
+			m_zFilespec = zFilespec;
 
 			FileSave();
 		}
@@ -1881,6 +1891,9 @@ namespace QUAMERA.HMES.MaskEditor
 		/// </summary>
 		private void FileClose()
 		{
+			if (m_nIsBackgroundWorkerBusy)
+				return;
+
 			m_zFilespec = null;
 
 			m_cDatamapSource.Release();
@@ -1919,6 +1932,9 @@ namespace QUAMERA.HMES.MaskEditor
 		{
 			// With no image loaded, no device is run.
 			if (Datamap.IsNullOrEmpty(m_cDatamapSource))
+				return;
+
+			if (m_nIsBackgroundWorkerBusy)
 				return;
 
 			cBDevice.Datamap = m_cDatamapSource;
