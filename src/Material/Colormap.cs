@@ -59,13 +59,15 @@ namespace QUAMERA.HMES.Material
         }
 
         /// <summary>
-        /// Resets colours and drops the preview, but leaves the splat buffer and stored terrain
-        /// size, so a later Update still runs against the previous splat data.
+        /// Resets colours, drops the preview and clears the stored terrain size, so a later Update
+        /// does nothing until Create succeeds again.
         /// </summary>
         public static void Default()
         {
             m_uiaABGRColormap       = null;
             m_zSplatmapFilespec     = null;
+            m_iTerrainWidth         = 0;
+            m_iTerrainLength        = 0;
             m_colorRPlaneColor      = Color.Red;
             m_colorGPlaneColor      = Color.Green;
             m_colorBPlaneColor      = Color.Blue;
@@ -84,6 +86,8 @@ namespace QUAMERA.HMES.Material
             { return false; }
             if (0 == iTerrainLength)
             { return false; }
+            m_iTerrainWidth     = 0;
+            m_iTerrainLength    = 0;
             if (String.IsNullOrEmpty(m_zSplatmapFilespec))
             {
                 m_uiaABGRSplatmap = null;
