@@ -112,8 +112,9 @@ namespace QUAMERA.HMES.Material
         /// </summary>
         public static void Default()
         {
-            // The colormap and layer arrays are cleared here, but the stored terrain sizes are
-            // not.
+            // The colormap, layer arrays and stored terrain sizes are cleared here.
+            m_iTerrainWidth = 0;
+            m_iTerrainLength = 0;
             m_baGrayLayer1 = null;
             m_baGrayLayer2 = null;
             m_baGrayLayer3 = null;
@@ -183,7 +184,7 @@ namespace QUAMERA.HMES.Material
                     m_uiaABGRColormap = new uint[iTerrainSiz];
                 }
                 else
-                { m_uiaABGRColormap = null; return true; }
+                { m_uiaABGRColormap = null; m_iTerrainWidth = 0; m_iTerrainLength = 0; return true; }
 
             }   // end of try
             catch
