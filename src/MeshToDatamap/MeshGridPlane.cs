@@ -255,7 +255,7 @@ namespace QUAMERA.HMES.MeshToDatamap
 
 		/// <summary>
 		/// This sorts each consecutive block of iLength vertices by Y on its own. The last block
-		/// can run past the array end when the count is not a multiple of iLength. An iLength of 0
+		/// stops at the array end when the count is not a multiple of iLength. An iLength of 0
 		/// never advances the loop.
 		/// </summary>
 		public static bool BubbleSortVertexYLength(int iLength, float[] faVertexArrayX, float[] faVertexArrayY, float[] faVertexArrayZ)
@@ -298,7 +298,7 @@ namespace QUAMERA.HMES.MeshToDatamap
 				{
 					nSwapped = false;
 
-					for (ix1 = iIndex; ix1 < iIndex+(iLength-1); ix1++)
+					for (ix1 = iIndex; ix1 < iIndex+(iLength-1) && ix1 < iElementCount; ix1++)
 					{
 						ix2 = ix1 + 1;
 
@@ -1037,7 +1037,7 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 		/// <summary>
 		/// This is the average gap between consecutive entries, counting only gaps at or above the
 		/// threshold. The array must be sorted. With one element, or when no gap qualifies, it
-		/// returns 0 divided by 0, which is not a number.
+		/// returns 0.
 		/// </summary>
 		private float CalculateAverageElementSpacing(float[] faArray, int iElementCount, float fSpacingThreshold)
 		{
@@ -1067,6 +1067,9 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 					iCount++;
 				}
 			}
+
+			if (iCount == 0)
+			{ return 0.0f; }
 
 			return fTotalDistance / iCount;
 		}
@@ -1200,9 +1203,9 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 			for (int ix1 = 0; ix1< iElementCount; ix1++)
 			{
 				faArray[ix1] /= fDivisor;
-				// The same rounding rule applies here as in RemoveArrayJitter: halves round up for
-				// positive values, and negative values truncate toward zero.
-				faArray[ix1] = (int)(faArray[ix1] + 0.5f);
+				// Values round to the nearest whole number with halves rounding up, for negative
+				// values as well as positive ones.
+				faArray[ix1] = (float)System.Math.Floor(faArray[ix1] + 0.5f);
 			}
 		}
 
@@ -1230,7 +1233,10 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 			fSubtraction = System.Math.Abs(fZMinimum);
 
 			// compute scale
-			fScale = 100.0f / fZExtent;
+			if (fZExtent != 0.0f)
+			{ fScale = 100.0f / fZExtent; }
+			else
+			{ fScale = 0.0f; }
 
 			// width
 			if (fXExtent < fYExtent)
@@ -1379,33 +1385,33 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 				{
 					case 0:
 					{
-						// Adding 0.5 before casting to int rounds positive values to nearest.
-						// Negative values are truncated toward zero, so -2.7 becomes -2.
-						faArray[ix1] = (int)(faArray[ix1] + 0.5f);
+						// Adding 0.5 and flooring rounds to nearest, negative values included, so
+						// -2.7 becomes -3.
+						faArray[ix1] = (int)System.Math.Floor(faArray[ix1] + 0.5f);
 						break;
 					}
 
 					case 1:
 					{
-						faArray[ix1] = (int)(faArray[ix1] + 0.5f) & -2;		// -2 or 1111 _111_111_111_111_111_111_111_111_111_110
+						faArray[ix1] = (int)System.Math.Floor(faArray[ix1] + 0.5f) & -2;		// -2 or 1111 _111_111_111_111_111_111_111_111_111_110
 						break;
 					}
 
 					case 2:
 					{
-						faArray[ix1] = (int)(faArray[ix1] + 0.5f) & -4;		// -4 or 1111 _111_111_111_111_111_111_111_111_111_100
+						faArray[ix1] = (int)System.Math.Floor(faArray[ix1] + 0.5f) & -4;		// -4 or 1111 _111_111_111_111_111_111_111_111_111_100
 						break;
 					}
 
 					case 3:
 					{
-						faArray[ix1] = (int)(faArray[ix1] + 0.5f) & -8;		// -8 or 1111 _111_111_111_111_111_111_111_111_111_000
+						faArray[ix1] = (int)System.Math.Floor(faArray[ix1] + 0.5f) & -8;		// -8 or 1111 _111_111_111_111_111_111_111_111_111_000
 						break;
 					}
 
 					case 4:
 					{
-						faArray[ix1] = (int)(faArray[ix1] + 0.5f) & -16;	// -16 or 1111 _111_111_111_111_111_111_111_111_110_000
+						faArray[ix1] = (int)System.Math.Floor(faArray[ix1] + 0.5f) & -16;	// -16 or 1111 _111_111_111_111_111_111_111_111_110_000
 						break;
 					}
 				}
