@@ -776,11 +776,11 @@ namespace QUAMERA.HMES.Modifier
                 return false;
             }
             a2 = cTempDatamap.Array;
-            // Example: radius 2 gives size 5, mX = 2.5 and m0 = 1.25.
+            // Example: radius 2 gives size 5, mX = 2 and m0 = 1.
             iKernelSize = iRadius * 2 + 1;
             fStrengthAlpha = (float)iStrength / Blur.STRENGTH_MAXIMUM;
             faKernel = new float[iKernelSize];
-            mX = iKernelSize / 2.0f;
+            mX = iRadius;
             m0 = mX / 2.0f;
             for (m = 0; m < iKernelSize; m++)
             {
