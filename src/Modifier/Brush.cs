@@ -107,9 +107,9 @@ namespace QUAMERA.HMES.Modifier
             if (iEdgeBlend < EDGEBLEND_MINIMUM) { iEdgeBlend = EDGEBLEND_MINIMUM; }
             if (iEdgeBlend > EDGEBLEND_MAXIMUM) { iEdgeBlend = EDGEBLEND_MAXIMUM; }
             // The edge blend argument only has an effect through its on/off state: Alpha and
-            // IfHigher always get 0 and Additive always gets the full 25, whatever was passed in.
+            // IfHigher always get 0 and Additive gets the full 25 when any edge blend is passed in.
             if (eBlendType != EBlendType.Additive) { iEdgeBlend = 0; }
-            else { iEdgeBlend = EDGEBLEND_MAXIMUM; }
+            else if (iEdgeBlend > 0) { iEdgeBlend = EDGEBLEND_MAXIMUM; }
 
             // Has alpha?
             if (Datamap.IsNullOrEmptyOrZeroAltitudeRange(cAlpha)) { m_nHasAlpha = false; }
