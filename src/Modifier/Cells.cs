@@ -144,7 +144,7 @@ namespace QUAMERA.HMES.Modifier
                         value += coefficients[i] * results[i].distance;
                 }
                 // Atan2 / 2π + 0.5 maps the angle to the range 0..1.
-                if (angular) value += (float)Math.Atan2(fy-results[0].y, fx-results[0].x) / (2*(float)Math.PI) + 0.5f;
+                if (angular) value += (float)Math.Atan2(y-results[0].y, x-results[0].x) / (2*(float)Math.PI) + 0.5f;
                 return value;
         }
 		
@@ -179,8 +179,8 @@ namespace QUAMERA.HMES.Modifier
                                         // Insert empty 
                                         Point point = results[j];
                                         point.distance = distance;
-                                        point.x= xOffset;
-                                        point.y= yOffset;
+                                        point.x= cubeX + xOffset;
+                                        point.y= cubeY + yOffset;
                                         results[j] = point;
                                         break;
                                 }
@@ -190,8 +190,8 @@ namespace QUAMERA.HMES.Modifier
                                         for ( int k = results.Length-1; k > j; k-- )
                                                 results[k] = results[k-1];
                                         point.distance = distance;
-                                        point.x= xOffset;
-                                        point.y= yOffset;
+                                        point.x= cubeX + xOffset;
+                                        point.y= cubeY + yOffset;
                                         results[j] = point;
                                         break;
                                 }
