@@ -157,6 +157,9 @@ namespace QUAMERA.HMES.Modifier
             Datamap cDatamapShadow = new Datamap();
             cDatamapShadow.Allocate(iBlurBowlDiameter, iBlurBowlSquareDiameter);
 
+            if (Datamap.IsNullOrEmpty(cDatamapShadow))
+            { return false; }
+
             QUAMERA.HMES.Generator.Gradient.Radial cGeneratorGradientRadial = new QUAMERA.HMES.Generator.Gradient.Radial();
             cGeneratorGradientRadial.Execute(cDatamapShadow, iBlurRadiusOffset, iBlurLevelOffset, iBowlDiameter, fOuterAltitude, 0.0f, true, ALTITUDE_INNER_DEFAULT);
 
