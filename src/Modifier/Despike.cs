@@ -53,9 +53,9 @@ namespace QUAMERA.HMES.Modifier {
             for (iPass = 0; iPass < iPasses; iPass++) {
                 for (iY = 0; iY < iLength; iY++) {
                     for (iX = 0; iX < iWidth; iX++) {
-                        // 100 is a sentinel meaning no lower neighbour was found; it also marks a
+                        // float.MaxValue is a sentinel meaning no lower neighbour was found; it also marks a
                         // cell with no in-bounds neighbours, which is then left alone.
-                        fMinDifference = 100.0f;
+                        fMinDifference = float.MaxValue;
                         for (iDY = -1; iDY <= 1; iDY++) {
                             for (iDX = -1; iDX <= 1; iDX++) {
                                 // Skips the centre cell so only the eight surrounding cells are
@@ -85,7 +85,7 @@ namespace QUAMERA.HMES.Modifier {
                         }
                         // Only a true peak is lowered: every neighbour strictly lower and the
                         // smallest gap at least the threshold.
-                        if ((fMinDifference != 100f) && (fMinDifference != 0f)) {
+                        if ((fMinDifference != float.MaxValue) && (fMinDifference != 0f)) {
                             if (fMinDifference >= fMinimumDifference) {
                                 // Lowers by a share of the smallest gap, so 100 percent brings the
                                 // peak level with its highest neighbour. Example: a gap of 0.4 at
