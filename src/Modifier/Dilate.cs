@@ -131,8 +131,7 @@ namespace QUAMERA.HMES.Modifier {
 				 int iMaxLength = iLength-1;
 				 float[][] faArray = m_cDatamap.Array;
 				 float[][] faTempArray = m_cTempDatamap.Array;
-				  // Every pass reads the unchanged source map and writes the same temp cells, so
-				  // later passes repeat the first one's result.
+				  // Execute_T runs one pass at a time and copies the temp map back between passes.
 				  for (iPass = 0; iPass < m_iLoopCount; iPass++) {
 					for (iY = m_iStripLineStart; iY < m_iStripLineEnd; iY++) {
 						 for (iX = 0; iX < iWidth; iX++) {
@@ -157,8 +156,7 @@ namespace QUAMERA.HMES.Modifier {
 							 faTempArray[iY][iX] = fElevation;
 							}
 						  }
-						// Only strip 0 is given a BackgroundWorker, so the other strips report
-						// with a null worker.
+						// No strip is given a BackgroundWorker; Execute_T reports each pass.
 						BackgroundWorkerProgress.Report.ReportProgress (iPass, m_cBackgroundWorker);
 					 }	//for iPass
 			   }
@@ -254,9 +252,11 @@ namespace QUAMERA.HMES.Modifier {
 						faTempArray[iY][iX] = fElevation;
 					}	//for iX
 				}	//for iY
+				for (iY = 0; iY < iLength; iY++)
+					Array.Copy(faTempArray[iY], faArray[iY], iWidth);
                 BackgroundWorkerProgress.Report.ReportProgress (iPass, cBackgroundWorker);
             }	//for iPass
-            // The source is overwritten only after all passes finish.
+            // The source is overwritten after each pass, so each pass builds on the last.
             cDatamap.Copy(cTempDatamap);
             cDatamap.CalculateProperties();  
             cTempDatamap.Release();
@@ -278,26 +278,29 @@ namespace QUAMERA.HMES.Modifier {
             // end lookups below rely on it.
             int iMaxStrips = Scaling.CalculateArrayThreadStripProperties (cDatamap.Length);
             BackgroundWorkerProgress.Report.SetReportProgressInterval (iLoopCount);
-			TDilate[] cDilateArray = new TDilate[iMaxStrips];
-			for (int iStrip = 0; iStrip < iMaxStrips; iStrip++) {
-				cDilateArray[iStrip] = new TDilate ();
-				cDilateArray[iStrip].Datamap = cDatamap;
-				cDilateArray[iStrip].TempDatamap = cTempDatamap;
-				cDilateArray[iStrip].CellSize = iCellSize;
-				cDilateArray[iStrip].LoopCount = iLoopCount;
-				cDilateArray[iStrip].StripLineStart = Scaling.ArrayThreadStripLineStart (iStrip);
-				cDilateArray[iStrip].StripLineEnd = Scaling.ArrayThreadStripLineEnd (iStrip);
-			}
-			cDilateArray[0].BackgroundWorker = cBackgroundWorker;
-			for (int iStrip = 0; iStrip < iMaxStrips; iStrip++) {
-				cDilateArray[iStrip].Thread.Start ();
-			}
-			// All strips must be joined before the temp map is copied back, or rows could still be
-			// incomplete.
-			for (int iStrip = 0; iStrip < iMaxStrips; iStrip++) {
-				cDilateArray[iStrip].Thread.Join ();
-			}
-            cDatamap.Copy(cTempDatamap);
+			// One pass per round of strips, so each pass builds on the last.
+			for (int iPass = 0; iPass < iLoopCount; iPass++) {
+				TDilate[] cDilateArray = new TDilate[iMaxStrips];
+				for (int iStrip = 0; iStrip < iMaxStrips; iStrip++) {
+					cDilateArray[iStrip] = new TDilate ();
+					cDilateArray[iStrip].Datamap = cDatamap;
+					cDilateArray[iStrip].TempDatamap = cTempDatamap;
+					cDilateArray[iStrip].CellSize = iCellSize;
+					cDilateArray[iStrip].LoopCount = 1;
+					cDilateArray[iStrip].StripLineStart = Scaling.ArrayThreadStripLineStart (iStrip);
+					cDilateArray[iStrip].StripLineEnd = Scaling.ArrayThreadStripLineEnd (iStrip);
+				}
+				for (int iStrip = 0; iStrip < iMaxStrips; iStrip++) {
+					cDilateArray[iStrip].Thread.Start ();
+				}
+				// All strips must be joined before the temp map is copied back, or rows could still be
+				// incomplete.
+				for (int iStrip = 0; iStrip < iMaxStrips; iStrip++) {
+					cDilateArray[iStrip].Thread.Join ();
+				}
+                cDatamap.Copy(cTempDatamap);
+                BackgroundWorkerProgress.Report.ReportProgress (iPass, cBackgroundWorker);
+			}	//for iPass
             cDatamap.CalculateProperties();
             cTempDatamap.Release();
             cTempDatamap = null;
