@@ -159,9 +159,12 @@ namespace QUAMERA.HMES.Modifier
                         ad2[y][x] = lowest;
                     }
                 }
+                // Each later pass starts from the result of the previous one.
+                for (y = 0; y < l; y++)
+                    System.Array.Copy(ad2[y], ad[y], w);
                 BackgroundWorkerProgress.Report.ReportProgress(i, cBackgroundWorker);
             }
-            // The source is overwritten only once every pass has finished.
+            // The temp buffer holds the last pass and is copied back to the source.
             cDatamap.Copy(cTempDatamap);
             cDatamap.CalculateProperties();
 
@@ -196,34 +199,37 @@ namespace QUAMERA.HMES.Modifier
             // only their own rows of the shared temp buffer.
             int numberOfProcessors = Scaling.CalculateArrayThreadStripProperties(cDatamap.Length);
             BackgroundWorkerProgress.Report.SetReportProgressInterval(iLoopCount);
-            TErode[] aerode = new TErode[numberOfProcessors];
-            for (count = 0; count < numberOfProcessors; count++)
+            for (int i = 0; i < iLoopCount; i++)
             {
-                aerode[count] = new TErode();
-                aerode[count].Datamap = cDatamap;
-                aerode[count].TempDatamap = cTempDatamap;
-                aerode[count].CellSize = iCellSize;
-                aerode[count].LoopCount = iLoopCount;
-                aerode[count].StripLineStart = Scaling.ArrayThreadStripLineStart(count);
-                aerode[count].StripLineEnd = Scaling.ArrayThreadStripLineEnd(count);
-            }
-            // Only the first thread reports progress, so the worker receives a single progress
-            // sequence.
-            aerode[0].BackgroundWorker = cBackgroundWorker;
+                TErode[] aerode = new TErode[numberOfProcessors];
+                for (count = 0; count < numberOfProcessors; count++)
+                {
+                    aerode[count] = new TErode();
+                    aerode[count].Datamap = cDatamap;
+                    aerode[count].TempDatamap = cTempDatamap;
+                    aerode[count].CellSize = iCellSize;
+                    aerode[count].LoopCount = 1;
+                    aerode[count].StripLineStart = Scaling.ArrayThreadStripLineStart(count);
+                    aerode[count].StripLineEnd = Scaling.ArrayThreadStripLineEnd(count);
+                }
 
-            // start the threads
-            for (count = 0; count < numberOfProcessors; count++)
-            {
-                aerode[count].Thread.Start();
-            }
+                // start the threads
+                for (count = 0; count < numberOfProcessors; count++)
+                {
+                    aerode[count].Thread.Start();
+                }
 
-            // wait for the threads to complete
-            for (count = 0; count < numberOfProcessors; count++)
-            {
-                // Every thread must finish before the temp buffer is copied back.
-                aerode[count].Thread.Join();
+                // wait for the threads to complete
+                for (count = 0; count < numberOfProcessors; count++)
+                {
+                    // Every thread must finish before the temp buffer is copied back.
+                    aerode[count].Thread.Join();
+                }
+                cDatamap.Copy(cTempDatamap);
+                // Progress is reported once per pass from here, so the worker receives a single
+                // progress sequence.
+                BackgroundWorkerProgress.Report.ReportProgress(i, cBackgroundWorker);
             }
-            cDatamap.Copy(cTempDatamap);
             cDatamap.CalculateProperties();
 
             cTempDatamap.Release();
