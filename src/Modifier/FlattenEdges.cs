@@ -248,11 +248,11 @@ namespace QUAMERA.HMES.Modifier
                 }
             }
         /// <summary>
-        /// The edge width is capped at half the larger dimension, rounded, and never more than 256.
+        /// The edge width is capped at half the smaller dimension, rounded, and never more than 256.
         /// </summary>
         public static Int32 GetEdgeWidthMaximum(Datamap cDatamap)
             {
-            Int32 iValue = Numberx.IntDivideWithRounding(cDatamap.LargerDimension, 2);
+            Int32 iValue = Numberx.IntDivideWithRounding(Math.Min(cDatamap.Width, cDatamap.Length), 2);
             if (iValue > FlattenEdges.EDGEWIDTH_MAXIMUM) iValue = FlattenEdges.EDGEWIDTH_MAXIMUM;
             return iValue;
             }
