@@ -188,7 +188,7 @@ namespace QUAMERA.HMES.Modifier
                 {
                     for (x1 = 0; x1 < iArrayWidth; x1++)
                     {
-                        if (x1 < iArea1X1 || x1 > iArea2X2 || y1 < iArea1Y1 || y1 > iArea2Y2)
+                        if (x1 < iArea1X1 || x1 >= iArea2X2 || y1 < iArea1Y1 || y1 >= iArea2Y2)
                         {
                             // Outside the blur area.
                             faArrayCopy[(y1 * iArrayWidth) + x1] = faArray[(y1 * iArrayWidth) + x1];
@@ -238,7 +238,7 @@ namespace QUAMERA.HMES.Modifier
                 {
                     for (x1 = 0; x1 < iArrayWidth; x1++)
                     {
-                        if (x1 < iArea1X1 || x1 > iArea2X2 || y1 < iArea1Y1 || y1 > iArea2Y2)
+                        if (x1 < iArea1X1 || x1 >= iArea2X2 || y1 < iArea1Y1 || y1 >= iArea2Y2)
                         {
                             // Outside the blur area.
                             faArrayCopy[(y1 * iArrayWidth) + x1] = faArray[(y1 * iArrayWidth) + x1];
