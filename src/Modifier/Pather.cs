@@ -131,9 +131,9 @@ namespace QUAMERA.HMES.Modifier
             for (iY = iYStart; iY < iYEnd; iY++)
             {
                 fLeftValue = fArray[iY][iXStart];
-                // iXEnd is one past the strip, so the right sample is the cell just beyond it,
-                // clamped to the last column at the map edge.
-                fRightValue = fArray[iY][Math.Min(iXEnd, iWidth - 1)];
+                // iXEnd is one past the strip, so the right sample is the strip's last cell,
+                // held at the left edge when the strip has no width.
+                fRightValue = fArray[iY][Math.Max(iXStart, iXEnd - 1)];
                 // Example: left 10 and right 30 fill the row with 20.
                 fAverageValue = (fLeftValue + fRightValue) / 2;
                 switch (ePathType)
