@@ -218,9 +218,9 @@ namespace QUAMERA.HMES.Modifier
         eRotateStyle = ERotateStyle.Bilinear;
       }
 
-      if (fAngle < ANGLE_MINIMUM)
+      if (fAngle < ANGLE_NEG_MINIMUM)
       {
-        fAngle = ANGLE_MINIMUM;
+        fAngle = ANGLE_NEG_MINIMUM;
       }
 
       if (fAngle > ANGLE_MAXIMUM)
@@ -258,8 +258,8 @@ namespace QUAMERA.HMES.Modifier
         fCustomFillValue = CUSTOMFILLVALUE_MAXIMUM;
       }
 
-      // The clamps above have already raised negative angles to 0, so the negative branch below is
-      // only reached if those clamps change.
+      // The clamps above keep angles from -360 to 360; the negative branch below counts them back
+      // from 360.
       fAngle = Numberx.Clamp(fAngle, ANGLE_NEG_MINIMUM, ANGLE_MAXIMUM);
 
       if(fAngle < 0.0f)
@@ -660,6 +660,8 @@ namespace QUAMERA.HMES.Modifier
           {
             return false;
           }
+
+          fFinal = cDatamap.Array;
 
           // Crops evenly from both sides. For example, a 1000010 width gives a left offset of 5.
           x1 = (iFinalWidth - iTruncatedWidth) / 2;
