@@ -107,9 +107,8 @@ namespace QUAMERA.HMES.Modifier
                 for (iX = 0; iX < iWidth; iX++)
                 {
                     fX = iX + fYWaveOffset;
-                    // The Y displacement uses cosine along X. At X = 0 the shift is the full
-                    // amplitude, not zero.
-                    fY = iY + (float)(Math.Cos((double)fXWaveConstant * (double)iX) * iXWaveAmplitude);
+                    // The Y displacement uses sine along X. At X = 0 the shift is zero.
+                    fY = iY + (float)(Math.Sin((double)fXWaveConstant * (double)iX) * iXWaveAmplitude);
                     // If the pixel is in range of the datamap then calculate the new value
                     if (fX >= 0 && fY >= 0 && fX < iWidth && fY < iLength)
                     {
