@@ -74,7 +74,7 @@ namespace QUAMERA.HMES.Modifier {
 			}
 
 			// no spin
-			if (fAngle == ANGLE_MINIMUM) {
+			if (fAngle == 0F) {
 				return true;
 			}
 
