@@ -123,9 +123,8 @@ namespace QUAMERA.HMES.Modifier {
 				// A random gap of up to amplitude times distance leaves heights between bands
 				// untouched.
 				fBottom = fTop + cRandom.NextDouble() * fAmplitude * iStratusDistance;
-				// Layering stops once the next band starts above an absolute 100, regardless of
-				// the map's own range.
-				if (fBottom > 100) {
+				// Layering stops once the next band starts above the top of the map's own range.
+				if (fBottom > cDatamap.Low + cDatamap.Range) {
 					break;
 				}
 				BackgroundWorkerProgress.Report.ReportProgress(c, cBackgroundWorker);
