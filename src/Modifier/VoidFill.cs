@@ -1344,10 +1344,10 @@ namespace QUAMERA.HMES.Modifier
 
             do
             {
-                // This tests for an exact match with the flag value, unlike the <= void test used
-                // elsewhere. It returns the first index from the start, in scan order, whose value
-                // differs from fFlagValue, or -1 if there is none.
-                if (faArray[iY][iX] != fFlagValue)
+                // This applies the same <= void test used elsewhere. It returns the first index
+                // from the start, in scan order, whose value is above fFlagValue, or -1 if there
+                // is none.
+                if (faArray[iY][iX] > fFlagValue)
                 {
                     return (iX);
                 }
@@ -1368,7 +1368,7 @@ namespace QUAMERA.HMES.Modifier
 
             do
             {
-                if (faArray[iY][iX] != fFlagValue)
+                if (faArray[iY][iX] > fFlagValue)
                 {
                     return (iX);
                 }
@@ -1389,7 +1389,7 @@ namespace QUAMERA.HMES.Modifier
 
             do
             {
-                if (faArray[iY][iX] != fFlagValue)
+                if (faArray[iY][iX] > fFlagValue)
                 {
                     return (iY);
                 }
@@ -1410,7 +1410,7 @@ namespace QUAMERA.HMES.Modifier
 
             do
             {
-                if (faArray[iY][iX] != fFlagValue)
+                if (faArray[iY][iX] > fFlagValue)
                 {
                     return (iY);
                 }
