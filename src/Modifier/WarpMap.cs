@@ -16,8 +16,8 @@ namespace QUAMERA.HMES.Modifier {
             int lChunkSize = 16;
             for (int lZ = 0; lZ < lLength; lZ++) {
                 for (int lX = 0; lX < lWidth; lX++) {
-                    int lSourceX = lX / lChunkSize * lChunkSize - lX;
-                    int lSourceZ = lZ / lChunkSize * lChunkSize - lZ;
+                    int lSourceX = lX / lChunkSize * lChunkSize * 2 + lChunkSize - 1 - lX;
+                    int lSourceZ = lZ / lChunkSize * lChunkSize * 2 + lChunkSize - 1 - lZ;
 
                     // Clamping keeps both source indices inside the grid before indexing.
                     if (lSourceX < 0) {
