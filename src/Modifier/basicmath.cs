@@ -104,7 +104,7 @@ namespace QUAMERA.HMES.Modifier
 
                     // Every result is held to the 0..100 height range. For example, with Multiply
                     // by 3, a height of 40 becomes 120 and is stored as 100.
-                    if (fValue < 0)
+                    if (!(fValue >= 0))
                         fValue = 0;
 
                     if (fValue > 100)
@@ -272,7 +272,7 @@ namespace QUAMERA.HMES.Modifier
 
                         // Same 0..100 clamp as the single-thread path, so both paths give
                         // identical results.
-                        if (fValue < 0)
+                        if (!(fValue >= 0))
                             fValue = 0;
 
                         if (fValue > 100)
