@@ -71,29 +71,29 @@ namespace QUAMERA.HMES.Modifier
 
             // Step size and thresholds are built from the map's current Low and Range. For
             // example, with Low 0, Range 100 and 4 levels, the step is 25 and the thresholds are
-            // 25, 50 and 75.
+            // 25, 50, 75 and 100.
             fBitDelta         =  cDatamap.Range / iBitLevels;
             // A value below any height makes the first band catch the lowest cells, including a
             // height of exactly 0.
             faBitLevel[0]     =  -1; // ensure smallest value descends...
 
-            for (x = 1; x < iBitLevels; x++)
+            for (x = 1; x <= iBitLevels; x++)
             {
                 faBitLevel[x] =  fLow + (x * fBitDelta);
             }
 
-            BackgroundWorkerProgress.Report.SetReportProgressInterval(iBitLevels - 1);
+            BackgroundWorkerProgress.Report.SetReportProgressInterval(iBitLevels);
 
 
             // Bands are processed in rising order. A cell snapped to a threshold is never moved
             // again, because the next band needs a value strictly above that threshold.
-            for (i = 0; i < iBitLevels - 1; i++)
+            for (i = 0; i < iBitLevels; i++)
             {
                 for (y = 0; y < iLength; y++)
                 {
                     for (x = 0; x < iWidth; x++)
                     {
-                        if (faMap[y][x] > faBitLevel[i] & faMap[y][x] <= faBitLevel[i + 1])
+                        if (faMap[y][x] > faBitLevel[i] & (i == iBitLevels - 1 | faMap[y][x] <= faBitLevel[i + 1]))
                             faMap[y][x] = faBitLevel[i + 1];
                     }
                 }
@@ -137,7 +137,7 @@ namespace QUAMERA.HMES.Modifier
             fBitDelta          =  cDatamap.Range / iBitLevels;
             faBitLevel[0]      =  -1; // ensure smallest value descends...
 
-            for (i = 1; i < iBitLevels; i++)
+            for (i = 1; i <= iBitLevels; i++)
             {
                 faBitLevel[i]  =  fLow + (i * fBitDelta);
             }
@@ -146,7 +146,7 @@ namespace QUAMERA.HMES.Modifier
             int      iLength    =  cDatamap.Length;
             int      iThreads   =  Scaling.CalculateArrayThreadStripProperties(iLength);
 
-            BackgroundWorkerProgress.Report.SetReportProgressInterval(iBitLevels - 1);
+            BackgroundWorkerProgress.Report.SetReportProgressInterval(iBitLevels);
 
             TBitLevel[]    cBitLevel  =  new TBitLevel[iThreads];
 
@@ -250,13 +250,13 @@ namespace QUAMERA.HMES.Modifier
 
                 // Each worker walks all bands itself, so no synchronisation is needed between
                 // passes. The strips never overlap.
-                for (i = 0; i < m_iBitLevels - 1; i++)
+                for (i = 0; i < m_iBitLevels; i++)
                 {
                     for (y = m_iStripLineStart; y < m_iStripLineEnd; y++)
                     {
                         for (x = 0; x < iWidth; x++)
                         {
-                            if (faMap[y][x] > m_faBitLevels[i] & faMap[y][x] <= m_faBitLevels[i + 1])
+                            if (faMap[y][x] > m_faBitLevels[i] & (i == m_iBitLevels - 1 | faMap[y][x] <= m_faBitLevels[i + 1]))
                                 faMap[y][x] = m_faBitLevels[i + 1];
                         }
                     }
