@@ -47,7 +47,8 @@ internal class BoxMuller : BRandom
         Datamap cDatamap1 = new Datamap();
         try
         {
-            cDatamap1.Allocate(scaledWidth, scaledLength);
+            if (!cDatamap1.Allocate(scaledWidth, scaledLength))
+                return false;
         }
         catch (OutOfMemoryException ex)
         {
