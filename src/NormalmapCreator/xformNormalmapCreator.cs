@@ -833,6 +833,8 @@ namespace QUAMERA.HMES.NormalmapCreator
 		//
 		private void comboBoxEditSettingsNormalmapEdge_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			m_nSettingsEdgeTypeWrap					= comboBoxEditNormalmapEdge.SelectedIndex != 0;
+
 			if (Datamap.IsNullOrEmpty(m_cDatamapSource))
 			{
 				return;
@@ -878,6 +880,8 @@ namespace QUAMERA.HMES.NormalmapCreator
 
 		private void spinEditSettingsNormalmapLevel_ValueChanged(object sender, EventArgs e)
 		{
+			m_fNormalmapLevel						= (float)spinEditNormalmapLevel.Value;
+
 			if (Datamap.IsNullOrEmpty(m_cDatamapSource))
 			{
 				return;
@@ -915,6 +919,9 @@ namespace QUAMERA.HMES.NormalmapCreator
 
 		private void checkEditNormalmapAutoLevel_CheckedChanged(object sender, EventArgs e)
 		{
+			spinEditNormalmapLevel.Enabled			= !checkEditNormalmapAutoLevel.Checked;
+			m_nNormalmapDoAutoLevel					= checkEditNormalmapAutoLevel.Checked;
+
 			if (Datamap.IsNullOrEmpty(m_cDatamapSource))
 			{
 				return;
@@ -956,6 +963,8 @@ namespace QUAMERA.HMES.NormalmapCreator
 
 		private void toggleSwitchSettingsNormalmapFlipRed_Toggled(object sender, EventArgs e)
 		{
+			m_nNormalmapDoFlipRed					= toggleSwitchNormalmapFlipRed.IsOn;
+
 			if (Datamap.IsNullOrEmpty(m_cDatamapSource))
 			{
 				return;
@@ -993,6 +1002,8 @@ namespace QUAMERA.HMES.NormalmapCreator
 
 		private void toggleSwitchSettingsNormalmapFlipGreen_Toggled(object sender, EventArgs e)
 		{
+			m_nNormalmapDoFlipGreen					= toggleSwitchNormalmapFlipGreen.IsOn;
+
 			if (Datamap.IsNullOrEmpty(m_cDatamapSource))
 			{
 				return;
@@ -1280,6 +1291,9 @@ namespace QUAMERA.HMES.NormalmapCreator
 
 			Bitmapx.Dispose(ref m_bitmapBufferSource);
 
+			m_cDatamapSource.Release();
+			m_cDatamapHeightmap.Release();
+
 			// heightmap settings
 			buttonEditHeightmapFile.Text									= string.Empty;
 			m_zHeightmapFilespec											= null;
@@ -1304,14 +1318,13 @@ namespace QUAMERA.HMES.NormalmapCreator
 			// confusion. so, we reset it
 			spinEditNormalmapLevel.Value									= NORMALMAP_LEVEL_DEFAULT;
 			spinEditNormalmapLevel.Enabled									= false;
-			// The handler that normally mirrors the spin value into this field returns early while
-			// events are blocked. The field must therefore be set here by hand, and it must match
-			// NORMALMAP_LEVEL_DEFAULT.
+			// The handler mirrors the spin value into this field before any early return. The field
+			// is set here by hand as well, and it must match NORMALMAP_LEVEL_DEFAULT.
 			m_fNormalmapLevel												= 2;
 
 			checkEditNormalmapAutoLevel.Checked								= true;
-			// As with the level, the blocked CheckedChanged handler does not update this field, so
-			// it is mirrored here explicitly. The same applies to the two flip flags below.
+			// As with the level, this field is also mirrored here explicitly. The same applies to
+			// the two flip flags below.
 			m_nNormalmapDoAutoLevel											= true;
 
 			toggleSwitchNormalmapFlipRed.IsOn								= false;
@@ -1636,6 +1649,10 @@ namespace QUAMERA.HMES.NormalmapCreator
 			PictureEditx.ClearImage(pictureEditHeightmap);
 			PictureEditx.ClearImage(pictureEditOutput);
 
+			Bitmapx.Dispose(ref m_bitmapBufferSource);
+			Bitmapx.Dispose(ref m_bitmapBufferHeightmap);
+			Bitmapx.Dispose(ref m_bitmapBufferNormalmap);
+
 			// update m_bitmapBufferSource from the source
 			m_bitmapBufferSource = new Bitmap(m_cDatamapSource.Width, m_cDatamapSource.Length, PixelFormat.Format32bppArgb);
 
@@ -1679,6 +1696,9 @@ namespace QUAMERA.HMES.NormalmapCreator
 			PictureEditx.ClearImage(pictureEditHeightmap);
 			PictureEditx.ClearImage(pictureEditOutput);
 
+			Bitmapx.Dispose(ref m_bitmapBufferHeightmap);
+			Bitmapx.Dispose(ref m_bitmapBufferNormalmap);
+
 			// update m_bitmapBufferHeightmap from the heightmap
 			m_bitmapBufferHeightmap = new Bitmap(m_cDatamapHeightmap.Width, m_cDatamapHeightmap.Length, PixelFormat.Format32bppArgb);
 
@@ -1704,6 +1724,8 @@ namespace QUAMERA.HMES.NormalmapCreator
 		{
 			// clear rendered bitmaps
 			PictureEditx.ClearImage(pictureEditOutput);
+
+			Bitmapx.Dispose(ref m_bitmapBufferNormalmap);
 
 			// update m_bitmapBufferNormalmap from the normalmap
 			m_bitmapBufferNormalmap							= Bitmapx.NewBitmap(m_bitmapNormalmap);
