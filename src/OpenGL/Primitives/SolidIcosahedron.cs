@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 namespace QUAMERA.HMES.OpenGL.Primitives
 {
     /// <summary>
@@ -62,6 +64,11 @@ namespace QUAMERA.HMES.OpenGL.Primitives
             4278243543U
         };
 
+        // The arrays stay pinned for the life of the process so pointers handed to the driver remain valid.
+        private static readonly GCHandle m_hIcosaVertex = GCHandle.Alloc(m_faIcosaVertex, GCHandleType.Pinned);
+        private static readonly GCHandle m_hIcosaIndex = GCHandle.Alloc(m_baIcosaIndex, GCHandleType.Pinned);
+        private static readonly GCHandle m_hIcosaColor = GCHandle.Alloc(m_uiaIcosaColor, GCHandleType.Pinned);
+
         /// <summary>
         /// Replaces a passed array only when it is non-null and exactly the expected length, and
         /// then it hands back the shared static array, not a copy. Null or wrongly sized arguments
@@ -91,7 +98,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
 
             API.OpenGL32_glTranslatef(fLocationX, fLocationY, fLocationZ);
             API.OpenGL32_glScalef(fScale, fScale, fScale);
-            // The colour and vertex pointers reference managed static arrays without pinning. The
+            // The colour and vertex pointers reference managed static arrays that stay pinned. The
             // caller must enable the colour and vertex client states beforehand.
             API.OpenGL32_glColorPointerui(4, API.GL_UNSIGNED_BYTE, 0, m_uiaIcosaColor);
             API.OpenGL32_glVertexPointerf(3, API.GL_FLOAT, 0, m_faIcosaVertex);
