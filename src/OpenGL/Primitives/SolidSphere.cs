@@ -119,7 +119,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
    API.OpenGL32_glVertex3f(0, -fRadius, 0);
    // Walks the last ring backwards so the bottom fan winds opposite to the top fan and still faces
    // outward.
-   for (int i = 0; i < iNumSides-1; i++)
+   for (int i = 0; i < iNumSides; i++)
    {
     float x = taVertices[iSphereInnerPointCount-1-i].X;
     float y = taVertices[iSphereInnerPointCount-1-i].Y;
