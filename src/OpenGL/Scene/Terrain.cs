@@ -867,9 +867,9 @@ namespace QUAMERA.HMES.OpenGL.Scene
 				try
 				{
 					Rectangle rectRectangle = new Rectangle(0, 0, iWidth, iLength);
-					// The pixels are written in the bitmap's own pixel format, so the copy matches
-					// the layout only when that format uses 4 bytes per pixel with no row padding.
-					cBitmapData = cBitmap.LockBits(rectRectangle, ImageLockMode.WriteOnly, cBitmap.PixelFormat);
+					// The pixels are written in a 32-bit format, which uses 4 bytes per pixel with
+					// no row padding, so the copy matches the layout.
+					cBitmapData = cBitmap.LockBits(rectRectangle, ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
 					nint nPixelSourceDestination = cBitmapData.Scan0;
 					Marshal.Copy(caLocalBytes, 0, nPixelSourceDestination, iTotalValues);
 					return true;
