@@ -919,6 +919,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
       // Segments start in the upper-left corner
       for (ilc = 0; ilc < m_iMeshLengthSegments; ilc++)
       {
+        fTexCoordU = 0.0f;
         for (iwc = 0; iwc < m_iMeshWidthSegments; iwc++)
         {
           // Counter-clockwise, starting in the upper-left corner
@@ -970,6 +971,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
       // Segments start in the lower-left corner
       for (ilc = 0; ilc < m_iMeshLengthSegments; ilc++)
       {
+        fTexCoordU = 0.0f;
         // The same cells again with the winding reversed, so the plane faces both up and down when
         // back faces are culled. This doubles the triangle count.
         for (iwc = 0; iwc < m_iMeshWidthSegments; iwc++)
