@@ -202,11 +202,11 @@ namespace QUAMERA.HMES.Planner
             {
                 iItemCount = 0;
             }
-            // Counts of MAX_ITEMS or more load as MAX_ITEMS - 1, so a full 256-marker file reads
-            // back 255 markers.
-            if (iItemCount >= PlannerList.MAX_ITEMS)
+            // Counts above MAX_ITEMS load as MAX_ITEMS, so a full 256-marker file reads
+            // back all 256 markers.
+            if (iItemCount > PlannerList.MAX_ITEMS)
             {
-                iItemCount = PlannerList.MAX_ITEMS - 1;
+                iItemCount = PlannerList.MAX_ITEMS;
             }
 
             // Skip the rest of the 16-byte count field.
