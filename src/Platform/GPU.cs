@@ -395,7 +395,7 @@ namespace QUAMERA.HMES.Platform
 
           // The name here differs in case from WMI's "AdapterRAM", and the lookup works only if
           // property names are matched case-insensitively.
-          if (item.Properties["AdapterRam"].IsLocal == true)
+          if (item.Properties["AdapterRam"].IsLocal == true && item.Properties["AdapterRam"].Value != null)
           {
             // AdapterRAM is 32-bit, so adapters with 4 GB or more report a wrapped or capped
             // value.
@@ -409,7 +409,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUAdapterRAM[i] = Resources.z_Unknown;
           }     
 
-          if (item.Properties["CurrentRefreshRate"].IsLocal == true)
+          if (item.Properties["CurrentRefreshRate"].IsLocal == true && item.Properties["CurrentRefreshRate"].Value != null)
           {
             // Refresh rate in Hz
             m_zaGPUCurrentRefreshRate[i] = Stringx.JoinWithSpace(item.Properties["CurrentRefreshRate"].Value.ToString(), @"Hz");
@@ -419,7 +419,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUCurrentRefreshRate[i] = Resources.z_Unknown;
           }     
 
-          if (item.Properties["Description"].IsLocal == true)
+          if (item.Properties["Description"].Value != null)
           {
             m_zaGPUDescription[i] = item.Properties["Description"].Value.ToString();
           }
@@ -437,7 +437,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUDriverVersion[i] = Resources.z_Unknown;
           }
 
-          if (item.Properties["Name"].IsLocal == true)
+          if (item.Properties["Name"].Value != null)
           {
             m_zaGPUName[i] = item.Properties["Name"].Value.ToString();
           }
@@ -446,7 +446,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUName[i] = Resources.z_Unknown;
           }
 
-          if (item.Properties["Status"].IsLocal == true)
+          if (item.Properties["Status"].Value != null)
           {
             m_zaGPUStatus[i] = item.Properties["Status"].Value.ToString();
           }
