@@ -265,7 +265,7 @@ namespace QUAMERA.HMES.Platform
 
                     if (objObject.Properties["CSDVersion"].IsLocal == true)
                     {
-                        zCSDVersions[iCounter] = objObject.Properties["CSDVersion"].Value.ToString();
+                        zCSDVersions[iCounter] = Convert.ToString(objObject.Properties["CSDVersion"].Value);
                     }
 
                     iCounter += 1;
