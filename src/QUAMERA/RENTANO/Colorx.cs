@@ -2655,9 +2655,9 @@ namespace QUAMERA.HMES
                 if (String.IsNullOrEmpty(zNamedHexColor)) return Color.White;
 
                 if (zNamedHexColor.Substring(0, 4) == "0x00")
-                    return GetSystemColorByIndex(System.Convert.ToInt32(zNamedHexColor.Substring(0,8),16)); // System color value
+                    return GetSystemColorByIndex(System.Convert.ToInt32(zNamedHexColor.Substring(0, Math.Min(10, zNamedHexColor.Length)),16)); // System color value
                 else
-                    return Color.FromArgb(System.Convert.ToInt32(zNamedHexColor.Substring(0,8), 16)); // Real color value
+                    return Color.FromArgb(System.Convert.ToInt32(zNamedHexColor.Substring(0, Math.Min(10, zNamedHexColor.Length)), 16)); // Real color value
             }
             catch
             {
