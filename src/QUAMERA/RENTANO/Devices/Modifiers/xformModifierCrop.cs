@@ -470,8 +470,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		}
 
 		/// <summary>
-		/// The chosen landscape size sets only the crop width and length. Position is kept, and
-		/// each dimension is capped at the map size.
+		/// The chosen landscape size sets the crop width and length, each capped at the map size.
+		/// Position is kept unless the region would pass the map's edge; then left or top moves in.
 		/// </summary>
 		private void simpleButtonUnreal_Click(object sender, EventArgs e)
 		{
@@ -500,6 +500,16 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 					m_cCropDeviceLocal.CropWidth = w;
 					m_cCropDeviceLocal.CropLength = l;
+
+					if (m_cCropDeviceLocal.CropLeft + w > m_cCropDeviceLocal.Datamap.Width)
+					{
+						m_cCropDeviceLocal.CropLeft = m_cCropDeviceLocal.Datamap.Width - w;
+					}
+
+					if (m_cCropDeviceLocal.CropTop + l > m_cCropDeviceLocal.Datamap.Length)
+					{
+						m_cCropDeviceLocal.CropTop = m_cCropDeviceLocal.Datamap.Length - l;
+					}
 
 					SetControlsToProperties();
 
@@ -1003,10 +1013,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			int l = xucPreviewBitmapMain.PreviewDatamapPanel.CropLeft;
 			int r = xucPreviewBitmapMain.PreviewDatamapPanel.CropRight;
 			int b = xucPreviewBitmapMain.PreviewDatamapPanel.CropBottom;
-            // Width and length here are the plain difference of the reported edges. Right 511 and
-            // left 0 give 511.
-            int w = r - l;
-            int h = b - t;
+            // The reported edges are inclusive, so width and length are the difference plus one.
+            // Right 511 and left 0 give 512.
+            int w = r - l + 1;
+            int h = b - t + 1;
 
 			m_cCropDeviceLocal.CropTop = t;
 			m_cCropDeviceLocal.CropLeft = l;
