@@ -135,47 +135,46 @@ namespace QUAMERA.HMES.Editor.Function
 
         /// <summary>
         /// This unhooks every handler attached in Initialize before the pages are disposed.
-        /// Otherwise a page event raised during teardown would call back into this control. The
-        /// unsubscribe lines read each page field directly, so they expect Initialize to have
-        /// created the pages.
+        /// Otherwise a page event raised during teardown would call back into this control. Each
+        /// unsubscribe line skips a page that Initialize has not created.
         /// </summary>
         private void DisposeCore()
         {
-            m_xucCamera.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucCamera != null) m_xucCamera.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucLightsAmbient.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucLightsAmbient != null) m_xucLightsAmbient.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucLightsDirectional.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucLightsDirectional != null) m_xucLightsDirectional.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucLightsOmniSpot.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucLightsOmniSpot != null) m_xucLightsOmniSpot.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucGridsHomeGrid.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucGridsHomeGrid != null) m_xucGridsHomeGrid.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
             // The home grid page has two extra events, size-to-terrain and spacing change, and
             // both must be detached here along with the property event.
-            m_xucGridsHomeGrid.SheetSizeToTerrain -= controlsheetEvent_HomeGridSizeToTerrain;
-            m_xucGridsHomeGrid.HomeGridSpacingChanged -= controlsheetEvent_HomeGridSpacingChanged;
+            if (m_xucGridsHomeGrid != null) m_xucGridsHomeGrid.SheetSizeToTerrain -= controlsheetEvent_HomeGridSizeToTerrain;
+            if (m_xucGridsHomeGrid != null) m_xucGridsHomeGrid.HomeGridSpacingChanged -= controlsheetEvent_HomeGridSpacingChanged;
 
-            m_xucGridsUserGrids.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucGridsUserGrids != null) m_xucGridsUserGrids.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucLayoutDesigner.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
-            m_xucLayoutDesigner.SheetSizeToTerrain -= controlsheetEvent_DesignerSizeToTerrain;
+            if (m_xucLayoutDesigner != null) m_xucLayoutDesigner.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucLayoutDesigner != null) m_xucLayoutDesigner.SheetSizeToTerrain -= controlsheetEvent_DesignerSizeToTerrain;
 
-            m_xucLayoutPlanner.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucLayoutPlanner != null) m_xucLayoutPlanner.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucLayoutWhiteBox.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucLayoutWhiteBox != null) m_xucLayoutWhiteBox.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucTerrainMaterial.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucTerrainMaterial != null) m_xucTerrainMaterial.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucTerrainProperties.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucTerrainProperties != null) m_xucTerrainProperties.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucTerrainTopology.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucTerrainTopology != null) m_xucTerrainTopology.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucSceneBackdrop.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucSceneBackdrop != null) m_xucSceneBackdrop.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucSceneFog.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucSceneFog != null) m_xucSceneFog.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
 
-            m_xucSceneWater.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
-            m_xucSceneWater.SheetSizeToTerrain -= controlsheetEvent_WaterSizeToTerrain;
+            if (m_xucSceneWater != null) m_xucSceneWater.SheetPropertyChanged -= controlsheetEvent_PropertyChanged;
+            if (m_xucSceneWater != null) m_xucSceneWater.SheetSizeToTerrain -= controlsheetEvent_WaterSizeToTerrain;
 
             // Each page is disposed through the Component cast. The null test lets disposal go on
             // even if Initialize stopped part way through creating pages.
