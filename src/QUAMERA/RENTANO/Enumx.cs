@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace QUAMERA.HMES
 {
@@ -40,16 +41,13 @@ namespace QUAMERA.HMES
     /// </summary>
     public static void Clamp<T>(ref T value)
     {
-      // These bounds are array indexes of the values array, not enum values: for an enum of N
-      // members this gives 0 and N-1, so the result matches the declared range only when members
-      // run 0,1,2,... without gaps.
-      Int32 iMin = Enum.GetValues(typeof(T)).GetLowerBound(0);
-      Int32 iMax = Enum.GetValues(typeof(T)).GetUpperBound(0);
+      // These bounds are the smallest and largest underlying values of the declared members.
+      Int32 iMin = Enum.GetValues(typeof(T)).Cast<Object>().Select(v => Convert.ToInt32(v)).DefaultIfEmpty().Min();
+      Int32 iMax = Enum.GetValues(typeof(T)).Cast<Object>().Select(v => Convert.ToInt32(v)).DefaultIfEmpty().Max();
 
       if (Convert.ToInt32(value) < iMin)
       {
-        // Enum.ToObject accepts any integer, so the clamped result need not be a defined member
-        // when the enum has gaps.
+        // The bounds are member values, so the clamped result is a defined member.
         value = (T)Enum.ToObject(typeof(T), iMin);
       }
       else
@@ -66,10 +64,10 @@ namespace QUAMERA.HMES
     /// </summary>
     public static T Clamp<T>(this T value)
     {
-      // Same index-based bounds as the ref overload; an enum with members 10, 20 and 30 gives a
-      // range of 0 to 2.
-      Int32 iMin = Enum.GetValues(typeof(T)).GetLowerBound(0);
-      Int32 iMax = Enum.GetValues(typeof(T)).GetUpperBound(0);
+      // Same value-based bounds as the ref overload; an enum with members 10, 20 and 30 gives a
+      // range of 10 to 30.
+      Int32 iMin = Enum.GetValues(typeof(T)).Cast<Object>().Select(v => Convert.ToInt32(v)).DefaultIfEmpty().Min();
+      Int32 iMax = Enum.GetValues(typeof(T)).Cast<Object>().Select(v => Convert.ToInt32(v)).DefaultIfEmpty().Max();
 
       if (Convert.ToInt32(value) < iMin)
       {
