@@ -376,7 +376,10 @@ namespace QUAMERA.HMES.FileFormats.Dem
                 {
                 //
                 //additianal step, attempt to derive based on width & length properties
-                iValue = ( int ) ( lFileLength / ( ( long ) m_iWidth * m_iLength ) );
+                long lCells = ( long ) m_iWidth * m_iLength;
+                if ( cAcronymValue.Search( "NCOLS", out int iCols, 0 ) && cAcronymValue.Search( "NROWS", out int iRows, 0 ) && iCols > 0 && iRows > 0 )
+                    lCells = ( long ) iCols * iRows;
+                iValue = ( int ) ( lFileLength / lCells );
                 if ( iValue == 1 )                          // 8 bits is BYTE
                     iSampleTypeDataSize = 1;
                 else if ( iValue == 2 )                    // 16 bits is SHORT
@@ -397,9 +400,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
                 ErrorManager.SetError( Properties.Resources.zFileFormatsDemBIL_Error_NcolsMissing );
                 return false;
                 }
-            // NCOLS and NROWS replace the square guess only here, after NBITS has been resolved.
-            // Moving these reads above the NBITS step would change what the size derivation
-            // divides by.
+            // NCOLS and NROWS replace the square guess only here, after NBITS has been resolved;
+            // the size derivation above reads them itself.
             m_iWidth = iValue;
 
             //
@@ -450,7 +452,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
                             {
                             case 1: m_eImportDataType = EGTOPODataType.Byte;    break;
                             case 2: m_eImportDataType = EGTOPODataType.UShort;  break;
-                            case 4: m_eImportDataType = EGTOPODataType.USingle; break;
+                            case 4: m_eImportDataType = EGTOPODataType.Single;  break;
                             default:
                                 break;
                             }
