@@ -254,7 +254,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
 				return;
 			}
 
-			m_cGTOPO.SaveHeaderFile(m_cGTOPO.HeaderFilespec, m_cGTOPO.Width, m_cGTOPO.Length, m_cGTOPO.ImportByteOrder, m_cGTOPO.ImportDataType, m_cGTOPO.FileOffset);
+			m_cGTOPO.SaveHeaderFile(m_cGTOPO.HeaderFilespec, m_cGTOPO.Width, m_cGTOPO.Length, (FileLayout.EByteOrder)comboBoxEditByteOrder.SelectedIndex, m_cGTOPO.ImportDataType, m_cGTOPO.FileOffset);
 			ErrorManager.ShowErrorMsgbox();
 		}
 
