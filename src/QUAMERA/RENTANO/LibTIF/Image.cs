@@ -441,11 +441,11 @@ namespace QUAMERA.HMES.LibTIF
         // Values at or above -32768 use the default formatting, for example "-32768".
         if (m_fVoidValue < -32768f)
         {
-          zNODATA = m_fVoidValue.ToString("e9");
+          zNODATA = m_fVoidValue.ToString("e9", System.Globalization.CultureInfo.InvariantCulture);
         }
         else
         {
-          zNODATA = m_fVoidValue.ToString();
+          zNODATA = m_fVoidValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
           // The count is the string length, matching the variable-length ASCII registration in
