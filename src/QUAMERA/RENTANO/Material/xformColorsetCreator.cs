@@ -232,6 +232,8 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void simpleButtonPaste_Click(object sender, System.EventArgs e)
 	{
+		this.NewForm();
+
 		m_cColorset.CopyGradientList(m_listClipboard, m_listColorset);
 		this.ShowNewGradientList();
 	}
@@ -516,11 +518,20 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 
-		m_listColorset[m_iSelectedNode].StartIndex = (int)this.spinEditStartIndex.Value;
 		// NodeIndex is the pixel position of the node on the panel and StartIndex is its position
 		// on the color index range. Integer division truncates, so with index 1000 the node is
-		// drawn at 1000 / 64 = 15. This edit does not re-sort the list, so the typed index can
-		// place a node past one of its neighbours.
+		// drawn at 1000 / 64 = 15. This edit does not re-sort the list, so an index that would
+		// place the node on or past one of its neighbours is refused, as in dragging.
+		int iNodePos = (int)this.spinEditStartIndex.Value / PANEL_SCALAR;
+		int iStartNodePos = (m_iSelectedNode == 1) ? 1 : (int)m_listColorset[m_iSelectedNode - 1].NodeIndex + 1;
+		int iEndNodePos = (m_iSelectedNode == m_listColorset.Count - 1) ? PANEL_WIDTH - 1 : (int)m_listColorset[m_iSelectedNode + 1].NodeIndex - 1;
+		if (iNodePos < iStartNodePos || iNodePos > iEndNodePos)
+		{
+			this.ShowNodeProperties();
+			return;
+		}
+
+		m_listColorset[m_iSelectedNode].StartIndex = (int)this.spinEditStartIndex.Value;
 		m_listColorset[m_iSelectedNode].NodeIndex = (int)this.spinEditStartIndex.Value / PANEL_SCALAR;
 		m_cColorset.Create(m_listColorset);
 
