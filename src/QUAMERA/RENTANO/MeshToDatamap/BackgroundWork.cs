@@ -169,7 +169,8 @@ namespace QUAMERA.HMES.MeshToDatamap
                 }
             }
 
-            m_fAverageSpacing = totalspacing / total;
+            if (total > 0)
+                m_fAverageSpacing = totalspacing / total;
         }
     }
 
@@ -398,7 +399,7 @@ namespace QUAMERA.HMES.MeshToDatamap
 
             for (int index = 0; index < m_iElementCount; index++)
             {
-                // 0xFFFFFFFE, 0xFFFFFFFC, 0xFFFFFFF8, 0xFFFFFFF0 clear the lowest bits
+                // ~1, ~3, ~7, ~15 clear the lowest bits
                 // zero only rounds to whole number
                 switch (m_iJitterThreshold)
                 {
@@ -406,19 +407,18 @@ namespace QUAMERA.HMES.MeshToDatamap
                         m_faArray[index] = (int)(m_faArray[index] + 0.5f);
                         break;
                     case 1:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & 0xFFFFFFFE;
+                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~1;
                         break;
                     case 2:
                         // Example for threshold 2: 13.4 + 0.5 = 13.9, which becomes 13, and 13 &
-                        // ~3 = 12. The int and uint operands combine as long, and the result is
-                        // stored back as float.
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & 0xFFFFFFFC;
+                        // ~3 = 12. The result is stored back as float.
+                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~3;
                         break;
                     case 3:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & 0xFFFFFFF8;
+                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~7;
                         break;
                     case 4:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & 0xFFFFFFF0;
+                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~15;
                         break;
                     default:
                         m_faArray[index] = (int)(m_faArray[index] + 0.5f);
@@ -527,6 +527,7 @@ namespace QUAMERA.HMES.MeshToDatamap
             {
                 for (index_x = 0; index_x < m_iWidth; index_x++)
                 {
+                    vertexz_value = 0.0f;
                     // Linear scan for the first vertex whose X and Y exactly equal this cell's
                     // coordinates. Its Z is taken as the height.
                     for (index_arrayx = 0; index_arrayx < m_iVertexArraySize; index_arrayx++)
