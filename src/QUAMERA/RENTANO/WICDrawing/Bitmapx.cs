@@ -32,13 +32,15 @@ namespace QUAMERA.HMES.WICDrawing
                     // The Bitmap is built while the stream is still open, because a System.Drawing
                     // Bitmap read from a stream keeps using that stream.
                     cBmpSys = new Bitmap(cMemoryStream); //All test pass.
-                }
-                if (cBmpSys is not null)
-                {
-                    // Copying into a new Bitmap cuts its tie to the stream, which is disposed when
-                    // the using block ends, so the returned bitmap stays usable after that.
-                    cBitmap = new(cBmpSys);
-                    cBmpSys.Dispose();
+                    if (cBmpSys is not null)
+                    {
+                        // Copying into a new Bitmap cuts its tie to the stream, which is disposed when
+                        // the using block ends, so the returned bitmap stays usable after that.
+                        try
+                        { cBitmap = new(cBmpSys); }
+                        finally
+                        { cBmpSys.Dispose(); }
+                    }
                 }
                 return cBitmap;
             }
@@ -230,11 +232,10 @@ namespace QUAMERA.HMES.WICDrawing
         //--------------------------------------------------------------------------------
         public static void ResizeBitmapSource(ref BitmapSource bmpBitmapSource, int iNewWidth, int iNewHeight)
         {
-            // Width and Height are in device-independent units that depend on the image DPI, not
-            // pixels. At 96 DPI they match the pixel size; at other DPI values the scale factors
-            // and the result size in pixels will differ from the requested size.
-            double fSrcWidth = bmpBitmapSource.Width;
-            double fSrcHeight = bmpBitmapSource.Height;
+            // PixelWidth and PixelHeight are used so the scale factors give the requested size in
+            // pixels whatever the image DPI is.
+            double fSrcWidth = bmpBitmapSource.PixelWidth;
+            double fSrcHeight = bmpBitmapSource.PixelHeight;
             //
             double fScaleX = iNewWidth / fSrcWidth;
             double fScaleY = iNewHeight / fSrcHeight;
