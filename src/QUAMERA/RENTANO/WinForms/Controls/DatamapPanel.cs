@@ -349,6 +349,7 @@ namespace QUAMERA.HMES.WinForms.Controls {
             float fHeightPercent;
             int iZoomSourceWidth;
             int iZoomSourceHeight;
+            float fOldZoomFactor;
 
             if (Datamap.IsNullOrEmpty(m_cDatamapSource)) {
                 return;
@@ -357,6 +358,7 @@ namespace QUAMERA.HMES.WinForms.Controls {
             iSourceHeight = m_cDatamapSource.Length;
             iMaximumWidth = this.ClientSize.Width;
             iMaximumHeight = this.ClientSize.Height;
+            fOldZoomFactor = m_fZoomFactor;
             if (m_eZoomMode == EZoomMode.ZoomToFit) {
                 fWidthPercent = 100.0f * ((float)iMaximumWidth / iSourceWidth);
                 fHeightPercent = 100.0f * ((float)iMaximumHeight / iSourceHeight);
@@ -422,11 +424,11 @@ namespace QUAMERA.HMES.WinForms.Controls {
                 m_nCanPanUpDown = false;
                 m_iPanUpDownMaximum = 0;
             }
-            // The old pan offset is scaled by the new zoom factor and then clamped into the new
-            // range. This keeps the offset between 0 and the maximum even when the zoom changes,
+            // The old pan offset is converted from the old zoom to the new zoom and then clamped
+            // into the new range. This keeps the offset between 0 and the maximum even when the zoom changes,
             // so the source index in DrawZoomDatamap never starts past the image.
-            m_iPanLeftOffset = (int)(m_iPanLeftOffset * m_fZoomFactor);
-            m_iPanTopOffset = (int)(m_iPanTopOffset * m_fZoomFactor);
+            m_iPanLeftOffset = (int)(m_iPanLeftOffset * fOldZoomFactor * m_fZoomFactorInverse);
+            m_iPanTopOffset = (int)(m_iPanTopOffset * fOldZoomFactor * m_fZoomFactorInverse);
             if (m_iPanLeftOffset < 0) {
                 m_iPanLeftOffset = 0;
             }
@@ -799,9 +801,9 @@ namespace QUAMERA.HMES.WinForms.Controls {
             m_iMouseYCoordinate = Y + m_iPanTopOffset - m_iPadZoomCenterY;
             m_iMouseXCoordinate = (int)(m_iMouseXCoordinate * m_fZoomFactor);
             m_iMouseYCoordinate = (int)(m_iMouseYCoordinate * m_fZoomFactor);
-            // This reads m_cDatamapSource without a null check, so it depends on Initialize having
-            // set a datamap.
-            if (m_iMouseXCoordinate < 0 || m_iMouseYCoordinate < 0 || m_iMouseXCoordinate >= m_cDatamapSource.Width || m_iMouseYCoordinate >= m_cDatamapSource.Length) {
+            // Without a datamap set by Initialize, the position also reports -1, -1 with a value
+            // of 0.
+            if (m_cDatamapSource == null || m_iMouseXCoordinate < 0 || m_iMouseYCoordinate < 0 || m_iMouseXCoordinate >= m_cDatamapSource.Width || m_iMouseYCoordinate >= m_cDatamapSource.Length) {
                 m_iMouseXCoordinate = -1;
                 m_iMouseYCoordinate = -1;
                 m_fMouseXYDatamapValue = 0.0f;
