@@ -816,8 +816,8 @@ namespace QUAMERA.HMES.Settings
             m_eTypeTerrainStackFolder = GetType(m_zSettingsTerrainStackFolder);
             m_eTypeTextureFolder = GetType(m_zSettingsTextureFolder);
 
-            // For Fixed folders the configured path replaces the remembered one, so the Current
-            // field always mirrors the setting; Memory and Relative keep the Current value as is.
+            // For Fixed and Relative folders the configured path replaces the remembered one, so
+            // the Current field always mirrors the setting; Memory keeps the Current value as is.
             m_zCurrentBrushFolder = SetFixed(m_eTypeBrushFolder, m_zSettingsBrushFolder, m_zCurrentBrushFolder);
             m_zCurrentColorsetFolder = SetFixed(m_eTypeColorsetFolder, m_zSettingsColorsetFolder, m_zCurrentColorsetFolder);
             m_zCurrentDeviceFolder = SetFixed(m_eTypeDeviceFolder, m_zSettingsDeviceFolder, m_zCurrentDeviceFolder);
@@ -1090,7 +1090,7 @@ namespace QUAMERA.HMES.Settings
         /// <returns>the module folder depending on the setting</returns>
         private static String SetFixed(EFolderType eType, String zSetting, String zCurrent)
         {
-            if (eType == EFolderType.Fixed)
+            if (eType == EFolderType.Fixed || eType == EFolderType.Relative)
             {
                 return zSetting;
             }
