@@ -118,7 +118,11 @@ namespace QUAMERA.HMES.Settings
             Viewer.ViewerGrid.Visible = checkEditGrid2DDoShowGrid.Checked;
             // This reads the index back into the enum, so it depends on the list order set up when
             // the sheet was loaded.
+            bool scaleChanged = Grids.DefaultScale != (Grids.EGridDefaultScale)comboBoxEditGrid3DDefaultScale.SelectedIndex;
             Grids.DefaultScale = (Grids.EGridDefaultScale)comboBoxEditGrid3DDefaultScale.SelectedIndex;
+            // The home grid is reset only after the new default scale is stored.
+            if (scaleChanged)
+                Grids.HomeGrid.ResetProperties();
             Grids.HomeGrid.IsVisible = checkEditGrid3DDoShowGrid.Checked;
             Grids.ColorOrigin = checkEditGrid3DDoColorOrigin.Checked;
 
@@ -144,12 +148,11 @@ namespace QUAMERA.HMES.Settings
 
         /// <summary>
         /// This runs on every change of the index, including the one made while the sheet is
-        /// loaded. It resets the home grid at once, not when the sheet is saved, so choosing a
-        /// scale and then cancelling still resets the grid.
+        /// loaded. The home grid is reset when the sheet is saved, not here, so choosing a
+        /// scale and then cancelling leaves the grid as it was.
         /// </summary>
         private void comboBoxEditGrid3DDefaultScale_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Grids.HomeGrid.ResetProperties();
         }
 
         /// <summary>
