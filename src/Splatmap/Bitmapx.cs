@@ -432,12 +432,12 @@ namespace QUAMERA.HMES.Splatmap
                         case Common.ESplatBlendMode.Solid:
                             // Ties go to red, then green, then blue. The last branch is reached
                             // only when Ch4 is strictly the largest.
-                            if ((Ch3 >= Ch2) && (Ch3 >= Ch1) && (Ch3 >= Ch4)) { Ch3 = 255; Ch2 = 0; Ch1 = 0; Ch4 = 255; }
-                            else if ((Ch2 >= Ch3) && (Ch2 >= Ch1) && (Ch2 >= Ch4)) { Ch3 = 0; Ch2 = 255; Ch1 = 0; Ch4 = 255; }
-                            else if ((Ch1 >= Ch3) && (Ch1 >= Ch2) && (Ch1 >= Ch4)) { Ch3 = 0; Ch2 = 0; Ch1 = 255; Ch4 = 255; }
-                            else { Ch3 = 255; Ch2 = 255; Ch1 = 0; Ch4 = 255; }
-                            // Every Solid branch sets Ch4 to 255, so the sum below is always at
-                            // least 255 and K is 0 for every pixel in this mode.
+                            if ((Ch3 >= Ch2) && (Ch3 >= Ch1) && (Ch3 >= Ch4)) { Ch3 = 255; Ch2 = 0; Ch1 = 0; Ch4 = 0; }
+                            else if ((Ch2 >= Ch3) && (Ch2 >= Ch1) && (Ch2 >= Ch4)) { Ch3 = 0; Ch2 = 255; Ch1 = 0; Ch4 = 0; }
+                            else if ((Ch1 >= Ch3) && (Ch1 >= Ch2) && (Ch1 >= Ch4)) { Ch3 = 0; Ch2 = 0; Ch1 = 255; Ch4 = 0; }
+                            else { Ch3 = 0; Ch2 = 0; Ch1 = 0; Ch4 = 255; }
+                            // Every Solid branch sets exactly one plane to 255, so the sum below is
+                            // always 255 and K is 0 for every pixel in this mode.
                             MaskPixels[Index + 0] = (byte)Ch1;
                             MaskPixels[Index + 1] = (byte)Ch2;
                             MaskPixels[Index + 2] = (byte)Ch3;
