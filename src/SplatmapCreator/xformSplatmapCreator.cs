@@ -359,7 +359,8 @@ namespace QUAMERA.HMES.SplatmapCreator
             switch (Common.eBitmapFileFormat)
             {
                 case Common.EBitmapFileFormat.Bpp24RGB:
-                case Common.EBitmapFileFormat.Bpp32RGBAK:
+                case Common.EBitmapFileFormat.Bpp32RGBA:
+                    Bitmapx.Dispose(ref m_bitmapBufferMask4);
                     m_bitmapBufferMask4 = Bitmapx.NewBitmap(m_bitmapMask4);
                     pictureEditMask4.Image = m_bitmapBufferMask4;
                     pictureEditMask4.Refresh();
@@ -1207,19 +1208,19 @@ namespace QUAMERA.HMES.SplatmapCreator
             buttonEditMask1File.Enabled = nEnabled;
             simpleButtonMask1FlipHorizontal.Enabled = nEnabled;
             simpleButtonMask1FlipVertical.Enabled = nEnabled;
-            simpleButtonMask1Rotate90.Enabled = nEnabled;
+            simpleButtonMask1Rotate90.Enabled = nEnabled && (m_bitmapMask1 == null || m_bitmapMask1.Width == m_bitmapMask1.Height);
             buttonEditMask2File.Enabled = nEnabled;
             simpleButtonMask2FlipHorizontal.Enabled = nEnabled;
             simpleButtonMask2FlipVertical.Enabled = nEnabled;
-            simpleButtonMask2Rotate90.Enabled = nEnabled;
+            simpleButtonMask2Rotate90.Enabled = nEnabled && (m_bitmapMask2 == null || m_bitmapMask2.Width == m_bitmapMask2.Height);
             buttonEditMask3File.Enabled = nEnabled;
             simpleButtonMask3FlipHorizontal.Enabled = nEnabled;
             simpleButtonMask3FlipVertical.Enabled = nEnabled;
-            simpleButtonMask3Rotate90.Enabled = nEnabled;
+            simpleButtonMask3Rotate90.Enabled = nEnabled && (m_bitmapMask3 == null || m_bitmapMask3.Width == m_bitmapMask3.Height);
             buttonEditMask4File.Enabled = nEnabled;
             simpleButtonMask4FlipHorizontal.Enabled = nEnabled;
             simpleButtonMask4FlipVertical.Enabled = nEnabled;
-            simpleButtonMask4Rotate90.Enabled = nEnabled;
+            simpleButtonMask4Rotate90.Enabled = nEnabled && (m_bitmapMask4 == null || m_bitmapMask4.Width == m_bitmapMask4.Height);
             buttonEditOutputFile.Enabled = nEnabled;
             checkButtonOutputViewRGB.Enabled = nEnabled;
             checkButtonOutputViewA.Enabled = nEnabled;
@@ -1258,6 +1259,7 @@ namespace QUAMERA.HMES.SplatmapCreator
                     labelControlMask4StatisticsValue.Visible = false;
                     labelControlMask4Information.Text = QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_LabelInfoMask4_Mask12;
                     labelControlMask4Information.Visible = true;
+                    pictureEditMask4.AllowDrop = false;
                     checkButtonOutputViewA.Visible = false;
                     checkButtonOutputViewK.Visible = false;
                     break;
@@ -2798,6 +2800,8 @@ namespace QUAMERA.HMES.SplatmapCreator
             bitmapSave = Bitmapx.NewBitmap(m_bitmapOutput.Width, m_bitmapOutput.Height, PixelFormat.Format32bppArgb);
             if (bitmapSave == null)
             {
+                ProgressPanelHide();
+                EnableForm();
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Msg_SaveSplatmapFailure);
                 return;
             }
@@ -2807,6 +2811,8 @@ namespace QUAMERA.HMES.SplatmapCreator
             if (bitmapSaveA == null)
             {
                 Bitmapx.Dispose(ref bitmapSave);
+                ProgressPanelHide();
+                EnableForm();
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Msg_SaveSplatmapFailure);
                 return;
             }
@@ -2817,6 +2823,8 @@ namespace QUAMERA.HMES.SplatmapCreator
             {
                 Bitmapx.Dispose(ref bitmapSave);
                 Bitmapx.Dispose(ref bitmapSaveA);
+                ProgressPanelHide();
+                EnableForm();
                 MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFormSplatmapCreator_Msg_SaveSplatmapFailure);
                 return;
             }
