@@ -376,10 +376,10 @@ internal class StatisticsProperties {
         get {
             long bytes;
             if(m_cTerrain == null) {
-                // Computed on its own from 22 bytes per vertex and 12 per triangle, not from the
+                // Computed on its own from 36 bytes per vertex and 6 per triangle, not from the
                 // Array getters above, so it must be changed separately. For example, 1,000
-                // vertices and 1,800 triangles give 22,000 + 21,600 = 43,600 bytes.
-                bytes = (m_cDatamap.Vertices * 22L) + (m_cDatamap.Triangles * 12L); // Default minimum.
+                // vertices and 1,800 triangles give 36,000 + 10,800 = 46,800 bytes.
+                bytes = (m_cDatamap.Vertices * 36L) + (m_cDatamap.Triangles * 6L); // Default minimum.
             }
             else {
                 bytes = m_cTerrain.MemoryUseTotal;
