@@ -411,6 +411,8 @@ namespace QUAMERA.HMES.TileCreator
 			DisposeBitmaps();
 
 			// Clean-up
+			m_timerTransition.Stop();
+			m_timerTransition.Dispose();
 			m_transitionManager.Dispose();
 		}
 
@@ -523,7 +525,7 @@ namespace QUAMERA.HMES.TileCreator
 
 		/// <summary>
 		/// The grayscale conversion changes m_imageSource itself, so tiles saved afterwards are
-		/// gray as well. Only the preview base is rebuilt, and the grid lines are not redrawn here.
+		/// gray as well. The preview base is rebuilt and the grid lines are redrawn on it.
 		/// </summary>
 		private void simpleButtonSourceConvertToGray_Click(object sender, EventArgs e)
 		{
@@ -540,7 +542,7 @@ namespace QUAMERA.HMES.TileCreator
 
 
 			// Show new preview
-			pictureEditOutput.Image = m_bitmapPictureEdit;
+			BitmapDrawTileLines();
 
 
 			// Update form variables
