@@ -171,7 +171,7 @@ namespace QUAMERA.HMES.Utilities.MaxRenamer
 			{
 				// Iterate through all the files in the folder.
 
-				IEnumerable<string> files = Directory.EnumerateFiles(zFolder, "*", SearchOption.TopDirectoryOnly);
+				IEnumerable<string> files = Directory.GetFiles(zFolder, "*", SearchOption.TopDirectoryOnly);
 				Int32 nFilesRenamed = 0;
 
 				foreach (string zSourceFilePath in files)
