@@ -384,7 +384,7 @@ namespace QUAMERA.HMES.WICImage
                 // BmpBitmapEncoder accepts only one frame.
                 encoder.Frames.Add(BitmapFrame.Create(bitmapSource));
                 encoder.Save(memory);
-                gdiBitmap = new WIN.Bitmap(memory);
+                gdiBitmap = new WIN.Bitmap(new MemoryStream(memory.ToArray()));
             }
 
             return gdiBitmap;
@@ -397,7 +397,7 @@ namespace QUAMERA.HMES.WICImage
         /// </summary>
         public static void CopyBitmapSourceToWriteableBitmap(ref System.Windows.Media.Imaging.BitmapSource bitmapSource, ref WriteableBitmap writeableBitmap)
         {
-            Int32 stride = bitmapSource.PixelWidth * (bitmapSource.Format.BitsPerPixel + 7) / 8;
+            Int32 stride = (Int32)(((Int64)bitmapSource.PixelWidth * bitmapSource.Format.BitsPerPixel + 7) / 8);
             Byte[] pixels = new Byte[stride * bitmapSource.PixelHeight];
             bitmapSource.CopyPixels(pixels, stride, 0);
 
@@ -426,7 +426,8 @@ namespace QUAMERA.HMES.WICImage
                 // the using block ends, so a deferred decode would read a closed stream.
                 bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                 // The encoder has just written to the stream, leaving its position at the end.
-                // BitmapImage is expected to read from the stream's current state.
+                // The position is moved back to the start so BitmapImage reads the whole image.
+                memory.Position = 0;
                 bitmapImage.StreamSource = memory;
                 bitmapImage.EndInit();
                 // Freezing makes the image read-only and allows it to be used from threads other
@@ -453,7 +454,7 @@ namespace QUAMERA.HMES.WICImage
                 BmpBitmapEncoder encoder = new BmpBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(writeableBitmap));
                 encoder.Save(memory);
-                gdiBitmap = new WIN.Bitmap(memory);
+                gdiBitmap = new WIN.Bitmap(new MemoryStream(memory.ToArray()));
             }
 
             return gdiBitmap;
