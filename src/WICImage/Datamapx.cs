@@ -571,8 +571,13 @@ static internal class Datamapx
     if (fMin < Normalmap.Common.Normalize.s_MinHeight || fMax > Normalmap.Common.Normalize.s_MaxHeight)
     {
       // The range is taken before the no-data samples are replaced. A flat map (fMax == fMin)
-      // gives a zero divisor below.
+      // uses a divisor of one, so every sample maps to the lowest height.
       Single fHeightRange = fMax - fMin;
+
+      if (fHeightRange == 0.0f)
+      {
+        fHeightRange = 1.0f;
+      }
 
       for (x = 0; x < iLength2; x++)
       {
