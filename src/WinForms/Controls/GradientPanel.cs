@@ -141,6 +141,7 @@ namespace QUAMERA.HMES.WinForms.Controls
 			}
 
 			// Draw
+			if (this.ClientRectangle.Width <= 0 || this.ClientRectangle.Height <= 0) return;
 			if (!m_nDoMirror) {
 				// The brush spans the whole client rectangle, so the gradient runs edge to edge in
 				// the chosen direction.
