@@ -354,17 +354,17 @@ namespace QUAMERA.HMES.WinForms.Painter
                 e = (double)iDatamapWidth / (double)iDatamapLength;
             }
 
-            // The fitted image takes the smaller client dimension as its full size and scales the
-            // other one by e. In an 800 by 600 client with e = 0.5, the image is 300 wide and 600
-            // high.
-            if (iClientWidth <= iClientHeight)
+            // The fitted image fills whichever client dimension limits it and scales the other to
+            // keep the datamap's aspect. In an 800 by 600 client with a 1000 by 500 map, the image
+            // is 800 wide and 400 high.
+            if ((double)iClientWidth * iDatamapLength <= (double)iClientHeight * iDatamapWidth)
             {
                 m_iZoomToFitBitmapWidth = iClientWidth;
-                m_iZoomToFitBitmapHeight = (int)((double)iClientWidth * e);
+                m_iZoomToFitBitmapHeight = (int)((double)iClientWidth * iDatamapLength / iDatamapWidth);
             }
             else
             {
-                m_iZoomToFitBitmapWidth = (int)((double)iClientHeight * e);
+                m_iZoomToFitBitmapWidth = (int)((double)iClientHeight * iDatamapWidth / iDatamapLength);
                 m_iZoomToFitBitmapHeight = iClientHeight;
             }
 
