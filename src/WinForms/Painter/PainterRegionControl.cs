@@ -228,10 +228,10 @@ namespace QUAMERA.HMES.WinForms.Painter
             CalculateZoomToFit();
             CalculateZoom100Pan();
 
+            Clear();
+
             ChangePointerMode();
             ChangeZoomMode();
-
-            Clear();
         }
 
         public void Clear()
@@ -366,16 +366,16 @@ namespace QUAMERA.HMES.WinForms.Painter
                 fAspectRatio = (double)iImageWidth / (double)iImageHeight;
             }
 
-            // The shorter client side sets the bitmap's full dimension, and the other side is
-            // scaled by the aspect ratio.
-            if (iClientWidth <= iClientHeight)
+            // The client side that limits the fit sets the bitmap's full dimension, and the other
+            // side is scaled by the image's aspect ratio.
+            if ((long)iClientWidth * iImageHeight <= (long)iClientHeight * iImageWidth)
             {
                 m_iZoomToFitBitmapWidth = iClientWidth;
-                m_iZoomToFitBitmapHeight = (int)(iClientWidth * fAspectRatio);
+                m_iZoomToFitBitmapHeight = (int)((long)iClientWidth * iImageHeight / iImageWidth);
             }
             else
             {
-                m_iZoomToFitBitmapWidth = (int)(iClientHeight * fAspectRatio);
+                m_iZoomToFitBitmapWidth = (int)((long)iClientHeight * iImageWidth / iImageHeight);
                 m_iZoomToFitBitmapHeight = iClientHeight;
             }
 
