@@ -102,9 +102,14 @@ namespace QUAMERA.HMES.WinForms.Painter
             // set to defaults (must go after Initialize)
             this.checkButtonBrushColorBlack.Checked = true;
             // Events are still blocked here, so these defaults change only the buttons. The
-            // painter keeps the brush and zoom values it already has.
+            // painter is given the matching brush and zoom values directly below.
             this.checkButtonBrushShapeSquare.Checked = true;
             this.checkButtonZoomToFit.Checked = true;
+            this.spinEditBrushColor.Value = 0;
+            painterMaskControlMain.BrushColor = 0;
+            painterMaskControlMain.BrushSize = (int)this.spinEditBrushSize.Value;
+            painterMaskControlMain.BrushBlend = (int)this.spinEditBrushBlend.Value;
+            painterMaskControlMain.ZoomMode = PainterMaskControl.EZoomMode.ZoomToFit;
 
             //------------------------------
             m_nDoBlockEvents = false;
@@ -147,6 +152,7 @@ namespace QUAMERA.HMES.WinForms.Painter
         private void checkButtonBrushColorBlack_CheckedChanged(object sender, EventArgs e)
         {
             if (m_nDoBlockEvents) return;
+            if (!this.checkButtonBrushColorBlack.Checked) return;
             // Setting the spin value below would fire spinEditBrushColor_ValueChanged. Raising the
             // flag stops that handler from writing the same colour a second time. The flag is
             // cleared again before returning.
@@ -162,6 +168,7 @@ namespace QUAMERA.HMES.WinForms.Painter
         private void checkButtonBrushColorDarkGrey_CheckedChanged(object sender, EventArgs e)
         {
             if (m_nDoBlockEvents) return;
+            if (!this.checkButtonBrushColorDarkGrey.Checked) return;
             m_nDoBlockEvents = true;
 
             this.spinEditBrushColor.Value = 25;
@@ -174,6 +181,7 @@ namespace QUAMERA.HMES.WinForms.Painter
         private void checkButtonBrushColorGrey_CheckedChanged(object sender, EventArgs e)
         {
             if (m_nDoBlockEvents) return;
+            if (!this.checkButtonBrushColorGrey.Checked) return;
             m_nDoBlockEvents = true;
 
             this.spinEditBrushColor.Value = 50;
@@ -186,6 +194,7 @@ namespace QUAMERA.HMES.WinForms.Painter
         private void checkButtonBrushColorLightGrey_CheckedChanged(object sender, EventArgs e)
         {
             if (m_nDoBlockEvents) return;
+            if (!this.checkButtonBrushColorLightGrey.Checked) return;
             m_nDoBlockEvents = true;
 
             this.spinEditBrushColor.Value = 75;
@@ -198,6 +207,7 @@ namespace QUAMERA.HMES.WinForms.Painter
         private void checkButtonBrushColorWhite_CheckedChanged(object sender, EventArgs e)
         {
             if (m_nDoBlockEvents) return;
+            if (!this.checkButtonBrushColorWhite.Checked) return;
             m_nDoBlockEvents = true;
 
             this.spinEditBrushColor.Value = 100;
