@@ -116,7 +116,7 @@ namespace QUAMERA.HMES.WinForms.Painter
 
 		private void checkButtonBrushColorRed_CheckedChanged(object sender, EventArgs e)
 		{
-			if(m_nDoBlockEvents) return;
+			if(m_nDoBlockEvents || !checkButtonBrushColorRed.Checked) return;
 			// The value is ARGB with full alpha (0xff) in the top byte.
 			painterRegionControlMain.BrushColor = 0xffff0000;
 			return;
@@ -124,21 +124,21 @@ namespace QUAMERA.HMES.WinForms.Painter
 
 		private void checkButtonBrushColorGreen_CheckedChanged(object sender, EventArgs e)
 		{
-			if(m_nDoBlockEvents) return;
+			if(m_nDoBlockEvents || !checkButtonBrushColorGreen.Checked) return;
 			painterRegionControlMain.BrushColor = 0xff00ff00;
 			return;
 		}
 
 		private void checkButtonBrushColorBlue_CheckedChanged(object sender, EventArgs e)
 		{
-			if(m_nDoBlockEvents) return;
+			if(m_nDoBlockEvents || !checkButtonBrushColorBlue.Checked) return;
 			painterRegionControlMain.BrushColor = 0xff0000ff;
 			return;
 		}
 
 		private void checkButtonBrushColorBlack_CheckedChanged(object sender, EventArgs e)
 		{
-			if(m_nDoBlockEvents) return;
+			if(m_nDoBlockEvents || !checkButtonBrushColorBlack.Checked) return;
 			painterRegionControlMain.BrushColor = 0xff000000;
 			return;
 		}
