@@ -443,8 +443,8 @@ namespace QUAMERA.HMES.WinForms.Preview
 			// recalculated later. Normalized display of the modified map therefore uses the source
 			// range.
 			m_cColorset.SetAutoRangeScaler(m_cDatamapSource.Low, m_cDatamapSource.High);
-			// The back buffer matches the client size at initialize time. Nothing shown resizes it
-			// when the control size changes.
+			// The back buffer matches the client size at initialize time. Draw recreates it when
+			// the control size changes.
 			m_cBackBuffer.Create(ClientRectangle.Width, ClientRectangle.Height);
 
 			Clear();
@@ -513,6 +513,14 @@ namespace QUAMERA.HMES.WinForms.Preview
 			// buffer.
 			if(Datamap.IsNullOrEmpty(m_cDatamapSource))	{ return; }
 			if(m_cBackBuffer == null)						{ return; }
+
+			// A resized control gets a back buffer and zoom values that match its new client size.
+			if(m_cBackBuffer.Width != ClientRectangle.Width || m_cBackBuffer.Height != ClientRectangle.Height)
+			{
+				m_cBackBuffer.Release();
+				m_cBackBuffer.Create(ClientRectangle.Width, ClientRectangle.Height);
+				CalculateZoomPercent();
+			}
 			if(!m_cBackBuffer.IsValid)						{ return; }
 
 			// Clearing first removes pixels from the previous zoom or pan that the new draw area
