@@ -314,6 +314,7 @@ namespace
          // Don't continue if no item is selected in the combo box.
          if (comboBoxEditPresets.SelectedIndex < 0)
          {
+            m_nDoBlockEvents = false;
             return;
          }
 
