@@ -159,8 +159,9 @@ namespace HMES.Tests
             Datamap cDilated = Run(new DilateDevice());
             Datamap cEroded = Run(new ErodeDevice(), RampWithSpike());
 
-            Assert.Equal(Ramp(1, 1), cDilated.Array[0][0]);
-            Assert.Equal(Ramp(7, 5), cEroded.Array[6][8]);
+            // The default five passes build on each other, so they reach five cells away.
+            Assert.Equal(Ramp(5, 5), cDilated.Array[0][0]);
+            Assert.Equal(Ramp(3, 1), cEroded.Array[6][8]);
         }
 
         [Fact]
