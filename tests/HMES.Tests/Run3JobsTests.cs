@@ -207,9 +207,9 @@ namespace HMES.Tests
         {
             Datamap cDatamap = Run(new SinewaveDevice { XWaveCount = 4, YWaveCount = 4, XWaveAmplitude = 2, YWaveAmplitude = 2 });
 
-            // At (5, 5) the X wave is at a zero of its cosine, the Y wave shifts x by 2 sin(2 pi 4 * 5 / L).
+            // At (5, 5) the X wave is at a peak of its sine and shifts y by 2, the Y wave shifts x by 2 sin(2 pi 4 * 5 / L).
             float fX = 5.0f + 2.0f * (float)Math.Sin(2.0 * Math.PI * 4 * 5 / L);
-            Assert.Equal(Ramp(0, 5) + 2.0f * fX, cDatamap.Array[5][5], 3);
+            Assert.Equal(Ramp(0, 7) + 2.0f * fX, cDatamap.Array[5][5], 3);
         }
 
         [Fact]
