@@ -224,7 +224,8 @@ namespace HMES.Tests
         [Fact]
         public void SpinTurnsTheMapAboutItsCentre()
         {
-            Datamap cDatamap = Run(new SpinDevice(), NewDatamap(Ramp, 33, 33));
+            // At the default angle of 0 there is no spin, so an angle is given.
+            Datamap cDatamap = Run(new SpinDevice { Angle = 90.0f }, NewDatamap(Ramp, 33, 33));
 
             Assert.Equal(Ramp(16, 16), cDatamap.Array[16][16], 3);
             Assert.NotEqual(Ramp(16, 4), cDatamap.Array[4][16]);
