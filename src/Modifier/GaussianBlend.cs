@@ -127,7 +127,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 // Each weight comes from the distance between tap centres and is scaled by
                 // strength.
-                fDistanceFromCenter = Filter.Interpolate.GaussianAlpha((float)iRadius + 0.5f, (float)x2 + 0.5f, fSigma, fSigma2);
+                fDistanceFromCenter = Filter.Interpolate.GaussianAlpha((float)iRadius + 0.5f, (float)x2 + 0.5f, (float)iRadius + 0.5f, fSigma2);
 
                 faMatrix[x2] = fDistanceFromCenter * fFactorTotal;
             }
