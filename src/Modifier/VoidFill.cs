@@ -1960,8 +1960,8 @@ namespace QUAMERA.HMES.Modifier
         }
             
         /// <summary>
-        /// Copies proxy heights into cells that exactly equal fVoidValue. Cells below the void
-        /// value are not replaced, unlike the &lt;= test in the other fills.
+        /// Copies proxy heights into cells at or below fVoidValue, the same &lt;= test as the other
+        /// fills.
         /// </summary>
         public bool Proxy(Datamap cDatamap, Datamap cProxy, float fVoidValue)
         {
@@ -2001,7 +2001,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 for (x = 0; x < iWidth; x++)
                 {
-                    if (faArray[y][x] == fVoidValue)
+                    if (faArray[y][x] <= fVoidValue)
                     {
                         faArray[y][x] = faProxy[y][x];
                     }
@@ -2048,7 +2048,7 @@ namespace QUAMERA.HMES.Modifier
             {
                 for (x = 0; x < iWidth; x++)
                 {
-                    if (faArray[y][x] == fVoidValue)
+                    if (faArray[y][x] <= fVoidValue)
                     {
                         faArray[y][x] = faProxy[(int)(y * dScaleY)][(int)(x * dScaleX)];
                     }
