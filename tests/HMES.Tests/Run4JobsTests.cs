@@ -80,8 +80,9 @@ namespace HMES.Tests
                 Assert.Equal(0.0f, cDevice.BeachMask.Array[16][x]);
                 Assert.Equal(faBefore[16][x], cDatamap.Array[16][x]);
             }
-            // Inside it the smoothed copy takes over and the ripple flattens out.
-            Assert.Equal(100.0f, cDevice.BeachMask.Array[16][22]);
+            // Inside it the smoothed copy takes over and the ripple flattens out. The even blur
+            // kernel's weights add up to 1 only within float rounding, as on the threaded path.
+            Assert.Equal(100.0f, cDevice.BeachMask.Array[16][22], 3);
             Assert.True(Math.Abs(cDatamap.Array[16][22] - cDatamap.Array[17][22]) < 0.5f);
         }
 
