@@ -119,6 +119,15 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void GaussianBlurKeepsAnEvenSlopeInPlace()
+        {
+            Datamap cDatamap = Run(new BlurDevice { BlurStyle = QUAMERA.HMES.Modifier.Blur.EBlurStyle.Gaussian, Radius = 2, Strength = 80 });
+
+            // An even kernel averages a straight slope back to itself away from the edges.
+            Assert.Equal(Ramp(6, 5), cDatamap.Array[5][6], 3);
+        }
+
+        [Fact]
         public void BrightnessAddsItsValueUpToTheCeiling()
         {
             Datamap cDatamap = Run(new BrightnessDevice { BrightnessValue = 20 }, RampWithSpike());
