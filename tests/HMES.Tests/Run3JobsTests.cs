@@ -278,6 +278,17 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void BasicMathDivideByZeroLeavesNoNaN()
+        {
+            BasicMathDevice cDevice = new BasicMathDevice { BasicMathType = QUAMERA.HMES.Modifier.BasicMath.EBasicMathType.Divide };
+            Datamap cDatamap = Run(cDevice, NewDatamap((x, y) => x * 5.0f));
+
+            // The default value of 0 gives 0 / 0 on the zero heights, held to the floor.
+            Assert.Equal(0.0f, cDatamap.Array[3][0]);
+            Assert.Equal(100.0f, cDatamap.Array[3][1]);
+        }
+
+        [Fact]
         public void BiasGainLevelWithMoreGainSteepensTheSlope()
         {
             BiasGainLevelDevice cDevice = new BiasGainLevelDevice();
