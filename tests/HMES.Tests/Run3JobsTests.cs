@@ -480,6 +480,16 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void FlattenEdgesOnANarrowMapHoldsTheEdgeToHalfItsWidth()
+        {
+            // An edge of 10 fits half the length of 40 but not half the width of 8.
+            Datamap cDatamap = Run(new FlattenEdgesDevice { EdgeWidth = 10 }, NewDatamap(Ramp, 8, 40));
+
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[20][0]);
+            Assert.Equal(Ramp(0, 0), cDatamap.Array[20][7]);
+        }
+
+        [Fact]
         public void FloodLevelRaisesEverythingBelowTheLevelAboveTheLowest()
         {
             Datamap cDatamap = Run(new FloodLevelDevice { FloodLevelValue = 10.0f });
