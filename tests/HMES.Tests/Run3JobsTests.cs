@@ -621,6 +621,17 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void VoidFillLerpFillsAVoidCornerBelowTheVoidValue()
+        {
+            // A no-data corner of -5 under the void value of 0, as an import may leave it.
+            Datamap cDatamap = NewDatamap((x, y) => x == 0 && y == 0 ? -5.0f : Ramp(x, y));
+            Run(new VoidFillDevice { VoidFillType = QUAMERA.HMES.Modifier.VoidFill.EVoidFillType.Lerp1H }, cDatamap);
+
+            // The corner takes the mean of the nearest valid cells along its row and its column.
+            Assert.Equal((Ramp(1, 0) + Ramp(0, 1)) / 2.0f, cDatamap.Array[0][0]);
+        }
+
+        [Fact]
         public void VoidFillAndVoidFixDialogsOpenAndOKKeepsTheSettings()
         {
             QUAMERA.HMES.Settings.Modifiers.Defaults();
