@@ -254,10 +254,8 @@ namespace QUAMERA.HMES.Filter
                             bFlowOK = true;
                             for( iSlope = 1 ; iSlope < 9 ; iSlope++ )
                             {
-                                // Only the linear index is checked, so on the left or right edge a
-                                // neighbour can wrap onto the far side of the row above or below.
                                 iNeighbor = (iY + y9o[iSlope]) * iWidth + (iX + x9o[iSlope]);
-                                if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax )
+                                if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax && iX + x9o[iSlope] >= 0 && iX + x9o[iSlope] < iWidth )
                                 {
                                     iNeighborSlope = baSlopeArray[iNeighbor];
                                     // True only if the neighbour's down code points into this
@@ -277,7 +275,7 @@ namespace QUAMERA.HMES.Filter
                                 for( iSlope = 1 ; iSlope < 9 ; iSlope++ )
                                 {
                                     iNeighbor = (iY + y9o[iSlope]) * iWidth + (iX + x9o[iSlope]);
-                                    if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax )
+                                    if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax && iX + x9o[iSlope] >= 0 && iX + x9o[iSlope] < iWidth )
                                     {
                                         iNeighborSlope = baSlopeArray[iNeighbor];
                                         if( DrainsInto( iNeighborSlope, iSlope ) )
@@ -321,10 +319,8 @@ namespace QUAMERA.HMES.Filter
 
             for( iPointIndex = 0 ; iPointIndex < CELLCOUNT ; iPointIndex++ )
             {
-                // Only the linear index is bounded, so columns near the left or right edge read
-                // cells from the next or previous row.
                 iSourceY = (iY + y25o[iPointIndex]) * iWidth + (iX + x25o[iPointIndex]);
-                if( iSourceY >= iLimitMin && iSourceY <= iLimitMax )
+                if( iSourceY >= iLimitMin && iSourceY <= iLimitMax && iX + x25o[iPointIndex] >= 0 && iX + x25o[iPointIndex] < iWidth )
                 {
                     faSlopeArray[iPointIndex] = faHeightmapArray[iSourceY];
                 }
