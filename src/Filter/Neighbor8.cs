@@ -77,10 +77,8 @@ namespace QUAMERA.HMES.Filter
                     iCountUp = 0;
                     for( iSlope = 1 ; iSlope < 9 ; iSlope++ )
                     {
-                        // Only the linear index is bounded, so on the left or right edge a
-                        // neighbour can come from the far end of an adjacent row.
                         iNeighbor = (iY + yo[iSlope])*iWidth+(iX + xo[iSlope]);
-                        if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax )
+                        if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax && iX + xo[iSlope] >= 0 && iX + xo[iSlope] < iWidth )
                         {
                             fNeighborHeight = faHeightmapArray[iNeighbor];
                             // fHeight is raised as neighbours are scanned, so the stored code is
@@ -111,7 +109,7 @@ namespace QUAMERA.HMES.Filter
                         for( iSlope = 1 ; iSlope < 9 ; iSlope++ )
                         {
                             iNeighbor = (iY + yo[iSlope])*iWidth+(iX + xo[iSlope]);
-                            if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax )
+                            if( iNeighbor >= iLimitMin && iNeighbor <= iLimitMax && iX + xo[iSlope] >= 0 && iX + xo[iSlope] < iWidth )
                             {
                                 int iNeighborSlope = baSlopeArray[iNeighbor];
                                 if( xo[iSlope]+xo[iNeighborSlope] == 0 &&
@@ -529,7 +527,7 @@ namespace QUAMERA.HMES.Filter
             for( iSlope = 1 ; iSlope < NCOUNT ; iSlope++ )
             {
                 iSourceY = (iY + yo[iSlope]) * iWidth + (iX + xo[iSlope]);
-                if( iSourceY >= iLimitMin && iSourceY <= iLimitMax )
+                if( iSourceY >= iLimitMin && iSourceY <= iLimitMax && iX + xo[iSlope] >= 0 && iX + xo[iSlope] < iWidth )
                 {
                     fValue = faHeightmapArray[iSourceY];
                     fValue -= fOrigin;
