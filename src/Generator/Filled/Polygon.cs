@@ -196,7 +196,7 @@ namespace QUAMERA.HMES.Generator.Filled
                 return (bY > aY);
             }
 
-            int det = (((aX - centerX) * (bY - centerY)) - ((bX - centerX) * (aY - centerY)));
+            long det = (((long)(aX - centerX) * (bY - centerY)) - ((long)(bX - centerX) * (aY - centerY)));
             if (det < 0)
                 return true;
 
@@ -204,8 +204,8 @@ namespace QUAMERA.HMES.Generator.Filled
                 return false;
 
             /* Points A and B are on the same line from the origin */
-            int d1 = ((aX - centerX) * (aX - centerX)) + ((aY - centerY) * (aY - centerY));
-            int d2 = ((bX - centerX) * (bX - centerX)) + ((bY - centerY) * (bY - centerY));
+            long d1 = ((long)(aX - centerX) * (aX - centerX)) + ((long)(aY - centerY) * (aY - centerY));
+            long d2 = ((long)(bX - centerX) * (bX - centerX)) + ((long)(bY - centerY) * (bY - centerY));
             return (d1 > d2);
         }
 
