@@ -44,9 +44,10 @@ internal class Random : BRandom
         Datamap cDatamap1 = new Datamap();
         try
         {
-            // Allocation failure is caught as OutOfMemoryException; it is recorded, and false is
-            // returned before any fill.
-            cDatamap1.Allocate(scaledWidth, scaledLength);
+            // Allocate reports a failure by returning false, and false is returned before any
+            // fill.
+            if (!cDatamap1.Allocate(scaledWidth, scaledLength))
+                return false;
         }
         catch (OutOfMemoryException ex)
         {
