@@ -174,8 +174,8 @@ namespace QUAMERA.HMES.Erosion
 			try
 			{
 				// Allocate Memory
-				cErosionMask.Allocate(iArrayWidth, iArrayLength);
-				cSedimentMask.Allocate(iArrayWidth, iArrayLength);
+				if (!cErosionMask.Allocate(iArrayWidth, iArrayLength)) return false;
+				if (!cSedimentMask.Allocate(iArrayWidth, iArrayLength)) return false;
 			}
 			catch
 			{
@@ -576,8 +576,8 @@ namespace QUAMERA.HMES.Erosion
 			try
 			{
 				// Allocate Memory
-				cErosionMask.Allocate(iArrayWidth, iArrayLength);
-				cSedimentMask.Allocate(iArrayWidth, iArrayLength);
+				if (!cErosionMask.Allocate(iArrayWidth, iArrayLength)) return false;
+				if (!cSedimentMask.Allocate(iArrayWidth, iArrayLength)) return false;
 			}
 			catch
 			{
