@@ -260,11 +260,11 @@ namespace QUAMERA.HMES.Erosion
 
 			try 
 			{
-				cnewAltitude.Allocate(widthAlt, heightAlt);
-				cFlow       .Allocate(widthAlt, heightAlt);
-				cnewFlow    .Allocate(widthAlt, heightAlt); 
+				if( !cnewAltitude.Allocate(widthAlt, heightAlt) ) return false;
+				if( !cFlow       .Allocate(widthAlt, heightAlt) ) return false;
+				if( !cnewFlow    .Allocate(widthAlt, heightAlt) ) return false;
 				
-				cFlowMask   .Allocate(widthAlt, heightAlt);
+				if( !cFlowMask   .Allocate(widthAlt, heightAlt) ) return false;
 			}
 			catch
 			{
@@ -531,11 +531,11 @@ namespace QUAMERA.HMES.Erosion
 
 			try 
 			{
-				cnewAltitude.Allocate(widthAlt, heightAlt);
-				cFlow       .Allocate(widthAlt, heightAlt);
-				cnewFlow    .Allocate(widthAlt, heightAlt); 
+				if( !cnewAltitude.Allocate(widthAlt, heightAlt) ) return false;
+				if( !cFlow       .Allocate(widthAlt, heightAlt) ) return false;
+				if( !cnewFlow    .Allocate(widthAlt, heightAlt) ) return false;
 				
-				cFlowMask   .Allocate(widthAlt, heightAlt);
+				if( !cFlowMask   .Allocate(widthAlt, heightAlt) ) return false;
 			}
 			catch
 			{
