@@ -139,6 +139,26 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void SquareAndPyramidPartlyOffTheMapKeepTheirShapeOnIt()
+        {
+            var cSquare = new QUAMERA.HMES.Devices.Generators.Filled.SquareDevice();
+            cSquare.SetProperties(-2, 0, 5, 80.0f, false, 0.0f);
+            Datamap cDatamap = NewDatamap((x, y) => 0.0f);
+            Assert.True(Run(cSquare, cDatamap));
+            // A 5x5 square at x = -2 shows its right 3 columns over its full 5 rows.
+            Assert.Equal(80.0f, cDatamap.Array[4][2]);
+            Assert.Equal(0.0f, cDatamap.Array[5][0]);
+            Assert.Equal(0.0f, cDatamap.Array[0][3]);
+
+            // A centre left of the map draws the faces that reach it: 3 cells out, 100 falls by 3 steps of 10.
+            var cPyramid = new QUAMERA.HMES.Devices.Generators.Gradient.PyramidDevice { X = -3, Y = 10, Size = 21, StartValue = 100.0f, EndValue = 0.0f };
+            cDatamap = NewDatamap((x, y) => 0.0f);
+            Assert.True(Run(cPyramid, cDatamap));
+            Assert.Equal(70.0f, cDatamap.Array[10][0]);
+            Assert.Equal(60.0f, cDatamap.Array[10][1]);
+        }
+
+        [Fact]
         public void ThermalErosionMovesMaterialDownhillAndKeepsTheTotal()
         {
             // A tower of 100 on flat ground at 0.
