@@ -159,6 +159,26 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void GradientBorderFitsItsRingsInsideTheEdgePad()
+        {
+            // 32 wide with a pad of 4 leaves room for 12 rings, so the steps are 100 / 12.
+            var cBorder = new QUAMERA.HMES.Devices.Generators.Gradient.BorderDevice { BorderWidth = 16, EdgePad = 4, StartValue = 0.0f, EndValue = 100.0f };
+            Datamap cDatamap = NewDatamap((x, y) => 50.0f);
+            Assert.True(Run(cBorder, cDatamap));
+            Assert.Equal(0.0f, cDatamap.Array[0][15]);
+            Assert.Equal(0.0f, cDatamap.Array[4][15]);
+            Assert.Equal(100.0f * 11 / 12, cDatamap.Array[15][15], 3);
+
+            // A pad past half the length paints the whole map in the start value.
+            cBorder.EdgePad = 20;
+            cBorder.StartValue = 30.0f;
+            cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(64, 16, 0.0f));
+            Assert.True(Run(cBorder, cDatamap));
+            Assert.All(cDatamap.Array.SelectMany(r => r), v => Assert.Equal(30.0f, v));
+        }
+
+        [Fact]
         public void ThermalErosionMovesMaterialDownhillAndKeepsTheTotal()
         {
             // A tower of 100 on flat ground at 0.
