@@ -179,6 +179,19 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void PulseWritesEveryColumnOfEachPeriod()
+        {
+            // 32 wide at frequency 5 gives periods of 6: 3 high, 3 low.
+            Datamap cDatamap = NewDatamap((x, y) => 7.0f);
+            Assert.True(Run(new QUAMERA.HMES.Devices.Generators.Shape.PulseDevice(), cDatamap));
+
+            float[] faRow = cDatamap.Array[3];
+            Assert.All(faRow, v => Assert.True(v == 0.0f || v == 100.0f, "left at " + v));
+            for (int x = 0; x + 6 < SIZE; x++)
+                Assert.Equal(faRow[x], faRow[x + 6]);
+        }
+
+        [Fact]
         public void ThermalErosionMovesMaterialDownhillAndKeepsTheTotal()
         {
             // A tower of 100 on flat ground at 0.
