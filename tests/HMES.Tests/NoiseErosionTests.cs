@@ -192,6 +192,22 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void DirectionMarksTheSlopesThatFaceSouthAndWest()
+        {
+            // Codes run N, NE, E, SE, S, SW, W, NW; row 0 is north.
+            foreach ((int iDirection, Func<int, int, float> fHeight) in new (int, Func<int, int, float>)[] { (4, (x, y) => 50.0f - y), (6, (x, y) => 10.0f + x) })
+            {
+                var cDirection = new QUAMERA.HMES.Devices.Weightmap.DirectionDevice { Direction = iDirection };
+                cDirection.ResultMaskA = new Datamap();
+                Assert.True(cDirection.ResultMaskA.Allocate(SIZE, SIZE));
+
+                Assert.True(Run(cDirection, NewDatamap(fHeight)));
+
+                Assert.Equal(100.0f, cDirection.ResultMaskA.Array[10][10]);
+            }
+        }
+
+        [Fact]
         public void ThermalErosionMovesMaterialDownhillAndKeepsTheTotal()
         {
             // A tower of 100 on flat ground at 0.
