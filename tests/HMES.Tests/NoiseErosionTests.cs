@@ -259,6 +259,17 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void DuneErosionKeepsWhatItErodesInTheSedimentMask()
+        {
+            ErosionDuneDevice cDevice = new ErosionDuneDevice { ErosionTime = 100 };
+            Datamap cDatamap = NewDatamap((x, y) => 2.0f * x + 3.0f * (float)Math.Sin(y * 0.7));
+
+            Assert.True(Run(cDevice, cDatamap));
+
+            Assert.True(cDevice.SedimentMask.High > cDevice.SedimentMask.Low, "the sediment mask is blank");
+        }
+
+        [Fact]
         public void DenoisePixelRangeCutsSpikesAndFillsPitsOnly()
         {
             Datamap cDatamap = NewDatamap((x, y) => x);
