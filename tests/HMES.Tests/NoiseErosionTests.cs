@@ -270,6 +270,20 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void SlopeErosionFillsAPitAndLeavesLevelGroundBelowACliff()
+        {
+            // A floor at 10 with a pit at 5, below a cliff up to 20; no diffusion.
+            Datamap cDatamap = NewDatamap((x, y) => x == 5 && y == 5 ? 5.0f : x >= 16 ? 20.0f : 10.0f);
+            ErosionSlopeDevice cDevice = new ErosionSlopeDevice { DiffusionRate = 0, Passes = 10 };
+
+            Assert.True(Run(cDevice, cDatamap));
+
+            Assert.True(cDatamap.Array[5][5] > 5.0f, "the pit stays");
+            Assert.Equal(10.0f, cDatamap.Array[20][15]);
+            Assert.Equal(10.0f, cDatamap.Array[20][8]);
+        }
+
+        [Fact]
         public void DenoisePixelRangeCutsSpikesAndFillsPitsOnly()
         {
             Datamap cDatamap = NewDatamap((x, y) => x);
