@@ -99,6 +99,20 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void BoxMullerAndRandomOnAStripTooThinForTheirGridFailWithoutThrowing()
+        {
+            // 128 by 2 scales into the 64-cell grid as 64 by 1, which Allocate refuses.
+            foreach (string zName in new[] { "BoxMuller", "Random" })
+            {
+                Datamap cDatamap = new Datamap();
+                Assert.True(cDatamap.Allocate(128, 2, 5.0f));
+
+                Assert.False(Run(NoisemapDevice(zName, 11), cDatamap));
+                Assert.Equal(5.0f, cDatamap.Array[1][100]);
+            }
+        }
+
+        [Fact]
         public void WarpBendsTheNoisemapTheSameWayForTheSameWarpSeed()
         {
             PerlinDevice cPlain = new PerlinDevice();
