@@ -215,9 +215,6 @@ namespace QUAMERA.HMES.FileFormats.Dem
             {
                 ErrorManager.ClearError();
                 m_nImportDoesHeaderExist = false;
-                // Without a header this returns success before the scale and georeference defaults
-                // below are applied, so the shared GIS values keep whatever an earlier file set.
-                return true;
             }
 
             // Defaults
