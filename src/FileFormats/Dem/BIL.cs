@@ -181,6 +181,14 @@ namespace QUAMERA.HMES.FileFormats.Dem
             {
                 ErrorManager.ClearError();
                 m_nImportDoesHeaderExist = false;
+                FileScale.ScaleValues.Default();
+                GIS.Common.Default();
+                FileScale.ScaleValues.VoidValue = m_fVoidNodataValue;
+                GIS.Common.VoidValue = m_fVoidNodataValue;
+                GIS.Common.Width = m_iWidth;
+                GIS.Common.Length = m_iLength;
+                GIS.Common.SetBILProperties();
+                GIS.Common.DEMFileFormat = GIS.Common.EDEMFileFormat.BIL;
                 return true;
             }
             m_nImportDoesHeaderExist = true;
