@@ -173,7 +173,7 @@ internal class xformImportXML : XtraForm
 		this.labelControlStatisticsValue.Size = new System.Drawing.Size(290, 15);
 		this.labelControlStatisticsValue.TabIndex = 3;
 		this.labelControlStatisticsValue.Text = "-";
-		this.labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+		this.labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 		this.labelControlFilespecValue.Location = new System.Drawing.Point(80, 29);
 		this.labelControlFilespecValue.Margin = new System.Windows.Forms.Padding(3, 3, 12, 3);
 		this.labelControlFilespecValue.Name = "labelControlFilespecValue";
