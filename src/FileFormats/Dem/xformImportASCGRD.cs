@@ -288,7 +288,7 @@ internal class xformImportASCGRD : XtraForm
         // 
         // labelControlFilespecValue
         // 
-        labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+        labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
         labelControlFilespecValue.Location = new System.Drawing.Point(80, 29);
         labelControlFilespecValue.Margin = new System.Windows.Forms.Padding(3, 3, 12, 3);
         labelControlFilespecValue.Name = "labelControlFilespecValue";
