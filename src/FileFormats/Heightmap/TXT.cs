@@ -813,8 +813,9 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 								}
 								float fValue;
 								// A field that does not parse is stored as 0 rather than aborting
-								// the load. Parsing uses the current culture.
-								if(float.TryParse(zValue, out fValue) == false)
+								// the load. The current culture is tried without group separators,
+								// then the invariant culture, so a decimal point is never read as one.
+								if((float.TryParse(zValue, NumberStyles.Float, CultureInfo.CurrentCulture, out fValue) || float.TryParse(zValue, NumberStyles.Float, CultureInfo.InvariantCulture, out fValue)) == false)
 								{
 									// iArrayRow is the running index into the flat array across
 									// all lines, not a row number.
