@@ -225,5 +225,32 @@ namespace HMES.Tests
             Assert.True(cPartial.LoadFile(zFilespec, new QUAMERA.HMES.DeviceExecute.DeviceManager(), null, null, null));
             Assert.Equal(1, QUAMERA.HMES.TerrainStack.Stack.Count);
         }
+
+        [Fact]
+        public void BilHeaderWithoutNbitsOrPixelTypeKeepsOneByteSamples()
+        {
+            // 4 x 3 one-byte samples, described by NCOLS and NROWS alone, then by NBITS 8 without
+            // PIXELTYPE: both are bytes, not the 16-bit samples a square guess or the default gives.
+            string zFilespec = File("map.bil");
+            byte[] baData = new byte[12];
+            for (int i = 0; i < baData.Length; i++)
+            {
+                baData[i] = (byte)(i * 20);
+            }
+            System.IO.File.WriteAllBytes(zFilespec, baData);
+            foreach (string zNbits in new[] { "", "NBITS 8\n" })
+            {
+                System.IO.File.WriteAllText(Path.ChangeExtension(zFilespec, ".hdr"), "BYTEORDER I\nLAYOUT BIL\nNROWS 3\nNCOLS 4\n" + zNbits);
+                BIL cBIL = new BIL { DoRawFileMode = true };
+                Assert.True(cBIL.GetProperties(zFilespec));
+                Assert.Equal(BIL.EBILDataType.Byte, cBIL.ImportDataType);
+
+                Datamap cLoaded = new Datamap();
+                Assert.True(cLoaded.Allocate(cBIL.Width, cBIL.Length));
+                Assert.True(cBIL.LoadFile(zFilespec, cLoaded, null));
+                Assert.Equal(120.0f, cLoaded.Array[1][2]);
+                Assert.Equal(220.0f, cLoaded.Array[2][3]);
+            }
+        }
     }
 }
