@@ -252,5 +252,31 @@ namespace HMES.Tests
                 Assert.Equal(220.0f, cLoaded.Array[2][3]);
             }
         }
+
+        [Fact]
+        public void CsvExportReadsBackIntoTheMapPastItsFieldHeader()
+        {
+            // Also where the decimal mark is the comma that delimits the fields.
+            System.Globalization.CultureInfo cCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                foreach (string zCulture in new[] { "en-US", "de-DE" })
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(zCulture);
+                    Datamap cSource = MakeDatamap(9, 7);
+                    string zFilespec = SaveFile.GetSaveFilespec(File(zCulture + ".png"), "csv");
+                    Assert.True(SaveFile.SaveDatamap(zFilespec, "csv", cSource));
+
+                    Datamap cLoaded = new Datamap();
+                    Assert.True(cLoaded.Allocate(9, 7));
+                    Assert.True(new QUAMERA.HMES.FileFormats.Heightmap.TXT().LoadFile(zFilespec, cLoaded));
+                    AssertSame(cSource, cLoaded, 0.001f);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cCulture;
+            }
+        }
     }
 }
