@@ -278,5 +278,19 @@ namespace HMES.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = cCulture;
             }
         }
+
+        [Fact]
+        public void AsciiRgbExportWritesThreeSamplesPerPoint()
+        {
+            Datamap cSource = MakeDatamap(6, 5);
+            string zFilespec = File("map.ppm");
+            Assert.True(new PNM { Format = PNM.EPnmFormat.P3, ExportDataType = PNM.EDataType.UnsignedByte }.SaveFile(zFilespec, cSource));
+
+            // "P3", width, length and maxval, then R G B for every point.
+            string[] zaTokens = System.IO.File.ReadAllText(zFilespec).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "P3", "6", "5", "255" }, new[] { zaTokens[0], zaTokens[1], zaTokens[2], zaTokens[3] });
+            Assert.Equal(4 + 6 * 5 * 3, zaTokens.Length);
+            Assert.Equal(zaTokens[zaTokens.Length - 3], zaTokens[zaTokens.Length - 1]);
+        }
     }
 }
