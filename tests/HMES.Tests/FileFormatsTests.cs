@@ -292,5 +292,22 @@ namespace HMES.Tests
             Assert.Equal(4 + 6 * 5 * 3, zaTokens.Length);
             Assert.Equal(zaTokens[zaTokens.Length - 3], zaTokens[zaTokens.Length - 1]);
         }
+
+        [Fact]
+        public void TerrainOfVersion0100SavesAHeaderItsReaderAccepts()
+        {
+            // A version 0100 terrain has no comment and no thumbnail in its header.
+            Datamap cSource = MakeDatamap(8, 6);
+            string zFilespec = File("old.tsmap");
+            Assert.True(new TSmap { FileVersion = 256 }.SaveFile(zFilespec, cSource, null, null));
+
+            TSmap cReader = new TSmap();
+            Assert.True(cReader.GetProperties(zFilespec));
+            Assert.Equal(256, cReader.FileVersion);
+            Datamap cLoaded = new Datamap();
+            Assert.True(cLoaded.Allocate(cReader.Width, cReader.Length));
+            Assert.True(cReader.LoadFile(zFilespec, cLoaded, null));
+            AssertSame(cSource, cLoaded, 0.0f);
+        }
     }
 }
