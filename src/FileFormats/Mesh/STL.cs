@@ -712,11 +712,9 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         // Progress is reported once per row of cells.
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, y, iDatamapLength);
 
-                        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) break;
+                        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) return false;
                     }
 
-                    // The closing line follows the cancellation break too, so a cancelled file
-                    // still ends with endsolid.
                     sw.WriteLine("endsolid STLASCII TS4MESH");
                     sw.Flush();
                 }
@@ -876,7 +874,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                         }
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, y, iDatamapLength);
 
-                        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) break;
+                        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker)) return false;
                     }
                     bw.Flush();
                 }
