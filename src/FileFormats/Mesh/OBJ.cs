@@ -536,7 +536,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
 						BackgroundWorkerx.ReportProgress(cBackgroundWorker, iY, iLength, Resources.zFileLoadSave_SavingData);
 						if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
 						{
-							break;
+							return false;
 						}
 					}
 				}
