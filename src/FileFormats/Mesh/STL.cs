@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -1300,8 +1301,8 @@ namespace QUAMERA.HMES.FileFormats.Mesh
             float   fValue;
 
             // Grid coordinates are integers, so the vertex spacing is a whole number of units.
-            zX = string.Format(zAccuracyFormat, (xo * m_iExportVertexSpacing));
-            zY = string.Format(zAccuracyFormat, (yo * m_iExportVertexSpacing));
+            zX = string.Format(CultureInfo.InvariantCulture, zAccuracyFormat, (xo * m_iExportVertexSpacing));
+            zY = string.Format(CultureInfo.InvariantCulture, zAccuracyFormat, (yo * m_iExportVertexSpacing));
 
             fValue = faArray[iy][x];
             switch (m_eExportZOffset)
@@ -1326,7 +1327,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
             //					: set to -25 -> 25	(subtract middle)
             fValue *= fZScale;
 
-            zZ = string.Format(zAccuracyFormat, fValue);
+            zZ = string.Format(CultureInfo.InvariantCulture, zAccuracyFormat, fValue);
             // With the swap, height is written second and the grid Y third, matching the swapped
             // import.
             if (m_nExportDoSwapYZAxis == false)
