@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
@@ -192,21 +193,21 @@ namespace QUAMERA.HMES.FileFormats.Mesh {
                 for (iY = 0; iY < iRows; iY++) {
                     for (iX = 0; iX < iColumns; iX++) {
                         // X
-                        cStreamWriter.Write(String.Format("{0:00000000.00000}", iX * m_iExportScaleX));
+                        cStreamWriter.Write(String.Format(CultureInfo.InvariantCulture, "{0:00000000.00000}", iX * m_iExportScaleX));
                         if (m_eExportDelimiter == EExportDelimiter.SPACE) {
                             cStreamWriter.Write("  ");
                         } else {
                             cStreamWriter.Write("\t");
                         }
                         // Y
-                        cStreamWriter.Write(String.Format("{0:00000000.00000}", iY * m_iExportScaleY));
+                        cStreamWriter.Write(String.Format(CultureInfo.InvariantCulture, "{0:00000000.00000}", iY * m_iExportScaleY));
                         if (m_eExportDelimiter == EExportDelimiter.SPACE) {
                             cStreamWriter.Write("  ");
                         } else {
                             cStreamWriter.Write("\t");
                         }
                         // Z
-                        cStreamWriter.Write(String.Format("{0:00000000.00000}", cDatamap.Array[iY][iX] * m_iExportScaleZ));
+                        cStreamWriter.Write(String.Format(CultureInfo.InvariantCulture, "{0:00000000.00000}", cDatamap.Array[iY][iX] * m_iExportScaleZ));
                         // End
                         cStreamWriter.Write("\r\n");
                     }
