@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -186,7 +187,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                 w.Write("            Tag=" + Convert.ToChar(34).ToString() + "Terrain" + Convert.ToChar(34).ToString() + "\r\n");
                 // Draw scales are stored as integers but written with six decimals, as the T3D
                 // text uses. 100 becomes "100.000000".
-                w.Write("            DrawScale3D=(X=" + string.Format("{0:#####0.000000}", (object)this.m_iExportDrawScale3DX) + ",Y=" + string.Format("{0:#####0.000000}", (object)this.m_iExportDrawScale3DY) + ",Z=" + string.Format("{0:#####0.000000}", (object)this.m_iExportDrawScale3DZ) + ")\r\n");
+                w.Write("            DrawScale3D=(X=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", (object)this.m_iExportDrawScale3DX) + ",Y=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", (object)this.m_iExportDrawScale3DY) + ",Z=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", (object)this.m_iExportDrawScale3DZ) + ")\r\n");
                 w.Write("            Name=" + Convert.ToChar(34).ToString() + "Terrain_0" + Convert.ToChar(34).ToString() + "\r\n");
                 w.Write("            ObjectArchetype=Terrain'Engine.Default__Terrain'\r\n");
                 w.Write("         End TerrainActor\r\n");
