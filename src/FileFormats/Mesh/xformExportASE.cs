@@ -454,6 +454,7 @@ internal class xformExportASE : XtraForm
 		this.spinEditZScale.Size = new System.Drawing.Size(81, 20);
 		this.spinEditZScale.TabIndex = 10;
 		this.spinEditZScale.HelpRequested += new System.Windows.Forms.HelpEventHandler(spinEditZScale_HelpRequested);
+		this.spinEditZScale.ValueChanged += new System.EventHandler(spinEditZScale_ValueChanged);
 		this.spinEditVertexAccuracy.EditValue = new decimal(new int[4]);
 		this.spinEditVertexAccuracy.Location = new System.Drawing.Point(100, 186);
 		this.spinEditVertexAccuracy.Name = "spinEditVertexAccuracy";
