@@ -46,6 +46,20 @@ namespace HMES.Tests
             }
         }
 
+        private static void WithTempFolder(Action<string> test)
+        {
+            string zFolder = Path.Combine(Path.GetTempPath(), "hmes-core-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            try
+            {
+                test(zFolder);
+            }
+            finally
+            {
+                Directory.Delete(zFolder, true);
+            }
+        }
+
         [Fact]
         public void CommandLinePathsGiveTheFormatAndTheOutputName()
         {
@@ -308,6 +322,30 @@ namespace HMES.Tests
             cColors.ResetGroup(InterfaceColors.Group.Viewport);
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), cCopy.GetColor(InterfaceColors.Group.Viewport, (int)InterfaceColors.Viewport.Grid).ToArgb());
             Assert.Equal(cColors.GetColorDefault(InterfaceColors.Viewport.Grid), cColors.GetColor(InterfaceColors.Viewport.Grid));
+        }
+
+        [Fact]
+        public void StlExportReadsBackEveryRowTheLastOneIncluded()
+        {
+            // Export then import a binary mesh: the last grid row comes from its own vertices,
+            // not from the row before it.
+            WithTempFolder(zFolder =>
+            {
+                Datamap cSource = new Datamap();
+                Assert.True(cSource.Allocate(4, 3));
+                float[] faHeights = { 0, 10, 20, 30, 100, 50, 60, 70, 5, 15, 25, 35 };
+                for (int i = 0; i < faHeights.Length; i++)
+                    cSource.Array[i / 4][i % 4] = faHeights[i];
+                cSource.CalculateProperties();
+
+                string zFile = Path.Combine(zFolder, "map.stl");
+                Assert.True(new QUAMERA.HMES.FileFormats.Mesh.STL { STLFormat = QUAMERA.HMES.FileFormats.Mesh.STL.ESTLFormat.Binary, ExportVertexSpacing = 1, ExportZScale = 100.0f }.SaveFile(zFile, cSource));
+                Datamap cLoaded = new Datamap();
+                Assert.True(QUAMERA.HMES.FileFormats.LoadFile.LoadDatamap(zFile, FileFormatIndex.EIndex.STL, cLoaded));
+                Assert.Equal(4, cLoaded.Width);
+                for (int i = 0; i < faHeights.Length; i++)
+                    Assert.Equal(faHeights[i], cLoaded.Array[i / 4][i % 4], 2);
+            });
         }
     }
 }
