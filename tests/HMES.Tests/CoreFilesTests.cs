@@ -347,5 +347,39 @@ namespace HMES.Tests
                     Assert.Equal(faHeights[i], cLoaded.Array[i / 4][i % 4], 2);
             });
         }
+
+        [Fact]
+        public void BmpRowsKeepTheirFourBytePadding()
+        {
+            WithTempFolder(zFolder =>
+            {
+                // A top-down 24-bit file of width 3 with the image size left at 0, as other tools
+                // write it: each 9-byte row is padded to 12.
+                string zTopDown = Path.Combine(zFolder, "topdown.bmp");
+                using (BinaryWriter cWriter = new BinaryWriter(File.Create(zTopDown)))
+                {
+                    cWriter.Write((ushort)0x4D42); cWriter.Write(54 + 2 * 12); cWriter.Write(0); cWriter.Write(54);
+                    foreach (int i in new[] { 40, 3, -2 }) cWriter.Write(i);
+                    cWriter.Write((short)1); cWriter.Write((short)24);
+                    foreach (int i in new[] { 0, 0, 0, 0, 0, 0 }) cWriter.Write(i);
+                    foreach (byte[] baRow in new[] { new byte[] { 0, 51, 102 }, new byte[] { 153, 204, 255 } })
+                    {
+                        foreach (byte bGray in baRow) cWriter.Write(new[] { bGray, bGray, bGray });
+                        cWriter.Write(new byte[3]);
+                    }
+                }
+                Datamap cLoaded = new Datamap();
+                Assert.True(QUAMERA.HMES.FileFormats.LoadFile.LoadDatamap(zTopDown, FileFormatIndex.EIndex.BMP_GDI, cLoaded));
+                Assert.Equal(new[] { 0f, 20f, 40f, 60f, 80f, 100f }, cLoaded.Array.SelectMany(r => r).Select(f => (float)Math.Round(f, 2)));
+
+                // -c to bmp16 pads each 6-byte row of a width-3 map to 8, and reads it back.
+                string zG16 = Path.Combine(zFolder, "map16.bmp");
+                Assert.True(QUAMERA.HMES.FileFormats.SaveFile.SaveDatamap(zG16, "bmp16", cLoaded));
+                Assert.Equal(54 + 2 * 8, new FileInfo(zG16).Length);
+                Datamap cG16 = new Datamap();
+                Assert.True(QUAMERA.HMES.FileFormats.LoadFile.LoadDatamap(zG16, FileFormatIndex.EIndex.BMP_G16, cG16));
+                Assert.Equal(new[] { 0f, 20f, 40f, 60f, 80f, 100f }, cG16.Array.SelectMany(r => r).Select(f => (float)Math.Round(f, 1)));
+            });
+        }
     }
 }
