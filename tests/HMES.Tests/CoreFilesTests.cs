@@ -381,5 +381,29 @@ namespace HMES.Tests
                 Assert.Equal(new[] { 0f, 20f, 40f, 60f, 80f, 100f }, cG16.Array.SelectMany(r => r).Select(f => (float)Math.Round(f, 1)));
             });
         }
+
+        [Fact]
+        public void ImageLoadsIntoAnImagemapWithRedAndBlueInPlace()
+        {
+            // The image map holds ARGB, whether the file has its size or is resized to it.
+            WithTempFolder(zFolder =>
+            {
+                string zFile = Path.Combine(zFolder, "tile.png");
+                using (var cBitmap = new System.Drawing.Bitmap(2, 2, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+                {
+                    using (var cGraphics = System.Drawing.Graphics.FromImage(cBitmap))
+                        cGraphics.Clear(System.Drawing.Color.FromArgb(255, 200, 30, 10));
+                    cBitmap.Save(zFile, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                foreach (int iSize in new[] { 2, 1 })
+                {
+                    var cImage = new QUAMERA.HMES.Imagemap.Image(iSize, iSize);
+                    Assert.True(QUAMERA.HMES.GDIImage.Imagemapx.LoadImageToImagemap(zFile, cImage, true));
+                    Assert.Equal(200, cImage.Red(0, 0));
+                    Assert.Equal(30, cImage.Green(0, 0));
+                    Assert.Equal(10, cImage.Blue(0, 0));
+                }
+            });
+        }
     }
 }
