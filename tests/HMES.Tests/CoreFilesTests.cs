@@ -405,5 +405,48 @@ namespace HMES.Tests
                 }
             });
         }
+
+        [Fact]
+        public void MeshExportsWriteDecimalPointsUnderACommaCulture()
+        {
+            // A German desktop writes 1,5 for 1.5; the mesh formats must still write a point.
+            System.Globalization.CultureInfo cSaved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            WithTempFolder(zFolder =>
+            {
+                try
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    Datamap cSource = new Datamap();
+                    Assert.True(cSource.Allocate(3, 2));
+                    for (int i = 0; i < 6; i++)
+                        cSource.Array[i / 3][i % 3] = 12.5f * i + 0.25f;
+                    cSource.CalculateProperties();
+                    Func<string, string[]> lines = zName => File.ReadAllLines(Path.Combine(zFolder, zName));
+
+                    Assert.True(new QUAMERA.HMES.FileFormats.Mesh.ASE { ExportVertexAccuracy = 4, ExportVertexSpacing = 1, ExportZScale = 100.0f }.SaveFile(Path.Combine(zFolder, "map.ase"), cSource));
+                    Assert.All(lines("map.ase").Where(z => z.Contains("*MESH_VERTEX ")), z => Assert.DoesNotContain(",", z));
+
+                    Assert.True(new QUAMERA.HMES.FileFormats.Mesh.STL { STLFormat = QUAMERA.HMES.FileFormats.Mesh.STL.ESTLFormat.ASCII, ExportVertexAccuracy = 4, ExportVertexSpacing = 1, ExportZScale = 100.0f }.SaveFile(Path.Combine(zFolder, "map.stl"), cSource));
+                    Assert.All(lines("map.stl").Where(z => z.Trim().StartsWith("vertex")), z => Assert.DoesNotContain(",", z));
+
+                    Assert.True(new QUAMERA.HMES.FileFormats.Mesh.TXT().SaveFile(Path.Combine(zFolder, "map.txt"), cSource));
+                    Assert.All(lines("map.txt"), z => Assert.DoesNotContain(",", z));
+
+                    Assert.True(new QUAMERA.HMES.FileFormats.Mesh.T3D().SaveFile(Path.Combine(zFolder, "map.t3d"), cSource));
+                    Assert.Contains(lines("map.t3d"), z => z.Contains("DrawScale3D=(X=100.000000,Y=100.000000,Z=100.000000)"));
+
+                    // FBX separates its values with commas: the vertex array holds as many as its header says.
+                    Assert.True(new QUAMERA.HMES.FileFormats.Mesh.FBX { ExportVertexSpacing = 1, ExportZScale = 100.0f }.SaveFile(Path.Combine(zFolder, "map.fbx"), cSource));
+                    string[] zaFbx = lines("map.fbx");
+                    int iHeader = Array.FindIndex(zaFbx, z => z.Trim() == "Vertices: *18 {");
+                    Assert.True(iHeader >= 0);
+                    Assert.Equal(18, zaFbx[iHeader + 1].Trim().Substring(3).TrimEnd(',').Split(',').Length);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = cSaved;
+                }
+            });
+        }
     }
 }
