@@ -448,5 +448,24 @@ namespace HMES.Tests
                 }
             });
         }
+
+        [Fact]
+        public void T3dHeaderFollowsTheTurnedGridAndBlocksEndOnTheirOwnLine()
+        {
+            // UnrealEd orientation writes each map column as a row, so a 3 by 2 map gives rows of
+            // 2; six values fill less than one line of eight.
+            WithTempFolder(zFolder =>
+            {
+                Datamap cSource = new Datamap();
+                Assert.True(cSource.Allocate(3, 2));
+                cSource.CalculateProperties();
+                string zFile = Path.Combine(zFolder, "map.t3d");
+                Assert.True(new QUAMERA.HMES.FileFormats.Mesh.T3D().SaveFile(zFile, cSource));
+                string[] zaLines = File.ReadAllLines(zFile);
+                Assert.Contains("            Count=6\tWidth=2\tHeight=3", zaLines);
+                Assert.Contains("         End TerrainHeight", zaLines);
+                Assert.Contains("         End TerrainInfoData", zaLines);
+            });
+        }
     }
 }
