@@ -467,5 +467,28 @@ namespace HMES.Tests
                 Assert.Contains("         End TerrainInfoData", zaLines);
             });
         }
+
+        [Fact]
+        public void SolidSplatGivesEachPixelOnlyItsDominantLayer()
+        {
+            // Pixel 0 is mostly red, pixel 1 mostly the A plane: each keeps that one layer at 255.
+            var ePixel = System.Drawing.Imaging.PixelFormat.Format32bppArgb;
+            var cMasks = new System.Drawing.Bitmap(2, 1, ePixel);
+            var cA = new System.Drawing.Bitmap(2, 1, ePixel);
+            var cK = new System.Drawing.Bitmap(2, 1, ePixel);
+            cMasks.SetPixel(0, 0, System.Drawing.Color.FromArgb(255, 200, 10, 10));
+            cMasks.SetPixel(1, 0, System.Drawing.Color.FromArgb(255, 10, 10, 10));
+            cA.SetPixel(0, 0, System.Drawing.Color.FromArgb(255, 0, 0, 0));
+            cA.SetPixel(1, 0, System.Drawing.Color.FromArgb(255, 200, 200, 200));
+
+            Assert.True(QUAMERA.HMES.Splatmap.Bitmapx.SplatBlendRGBA(QUAMERA.HMES.Splatmap.Common.ESplatBlendMode.Solid, ref cMasks, ref cA, ref cK));
+
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 0, 0).ToArgb(), cMasks.GetPixel(0, 0).ToArgb());
+            Assert.Equal(0, cA.GetPixel(0, 0).B);
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0, 0).ToArgb(), cMasks.GetPixel(1, 0).ToArgb());
+            Assert.Equal(255, cA.GetPixel(1, 0).B);
+            Assert.Equal(0, cK.GetPixel(0, 0).B);
+            Assert.Equal(0, cK.GetPixel(1, 0).B);
+        }
     }
 }
