@@ -37,8 +37,7 @@ namespace QUAMERA.HMES.ImportTileType
         };
 
         /// <summary>
-        /// Entries are only ever appended. Calling GetTIFTileProperties twice adds every tile
-        /// again.
+        /// GetTIFTileProperties refills it, so a second scan holds only the tiles it found.
         /// </summary>
         private List<TIFTile> m_TIFTileList = new List<TIFTile> { };
 
@@ -160,6 +159,8 @@ namespace QUAMERA.HMES.ImportTileType
                 //  No TIF tile Filespecs...
                 return false;
             }
+
+            m_TIFTileList.Clear();
 
             for (int i = 0; i < m_zTIFFilespecs.Length; i++)
             {
