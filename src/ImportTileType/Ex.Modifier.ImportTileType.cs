@@ -58,6 +58,7 @@ namespace QUAMERA.HMES.ImportTileType
         private double m_dTerrainSpacingY;
         private float m_fDatamapLowAltitude;
         private float m_fDatamapHighAltitude;
+        private Datamap m_cMosaicDatamap = new Datamap();
 
         /// <summary> Bounds Min X: </summary>
         public double BoundsMinX
@@ -345,9 +346,9 @@ namespace QUAMERA.HMES.ImportTileType
                 return false;
             }
 
-            //  Be sure to use Stack Item Datamap, which is Min/Max normalized...
+            //  The tiles are joined in a separate Datamap, so the Stack Item Datamap is kept until all are read...
 
-            return TSM.Stack.Items[0].Datamap.Allocate((int)Math.Round(m_dSizeX / m_TIFTileList[0].ModelPixelScaleTagX), (int)Math.Round(m_dSizeY / m_TIFTileList[0].ModelPixelScaleTagY), EMPTY_VALUE);
+            return m_cMosaicDatamap.Allocate((int)Math.Round(m_dSizeX / m_TIFTileList[0].ModelPixelScaleTagX), (int)Math.Round(m_dSizeY / m_TIFTileList[0].ModelPixelScaleTagY), EMPTY_VALUE);
         }
         /// <summary> Copy TIF tiles to Datamap to the size specified by bounds min and max </summary>
         /// @return All TIF tiles were copied
@@ -401,8 +402,8 @@ namespace QUAMERA.HMES.ImportTileType
                     return false;
                 }
 
-                // Any unreadable tile aborts the whole copy with false. Tiles already copied stay
-                // in the stack datamap.
+                // Any unreadable tile aborts the whole copy with false. The stack datamap is then
+                // left as it was.
                 if (!QUAMERA.HMES.LibTIF.Image.Read(zTIFTFilespec, tmap, ColorComponents.EColorComponent.Grayscale, null))
                 {
                     //  Error reading TIF tile into temporary Datamap...
@@ -422,10 +423,8 @@ namespace QUAMERA.HMES.ImportTileType
                 int iDatamapOffsetX = m_TIFTileList[i].OffsetX;
                 int iDatamapOffsetY = m_TIFTileList[i].OffsetY;
 
-                //  Be sure to use Stack Item Datamap, which is Min/Max normalized...
-
                 tmap.CopyRegion(0, 0, iSizeX, iSizeY,
-                    iDatamapOffsetX, iDatamapOffsetY, TSM.Stack.Items[0].Datamap);
+                    iDatamapOffsetX, iDatamapOffsetY, m_cMosaicDatamap);
 
                 //  Provide progress feedback...
 
@@ -439,7 +438,9 @@ namespace QUAMERA.HMES.ImportTileType
                 }
             }
 
-            return true;
+            //  Be sure to use Stack Item Datamap, which is Min/Max normalized...
+
+            return TSM.Stack.Items[0].Datamap.Clone(m_cMosaicDatamap);
         }
         /// <summary> Finalize Datamap </summary>
         public void FinalizeDatamap()
