@@ -231,14 +231,15 @@ internal class xFormImportGeoTIF : XtraForm
 			((Control)(object)labelControlStatus).Update();
 			// The merge steps run in order. The datamap is allocated from the scanned size, tiles
 			// are copied in with progress reports, then it is finalized before the summary reads
-			// its low and high values.
-			m_cMosaic.AllocateDatamap();
-			m_cMosaic.CopyTilesToDatamap(UpdateProgress);
-			m_cMosaic.FinalizeDatamap();
+			// its low and high values. A tile that cannot be read leaves the stack as it was.
+			if (m_cMosaic.AllocateDatamap() && m_cMosaic.CopyTilesToDatamap(UpdateProgress))
+			{
+				m_cMosaic.FinalizeDatamap();
+				SetTerrainProperties();
+			}
 			// The summary is rebuilt here so it shows the datamap low and high that only exist
 			// after the merge.
 			GetSummary();
-			SetTerrainProperties();
 			((Control)(object)labelControlStatus).Text = "Merge Complete";
 			SetInterfaceEnabled(nEnabled: true);
 		}
