@@ -286,8 +286,9 @@ internal class xFormImportPNG : XtraForm
 
     private void MergeTiles()
     {
-        // The stitched result replaces the contents of the first layer in the terrain stack.
-        Datamap datamap = TerrainStack.Stack.Items[0].Datamap;
+        // The stitched result replaces the contents of the first layer in the terrain stack, once
+        // every tile has been read.
+        Datamap datamap = new Datamap();
         // This single tile-sized buffer is reused for every tile. Each load overwrites it before
         // its region is copied out.
         Datamap datamap2 = new Datamap();
@@ -298,8 +299,8 @@ internal class xFormImportPNG : XtraForm
             ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_DatamapAllocationFailure);
             return;
         }
-        // Reallocating the target layer to the full grid size happens before any tile loads. A
-        // later failure leaves the layer at the new size, filled only in part.
+        // The joined map is allocated at the full grid size before any tile loads. A later
+        // failure leaves the layer as it was.
         if (!datamap.Allocate(m_iTileSetXResolution, m_iTileSetYResolution))
         {
             ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_DatamapAllocationFailure);
@@ -319,8 +320,7 @@ internal class xFormImportPNG : XtraForm
         {
             for (int j = 0; j <= m_iTileSetXCount; j++)
             {
-                // The first tile that fails to load or copy stops the merge at once. Tiles already
-                // copied stay in the layer.
+                // The first tile that fails to load or copy stops the merge at once.
                 if (!Datamapx.LoadNewImageByFileFormatIndex(text2 + "_x" + j + "_y" + i + ".png", FileFormatIndex.EIndex.PNG_WIC, datamap2, ColorComponents.EColorComponent.Grayscale))
                 {
                     ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_File_Error_Open);
@@ -340,6 +340,10 @@ internal class xFormImportPNG : XtraForm
         // Properties are recalculated only after every tile has been copied. Early returns skip
         // this step.
         datamap.CalculateProperties();
+        if (!TerrainStack.Stack.Items[0].Datamap.Clone(datamap))
+        {
+            ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_DatamapAllocationFailure);
+        }
     }
 
     protected override void Dispose(bool disposing)
