@@ -169,7 +169,7 @@ namespace QUAMERA.HMES.ImportTileType
 						{
 							for (int i = 0; i < files.Length; i++)
 							{
-								string text2 = files[i].ToLower();
+								string text2 = global::QUAMERA.HMES.FileSystem.FileName.GetFileName(files[i]).ToLower();
 								int num2 = text2.IndexOf("_x");
 								// The filename must hold two X digits after "_x", then one
 								// separator character, then three Y digits. Example:
