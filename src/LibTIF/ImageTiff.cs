@@ -99,7 +99,7 @@ namespace QUAMERA.HMES.LibTIF
 							{
 								// The Normal scale maps 0..100 onto the full 32-bit range, so a
 								// value of 50 gives about 2147483647.
-								uint v = (uint)(cDatamap.Array[i][inty] * (4294967295.0f / 100.0f));
+								uint v = (uint)(cDatamap.Array[i][inty] * (4294967295.0 / 100.0));
 
 								// Each sample is packed least significant byte first, four bytes
 								// per pixel, into the row buffer.
@@ -327,7 +327,7 @@ namespace QUAMERA.HMES.LibTIF
 						{
 							case EFileScale.Normal:
 							{
-								ulong v = (ulong)(cDatamap.Array[i][inty] * (18446744073709551615.0f / 100.0f));
+								ulong v = cDatamap.Array[i][inty] >= 100.0f ? ulong.MaxValue : (ulong)(cDatamap.Array[i][inty] * (18446744073709551615.0 / 100.0));
 
 								// Subtracting 2^63 moves the unsigned range onto the signed range.
 								// An input of 0 gives long.MinValue, and the midpoint gives about
@@ -474,7 +474,7 @@ namespace QUAMERA.HMES.LibTIF
 							{
 								// The Normal scale maps 0..100 onto the full 64-bit range, so 50
 								// gives about 2^63.
-								ulong v = (ulong)(cDatamap.Array[i][inty] * (18446744073709551615.0f / 100.0f));
+								ulong v = cDatamap.Array[i][inty] >= 100.0f ? ulong.MaxValue : (ulong)(cDatamap.Array[i][inty] * (18446744073709551615.0 / 100.0));
 
 								byte byte0 = (byte)(v & 0xff);
 								byte byte1 = (byte)((v >> 8) & 0xff);
