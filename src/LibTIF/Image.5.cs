@@ -586,6 +586,7 @@ internal static partial class Image
             // Four samples per pixel with PHOTOMETRIC RGB. The fourth sample follows R, G and B in
             // each pixel.
             img.SetField(TiffTag.SAMPLESPERPIXEL, 4);
+            img.SetField(TiffTag.EXTRASAMPLES, 1, new short[] { (short)ExtraSample.UNASSALPHA });
             img.SetField(TiffTag.BITSPERSAMPLE, 8);
             img.SetField(TiffTag.ORIENTATION, Orientation.TOPLEFT);
             img.SetField(TiffTag.ROWSPERSTRIP, imageLength);
@@ -784,6 +785,7 @@ internal static partial class Image
             // Four 16-bit samples per pixel, so each pixel is 8 bytes and matches the row buffer
             // stride.
             img.SetField(TiffTag.SAMPLESPERPIXEL, 4);
+            img.SetField(TiffTag.EXTRASAMPLES, 1, new short[] { (short)ExtraSample.UNASSALPHA });
             img.SetField(TiffTag.BITSPERSAMPLE, 16);
             img.SetField(TiffTag.ORIENTATION, Orientation.TOPLEFT);
             img.SetField(TiffTag.ROWSPERSTRIP, imageLength);
