@@ -106,6 +106,7 @@ namespace QUAMERA.HMES.LibTIF
                 cTiff.SetField(TiffTag.IMAGEWIDTH, iWidth);
                 cTiff.SetField(TiffTag.IMAGELENGTH, iLength);
                 cTiff.SetField(TiffTag.SAMPLESPERPIXEL, 4); 
+                cTiff.SetField(TiffTag.EXTRASAMPLES, 1, new short[] { (short)ExtraSample.UNASSALPHA });
                 cTiff.SetField(TiffTag.BITSPERSAMPLE, 16);
                 cTiff.SetField(TiffTag.ORIENTATION, Orientation.TOPLEFT);
                 // The whole image is written as a single strip, so one strip is as tall as the
