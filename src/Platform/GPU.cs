@@ -381,9 +381,9 @@ namespace QUAMERA.HMES.Platform
         int i = 0;
         foreach (ManagementObject item in orMoList)
         {
-          // A missing property gets the localized unknown text instead of being left null; a
-          // present property with a null value throws and is caught.
-          if (item.Properties["AdapterCompatibility"].IsLocal == true)
+          // A missing property, or one with a null value, gets the localized unknown text
+          // instead of being left null.
+          if (item.Properties["AdapterCompatibility"].IsLocal == true && item.Properties["AdapterCompatibility"].Value != null)
           {
             // Interface architecture
             m_zaGPUAdapterCompatibility[i] = item.Properties["AdapterCompatibility"].Value.ToString();
@@ -428,7 +428,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUDescription[i] = Resources.z_Unknown;
           }
 
-          if (item.Properties["DriverVersion"].IsLocal == true)
+          if (item.Properties["DriverVersion"].IsLocal == true && item.Properties["DriverVersion"].Value != null)
           {
             m_zaGPUDriverVersion[i] = item.Properties["DriverVersion"].Value.ToString();
           }
@@ -455,7 +455,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUStatus[i] = Resources.z_Unknown;
           }
 
-          if (item.Properties["VideoModeDescription"].IsLocal == true)
+          if (item.Properties["VideoModeDescription"].IsLocal == true && item.Properties["VideoModeDescription"].Value != null)
           {
             m_zaGPUVideoModeDescription[i] = item.Properties["VideoModeDescription"].Value.ToString();
           }
@@ -464,7 +464,7 @@ namespace QUAMERA.HMES.Platform
             m_zaGPUVideoModeDescription[i] = Resources.z_Unknown;
           }
 
-          if (item.Properties["VideoProcessor"].IsLocal == true)
+          if (item.Properties["VideoProcessor"].IsLocal == true && item.Properties["VideoProcessor"].Value != null)
           {
             m_zaGPUVideoProcessor[i] = item.Properties["VideoProcessor"].Value.ToString();
           }
