@@ -4,8 +4,12 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Numerics;
 
+using BitMiracle.LibTiff.Classic;
+
 using QUAMERA.HMES;
 using QUAMERA.HMES.Devices;
+using QUAMERA.HMES.FileFormats;
+using QUAMERA.HMES.FileFormats.Image;
 using QUAMERA.HMES.GDIDrawing;
 using QUAMERA.HMES.Generics;
 using QUAMERA.HMES.Settings;
@@ -221,6 +225,45 @@ namespace HMES.Tests
             finally
             {
                 System.IO.File.Delete(zFile);
+            }
+        }
+
+        [Fact]
+        public void WideTiffExportsWriteTheTopHeightAsTheLargestSample()
+        {
+            // Export TIF (LIB) at 32 and 64 bits: 100 times the scale, rounded in float, wrapped to the bottom.
+            Datamap cDatamap = new Datamap(2, 2);
+            cDatamap.Array[0][0] = cDatamap.Array[1][0] = 0.0f;
+            cDatamap.Array[0][1] = cDatamap.Array[1][1] = 100.0f;
+            foreach (var eFormat in new[] { TIF.EExportLIBColorFormat.Gray32S, TIF.EExportLIBColorFormat.Gray32U, TIF.EExportLIBColorFormat.Gray64U })
+            {
+                string zFile = Path.Combine(Path.GetTempPath(), "HMES.Tests." + Guid.NewGuid().ToString("N") + ".tif");
+                try
+                {
+                    TIF cTif = new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB, ExportLIBColorFormat = eFormat };
+                    Assert.True(cTif.SaveFile(zFile, cDatamap));
+                    using (Tiff cTiff = Tiff.Open(zFile, "r"))
+                    {
+                        byte[] baRow = new byte[cTiff.ScanlineSize()];
+                        Assert.True(cTiff.ReadScanline(baRow, 0));
+                        switch (eFormat)
+                        {
+                            case TIF.EExportLIBColorFormat.Gray32S:
+                                Assert.Equal(new[] { int.MinValue, int.MaxValue }, new[] { BitConverter.ToInt32(baRow, 0), BitConverter.ToInt32(baRow, 4) });
+                                break;
+                            case TIF.EExportLIBColorFormat.Gray32U:
+                                Assert.Equal(new[] { uint.MinValue, uint.MaxValue }, new[] { BitConverter.ToUInt32(baRow, 0), BitConverter.ToUInt32(baRow, 4) });
+                                break;
+                            default:
+                                Assert.Equal(new[] { ulong.MinValue, ulong.MaxValue }, new[] { BitConverter.ToUInt64(baRow, 0), BitConverter.ToUInt64(baRow, 8) });
+                                break;
+                        }
+                    }
+                }
+                finally
+                {
+                    System.IO.File.Delete(zFile);
+                }
             }
         }
 
