@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Numerics;
+using System.Reflection;
+using System.Windows.Forms;
 
 using BitMiracle.LibTiff.Classic;
 
@@ -11,6 +13,7 @@ using QUAMERA.HMES.Devices;
 using QUAMERA.HMES.FileFormats;
 using QUAMERA.HMES.FileFormats.Image;
 using QUAMERA.HMES.GDIDrawing;
+using QUAMERA.HMES.ImportTile;
 using QUAMERA.HMES.Generics;
 using QUAMERA.HMES.Settings;
 
@@ -264,6 +267,47 @@ namespace HMES.Tests
                 {
                     System.IO.File.Delete(zFile);
                 }
+            }
+        }
+
+        [Fact]
+        public void TileImportSavesTiledTifTiles()
+        {
+            // Tools > Import Tile > Auto Fill, then Save: image tiles are saved through the image format, not the DEM one.
+            const BindingFlags PRIVATE = BindingFlags.Instance | BindingFlags.NonPublic;
+            string zFolder = Path.Combine(Path.GetTempPath(), "HMES.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            Persist.TileLayout = (int)ETileLayout.TwoByOne;
+            Persist.FileFormat = Persist.EFileFormat.TIF;
+            try
+            {
+                for (int iTile = 0; iTile < 2; iTile++)
+                    Assert.True(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.SaveFile(Path.Combine(zFolder, "tile_0" + iTile + ".tif"), new Datamap(8, 6, 20.0f + 60.0f * iTile)));
+                string zSaved = Path.Combine(zFolder, "joined.tif");
+                using (xformImportTile cForm = new xformImportTile())
+                {
+                    cForm.Show();
+                    Application.DoEvents();
+                    typeof(xformImportTile).GetMethod("GetFileProperties", PRIVATE).Invoke(cForm, new object[] { Path.Combine(zFolder, "tile_00.tif") });
+                    typeof(xformImportTile).GetMethod("simpleButtonAutoFill_Click", PRIVATE).Invoke(cForm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(Path.Combine(zFolder, "tile_01.tif"), Persist.TileItems[1].Filespec);
+                    typeof(xformImportTile).GetMethod("CreateTiledDatamapSave", PRIVATE).Invoke(cForm, new object[] { zSaved });
+                    cForm.Close();
+                }
+                TIF cSaved = new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB };
+                Assert.True(cSaved.GetProperties(zSaved));
+                Assert.Equal(16, cSaved.Width);
+                Assert.Equal(6, cSaved.Length);
+                Datamap cJoined = new Datamap(16, 6);
+                Assert.True(cSaved.LoadFile(zSaved, cJoined));
+                Assert.True(cJoined.Array[3][0] < cJoined.Array[3][15]);
+            }
+            finally
+            {
+                for (int i = 0; i < Persist.ITEM_COUNT; i++) Persist.TileItems[i].Clear();
+                Persist.TileLayout = (int)ETileLayout.TwoByTwo;
+                Persist.FileFormat = Persist.EFileFormat.ASC;
+                Directory.Delete(zFolder, true);
             }
         }
 
