@@ -312,6 +312,55 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void GeoTifMosaicPlacesTilesByTheirPixelScale()
+        {
+            // Import GeoTIF tiles: two 4 x 4 tiles of half a unit per pixel, side by side at X 0 and 2, scanned twice.
+            string zFolder = Path.Combine(Path.GetTempPath(), "HMES.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            QUAMERA.HMES.TerrainStack.Stack.Initialize(null, new Project());
+            QUAMERA.HMES.TerrainStack.Stack.Clear(true);
+            try
+            {
+                // A save carries the geo tags of the last TIFF read, so one is read and its scale and tie point changed.
+                string zWest = Path.Combine(zFolder, "west.tif"), zEast = Path.Combine(zFolder, "east.tif");
+                Assert.True(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.SaveFile(zWest, new Datamap(4, 4, 20.0f)));
+                Assert.True(QUAMERA.HMES.LibTIF.Image.GetProperties(zWest));
+                QUAMERA.HMES.LibTIF.Image.PixelScaleX = QUAMERA.HMES.LibTIF.Image.PixelScaleY = 0.5;
+                Assert.True(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.SaveFile(zWest, new Datamap(4, 4, 20.0f)));
+                QUAMERA.HMES.LibTIF.Image.TiePoint3VectorX = 2.0;
+                Assert.True(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.SaveFile(zEast, new Datamap(4, 4, 80.0f)));
+
+                QUAMERA.HMES.ImportTileType.GeoTIFMosaic cMosaic = new QUAMERA.HMES.ImportTileType.GeoTIFMosaic();
+                for (int iScan = 0; iScan < 2; iScan++)
+                {
+                    Assert.True(cMosaic.GetTIFTileFilespecs(zFolder));
+                    Assert.True(cMosaic.GetTIFTileProperties());
+                    cMosaic.ValidateTIFTileProperties();
+                    Assert.True(cMosaic.CalculateTIFTileBounds());
+                    Assert.True(cMosaic.CalculateTIFTileOffsets());
+                }
+                Assert.Equal(2, cMosaic.TIFTileListCount);
+                Assert.True(cMosaic.AllocateDatamap());
+                Assert.True(cMosaic.CopyTilesToDatamap(null));
+                cMosaic.FinalizeDatamap();
+
+                Datamap cMerged = QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap;
+                Assert.Equal(8, cMerged.Width);
+                Assert.Equal(4, cMerged.Length);
+                int iWest = Array.IndexOf(cMosaic.TIFFilespecs, zWest);
+                Assert.Equal(0, cMosaic.GetTIFTile(iWest).OffsetX);
+                Assert.Equal(4, cMosaic.GetTIFTile(1 - iWest).OffsetX);
+                Assert.True(cMerged.Array[2][3] < cMerged.Array[2][4]);
+            }
+            finally
+            {
+                QUAMERA.HMES.LibTIF.Image.PixelScaleX = QUAMERA.HMES.LibTIF.Image.PixelScaleY = 1.0;
+                QUAMERA.HMES.LibTIF.Image.TiePoint3VectorX = 0.0;
+                Directory.Delete(zFolder, true);
+            }
+        }
+
+        [Fact]
         public void SaveBitmapWritesTheFormatOfTheExtension()
         {
             // Tools > Save Colorset Bitmap / Save Vertex Color Bitmap save through this call.
