@@ -361,6 +361,46 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void TifTileMergeWithATileMissingKeepsTheStack()
+        {
+            // Import TIF tiles: a tile gone between Scan and Merge stops the merge, and the heightmap already there stays.
+            const BindingFlags PRIVATE = BindingFlags.Instance | BindingFlags.NonPublic;
+            string zFolder = Path.Combine(Path.GetTempPath(), "HMES.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(zFolder);
+            QUAMERA.HMES.TerrainStack.Stack.Initialize(null, new Project());
+            QUAMERA.HMES.TerrainStack.Stack.Clear(true);
+            try
+            {
+                Datamap cBase = new Datamap(6, 5);
+                for (int y = 0; y < 5; y++)
+                    for (int x = 0; x < 6; x++)
+                        cBase.Array[y][x] = x * 10.0f + y;
+                Assert.True(QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap.Clone(cBase));
+                string zFirst = Path.Combine(zFolder, "map_x0_y0.tif"), zSecond = Path.Combine(zFolder, "map_x1_y0.tif");
+                Assert.True(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.SaveFile(zFirst, new Datamap(4, 4, 20.0f)));
+                Assert.True(new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB }.SaveFile(zSecond, new Datamap(4, 4, 80.0f)));
+                using (var cForm = new QUAMERA.HMES.ImportTileType.xFormImportTIF())
+                {
+                    cForm.Show();
+                    Application.DoEvents();
+                    cForm.GetType().GetField("m_zFilespec", PRIVATE).SetValue(cForm, zFirst);
+                    cForm.GetType().GetMethod("simpleButtonScan_Click", PRIVATE).Invoke(cForm, new object[] { null, EventArgs.Empty });
+                    System.IO.File.Delete(zSecond);
+                    cForm.GetType().GetMethod("MergeTiles", PRIVATE).Invoke(cForm, null);
+                    cForm.Close();
+                }
+                Datamap cStack = QUAMERA.HMES.TerrainStack.Stack.Items[0].Datamap;
+                Assert.Equal(6, cStack.Width);
+                Assert.Equal(5, cStack.Length);
+                Assert.Equal(53.0f, cStack.Array[3][5]);
+            }
+            finally
+            {
+                Directory.Delete(zFolder, true);
+            }
+        }
+
+        [Fact]
         public void SaveBitmapWritesTheFormatOfTheExtension()
         {
             // Tools > Save Colorset Bitmap / Save Vertex Color Bitmap save through this call.
