@@ -978,7 +978,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             xucPreviewOpenGLMain.SetTimeToBuild(nTimeMilliseconds);
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nTimeMillisecondsEstimated);
 
-            xucPreviewOpenGLMain.AltitudePanel.IsClipping = m_cCraterDeviceLocal.IsClipping;
+            xucPreviewOpenGLMain.AltitudePanel.IsClipping = m_cCraterDevicePreview.IsClipping;
 
             xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
 
