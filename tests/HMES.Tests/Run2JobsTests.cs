@@ -272,5 +272,23 @@ namespace HMES.Tests
             Assert.True(File.Exists(Path.Combine(m_zFolder, "biome_Splatmap.png")));
             Assert.True(faBefore.Zip(cDatamap.Array, (a, b) => a.SequenceEqual(b)).All(n => n), "the terrain changed");
         }
+
+        // An 8-bit GTOPO BIL whose header has no NBITS: the sample size is the file length over
+        // NCOLS times NROWS, so the 8 x 4 map of 32 bytes is read as bytes, not as 16-bit samples.
+        [Fact]
+        public void GtopoHeaderWithoutNbitsTakesTheSampleSizeFromColumnsAndRows()
+        {
+            string zFilespec = Path.Combine(m_zFolder, "dem.bil");
+            File.WriteAllBytes(zFilespec, Enumerable.Range(0, 32).Select(i => (byte)(i * 4)).ToArray());
+            File.WriteAllText(Path.ChangeExtension(zFilespec, ".hdr"), "BYTEORDER I\r\nLAYOUT BIL\r\nNROWS 4\r\nNCOLS 8\r\nNBANDS 1\r\nPIXELTYPE UNSIGNEDINT\r\n");
+            var cGTOPO = new QUAMERA.HMES.FileFormats.Dem.GTOPO { DoRawFileMode = true };
+
+            Assert.True(cGTOPO.GetProperties(zFilespec));
+            Assert.Equal(QUAMERA.HMES.FileFormats.Dem.GTOPO.EGTOPODataType.Byte, cGTOPO.ImportDataType);
+            Datamap cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(cGTOPO.Width, cGTOPO.Length));
+            Assert.True(cGTOPO.LoadFile(zFilespec, cDatamap, null));
+            Assert.Equal(124.0f, cDatamap.Array[3][7]);
+        }
     }
 }
