@@ -290,5 +290,31 @@ namespace HMES.Tests
             Assert.True(cGTOPO.LoadFile(zFilespec, cDatamap, null));
             Assert.Equal(124.0f, cDatamap.Array[3][7]);
         }
+
+        // The material sheet resets the colour map and the layers (Default) after the terrain made
+        // them (Create); a colour change then calls Update, which must find nothing to build.
+        [Fact]
+        public void MaterialUpdateAfterTheSheetResetsItDoesNothing()
+        {
+            string zFilespec = Path.Combine(m_zFolder, "splat.png");
+            using (var cBitmap = new System.Drawing.Bitmap(8, 8)) cBitmap.Save(zFilespec, System.Drawing.Imaging.ImageFormat.Png);
+            try
+            {
+                QUAMERA.HMES.Material.Colormap.SplatmapFilespec = zFilespec;
+                Assert.True(QUAMERA.HMES.Material.Colormap.Create(8, 8));
+                QUAMERA.HMES.Material.Colormap.Default();
+                QUAMERA.HMES.Material.Colormap.Update();
+
+                QUAMERA.HMES.Material.Layer.Layer1Filespec = zFilespec;
+                Assert.True(QUAMERA.HMES.Material.Layer.Create(8, 8));
+                QUAMERA.HMES.Material.Layer.Default();
+                QUAMERA.HMES.Material.Layer.Update();
+            }
+            finally
+            {
+                QUAMERA.HMES.Material.Colormap.Default();
+                QUAMERA.HMES.Material.Layer.Default();
+            }
+        }
     }
 }
