@@ -542,7 +542,7 @@ namespace QUAMERA.HMES.TerrainStack
 
             m_swStopwatch.Stop();
 
-            DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_TerrainStack, MethodBase.GetCurrentMethod(), "Successfully Built Terrain Stack Item:" + " " + index.ToString("000") + " " + Stack.Items[index].Device.Name + " in " + Convert.ToString(m_swStopwatch.ElapsedMilliseconds) + " ms.");
+            DataLog.Write(DataLog.EEventLevel.Information, DataLog.EEventID.Information_TerrainStack, MethodBase.GetCurrentMethod(), "Successfully Built Terrain Stack Item:" + " " + index.ToString("000") + " " + (Stack.Items[index].Device == null ? "None" : Stack.Items[index].Device.Name) + " in " + Convert.ToString(m_swStopwatch.ElapsedMilliseconds) + " ms.");
             return true;
         }
 
@@ -552,7 +552,7 @@ namespace QUAMERA.HMES.TerrainStack
         /// </summary>
         private string GetInformationText(int index)
         {
-            return "Stack item index " + index.ToString("000") + " : " + Stack.Items[index].Device.Name + " Device";
+            return "Stack item index " + index.ToString("000") + " : " + (Stack.Items[index].Device == null ? "None" : Stack.Items[index].Device.Name) + " Device";
         }
         #endregion
 
