@@ -346,6 +346,13 @@ namespace QUAMERA.HMES.WinForms.Preview
             if (Datamap.IsNullOrEmpty(m_cDatamapSource)) return;
             if (Datamap.IsNullOrEmpty(m_cDatamapMaskSource)) return;
             if (m_cBackBuffer == null) return;
+            // A resized control gets a back buffer and zoom values that match its new client size.
+            if (m_cBackBuffer.Width != ClientRectangle.Width || m_cBackBuffer.Height != ClientRectangle.Height)
+            {
+                m_cBackBuffer.Release();
+                m_cBackBuffer.Create(ClientRectangle.Width, ClientRectangle.Height);
+                CalculateZoomPercent();
+            }
             if (!m_cBackBuffer.IsValid) return;
             // The buffer is cleared first because padding areas and cells outside the map are
             // never written by the draw loops.
