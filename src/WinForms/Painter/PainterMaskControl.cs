@@ -229,10 +229,9 @@ namespace QUAMERA.HMES.WinForms.Painter
             // they are computed only after both are allocated.
             CalculateZoomToFit();
             CalculateZoom100Pan();
+            Clear();
             ChangePointerMode();
             ChangeZoomMode();
-
-            Clear();
         }
 
         public void Clear()
