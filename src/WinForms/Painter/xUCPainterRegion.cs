@@ -89,9 +89,10 @@ namespace QUAMERA.HMES.WinForms.Painter
 			// Put the painter into a default state
 			checkButtonBrushColorRed.Checked = true;
 			// These run after the painter is initialized. The flag is still set, so no handler
-			// forwards them.
+			// forwards them, and the painter is given the red brush directly below.
 			checkButtonBrushShapeSquare.Checked = true;
 			checkButtonZoomToFit.Checked = true;
+			painterRegionControlMain.BrushColor = 0xffff0000;
 
 			// Done w/ init'ing form controls
 			m_nDoBlockEvents = false;
