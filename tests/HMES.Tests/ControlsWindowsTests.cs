@@ -133,6 +133,27 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void BuildFromDeviceWithTheBaseSelectedBuildsTheItemsBelowIt()
+        {
+            lock (SharedStateLock)
+            {
+                if (Stack.Count == 0) Stack.Initialize(null, null);
+                Stack.Clear(true);
+                Assert.True(Stack.Items[0].Datamap.Allocate(8, 8, 0.0f));
+                Stack.Items[0].Datamap.Array[3][7] = 70.0f;
+                Stack.Items[0].Datamap.CalculateProperties();
+                Assert.Equal(1, Stack.Add(DeviceManager.EDeviceType.ModifierInvert));
+                ErrorManager.ClearError();
+
+                // As Build from Device [F3] does with the base item, which has no device, selected.
+                Stack.Build(Stack.EBuildType.BuildFromCurrentDevice, 0);
+
+                Assert.True(Stack.Items[1].IsItemBuilt);
+                Stack.Clear(true);
+            }
+        }
+
+        [Fact]
         public void NewDeviceCancelChoosesNothing()
         {
             using (xformNewDevice f = new xformNewDevice())
