@@ -23,6 +23,7 @@ using ESplatBlendMode = QUAMERA.HMES.Splatmap.Common.ESplatBlendMode;
 using Stack = QUAMERA.HMES.TerrainStack.Stack;
 using DimensionSettings = QUAMERA.HMES.Settings.Dimensions;
 using StackItem = QUAMERA.HMES.TerrainStack.Item;
+using PlannerList = QUAMERA.HMES.Planner.PlannerList;
 
 namespace HMES.Tests
 {
@@ -150,6 +151,31 @@ namespace HMES.Tests
 
                 Assert.True(Stack.Items[1].IsItemBuilt);
                 Stack.Clear(true);
+            }
+        }
+
+        [Fact]
+        public void PlannerListHoldingTheMostMarkersLoadsBackWhole()
+        {
+            lock (typeof(PlannerList))
+            {
+                PlannerList.Clear();
+                while (PlannerList.Add() != -1) { }
+                PlannerList.Items[PlannerList.MAX_ITEMS - 1].Name = "Last";
+
+                // As the world file's scene area writes and reads the planner block.
+                using (MemoryStream cStream = new MemoryStream())
+                {
+                    using (BinaryWriter cWriter = new BinaryWriter(cStream, System.Text.Encoding.ASCII, true))
+                        PlannerList.WriteBlock(cWriter);
+                    PlannerList.Clear();
+                    cStream.Position = 0;
+                    Assert.True(PlannerList.ReadBlock(new BinaryReader(cStream, System.Text.Encoding.ASCII)));
+                }
+
+                Assert.Equal(PlannerList.MAX_ITEMS, PlannerList.Count);
+                Assert.Equal("Last", PlannerList.Items[PlannerList.MAX_ITEMS - 1].Name);
+                PlannerList.Clear();
             }
         }
 
