@@ -191,6 +191,20 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void CalculatorShowsTheRunningTotalAndOkReturnsIt()
+        {
+            using (QUAMERA.HMES.Formx.xformCalculatorPopup f = new QUAMERA.HMES.Formx.xformCalculatorPopup())
+            {
+                f.Show();
+                foreach (string zButton in new[] { "Number5", "OperatorAdd", "Number3", "OperatorMultiply" })
+                    FindControl<SimpleButton>(f, "simpleButton" + zButton).PerformClick();
+                Assert.Equal("8", FindControl<TextEdit>(f, "textEditDisplay").Text);
+                FindControl<SimpleButton>(f, "simpleButtonOK").PerformClick();
+                Assert.Equal(8L, f.dlgGetCalculatorResult);
+            }
+        }
+
+        [Fact]
         public void DevicePropertiesOkWritesCommentAndGroup()
         {
             StackItem cItem = new StackItem(new QUAMERA.HMES.Devices.Modifiers.InvertDevice());
