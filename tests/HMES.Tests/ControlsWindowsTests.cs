@@ -24,6 +24,7 @@ using Stack = QUAMERA.HMES.TerrainStack.Stack;
 using DimensionSettings = QUAMERA.HMES.Settings.Dimensions;
 using StackItem = QUAMERA.HMES.TerrainStack.Item;
 using PlannerList = QUAMERA.HMES.Planner.PlannerList;
+using GridSettings = QUAMERA.HMES.Settings.Grids;
 
 namespace HMES.Tests
 {
@@ -224,6 +225,35 @@ namespace HMES.Tests
 
             Assert.Equal("ridge pass", cItem.Device.Comment);
             Assert.Equal(5, cItem.ItemGroup);
+        }
+
+        [Fact]
+        public void GridSettingsResetTheHomeGridOnlyWhenANewDefaultScaleIsSaved()
+        {
+            QUAMERA.HMES.OpenGL.Scene.HomeGrid cGrid = GridSettings.HomeGrid;
+            GridSettings.EGridDefaultScale eSaved = GridSettings.DefaultScale;
+            int[] iaSaved = { cGrid.MajorLinesInterval, cGrid.Size, cGrid.Spacing };
+            try
+            {
+                GridSettings.DefaultScale = GridSettings.EGridDefaultScale.PowerOfTwo;
+                cGrid.Spacing = 77;
+                using (QUAMERA.HMES.Settings.xUCSettingsGridSnap cSheet = new QUAMERA.HMES.Settings.xUCSettingsGridSnap())
+                {
+                    // Opening and saving the sheet as it stands keeps the user's home grid.
+                    cSheet.SheetInitialize();
+                    cSheet.SheetSettingsSave();
+                    Assert.Equal(77, cGrid.Spacing);
+
+                    FindControl<ComboBoxEdit>(cSheet, "comboBoxEditGrid3DDefaultScale").SelectedIndex = (int)GridSettings.EGridDefaultScale.Meters;
+                    cSheet.SheetSettingsSave();
+                    Assert.Equal(QUAMERA.HMES.OpenGL.Scene.HomeGrid.SPACING_DEFAULT_MTR, cGrid.Spacing);
+                }
+            }
+            finally
+            {
+                GridSettings.DefaultScale = eSaved;
+                cGrid.MajorLinesInterval = iaSaved[0]; cGrid.Size = iaSaved[1]; cGrid.Spacing = iaSaved[2];
+            }
         }
 
         [Fact]
