@@ -306,7 +306,8 @@ namespace HMES.Tests
             Datamap cDatamap = Run(new BorderDevice());
 
             Assert.Equal(Ramp(0, 0), cDatamap.Array[0][8]);
-            Assert.Equal(Ramp(6, 6), cDatamap.Array[6][6]);
+            // The even blur kernel's weights add up to 1 only within float rounding.
+            Assert.Equal(Ramp(6, 6), cDatamap.Array[6][6], 3);
         }
 
         [Fact]
