@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using QUAMERA.HMES.Properties;
@@ -269,7 +270,8 @@ namespace QUAMERA.HMES
             {
                 if (string.Equals(m_zaKeyValueArray[i, 0], zSearchKey, StringComparison.OrdinalIgnoreCase))
                 {
-                    if (double.TryParse(m_zaKeyValueArray[i, 1], out double dCandidate))
+                    if (double.TryParse(m_zaKeyValueArray[i, 1], NumberStyles.Float, CultureInfo.CurrentCulture, out double dCandidate) ||
+                        double.TryParse(m_zaKeyValueArray[i, 1], NumberStyles.Float, CultureInfo.InvariantCulture, out dCandidate))
                     {
                         dKeyValue = dCandidate;
                     }
