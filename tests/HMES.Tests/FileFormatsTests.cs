@@ -254,6 +254,27 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void FltHeaderDecimalPointsReadTheSameUnderACommaCulture()
+        {
+            // The .hdr of a FLT written elsewhere: a decimal point is no group separator.
+            string zFilespec = File("map.flt");
+            System.IO.File.WriteAllBytes(zFilespec, new byte[4 * 3 * 4]);
+            System.IO.File.WriteAllText(Path.ChangeExtension(zFilespec, ".hdr"), "ncols 4\nnrows 3\ncellsize 0.5\nnodata_value -9999.5\nbyteorder LSBFIRST\n");
+            System.Globalization.CultureInfo cCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.True(new FLT().GetProperties(zFilespec));
+                Assert.Equal(-9999.5f, QUAMERA.HMES.GIS.Common.VoidValue);
+                Assert.Equal(0.5, QUAMERA.HMES.GIS.Common.XResolution);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cCulture;
+            }
+        }
+
+        [Fact]
         public void CsvExportReadsBackIntoTheMapPastItsFieldHeader()
         {
             // Also where the decimal mark is the comma that delimits the fields.
