@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 
@@ -458,13 +459,17 @@ internal static class Common
         if (zaStringArray.Length != 6)
             return;
 
-        double.TryParse(zaStringArray[0], out m_dXResolution);
-        double.TryParse(zaStringArray[3], out m_dYResolution);
+        if (!double.TryParse(zaStringArray[0], NumberStyles.Float, CultureInfo.CurrentCulture, out m_dXResolution))
+            double.TryParse(zaStringArray[0], NumberStyles.Float, CultureInfo.InvariantCulture, out m_dXResolution);
+        if (!double.TryParse(zaStringArray[3], NumberStyles.Float, CultureInfo.CurrentCulture, out m_dYResolution))
+            double.TryParse(zaStringArray[3], NumberStyles.Float, CultureInfo.InvariantCulture, out m_dYResolution);
         // In the world file the Y cell size is negative for north-up rasters, so it is negated
         // here to give a positive resolution.
         m_dYResolution = (double)-m_dYResolution;
-        double.TryParse(zaStringArray[4], out m_dLongitude);
-        double.TryParse(zaStringArray[5], out m_dLatitude);
+        if (!double.TryParse(zaStringArray[4], NumberStyles.Float, CultureInfo.CurrentCulture, out m_dLongitude))
+            double.TryParse(zaStringArray[4], NumberStyles.Float, CultureInfo.InvariantCulture, out m_dLongitude);
+        if (!double.TryParse(zaStringArray[5], NumberStyles.Float, CultureInfo.CurrentCulture, out m_dLatitude))
+            double.TryParse(zaStringArray[5], NumberStyles.Float, CultureInfo.InvariantCulture, out m_dLatitude);
     }
 
     public static void ParseBILPrj(string zPrjFilespec)
