@@ -149,7 +149,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh {
             // 
             // labelControlFilespecValue
             // 
-            labelControlFilespecValue.AutoSizeMode = LabelAutoSizeMode.Horizontal;
+            labelControlFilespecValue.AutoSizeMode = LabelAutoSizeMode.None;
             labelControlFilespecValue.Location = new System.Drawing.Point(80, 29);
             labelControlFilespecValue.Margin = new Padding(3, 3, 12, 3);
             labelControlFilespecValue.Name = "labelControlFilespecValue";
