@@ -320,7 +320,7 @@ internal class xformExportFBX : XtraForm
         //
         // labelControlFilespecValue
         //
-        this.labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+        this.labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
         this.labelControlFilespecValue.Location = new System.Drawing.Point(80, 29);
         this.labelControlFilespecValue.Margin = new System.Windows.Forms.Padding(3, 3, 12, 3);
         this.labelControlFilespecValue.Name = "labelControlFilespecValue";
