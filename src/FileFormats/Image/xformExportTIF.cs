@@ -428,7 +428,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 			// 
 			// labelControlFilespecValue
 			// 
-			this.labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+			this.labelControlFilespecValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 			this.labelControlFilespecValue.Location = new System.Drawing.Point(80, 29);
 			this.labelControlFilespecValue.Margin = new System.Windows.Forms.Padding(3, 3, 12, 3);
 			this.labelControlFilespecValue.Name = "labelControlFilespecValue";
