@@ -999,9 +999,9 @@ double dLatitude = (double)spinEditLatitude.Value;
 // rewritten, so it keeps the typed value.
 int iTileY = CalculateLatitudeToTileY(dLatitude, m_iZoomLevel);
 
-// Clamped only to the zoom-14 range, not to the current zoom.
+// Clamped to the last valid origin at the current zoom.
 if (iTileY < 0) iTileY = 0;
-if (iTileY > TILE_MAXIMUM) iTileY = TILE_MAXIMUM;
+if (iTileY > GetMaximumTileNumber() - 3) iTileY = GetMaximumTileNumber() - 3;
 
 m_iTileY = iTileY;
 spinEditTileY.Value = iTileY;
@@ -1029,7 +1029,7 @@ double dLongitude = (double)spinEditLongitude.Value;
 int iTileX = CalculateLongitudeToTileX(dLongitude, m_iZoomLevel);
 
 if (iTileX < 0) iTileX = 0;
-if (iTileX > TILE_MAXIMUM) iTileX = TILE_MAXIMUM;
+if (iTileX > GetMaximumTileNumber() - 3) iTileX = GetMaximumTileNumber() - 3;
 
 m_iTileX = iTileX;
 spinEditTileX.Value = iTileX;
