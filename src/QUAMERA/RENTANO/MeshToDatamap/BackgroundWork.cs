@@ -231,10 +231,10 @@ namespace QUAMERA.HMES.MeshToDatamap
             for (index = 0; index < m_iElementCount; index++)
             {
                 m_faArray[index] /= m_fDivisor;
-                // Adding 0.5 and casting to int rounds half up for non-negative values. For
-                // example, 37 / 4 = 9.25, plus 0.5 gives 9.75, which becomes 9. Negative values
-                // truncate toward zero: -2.7 + 0.5 = -2.2, which becomes -2.
-                m_faArray[index] = (int)(m_faArray[index] + 0.5f);
+                // Adding 0.5 and flooring rounds half up, negative values included. For
+                // example, 37 / 4 = 9.25, plus 0.5 gives 9.75, which becomes 9, and
+                // -2.7 + 0.5 = -2.2, which becomes -3.
+                m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f);
             }
         }
     }
@@ -404,24 +404,24 @@ namespace QUAMERA.HMES.MeshToDatamap
                 switch (m_iJitterThreshold)
                 {
                     case 0:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f);
+                        m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f);
                         break;
                     case 1:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~1;
+                        m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f) & ~1;
                         break;
                     case 2:
                         // Example for threshold 2: 13.4 + 0.5 = 13.9, which becomes 13, and 13 &
                         // ~3 = 12. The result is stored back as float.
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~3;
+                        m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f) & ~3;
                         break;
                     case 3:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~7;
+                        m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f) & ~7;
                         break;
                     case 4:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f) & ~15;
+                        m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f) & ~15;
                         break;
                     default:
-                        m_faArray[index] = (int)(m_faArray[index] + 0.5f);
+                        m_faArray[index] = (int)Math.Floor(m_faArray[index] + 0.5f);
                         break;
                 }
             }
