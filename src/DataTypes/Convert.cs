@@ -54,7 +54,7 @@ namespace QUAMERA.HMES.DataTypes
                     return Int64.MinValue;
                 return (long)(d - 0.5);
             }
-            if (d > 9.223372036854776E18)
+            if (d >= 9.223372036854776E18)
                 return Int64.MaxValue;
             return (long)(d + 0.5);
         }
@@ -90,8 +90,8 @@ namespace QUAMERA.HMES.DataTypes
         {
             if (d < 0)
                 return 0;
-            // The nearest double to ulong.MaxValue is 2^64, so only values above it clamp here.
-            if (d > 1.8446744073709552E19)
+            // The nearest double to ulong.MaxValue is 2^64, so 2^64 and above clamp here.
+            if (d >= 1.8446744073709552E19)
                 return UInt64.MaxValue;
             return (ulong)(d + 0.5);
         }
