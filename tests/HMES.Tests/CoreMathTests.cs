@@ -504,5 +504,20 @@ namespace HMES.Tests
                 Bitmapx.Dispose(ref cBitmap);
             }
         }
+
+        [Fact]
+        public void SixtyFourBitSamplesWriteTheTopHeightAsTheLargest()
+        {
+            // The RAW export writes through SaveBinaryFile; at Normal scale the top
+            // height 100 maps onto 2^63 or 2^64 in double, just past the type's range.
+            Datamap cDatamap = new Datamap();
+            Assert.True(cDatamap.Allocate(2, 2, 100.0f));
+            MemoryStream cLong = new MemoryStream();
+            MemoryStream cULong = new MemoryStream();
+            cDatamap.SaveBinaryFile(new BinaryWriter(cLong), FileLayout.EByteOrder.Intel, FileLayout.EDataType.Long, QUAMERA.HMES.FileScale.Common.EFileScale.Normal, FileLayout.EOrientation.LeftRightTopBottom, null);
+            cDatamap.SaveBinaryFile(new BinaryWriter(cULong), FileLayout.EByteOrder.Intel, FileLayout.EDataType.ULong, QUAMERA.HMES.FileScale.Common.EFileScale.Normal, FileLayout.EOrientation.LeftRightTopBottom, null);
+            Assert.Equal(long.MaxValue, BitConverter.ToInt64(cLong.ToArray(), 0));
+            Assert.Equal(ulong.MaxValue, BitConverter.ToUInt64(cULong.ToArray(), 0));
+        }
     }
 }
