@@ -25,7 +25,7 @@ namespace HMES.Tests
     /// Meshmap > From Datamap, each as its handler runs it, on small maps; the generator dialogs'
     /// Copy/Paste text, noisemap Hold/Swap and the Gradient Gaussian dialog.
     /// </summary>
-    public class SlipsModifyGenerateTests
+    public class ModifyGenerateConvertAndDialogTests
     {
         private static void Run(BDevice cDevice, Datamap cDatamap)
         {
@@ -38,7 +38,7 @@ namespace HMES.Tests
         public void ResampleNormalKeepsTheLowAndHighOfARamp()
         {
             // 0 at the top left, 100 at the bottom right.
-            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => (x + y) * 100.0f / 26.0f, 16, 12);
+            Datamap cDatamap = GeologyErosionMeshmapStackTests.NewDatamap((x, y) => (x + y) * 100.0f / 26.0f, 16, 12);
 
             Run(new ResampleDevice { ResampleWidth = 32, ResampleLength = 24 }, cDatamap);
 
@@ -49,7 +49,7 @@ namespace HMES.Tests
         [Fact]
         public void PatternBrickWithTheDefaultsCompletesOnA32By32Map()
         {
-            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => 0.0f, 32, 32);
+            Datamap cDatamap = GeologyErosionMeshmapStackTests.NewDatamap((x, y) => 0.0f, 32, 32);
 
             Run(new DeviceManager().GeneratorPatternBrickDevice, cDatamap);
 
@@ -62,7 +62,7 @@ namespace HMES.Tests
         [Fact]
         public void PatternBrickSingleWithLinesTwentyThickCompletesOnA128By128Map()
         {
-            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => 0.0f, 128, 128);
+            Datamap cDatamap = GeologyErosionMeshmapStackTests.NewDatamap((x, y) => 0.0f, 128, 128);
             var cDevice = new DeviceManager().GeneratorPatternBrickDevice;
             cDevice.BrickStyle = QUAMERA.HMES.Generator.Pattern.Common.EBrickStyle.Single;
             cDevice.LineThickness = 20;
@@ -179,7 +179,7 @@ namespace HMES.Tests
         public void GaussianDialogRandomKeepsFractionsAndTheSigmaTrackbarStopsAtItsMinimum()
         {
             QUAMERA.HMES.Material.Colorset.Initialize();
-            var cDevice = new QUAMERA.HMES.Devices.Generators.Gradient.GaussianDevice { Datamap = Run4JobsTests.NewDatamap((x, y) => 10.0f, 32, 32) };
+            var cDevice = new QUAMERA.HMES.Devices.Generators.Gradient.GaussianDevice { Datamap = GeologyErosionMeshmapStackTests.NewDatamap((x, y) => 10.0f, 32, 32) };
 
             using (var cForm = new xformGaussian { dlgGaussianDevice = cDevice })
             {
@@ -208,7 +208,7 @@ namespace HMES.Tests
             {
                 string zAsc = Path.Combine(zFolder, "map.asc");
                 File.WriteAllText(zAsc, "ncols 4\nnrows 3\nxllcorner 0\nyllcorner 0\ncellsize 1\nNODATA_value -9999\n0 10 20 30\n40 50 60 70\n80 90 100 110\n");
-                string zExe = Path.Combine(Path.GetDirectoryName(typeof(SlipsModifyGenerateTests).Assembly.Location), "HMES.exe");
+                string zExe = Path.Combine(Path.GetDirectoryName(typeof(ModifyGenerateConvertAndDialogTests).Assembly.Location), "HMES.exe");
                 var cInfo = new ProcessStartInfo("mono", "\"" + zExe + "\" -c \"" + zAsc + "\" r32f") { UseShellExecute = false };
 
                 using (var cProcess = Process.Start(cInfo))
@@ -232,7 +232,7 @@ namespace HMES.Tests
         [Fact]
         public void MeshmapFromDatamapRunTwiceGivesOneMeshsCounts()
         {
-            Datamap cDatamap = Run4JobsTests.NewDatamap((x, y) => x + 2.0f * y, 6, 4);
+            Datamap cDatamap = GeologyErosionMeshmapStackTests.NewDatamap((x, y) => x + 2.0f * y, 6, 4);
             Meshmap cMesh = new Meshmap();
 
             for (int i = 0; i < 2; i++)

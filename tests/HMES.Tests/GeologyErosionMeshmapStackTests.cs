@@ -22,13 +22,13 @@ namespace HMES.Tests
     /// Jobs of the Geology, Erosion, Meshmap and Create menus and of the terrain stack toolbar, run
     /// through the classes their handlers use, in the order the handlers call them.
     /// </summary>
-    public class Run4JobsTests : IDisposable
+    public class GeologyErosionMeshmapStackTests : IDisposable
     {
         private const int SIZE = 32;
 
-        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.Run4JobsTests." + Guid.NewGuid().ToString("N"));
+        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.GeologyErosionMeshmapStackTests." + Guid.NewGuid().ToString("N"));
 
-        public Run4JobsTests()
+        public GeologyErosionMeshmapStackTests()
         {
             Directory.CreateDirectory(m_zFolder);
         }

@@ -13,15 +13,15 @@ using Xunit;
 namespace HMES.Tests
 {
     /// <summary>
-    /// Editor jobs of issue 17: saving a project clears its changed state, the Directional light
+    /// Editor jobs: saving a project clears its changed state, the Directional light
     /// sheet reads back the angles it set, and a logged exception stays one Event Log entry.
     /// </summary>
-    public class SlipsEditorTests : IDisposable
+    public class ProjectSaveLightAndEventLogTests : IDisposable
     {
         private const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
-        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.SlipsEditorTests." + Guid.NewGuid().ToString("N"));
+        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.ProjectSaveLightAndEventLogTests." + Guid.NewGuid().ToString("N"));
 
-        public SlipsEditorTests()
+        public ProjectSaveLightAndEventLogTests()
         {
             Directory.CreateDirectory(m_zFolder);
         }
@@ -94,7 +94,7 @@ namespace HMES.Tests
                 catch (IOException ex) { zException = ex.ToString(); }
                 Assert.Contains("\n", zException);
                 // As the software update check logs a failure.
-                DataLog.Write(DataLog.EEventLevel.Error, DataLog.EEventID.Information_General, "SlipsEditorTests.Source", Stringx.FormatException(zException));
+                DataLog.Write(DataLog.EEventLevel.Error, DataLog.EEventID.Information_General, "ProjectSaveLightAndEventLogTests.Source", Stringx.FormatException(zException));
 
                 using (xformEventLogViewer f = new xformEventLogViewer())
                 {
@@ -103,7 +103,7 @@ namespace HMES.Tests
                     var cGrid = f.Controls.Find("gridControlMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single();
                     xformEventLogViewer.EventLogItem cItem = Assert.Single(((System.Collections.Generic.IEnumerable<xformEventLogViewer.EventLogItem>)cGrid.DataSource).ToList());
                     // The stack trace's line is in the same entry.
-                    Assert.Contains("log test at HMES.Tests.SlipsEditorTests.", cItem.Message);
+                    Assert.Contains("log test at HMES.Tests.ProjectSaveLightAndEventLogTests.", cItem.Message);
                     f.Close();
                 }
             }

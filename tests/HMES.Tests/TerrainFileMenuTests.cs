@@ -13,11 +13,11 @@ namespace HMES.Tests
     /// File menu jobs (Save Terrain As / Open Terrain, Import / Export Terrain) and the viewport's
     /// texture loading that the window start and New Terrain go through.
     /// </summary>
-    public class Run1JobsTests : IDisposable
+    public class TerrainFileMenuTests : IDisposable
     {
-        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.Run1JobsTests." + Guid.NewGuid().ToString("N"));
+        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.TerrainFileMenuTests." + Guid.NewGuid().ToString("N"));
 
-        public Run1JobsTests()
+        public TerrainFileMenuTests()
         {
             Directory.CreateDirectory(m_zFolder);
         }

@@ -20,7 +20,7 @@ namespace HMES.Tests
     /// gets the slot-0 datamap, the dialog's values, then Prepare and Execute as the progress
     /// dialog runs them. Each test checks the rule of one item on a small ramp.
     /// </summary>
-    public class Run3JobsTests
+    public class AdjustFilterModifyTransformTests
     {
         private const int W = 16, L = 12;
 

@@ -22,12 +22,12 @@ namespace HMES.Tests
     /// progress dialog (GeneratorAction / DeviceAction); weight masks go to a fresh mask and a
     /// file; biome splatmaps go to image files.
     /// </summary>
-    public class Run2JobsTests : IDisposable
+    public class GenerateNoisemapWeightmapBiomeTests : IDisposable
     {
         private const int SIZE = 64;
-        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.Run2JobsTests." + Guid.NewGuid().ToString("N"));
+        private readonly string m_zFolder = Path.Combine(Path.GetTempPath(), "HMES.GenerateNoisemapWeightmapBiomeTests." + Guid.NewGuid().ToString("N"));
 
-        public Run2JobsTests()
+        public GenerateNoisemapWeightmapBiomeTests()
         {
             Directory.CreateDirectory(m_zFolder);
         }
