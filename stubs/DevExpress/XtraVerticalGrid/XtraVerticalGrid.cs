@@ -35,7 +35,7 @@ namespace DevExpress.XtraVerticalGrid
 			set
 			{
 				propertySort = value;
-				((System.Windows.Forms.PropertyGrid)grid).PropertySort = value == PropertySort.NoSort
+				grid.PropertySort = value == PropertySort.NoSort
 					? System.Windows.Forms.PropertySort.NoSort : System.Windows.Forms.PropertySort.Alphabetical;
 			}
 		}
