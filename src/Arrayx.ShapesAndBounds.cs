@@ -1710,9 +1710,9 @@ namespace QUAMERA.HMES
 				// The minimum is applied before the maximum, so if iMinimumValue exceeds
 				// iMaximumValue, every element ends up at iMaximumValue.
 				if (iaArray[i] < iMinimumValue)
-					iaArray[i]						= (int)iMinimumValue;
+					iaArray[i]						= iMinimumValue;
 				if (iaArray[i] > iMaximumValue)
-					iaArray[i]						= (int)iMaximumValue;
+					iaArray[i]						= iMaximumValue;
 			}
 			//***
 			return true;

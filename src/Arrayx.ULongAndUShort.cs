@@ -949,7 +949,7 @@ namespace QUAMERA.HMES
          for( int i = usaArray.Length, j = 0; j < i; j++ ) 
          {
             usValue = usaArray[j];
-            if( usValue < usLowValue ) usLowValue = (ushort)usValue;
+            if( usValue < usLowValue ) usLowValue = usValue;
          }
          return usLowValue;
       }
@@ -980,7 +980,7 @@ namespace QUAMERA.HMES
             for( int x = iX1; x <= iX2; x++ ) 
             {
                usValue = usaArray[( y * iWidth ) + x];
-               if( usValue < usLowValue ) usLowValue = (ushort)usValue;
+               if( usValue < usLowValue ) usLowValue = usValue;
             }
          }
          return usLowValue;

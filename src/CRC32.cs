@@ -68,7 +68,7 @@ sealed class CRC32
     {
       if (CalculateCRC(openDialog.FileName, out uint uiCRC))
       {
-        MessageBoxx.Information(Properties.Resources.zCRC32_MsgCalculateResult + " " + Convert.ToString(uiCRC) + " (hex: " + Convert.ToString((uint)uiCRC, 16).ToUpper() + ")");
+        MessageBoxx.Information(Properties.Resources.zCRC32_MsgCalculateResult + " " + Convert.ToString(uiCRC) + " (hex: " + Convert.ToString(uiCRC, 16).ToUpper() + ")");
       }
       else
       {

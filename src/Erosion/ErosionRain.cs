@@ -163,8 +163,8 @@ namespace QUAMERA.HMES.Erosion
 			float fGravity = (float)iGravity;
 			float fSubterrainDepth2; // Allows ground to sink a little below the current lowest height.
 
-			int iArrayWidth = (int)cDatamap.Width;
-			int iArrayLength = (int)cDatamap.Length;
+			int iArrayWidth = cDatamap.Width;
+			int iArrayLength = cDatamap.Length;
 
 			// This is the erosion floor. For example, a lowest height of 30 with a depth of 5 lets
 			// ground sink to 25. The result is never below 0.
@@ -567,8 +567,8 @@ namespace QUAMERA.HMES.Erosion
 			float fGravity = (float)iGravity;
 			float fSubterrainDepth2; // Allows ground to sink a little below the current lowest height.
 
-			int iArrayWidth = (int)cDatamap.Width;
-			int iArrayLength = (int)cDatamap.Length;
+			int iArrayWidth = cDatamap.Width;
+			int iArrayLength = cDatamap.Length;
 
 			fSubterrainDepth2 = cDatamap.Low - fSubterrainDepth;
 			if (fSubterrainDepth2 < 0) fSubterrainDepth2 = 0;

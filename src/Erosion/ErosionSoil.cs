@@ -323,7 +323,7 @@ namespace QUAMERA.HMES.Erosion
             if( eRainType       < 0 ) eRainType = ERainType.Constant;
             // Constant+RAINTYPE_COUNT-1 is the last member, InverseAdiabatic, so the bound follows
             // RAINTYPE_COUNT.
-            if( eRainType       > (ERainType)(ERainType.Constant+RAINTYPE_COUNT-1) ) eRainType = ERainType.InverseAdiabatic;
+            if( eRainType       > (ERainType.Constant+RAINTYPE_COUNT-1) ) eRainType = ERainType.InverseAdiabatic;
 
             iEvaporationRate    = Numberx.Clamp(iEvaporationRate,    EVAPORATIONRATE_MINIMUM,    EVAPORATIONRATE_MAXIMUM);
             iSmoothStrength     = Numberx.Clamp(iSmoothStrength,     SMOOTHSTRENGTH_MINIMUM,     SMOOTHSTRENGTH_MAXIMUM);

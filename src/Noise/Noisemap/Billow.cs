@@ -13,7 +13,7 @@ internal class Billow : BPerlin
     {
         // Base copy brings over offsets, layout, gain and warp settings before the generator's own
         // state.
-        base.Copy((BPerlin) cNoisemapBillow);
+        base.Copy(cNoisemapBillow);
         this.m_cNoiseGeneratorBillow.Copy(cNoisemapBillow.NoiseGenerator);
     }
 
@@ -27,6 +27,6 @@ internal class Billow : BPerlin
     {
         // Runs the shared coordinate, warp, gain and clamp pipeline in BPerlin with this billow
         // generator; returns false for a null or empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorBillow, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorBillow, cBackgroundWorker);
     }
 }

@@ -23,7 +23,7 @@ internal class BoxMuller : BRandom
     /// </summary>
     public void Copy(BoxMuller cNoisemapBoxMuller)
     {
-        base.Copy((BRandom) cNoisemapBoxMuller);
+        base.Copy(cNoisemapBoxMuller);
         ((Noise.Generator.BRandom) this.m_cNoiseGeneratorBoxMuller).Copy(cNoisemapBoxMuller.NoiseGenerator);
     }
 
@@ -52,7 +52,7 @@ internal class BoxMuller : BRandom
         }
         catch (OutOfMemoryException ex)
         {
-            ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError, (Exception) ex);
+            ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError, ex);
             return false;
         }
         // A single progress stage is announced; the later reports of 0, 50 and 100 mark the smooth
@@ -88,7 +88,7 @@ internal class BoxMuller : BRandom
         BackgroundWorkerx.ReportProgress(cBackgroundWorker, 50);
         // Resample writes into the caller's datamap; the temporary grid is released only
         // afterwards.
-        new Resample().Execute(cDatamap1, cDatamap, Resample.EQuality.Normal, (BackgroundWorker) null);
+        new Resample().Execute(cDatamap1, cDatamap, Resample.EQuality.Normal, null);
         BackgroundWorkerx.ReportProgress(cBackgroundWorker, 100);
         cDatamap1.Release();
         return true;

@@ -22,7 +22,7 @@ internal class Gaussian : BRandom
 
     public void Copy(Gaussian cNoisemapGaussian)
     {
-        base.Copy((BRandom) cNoisemapGaussian);
+        base.Copy(cNoisemapGaussian);
         this.m_cNoiseGeneratorGaussian.Copy(cNoisemapGaussian.NoiseGenerator);
     }
 
@@ -79,7 +79,7 @@ internal class Gaussian : BRandom
         BackgroundWorkerx.ReportProgress(cBackgroundWorker, 50);
         // Smooth gets no worker and Resample gets null, so neither reports progress or sees
         // cancellation.
-        new Resample().Execute(cDatamap1, cDatamap, Resample.EQuality.Normal, (BackgroundWorker) null);
+        new Resample().Execute(cDatamap1, cDatamap, Resample.EQuality.Normal, null);
         BackgroundWorkerx.ReportProgress(cBackgroundWorker, 100);
         cDatamap1.Release();
         return true;

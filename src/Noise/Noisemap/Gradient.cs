@@ -11,7 +11,7 @@ internal class Gradient : BPerlin
 
     public void Copy(Gradient cNoisemapGradient)
     {
-        base.Copy((BPerlin) cNoisemapGradient);
+        base.Copy(cNoisemapGradient);
         this.m_cNoiseGeneratorGradient.Copy(cNoisemapGradient.NoiseGenerator);
     }
 
@@ -29,6 +29,6 @@ internal class Gradient : BPerlin
     {
         // Runs the shared BPerlin pipeline with this gradient generator; returns false for a null
         // or empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorGradient, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorGradient, cBackgroundWorker);
     }
 }

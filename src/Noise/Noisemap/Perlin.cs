@@ -11,7 +11,7 @@ internal class Perlin : BPerlin
 
     public void Copy(Perlin cNoisemapPerlin)
     {
-        base.Copy((BPerlin) cNoisemapPerlin);
+        base.Copy(cNoisemapPerlin);
         this.m_cNoiseGeneratorPerlin.Copy(cNoisemapPerlin.NoiseGenerator);
     }
 
@@ -25,6 +25,6 @@ internal class Perlin : BPerlin
     {
         // Runs the shared BPerlin pipeline with this Perlin generator; returns false for a null or
         // empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorPerlin, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorPerlin, cBackgroundWorker);
     }
 }

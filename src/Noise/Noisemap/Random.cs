@@ -22,7 +22,7 @@ internal class Random : BRandom
 
     public void Copy(Random cNoisemapRandom)
     {
-        base.Copy((BRandom) cNoisemapRandom);
+        base.Copy(cNoisemapRandom);
         this.m_cNoiseGeneratorRandom.Copy(cNoisemapRandom.NoiseGenerator);
     }
 
@@ -51,7 +51,7 @@ internal class Random : BRandom
         }
         catch (OutOfMemoryException ex)
         {
-            ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError, (Exception) ex);
+            ErrorManager.SetError(Resources.z_Error_AllocateMemoryBufferError, ex);
             return false;
         }
         BackgroundWorkerx.ReportProgressAndUserState(cBackgroundWorker, 0, new UserState(1));
@@ -84,7 +84,7 @@ internal class Random : BRandom
         new Smooth().Execute(cDatamap1, this.m_eSmoothStyle, Smooth.EEdgeStyle.Extend, this.m_eSmoothSize, this.m_iSmoothStrength, 1, null);
         BackgroundWorkerx.ReportProgress(cBackgroundWorker, 50);
         // Resample writes into the caller's map; the temporary grid is released only afterwards.
-        new Resample().Execute(cDatamap1, cDatamap, Resample.EQuality.Normal, (BackgroundWorker) null);
+        new Resample().Execute(cDatamap1, cDatamap, Resample.EQuality.Normal, null);
         BackgroundWorkerx.ReportProgress(cBackgroundWorker, 100);
         cDatamap1.Release();
         return true;

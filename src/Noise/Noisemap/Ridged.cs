@@ -11,7 +11,7 @@ internal class Ridged : BPerlin
 
     public void Copy(Ridged cNoisemapRidged)
     {
-        base.Copy((BPerlin) cNoisemapRidged);
+        base.Copy(cNoisemapRidged);
         this.m_cNoiseGeneratorRidged.Copy(cNoisemapRidged.NoiseGenerator);
     }
 
@@ -25,6 +25,6 @@ internal class Ridged : BPerlin
     {
         // Runs the shared BPerlin pipeline with this ridged generator; returns false for a null or
         // empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorRidged, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorRidged, cBackgroundWorker);
     }
 }

@@ -11,7 +11,7 @@ internal class Simplex : BPerlin
 
     public void Copy(Simplex cNoisemapSimplex)
     {
-        base.Copy((BPerlin) cNoisemapSimplex);
+        base.Copy(cNoisemapSimplex);
         this.m_cNoiseGeneratorSimplex.Copy(cNoisemapSimplex.NoiseGenerator);
     }
 
@@ -25,6 +25,6 @@ internal class Simplex : BPerlin
     {
         // Runs the shared BPerlin pipeline with this simplex generator; returns false for a null
         // or empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorSimplex, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorSimplex, cBackgroundWorker);
     }
 }

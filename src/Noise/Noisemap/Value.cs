@@ -11,7 +11,7 @@ internal class Value : BPerlin
 
     public void Copy(Value cNoisemapValue)
     {
-        base.Copy((BPerlin) cNoisemapValue);
+        base.Copy(cNoisemapValue);
         this.m_cNoiseGeneratorValue.Copy(cNoisemapValue.NoiseGenerator);
     }
 
@@ -25,6 +25,6 @@ internal class Value : BPerlin
     {
         // Runs the shared BPerlin pipeline (offsets, layout, warp, gain, clamp) with this generator;
         // returns false for a null or empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorValue, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorValue, cBackgroundWorker);
     }
 }

@@ -11,7 +11,7 @@ internal class Voronoi : BPerlin
 
     public void Copy(Voronoi cNoisemapVoronoi)
     {
-        base.Copy((BPerlin) cNoisemapVoronoi);
+        base.Copy(cNoisemapVoronoi);
         this.m_cNoiseGeneratorVoronoi.Copy(cNoisemapVoronoi.NoiseGenerator);
     }
 
@@ -25,6 +25,6 @@ internal class Voronoi : BPerlin
     {
         // Runs the shared BPerlin pipeline (offsets, layout, warp, gain, clamp) with this generator;
         // returns false for a null or empty datamap.
-        return this.Execute(cDatamap, (Generator.BGenerator) this.m_cNoiseGeneratorVoronoi, cBackgroundWorker);
+        return this.Execute(cDatamap, this.m_cNoiseGeneratorVoronoi, cBackgroundWorker);
     }
 }
