@@ -31,20 +31,20 @@ internal class BPerlin : BNoisemapField
             double localWarpGainValue = this.GetLocalWarpGainValue();
             int width = cDatamap.Width;
             int length = cDatamap.Length;
-            double num1 = (double) width;
-            double num2 = (double) length;
+            double dWidth = (double) width;
+            double dLength = (double) length;
             BackgroundWorkerx.ReportProgressAndUserState(cBackgroundWorker, 0, new UserState(1));
             Report.SetReportProgressInterval(length);
-            for (int progressPercentageUnscaled = 0; progressPercentageUnscaled < length; ++progressPercentageUnscaled)
+            for (int line = 0; line < length; ++line)
             {
                 for (int index = 0; index < width; ++index)
                 {
                     // The offset is scaled by the map size and then divided by it again, so x and
                     // y end up as offset/4096 plus the index's fraction of the map.
-                    double num3 = (double) this.m_iOffsetX * (double) width / 4096.0;
-                    double num4 = (double) this.m_iOffsetY * (double) length / 4096.0;
-                    double x = (num3 + (double) index) / num1;
-                    double y = (num4 + (double) progressPercentageUnscaled) / num2;
+                    double offsetX = (double) this.m_iOffsetX * (double) width / 4096.0;
+                    double offsetY = (double) this.m_iOffsetY * (double) length / 4096.0;
+                    double x = (offsetX + (double) index) / dWidth;
+                    double y = (offsetY + (double) line) / dLength;
                     double z = localLayoutValue;
                     // Warp changes x, y and z before sampling, so a given seed and settings always
                     // warp the same way.
@@ -52,20 +52,20 @@ internal class BPerlin : BNoisemapField
                         Warp.WarpCoordinates(ref x, ref y, ref z, this.m_iWarpSeed, this.m_eWarpInterpolationType, localWarpFrequencyValue, localWarpGainValue);
                     // Values are clamped to 0–100, and any clamped cell sets IsClipping for the
                     // whole map.
-                    float num5 = (float) (cNoiseGenerator.GetValue(x, y, z) * localOutputGainValue + localOutputOffsetValue);
-                    if (num5 < 0.0f)
+                    float cellValue = (float) (cNoiseGenerator.GetValue(x, y, z) * localOutputGainValue + localOutputOffsetValue);
+                    if (cellValue < 0.0f)
                     {
-                        num5 = 0.0f;
+                        cellValue = 0.0f;
                         this.m_nIsClipping = true;
                     }
-                    else if (num5 > 100f)
+                    else if (cellValue > 100f)
                     {
-                        num5 = 100f;
+                        cellValue = 100f;
                         this.m_nIsClipping = true;
                     }
-                    cDatamap.Array[progressPercentageUnscaled][index] = num5;
+                    cDatamap.Array[line][index] = cellValue;
                 }
-                Report.ReportProgress(progressPercentageUnscaled, cBackgroundWorker);
+                Report.ReportProgress(line, cBackgroundWorker);
                 if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
                     break;
             }
@@ -187,33 +187,33 @@ internal class BPerlin : BNoisemapField
             double localWarpGainValue = this.GetLocalWarpGainValue();
             int width = this.m_cDatamap.Width;
             int length = this.m_cDatamap.Length;
-            double num1 = (double) width;
-            double num2 = (double) length;
+            double dWidth = (double) width;
+            double dLength = (double) length;
             // The progress interval is set per strip, with the strip's own line count.
             Report.SetReportProgressInterval(this.m_iStripLineCount);
             for (int scaledLine = this.m_iStripLineStart; scaledLine < this.m_iStripLineEnd; ++scaledLine)
             {
                 for (int index = 0; index < width; ++index)
                 {
-                    double num3 = (double) this.m_iOffsetX * (double) width / 4096.0;
-                    double num4 = (double) this.m_iOffsetY * (double) length / 4096.0;
-                    double x = (num3 + (double) index) / num1;
-                    double y = (num4 + (double) scaledLine) / num2;
+                    double offsetX = (double) this.m_iOffsetX * (double) width / 4096.0;
+                    double offsetY = (double) this.m_iOffsetY * (double) length / 4096.0;
+                    double x = (offsetX + (double) index) / dWidth;
+                    double y = (offsetY + (double) scaledLine) / dLength;
                     double z = localLayoutValue;
                     if (this.m_nWarpEnable)
                         Warp.WarpCoordinates(ref x, ref y, ref z, this.m_iWarpSeed, this.m_eWarpInterpolationType, localWarpFrequencyValue, localWarpGainValue);
-                    float num5 = (float) (this.m_cNoiseGenerator.GetValue(x, y, z) * localOutputGainValue + localOutputOffsetValue);
-                    if (num5 < 0.0f)
+                    float cellValue = (float) (this.m_cNoiseGenerator.GetValue(x, y, z) * localOutputGainValue + localOutputOffsetValue);
+                    if (cellValue < 0.0f)
                     {
-                        num5 = 0.0f;
+                        cellValue = 0.0f;
                         this.m_nIsClipping = true;
                     }
-                    else if (num5 > 100f)
+                    else if (cellValue > 100f)
                     {
-                        num5 = 100f;
+                        cellValue = 100f;
                         this.m_nIsClipping = true;
                     }
-                    this.m_cDatamap.Array[scaledLine][index] = num5;
+                    this.m_cDatamap.Array[scaledLine][index] = cellValue;
                 }
                 // Progress is given relative to the start of the strip.
                 Report.ReportProgress(scaledLine - this.m_iStripLineStart, this.m_oBackgroundWorker);

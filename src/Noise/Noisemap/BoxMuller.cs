@@ -59,26 +59,26 @@ internal class BoxMuller : BRandom
         // and resample phases.
         BackgroundWorkerx.ReportProgressAndUserState(cBackgroundWorker, 0, new UserState(1));
         Report.SetReportProgressInterval(scaledLength);
-        for (int progressPercentageUnscaled = 0; progressPercentageUnscaled < scaledLength; ++progressPercentageUnscaled)
+        for (int line = 0; line < scaledLength; ++line)
         {
             for (int index = 0; index < scaledWidth; ++index)
             {
                 // The generator value is centred on 0.5, scaled by the output range and moved by
                 // the offset; for example 0.9 with range 35 and offset 50 gives 64.
-                float num = (float) ((this.m_cNoiseGeneratorBoxMuller.GetValue() - 0.5) * this.m_dOutputRange + this.m_dOutputOffset);
-                if (num < 0.0f)
+                float cellValue = (float) ((this.m_cNoiseGeneratorBoxMuller.GetValue() - 0.5) * this.m_dOutputRange + this.m_dOutputOffset);
+                if (cellValue < 0.0f)
                 {
-                    num = 0.0f;
+                    cellValue = 0.0f;
                     this.m_nIsClipping = true;
                 }
-                else if (num > 100f)
+                else if (cellValue > 100f)
                 {
-                    num = 100f;
+                    cellValue = 100f;
                     this.m_nIsClipping = true;
                 }
-                cDatamap1.Array[progressPercentageUnscaled][index] = num;
+                cDatamap1.Array[line][index] = cellValue;
             }
-            Report.ReportProgress(progressPercentageUnscaled, cBackgroundWorker);
+            Report.ReportProgress(line, cBackgroundWorker);
             if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
                 break;
         }
