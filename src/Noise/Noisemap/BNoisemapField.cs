@@ -9,11 +9,11 @@ namespace QUAMERA.HMES.Noise.Noisemap;
 /// </summary>
 internal class BNoisemapField : BNoisemap
 {
-    public const int OFFSETX_MINIMUM = -999999 /*0xFFF0BDC1*/;
-    public const int OFFSETX_MAXIMUM = 999999 /*0x0F423F*/;
+    public const int OFFSETX_MINIMUM = -999999;
+    public const int OFFSETX_MAXIMUM = 999999;
     public const int OFFSETX_DEFAULT = 0;
-    public const int OFFSETY_MINIMUM = -999999 /*0xFFF0BDC1*/;
-    public const int OFFSETY_MAXIMUM = 999999 /*0x0F423F*/;
+    public const int OFFSETY_MINIMUM = -999999;
+    public const int OFFSETY_MAXIMUM = 999999;
     public const int OFFSETY_DEFAULT = 0;
     public const int LAYOUT_MINIMUM = 0;
     public const int LAYOUT_MAXIMUM = 1000;
@@ -26,7 +26,7 @@ internal class BNoisemapField : BNoisemap
     public const int OUTPUT_OFFSET_DEFAULT = 500;
     public const bool WARP_ENABLE_DEFAULT = false;
     public const int WARP_SEED_MINIMUM = 0;
-    public const int WARP_SEED_MAXIMUM = 2147483647 /*0x7FFFFFFF*/;
+    public const int WARP_SEED_MAXIMUM = 2147483647;
     public const int WARP_SEED_DEFAULT = 0;
     public const Warp.EInterpolationType WARP_INTERPOLATIONTYPE_MINIMUM = Warp.EInterpolationType.Linear;
     public const Warp.EInterpolationType WARP_INTERPOLATIONTYPE_MAXIMUM = Warp.EInterpolationType.Quintic;
@@ -137,23 +137,23 @@ internal class BNoisemapField : BNoisemap
     public override void Default()
     {
         base.Default();
-        this.m_iOffsetX = 0;
-        this.m_iOffsetY = 0;
-        this.m_iLayout = 0;
-        this.m_iOutputGain = 25;
-        this.m_iOutputOffset = 500;
-        this.m_nWarpEnable = false;
-        this.m_iWarpSeed = 0;
-        this.m_eWarpInterpolationType = Warp.EInterpolationType.Quintic;
-        this.m_iWarpFrequency = 1;
-        this.m_iWarpGain = 1;
+        this.m_iOffsetX = OFFSETX_DEFAULT;
+        this.m_iOffsetY = OFFSETY_DEFAULT;
+        this.m_iLayout = LAYOUT_DEFAULT;
+        this.m_iOutputGain = OUTPUT_GAIN_DEFAULT;
+        this.m_iOutputOffset = OUTPUT_OFFSET_DEFAULT;
+        this.m_nWarpEnable = WARP_ENABLE_DEFAULT;
+        this.m_iWarpSeed = WARP_SEED_DEFAULT;
+        this.m_eWarpInterpolationType = WARP_INTERPOLATIONTYPE_DEFAULT;
+        this.m_iWarpFrequency = WARP_FREQUENCY_DEFAULT;
+        this.m_iWarpGain = WARP_GAIN_DEFAULT;
     }
 
     /// <summary>
     /// Layout becomes the z coordinate of the noise sample; for example 500 gives z = 0.5, and the
     /// maximum 1000 gives 1.0.
     /// </summary>
-    protected double GetLocalLayoutValue() => (double) this.m_iLayout / 1000.0;
+    protected double GetLocalLayoutValue() => (double) this.m_iLayout / LAYOUT_MULTIPLIER;
 
     /// <summary>
     /// Gain is a percentage of 50; the default 25 gives 12.5 and the maximum 300 gives 150,
@@ -161,7 +161,7 @@ internal class BNoisemapField : BNoisemap
     /// </summary>
     protected double GetLocalOutputGainValue()
     {
-        return 50.0 * ((double) this.m_iOutputGain / 100.0);
+        return 50.0 * ((double) this.m_iOutputGain / OUTPUT_GAIN_MULTIPLIER);
     }
 
     /// <summary>
@@ -170,16 +170,16 @@ internal class BNoisemapField : BNoisemap
     /// </summary>
     protected double GetLocalOutputOffsetValue()
     {
-        return (double) this.m_iOutputOffset / 10.0;
+        return (double) this.m_iOutputOffset / OUTPUT_OFFSET_MULTIPLIER;
     }
 
     /// <summary>
     /// The default frequency of 1 gives 0.01; the maximum 2000 gives 20.
     /// </summary>
-    protected double GetLocalWarpFrequencyValue() => (double) this.m_iWarpFrequency / 100.0;
+    protected double GetLocalWarpFrequencyValue() => (double) this.m_iWarpFrequency / WARP_FREQUENCY_MULTIPLIER;
 
     /// <summary>
     /// The default gain of 1 gives 0.001; the maximum 100 gives 0.1.
     /// </summary>
-    protected double GetLocalWarpGainValue() => (double) this.m_iWarpGain / 1000.0;
+    protected double GetLocalWarpGainValue() => (double) this.m_iWarpGain / WARP_GAIN_MULTIPLIER;
 }

@@ -41,8 +41,8 @@ internal class BPerlin : BNoisemapField
                 {
                     // The offset is scaled by the map size and then divided by it again, so x and
                     // y end up as offset/4096 plus the index's fraction of the map.
-                    double offsetX = (double) this.m_iOffsetX * (double) width / 4096.0;
-                    double offsetY = (double) this.m_iOffsetY * (double) length / 4096.0;
+                    double offsetX = (double) this.m_iOffsetX * (double) width / OFFSETXY_DIVISOR;
+                    double offsetY = (double) this.m_iOffsetY * (double) length / OFFSETXY_DIVISOR;
                     double x = (offsetX + (double) index) / dWidth;
                     double y = (offsetY + (double) line) / dLength;
                     double z = localLayoutValue;
@@ -195,8 +195,8 @@ internal class BPerlin : BNoisemapField
             {
                 for (int index = 0; index < width; ++index)
                 {
-                    double offsetX = (double) this.m_iOffsetX * (double) width / 4096.0;
-                    double offsetY = (double) this.m_iOffsetY * (double) length / 4096.0;
+                    double offsetX = (double) this.m_iOffsetX * (double) width / OFFSETXY_DIVISOR;
+                    double offsetY = (double) this.m_iOffsetY * (double) length / OFFSETXY_DIVISOR;
                     double x = (offsetX + (double) index) / dWidth;
                     double y = (offsetY + (double) scaledLine) / dLength;
                     double z = localLayoutValue;

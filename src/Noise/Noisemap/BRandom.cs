@@ -82,9 +82,9 @@ internal class BRandom : BNoisemap
     public override void Default()
     {
         base.Default();
-        this.m_iNoisemapSize = 64 /*0x40*/;
-        this.m_dOutputRange = 35.0;
-        this.m_dOutputOffset = 50.0;
+        this.m_iNoisemapSize = NOISEMAP_SIZE_DEFAULT;
+        this.m_dOutputRange = OUTPUT_RANGE_DEFAULT;
+        this.m_dOutputOffset = OUTPUT_OFFSET_DEFAULT;
         this.m_eSmoothStyle = Smooth.ESmoothStyle.Average;
         this.m_eSmoothSize = Smooth.ESmoothSize.Size3x3;
         // Smooth strength 0 is passed on to Smooth unchanged.
