@@ -398,7 +398,7 @@ namespace QUAMERA.HMES.Noise.Generator
             // 4.0 equals SIZE_DEFAULT / SIZE_MULTIPLIER (400 / 100). Change both together, or
             // Default will disagree with what the Size setter would produce.
             m_dFrequency            = FREQUENCY_DEFAULT;
-            m_iDisplacement         = 0;
+            m_iDisplacement         = DISPLACEMENT_DEFAULT;
             m_dDisplacement         = LOCAL_DISPLACEMENT_DEFAULT;
             m_eVoronoiDistanceMethod = EVoronoiDistanceMethod.DM1Length;
         }
