@@ -464,10 +464,10 @@ internal class ErosionDune
 
         for (var y = -1; y <= 1; ++y)
         {
-            var fy = Math.Max((double)fns(y), 0d);
+            var fy = Math.Max((double)NeighbourWeight(y), 0d);
             for (var x = -1; x <= 1; ++x)
             {
-                var fx = Math.Max((double)fns(x), 0d);
+                var fx = Math.Max((double)NeighbourWeight(x), 0d);
                 for (var i = 0; i < size; ++i)
                 {
                     for (var j = 0; j < size_y; ++j)
@@ -483,7 +483,7 @@ internal class ErosionDune
         return b;
     }
 
-    private int fns(int coord)
+    private int NeighbourWeight(int coord)
     {
         if (coord == -1)
         {
