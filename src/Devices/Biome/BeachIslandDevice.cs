@@ -327,14 +327,14 @@ namespace QUAMERA.HMES.Devices.Biome
 			// name strings take 32 characters each and the filespec takes 256, so longer values
 			// are cut to those widths when stored.
 			binaryWriter.Write((int)m_eSplatBlendMode);
-			binaryWriter.Write((float)m_fBeachAltitude);
-			binaryWriter.Write((float)m_fBeachFalloff);
-			binaryWriter.Write((float)m_fSteepSlope);
-			binaryWriter.Write((float)m_fSteepFalloff);
+			binaryWriter.Write(m_fBeachAltitude);
+			binaryWriter.Write(m_fBeachFalloff);
+			binaryWriter.Write(m_fSteepSlope);
+			binaryWriter.Write(m_fSteepFalloff);
 			binaryWriter.Write(m_iFlowmapIterations);
 			binaryWriter.Write(m_iFlowmapContrast);
-			binaryWriter.Write((float)m_fFlatSlope);
-			binaryWriter.Write((float)m_fFlatFalloff);
+			binaryWriter.Write(m_fFlatSlope);
+			binaryWriter.Write(m_fFlatFalloff);
 			Binary.WriteString(binaryWriter, m_zFilespec, 256);
 			Binary.WriteBool(binaryWriter, m_nDoSave16bit);
 			binaryWriter.Write((int)m_eSplatRGBAMode);

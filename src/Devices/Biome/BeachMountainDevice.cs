@@ -259,7 +259,7 @@ namespace QUAMERA.HMES.Devices.Biome
     {
       // The datamap size is narrowed to int. The BeachMountain instance is prepared for that width
       // and length before Execute runs.
-      return (m_cBeachMountain.Prepare((int) m_cDatamap.Width, (int) m_cDatamap.Length));
+      return (m_cBeachMountain.Prepare(m_cDatamap.Width, m_cDatamap.Length));
     }
     /// <summary>
     /// Runs on the device's own datamap. The overload below runs the same settings on a datamap the
@@ -373,14 +373,14 @@ namespace QUAMERA.HMES.Devices.Biome
 
       // Write <BeachMountainDevice>
       cBinaryWriter.Write((int) m_eSplatBlendMode);
-      cBinaryWriter.Write((float) m_fBeachAltitude);
-      cBinaryWriter.Write((float) m_fBeachFalloff);
-      cBinaryWriter.Write((float) m_fSteepSlope);
-      cBinaryWriter.Write((float) m_fSteepFalloff);
-      cBinaryWriter.Write((float) m_fHighaltitude);
-      cBinaryWriter.Write((float) m_fHighFalloff);
-      cBinaryWriter.Write((float) m_fFlatSlope);
-      cBinaryWriter.Write((float) m_fFlatFalloff);
+      cBinaryWriter.Write(m_fBeachAltitude);
+      cBinaryWriter.Write(m_fBeachFalloff);
+      cBinaryWriter.Write(m_fSteepSlope);
+      cBinaryWriter.Write(m_fSteepFalloff);
+      cBinaryWriter.Write(m_fHighaltitude);
+      cBinaryWriter.Write(m_fHighFalloff);
+      cBinaryWriter.Write(m_fFlatSlope);
+      cBinaryWriter.Write(m_fFlatFalloff);
       Binary.WriteString(cBinaryWriter, m_zFilespec, 256);
       Binary.WriteBool(cBinaryWriter, m_nDoSave16bit);
       cBinaryWriter.Write((int) m_eSplatRGBAMode);

@@ -400,12 +400,12 @@ namespace QUAMERA.HMES.Devices.Biome
             binaryWriter.Write((Int32)m_eSplatBlendMode);                               // Blend mode
             binaryWriter.Write(m_iFlowmapIterations);                                   // Flowmap iterations
             binaryWriter.Write(m_iFlowmapContrast);                                     // Flowmap contrast
-            binaryWriter.Write((Single)m_fSteepSlope);                                  // Steep slope
-            binaryWriter.Write((Single)m_fSteepFalloff);                                // Steep falloff
-            binaryWriter.Write((Single)m_fHighAltitude);                                // High altitude
-            binaryWriter.Write((Single)m_fHighFalloff);                                 // High falloff
-            binaryWriter.Write((Single)m_fFlatSlope);                                   // Flat slope
-            binaryWriter.Write((Single)m_fFlatFalloff);                                 // Flat falloff
+            binaryWriter.Write(m_fSteepSlope);                                  // Steep slope
+            binaryWriter.Write(m_fSteepFalloff);                                // Steep falloff
+            binaryWriter.Write(m_fHighAltitude);                                // High altitude
+            binaryWriter.Write(m_fHighFalloff);                                 // High falloff
+            binaryWriter.Write(m_fFlatSlope);                                   // Flat slope
+            binaryWriter.Write(m_fFlatFalloff);                                 // Flat falloff
             // The filespec is stored in a fixed 256 width field, the same width ReadBlock uses
             // when reading it back.
             Binary.WriteString(binaryWriter, m_zFilespec, 256);                         // Filespec

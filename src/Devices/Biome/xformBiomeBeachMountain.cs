@@ -506,7 +506,7 @@ namespace QUAMERA.HMES.Devices.Biome
 			if (!m_nDoBlockEvents)
 			{
 				m_nDoBlockEvents = true;
-				m_cBeachMountainDeviceLocal.SteepSlope = 90f - (float)trackBarControlSteepSlope.Value;
+				m_cBeachMountainDeviceLocal.SteepSlope = 90f - trackBarControlSteepSlope.Value;
 				spinEditSteepSlope.Value = trackBarControlSteepSlope.Value;
 				m_nDoBlockEvents = false;
 			}
@@ -557,7 +557,7 @@ namespace QUAMERA.HMES.Devices.Biome
 			if (!m_nDoBlockEvents)
 			{
 				m_nDoBlockEvents = true;
-				m_cBeachMountainDeviceLocal.HighAltitude = 100f - (float)trackBarControlHighAltitude.Value;
+				m_cBeachMountainDeviceLocal.HighAltitude = 100f - trackBarControlHighAltitude.Value;
 				spinEditHighAltitude.Value = trackBarControlHighAltitude.Value;
 				m_nDoBlockEvents = false;
 			}

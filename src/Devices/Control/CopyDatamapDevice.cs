@@ -388,7 +388,7 @@ namespace QUAMERA.HMES.Devices.Control
                 }
                 // The title is not stored from the string. It must equal this device's own title,
                 // otherwise the string is rejected.
-                if (!string.Equals(zToken[iIndex++], (string)m_zDeviceTitle))
+                if (!string.Equals(zToken[iIndex++], m_zDeviceTitle))
                 {
                     throw new FormatException();
                 }

@@ -240,7 +240,7 @@ namespace QUAMERA.HMES.Devices.Generators
             m_nDoBlockEvents = true;
 
             m_cSinewaveDeviceLocal.Frequency = trackBarControlFrequency.Value;
-            spinEditFrequency.Value = (decimal)trackBarControlFrequency.Value;
+            spinEditFrequency.Value = trackBarControlFrequency.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -268,7 +268,7 @@ namespace QUAMERA.HMES.Devices.Generators
             m_nDoBlockEvents = true;
 
             m_cSinewaveDeviceLocal.Start = trackBarControlStart.Value;
-            spinEditStart.Value = (decimal)trackBarControlStart.Value;
+            spinEditStart.Value = trackBarControlStart.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -294,7 +294,7 @@ namespace QUAMERA.HMES.Devices.Generators
             m_nDoBlockEvents = true;
 
             m_cSinewaveDeviceLocal.Amplitude = trackBarControlAmplitude.Value;
-            spinEditAmplitude.Value = (decimal)trackBarControlAmplitude.Value;
+            spinEditAmplitude.Value = trackBarControlAmplitude.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -320,7 +320,7 @@ namespace QUAMERA.HMES.Devices.Generators
             m_nDoBlockEvents = true;
 
             m_cSinewaveDeviceLocal.Offset = trackBarControlOffset.Value;
-            spinEditOffset.Value = (decimal)trackBarControlOffset.Value;
+            spinEditOffset.Value = trackBarControlOffset.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;

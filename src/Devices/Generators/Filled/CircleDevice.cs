@@ -311,12 +311,12 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
             binaryWriter.Write(m_iCenterY);
             binaryWriter.Write(m_iRadius);
             // The casts are to float, matching the ReadSingle calls in ReadBlock.
-            binaryWriter.Write((float)m_fCircleValue);
+            binaryWriter.Write(m_fCircleValue);
 
             // The flag is written through Binary.WriteBool so that Binary.ReadBool reads it back
             // with the same encoding.
             Binary.WriteBool(binaryWriter, m_nDoFillOutside);
-            binaryWriter.Write((float)m_fOutsideValue);
+            binaryWriter.Write(m_fOutsideValue);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 

@@ -284,9 +284,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
             binaryWriter.Write(m_iYOffset);
             binaryWriter.Write(m_iWidth);
             binaryWriter.Write(m_iLength);
-            binaryWriter.Write((float)m_fDiamondValue);
+            binaryWriter.Write(m_fDiamondValue);
             Binary.WriteBool(binaryWriter, m_nDoFillOutside);
-            binaryWriter.Write((float)m_fOutsideValue);
+            binaryWriter.Write(m_fOutsideValue);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
             // Footer

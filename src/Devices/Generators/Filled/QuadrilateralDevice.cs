@@ -294,9 +294,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 			binaryWriter.Write(m_iX3);
 			binaryWriter.Write(m_iY3);
 			// The cast pins the stored width to a four-byte Single, matching ReadSingle.
-			binaryWriter.Write((float)m_fQuadrilateralValue);
+			binaryWriter.Write(m_fQuadrilateralValue);
 			FileIO.Binary.WriteBool(binaryWriter, m_nDoFillOutside);
-			binaryWriter.Write((float)m_fOutsideValue);
+			binaryWriter.Write(m_fOutsideValue);
 
 			// Write padding
 			FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

@@ -366,9 +366,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
       binaryWriter.Write(m_iWidth);
       binaryWriter.Write(m_iLength);
       // These casts match the ReadSingle calls in ReadBlock.
-      binaryWriter.Write((float)m_fRectangleValue);
+      binaryWriter.Write(m_fRectangleValue);
       Binary.WriteBool(binaryWriter, m_nDoFillOutside);
-      binaryWriter.Write((float)m_fOutsideValue);
+      binaryWriter.Write(m_fOutsideValue);
       
       //Write padding bytes
       Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

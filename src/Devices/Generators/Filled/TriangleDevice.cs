@@ -477,9 +477,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
             cBinaryWriter.Write(m_iX2);
             cBinaryWriter.Write(m_iY2);
 
-            cBinaryWriter.Write((float)m_fTriangleValue);
+            cBinaryWriter.Write(m_fTriangleValue);
             FileIO.Binary.WriteBool(cBinaryWriter, m_nDoFillOutside);
-            cBinaryWriter.Write((float)m_fOutsideValue);
+            cBinaryWriter.Write(m_fOutsideValue);
             // The padding keeps the block at FILE_BLOCK_SIZE; ReadBlock skips the same number of
             // bytes.
             FileIO.Binary.WritePadding(cBinaryWriter, FILE_BLOCK_PADDING);

@@ -882,7 +882,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
             if (e.Error == null && (bool)e.Result == true)
                 xucPreviewBitmapMain.PreviewDatamapPanel.Refresh();
             // ExecuteTime is cast to whole milliseconds for the caption, so 12.8 shows as 12.
-            int time_to_execute_ms = (int)m_cQuadrilateralDeviceLocal.ExecuteTime;
+            int time_to_execute_ms = m_cQuadrilateralDeviceLocal.ExecuteTime;
             xucPreviewBitmapMain.SetTimeToBuildCaption(time_to_execute_ms);
 
             simpleButtonOK.Enabled = true;

@@ -1043,7 +1043,7 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // Progress bar "Passed".
-            progressBarControlBuild.Position = (int)e.ProgressPercentage;
+            progressBarControlBuild.Position = e.ProgressPercentage;
         }
 
         /// <summary>

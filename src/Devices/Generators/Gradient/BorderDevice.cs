@@ -283,8 +283,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
       Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
       binaryWriter.Write(m_iBorderWidth);
       binaryWriter.Write(m_iEdgePad);
-      binaryWriter.Write((Single)m_fStartValue);
-      binaryWriter.Write((Single)m_fEndValue);
+      binaryWriter.Write(m_fStartValue);
+      binaryWriter.Write(m_fEndValue);
 
       // Padding (repetitive)
       Binary.WritePadding(binaryWriter, BorderDevice.FILE_BLOCK_PADDING);

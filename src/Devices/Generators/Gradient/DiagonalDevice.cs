@@ -236,9 +236,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             binaryWriter.Write(m_iY);
             binaryWriter.Write(m_iWidth);
             binaryWriter.Write(m_iLength);
-            binaryWriter.Write((Single)m_fStartValue);
-            binaryWriter.Write((Single)m_fEndValue);
-            binaryWriter.Write((Single)m_fFillValue);
+            binaryWriter.Write(m_fStartValue);
+            binaryWriter.Write(m_fEndValue);
+            binaryWriter.Write(m_fFillValue);
             Binary.WriteBool(binaryWriter, m_nFillOutside);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);

@@ -325,16 +325,16 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, (Int32)FILE_BLOCK_PROPERTIES_LENGTH);
 			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, (Int32)FILE_BLOCK_PROPERTIES_LENGTH);
 
-			binaryWriter.Write((Int32)m_iX);
-			binaryWriter.Write((Int32)m_iY);
+			binaryWriter.Write(m_iX);
+			binaryWriter.Write(m_iY);
 
-			binaryWriter.Write((Int32)m_iWidth);
-			binaryWriter.Write((Int32)m_iLength);
+			binaryWriter.Write(m_iWidth);
+			binaryWriter.Write(m_iLength);
 
-			binaryWriter.Write((Single)m_fStartValue);
-			binaryWriter.Write((Single)m_fEndValue);
+			binaryWriter.Write(m_fStartValue);
+			binaryWriter.Write(m_fEndValue);
 
-			binaryWriter.Write((Single)m_fFillValue);
+			binaryWriter.Write(m_fFillValue);
 			FileIO.Binary.WriteBool(binaryWriter, m_nFillOutside);
 			
 			FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

@@ -226,14 +226,14 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
 			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
-			binaryWriter.Write((Int32)m_iX);
-			binaryWriter.Write((Int32)m_iY);
-			binaryWriter.Write((Int32)m_iWidth);
-			binaryWriter.Write((Int32)m_iLength);
-			binaryWriter.Write((float)m_fDegrees);
-			binaryWriter.Write((float)m_fStartValue);
-			binaryWriter.Write((float)m_fEndValue);
-			binaryWriter.Write((float)m_fFillValue);
+			binaryWriter.Write(m_iX);
+			binaryWriter.Write(m_iY);
+			binaryWriter.Write(m_iWidth);
+			binaryWriter.Write(m_iLength);
+			binaryWriter.Write(m_fDegrees);
+			binaryWriter.Write(m_fStartValue);
+			binaryWriter.Write(m_fEndValue);
+			binaryWriter.Write(m_fFillValue);
 			Binary.WriteBool(binaryWriter, m_nFillOutside);
 
 			// Changing any field, its size or this padding changes the byte layout.

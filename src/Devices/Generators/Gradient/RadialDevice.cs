@@ -278,9 +278,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			// Field order must match ReadBlock exactly.
 			binaryWriter.Write(m_iY);
 			binaryWriter.Write(m_iDiameter);
-			binaryWriter.Write((float)m_fCenterValue);
-			binaryWriter.Write((float)m_fEdgeValue);
-			binaryWriter.Write((float)m_fFillValue);
+			binaryWriter.Write(m_fCenterValue);
+			binaryWriter.Write(m_fEdgeValue);
+			binaryWriter.Write(m_fFillValue);
 			Binary.WriteBool(binaryWriter, m_nFillOutside);
 
 			// Padding

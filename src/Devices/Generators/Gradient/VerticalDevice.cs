@@ -364,10 +364,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             binaryWriter.Write(m_iWidth);
             binaryWriter.Write(m_iLength);
 
-            binaryWriter.Write((float)m_fStartValue);
-            binaryWriter.Write((float)m_fEndValue);
+            binaryWriter.Write(m_fStartValue);
+            binaryWriter.Write(m_fEndValue);
 
-            binaryWriter.Write((float)m_fFillValue);
+            binaryWriter.Write(m_fFillValue);
 
             Binary.WriteBool(binaryWriter, m_nFillOutside);
 

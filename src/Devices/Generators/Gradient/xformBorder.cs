@@ -222,8 +222,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             RandomNumber RN = new RandomNumber();
 
             // The random result is cast to Int32; the fractional part is dropped.
-            m_cBorderDeviceLocal.BorderWidth = (Int32)RN.GetNumber(Min, Max);
-            m_cBorderDeviceLocal.EdgePad = (Int32)RN.GetNumber(Min, Max);
+            m_cBorderDeviceLocal.BorderWidth = RN.GetNumber(Min, Max);
+            m_cBorderDeviceLocal.EdgePad = RN.GetNumber(Min, Max);
             m_cBorderDeviceLocal.StartValue = (Single)RN.GetNumber(0.0, 100.0);
             m_cBorderDeviceLocal.EndValue = (Single)RN.GetNumber(0.0, 100.0);
 

@@ -38,7 +38,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             TrackBarControlx.LargeChange(trackBarControlX);
             TrackBarControlx.TickFrequency(trackBarControlX);
 
-            SpinEditx.MinimumMaximum(spinEditX, (decimal)(-1000000), (decimal)1000000);
+            SpinEditx.MinimumMaximum(spinEditX, -1000000, 1000000);
             SpinEditx.FiringModeDelay(spinEditX);
             SpinEditx.MaskNumericDecimal(spinEditX);
 
@@ -46,7 +46,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             TrackBarControlx.LargeChange(trackBarControlY);
             TrackBarControlx.TickFrequency(trackBarControlY);
 
-            SpinEditx.MinimumMaximum(spinEditY, (decimal)(-1000000), (decimal)1000000);
+            SpinEditx.MinimumMaximum(spinEditY, -1000000, 1000000);
             SpinEditx.FiringModeDelay(spinEditY);
             SpinEditx.MaskNumericDecimal(spinEditY);
 
@@ -54,7 +54,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             TrackBarControlx.LargeChange(trackBarControlDiameter);
             TrackBarControlx.TickFrequency(trackBarControlDiameter);
 
-            SpinEditx.MinimumMaximum(spinEditDiameter, (decimal)1, (decimal)1000000);
+            SpinEditx.MinimumMaximum(spinEditDiameter, 1, 1000000);
             SpinEditx.FiringModeDelay(spinEditDiameter);
             SpinEditx.MaskNumericDecimal(spinEditDiameter);
 
@@ -64,7 +64,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             TrackBarControlx.LargeChange(trackBarControlCenterValue);
             TrackBarControlx.TickFrequency(trackBarControlCenterValue);
 
-            SpinEditx.MinimumMaximum(spinEditCenterValue, (decimal)0, (decimal)100);
+            SpinEditx.MinimumMaximum(spinEditCenterValue, 0, 100);
             SpinEditx.FiringModeDelay(spinEditCenterValue);
             SpinEditx.MaskNumericFixedSettingsAccuracyDecimalPlaces(spinEditCenterValue);
 
@@ -72,7 +72,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             TrackBarControlx.LargeChange(trackBarControlEdgeValue);
             TrackBarControlx.TickFrequency(trackBarControlEdgeValue);
 
-            SpinEditx.MinimumMaximum(spinEditEdgeValue, (decimal)0, (decimal)100);
+            SpinEditx.MinimumMaximum(spinEditEdgeValue, 0, 100);
             SpinEditx.FiringModeDelay(spinEditEdgeValue);
             SpinEditx.MaskNumericFixedSettingsAccuracyDecimalPlaces(spinEditEdgeValue);
 
@@ -80,7 +80,7 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             TrackBarControlx.LargeChange(trackBarControlFillValue);
             TrackBarControlx.TickFrequency(trackBarControlFillValue);
 
-            SpinEditx.MinimumMaximum(spinEditFillValue, (decimal)0, (decimal)100);
+            SpinEditx.MinimumMaximum(spinEditFillValue, 0, 100);
             SpinEditx.FiringModeDelay(spinEditFillValue);
             SpinEditx.MaskNumericFixedSettingsAccuracyDecimalPlaces(spinEditFillValue);
 

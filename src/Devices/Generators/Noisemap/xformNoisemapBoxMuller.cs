@@ -515,7 +515,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             m_nDoBlockEvents = true;
 
-            m_cDeviceGeneratorNoisemapLocal.Noisemap.NoisemapSize = (int)trackBarControlSize.Value;
+            m_cDeviceGeneratorNoisemapLocal.Noisemap.NoisemapSize = trackBarControlSize.Value;
             spinEditSize.Value = trackBarControlSize.Value;
             BuildNoisemap();
 
@@ -547,7 +547,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             m_nDoBlockEvents = true;
 
-            m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange = (int)trackBarControlHeightfieldOutputRange.Value;
+            m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange = trackBarControlHeightfieldOutputRange.Value;
             spinEditHeightfieldOutputRange.Value = trackBarControlHeightfieldOutputRange.Value;
             BuildNoisemap();
 
@@ -611,7 +611,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             m_nDoBlockEvents = true;
 
-            m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset = (int)trackBarControlHeightfieldOutputOffset.Value;
+            m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset = trackBarControlHeightfieldOutputOffset.Value;
             spinEditHeightfieldOutputOffset.Value = trackBarControlHeightfieldOutputOffset.Value;
             BuildNoisemap();
 
@@ -662,7 +662,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             m_nDoBlockEvents = true;
 
-            m_cDeviceGeneratorNoisemapLocal.Noisemap.SmoothStrength = (int)trackBarControlSmoothStrength.Value;
+            m_cDeviceGeneratorNoisemapLocal.Noisemap.SmoothStrength = trackBarControlSmoothStrength.Value;
             spinEditSmoothStrength.Value = trackBarControlSmoothStrength.Value;
             BuildNoisemap();
 

@@ -338,7 +338,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Roughness = (int) spinEditHeightfieldRoughness.Value;
             // Shape is read from the track bar rather than the combo box, whose index is offset by
             // one from the shape value.
-            m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape = (int) trackBarControlHeightfieldShape.Value;
+            m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape = trackBarControlHeightfieldShape.Value;
             m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Density = (int) spinEditHeightfieldDensity.Value;
             m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputGain = (int) spinEditHeightfieldOutputGain.Value;
             m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset = (int) spinEditHeightfieldOutputOffset.Value;

@@ -949,7 +949,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Size = (int) trackBarControlSize.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Size = trackBarControlSize.Value;
       spinEditSize.Value = trackBarControlSize.Value;
 
       BuildNoisemap ();
@@ -1004,7 +1004,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Detail = (int) trackBarControlHeightfieldDetail.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Detail = trackBarControlHeightfieldDetail.Value;
       spinEditHeightfieldDetail.Value = trackBarControlHeightfieldDetail.Value;
 
       BuildNoisemap ();
@@ -1031,7 +1031,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Roughness = (int) trackBarControlHeightfieldRoughness.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Roughness = trackBarControlHeightfieldRoughness.Value;
       spinEditHeightfieldRoughness.Value = trackBarControlHeightfieldRoughness.Value;
 
       BuildNoisemap ();
@@ -1062,8 +1062,8 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape = (int) trackBarControlHeightfieldShape.Value;
-      imageComboBoxEditHeightfieldShape.SelectedIndex = (int) (trackBarControlHeightfieldShape.Value - 1);
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape = trackBarControlHeightfieldShape.Value;
+      imageComboBoxEditHeightfieldShape.SelectedIndex = trackBarControlHeightfieldShape.Value - 1;
 
       BuildNoisemap ();
 
@@ -1078,8 +1078,8 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape = (int) (imageComboBoxEditHeightfieldShape.SelectedIndex + 1);
-      trackBarControlHeightfieldShape.Value = (int) (imageComboBoxEditHeightfieldShape.SelectedIndex + 1);
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape = imageComboBoxEditHeightfieldShape.SelectedIndex + 1;
+      trackBarControlHeightfieldShape.Value = imageComboBoxEditHeightfieldShape.SelectedIndex + 1;
 
       BuildNoisemap ();
 
@@ -1092,7 +1092,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Density = (int) trackBarControlHeightfieldDensity.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Density = trackBarControlHeightfieldDensity.Value;
       spinEditHeightfieldDensity.Value = trackBarControlHeightfieldDensity.Value;
 
       BuildNoisemap ();
@@ -1120,7 +1120,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputGain = (int) trackBarControlHeightfieldOutputGain.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputGain = trackBarControlHeightfieldOutputGain.Value;
       spinEditHeightfieldOutputGain.Value = trackBarControlHeightfieldOutputGain.Value;
 
       BuildNoisemap ();
@@ -1147,7 +1147,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset = (int) trackBarControlHeightfieldOutputOffset.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset = trackBarControlHeightfieldOutputOffset.Value;
       spinEditHeightfieldOutputOffset.Value = trackBarControlHeightfieldOutputOffset.Value;
 
       BuildNoisemap ();
@@ -1225,7 +1225,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpFrequency = (int) trackBarControlWarpFrequency.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpFrequency = trackBarControlWarpFrequency.Value;
       spinEditWarpFrequency.Value = trackBarControlWarpFrequency.Value;
 
       BuildNoisemap ();
@@ -1252,7 +1252,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       m_nDoBlockEvents = true;
 
-      m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpGain = (int) trackBarControlWarpGain.Value;
+      m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpGain = trackBarControlWarpGain.Value;
       spinEditWarpGain.Value = trackBarControlWarpGain.Value;
 
       BuildNoisemap ();
@@ -1472,7 +1472,7 @@ internal class xformNoisemapPerlin : XtraForm
 
       comboBoxEditGeneratorType.SelectedIndex = (int) m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Type;
 
-      trackBarControlSize.Value = (int) m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Size;
+      trackBarControlSize.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Size;
       spinEditSize.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Size;
 
       trackBarControlHeightfieldNoisefieldLayout.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.Layout;
@@ -1481,12 +1481,12 @@ internal class xformNoisemapPerlin : XtraForm
       trackBarControlHeightfieldDetail.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Detail;
       spinEditHeightfieldDetail.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Detail;
 
-      trackBarControlHeightfieldRoughness.Value = (int) m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Roughness;
+      trackBarControlHeightfieldRoughness.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Roughness;
       spinEditHeightfieldRoughness.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Roughness;
 
       trackBarControlHeightfieldShape.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape;
       // Shape is stored from 1, and the combo index is zero-based.
-      imageComboBoxEditHeightfieldShape.SelectedIndex = (int) (m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape - 1);
+      imageComboBoxEditHeightfieldShape.SelectedIndex = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Shape - 1;
 
       trackBarControlHeightfieldDensity.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Density;
       spinEditHeightfieldDensity.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Density;

@@ -578,7 +578,7 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
 
         // The spin edit is updated while events are blocked, so its ValueChanged handler does not
         // store the seed again and start a second build.
-        spinEditGeneratorSeed.Value = (decimal) m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Seed;
+        spinEditGeneratorSeed.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Seed;
 
         BuildNoisemap();
 
@@ -596,7 +596,7 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
         // partner control under the event block, and then rebuilds once.
         m_cDeviceGeneratorNoisemapLocal.Noisemap.NoisemapSize = trackBarControlSize.Value;
 
-        spinEditSize.Value = (decimal)trackBarControlSize.Value;
+        spinEditSize.Value = trackBarControlSize.Value;
 
         BuildNoisemap();
 
@@ -628,7 +628,7 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
 
         m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputRange = trackBarControlHeightfieldOutputRange.Value;
 
-        spinEditHeightfieldOutputRange.Value = (decimal)trackBarControlHeightfieldOutputRange.Value;
+        spinEditHeightfieldOutputRange.Value = trackBarControlHeightfieldOutputRange.Value;
 
         BuildNoisemap();
 
@@ -660,7 +660,7 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
 
         m_cDeviceGeneratorNoisemapLocal.Noisemap.OutputOffset = trackBarControlHeightfieldOutputOffset.Value;
 
-        spinEditHeightfieldOutputOffset.Value = (decimal)trackBarControlHeightfieldOutputOffset.Value;
+        spinEditHeightfieldOutputOffset.Value = trackBarControlHeightfieldOutputOffset.Value;
 
         BuildNoisemap();
 
@@ -706,7 +706,7 @@ internal class xformNoisemapRandom : DevExpress.XtraEditors.XtraForm
 
         m_cDeviceGeneratorNoisemapLocal.Noisemap.SmoothStrength = trackBarControlSmoothStrength.Value;
 
-        spinEditSmoothStrength.Value = (decimal)trackBarControlSmoothStrength.Value;
+        spinEditSmoothStrength.Value = trackBarControlSmoothStrength.Value;
 
         BuildNoisemap();
 

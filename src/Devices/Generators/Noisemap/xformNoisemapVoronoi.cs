@@ -694,7 +694,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		{
 			m_nDoBlockEvents = true;
 			m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Seed = m_randomSeed.Next();
-			spinEditGeneratorSeed.Value = (decimal)m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Seed;
+			spinEditGeneratorSeed.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.Seed;
 			BuildNoisemap();
 			m_nDoBlockEvents = false;
 		}
@@ -872,7 +872,7 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		{
 			m_nDoBlockEvents = true;
 			m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpSeed = m_randomSeed.Next();
-			spinEditWarpSeed.Value = (decimal)m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpSeed;
+			spinEditWarpSeed.Value = m_cDeviceGeneratorNoisemapLocal.Noisemap.WarpSeed;
 			BuildNoisemap();
 			m_nDoBlockEvents = false;
 		}

@@ -403,11 +403,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             binaryWriter.Write((int)m_eBrickStyle);
             // The casts pin the written types. Changing a field to another type would change the
             // block layout that ReadBlock and FILE_BLOCK_SIZE expect.
-            binaryWriter.Write((int)m_iBrickCountX);
-            binaryWriter.Write((int)m_iBrickCountY);
-            binaryWriter.Write((int)m_iLineThickness);
-            binaryWriter.Write((float)m_fBrickColor);
-            binaryWriter.Write((float)m_fLineColor);
+            binaryWriter.Write(m_iBrickCountX);
+            binaryWriter.Write(m_iBrickCountY);
+            binaryWriter.Write(m_iLineThickness);
+            binaryWriter.Write(m_fBrickColor);
+            binaryWriter.Write(m_fLineColor);
 
             // write (reserved for future proof)
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

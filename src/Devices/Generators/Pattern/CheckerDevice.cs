@@ -279,8 +279,8 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             binaryWriter.Write(m_iCountX);
             binaryWriter.Write(m_iCountY);
             // The casts keep these at 4 bytes each, matching the ReadSingle calls in ReadBlock.
-            binaryWriter.Write((float)m_fColor1);
-            binaryWriter.Write((float)m_fColor2);
+            binaryWriter.Write(m_fColor1);
+            binaryWriter.Write(m_fColor2);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 

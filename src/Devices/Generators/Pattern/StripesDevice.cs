@@ -260,10 +260,10 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
-            binaryWriter.Write((Int32)m_iStripeCount);
-            binaryWriter.Write((Int32)m_iStripeWidth);
-            binaryWriter.Write((Single)m_fStripeColor);
-            binaryWriter.Write((Single)m_fBackColor);
+            binaryWriter.Write(m_iStripeCount);
+            binaryWriter.Write(m_iStripeWidth);
+            binaryWriter.Write(m_fStripeColor);
+            binaryWriter.Write(m_fBackColor);
 
             // The padding must stay FILE_BLOCK_PADDING bytes long so the block stays at
             // FILE_BLOCK_SIZE, which ReadBlock checks.
