@@ -323,7 +323,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             Binary.WriteBool(binaryWriter, m_nDoSmoothBypass);
             binaryWriter.Write((int)m_eSmoothSize);
-            binaryWriter.Write((int)m_iSmoothStrength);
+            binaryWriter.Write(m_iSmoothStrength);
 
             binaryWriter.Write((int)m_eFileFormat);
             Binary.WriteString(binaryWriter, m_zFilespec, 256);

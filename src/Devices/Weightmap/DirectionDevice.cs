@@ -306,7 +306,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
       binaryWriter.Write((int)m_eDirectionType);
       binaryWriter.Write(m_iDirection);
       binaryWriter.Write(m_iFalloff);
-      binaryWriter.Write((float)m_fFlatThreshold);
+      binaryWriter.Write(m_fFlatThreshold);
       FileIO.Binary.WriteBool(binaryWriter, m_nDoInvert);
       FileIO.Binary.WriteBool(binaryWriter, m_nDoSmoothBypass);
       binaryWriter.Write((int)m_eSmoothSize);

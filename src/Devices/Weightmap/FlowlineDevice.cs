@@ -583,14 +583,14 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // The explicit casts pin each field's binary width so the on-disk layout does not
             // shift.
-            binaryWriter.Write((float)m_fSlopeMinimum);
-            binaryWriter.Write((float)m_fSlopeMaximum);
-            binaryWriter.Write((float)m_fSlopeDivisor);
+            binaryWriter.Write(m_fSlopeMinimum);
+            binaryWriter.Write(m_fSlopeMaximum);
+            binaryWriter.Write(m_fSlopeDivisor);
             Binary.WriteBool(binaryWriter, m_nDoInvert);
             Binary.WriteBool(binaryWriter, m_nDoNormalize);
             Binary.WriteBool(binaryWriter, m_nDoSmoothBypass);
             binaryWriter.Write((int)m_eSmoothSize);
-            binaryWriter.Write((int)m_iSmoothStrength);
+            binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((int)m_eFileFormat);
 
             //----------------------------------------------------------------

@@ -240,7 +240,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             Binary.WriteBool(binaryWriter, m_nDoInvert);
             Binary.WriteBool(binaryWriter, m_nDoSmoothBypass);
             binaryWriter.Write((int)m_eSmoothSize);
-            binaryWriter.Write((int)m_iSmoothStrength);
+            binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((int)m_eFileFormat);
             // The filespec is stored in a fixed 256-byte field; the name and comment each take 32
             // bytes.

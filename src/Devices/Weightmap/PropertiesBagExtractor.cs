@@ -1068,7 +1068,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_eDirectionDirectionType = Direction.EDirectionType.Direction8;
             m_eDirectionDirection = QUAMERA.HMES.Extractor.Direction16.EDirection.N;
             m_iDirectionFalloff = (int)(0.0f * 100.0f);
-            m_fDirectionFlatThreshold = (float)(0.0f * 10.0f);
+            m_fDirectionFlatThreshold = 0.0f * 10.0f;
             m_nDirectionDoInvert = false;
             m_fFlowlineSlopeMinimum = 0.0f;
             // A maximum of 0.1 keeps the default flowline band narrow, just above the minimum of

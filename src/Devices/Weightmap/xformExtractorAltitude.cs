@@ -487,7 +487,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             int zSmoothStrength = trackBarControlSmoothStrength.Value;
             m_cAltitudeDeviceLocal.SmoothStrength = zSmoothStrength;
-            spinEditSmoothStrength.Value = (decimal)zSmoothStrength;
+            spinEditSmoothStrength.Value = zSmoothStrength;
 
             RealtimePreview();
 
@@ -651,7 +651,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             trackBarControlSmoothSize.Value = (int)m_cAltitudeDeviceLocal.SmoothSize;
             comboBoxEditSmoothSize.SelectedIndex = (int)m_cAltitudeDeviceLocal.SmoothSize;
             trackBarControlSmoothStrength.Value = m_cAltitudeDeviceLocal.SmoothStrength;
-            spinEditSmoothStrength.Value = (decimal)m_cAltitudeDeviceLocal.SmoothStrength;
+            spinEditSmoothStrength.Value = m_cAltitudeDeviceLocal.SmoothStrength;
 
             comboBoxEditFileFormat.SelectedIndex = (int)m_cAltitudeDeviceLocal.FileFormat;
             comboBoxEditFileAlpha.SelectedIndex = (int)m_cAltitudeDeviceLocal.FileAlpha;

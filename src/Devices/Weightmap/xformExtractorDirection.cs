@@ -365,7 +365,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_nDoBlockEvents = true;
             int nValue = trackBarControlDirectionFalloff.Value;
             m_cDirectionDeviceLocal.Falloff = nValue;
-            spinEditDirectionFalloff.Value = (decimal)nValue;
+            spinEditDirectionFalloff.Value = nValue;
             RealtimePreview();
             m_nDoBlockEvents = false;
         }
@@ -603,14 +603,14 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private void SetControlsToProperties()
         {
             comboBoxEditDirectionType.SelectedIndex = (int)m_cDirectionDeviceLocal.DirectionType;
-            trackBarControlDirectionDirection.Value = (int)m_cDirectionDeviceLocal.Direction;
+            trackBarControlDirectionDirection.Value = m_cDirectionDeviceLocal.Direction;
             comboBoxEditDirectionDirection.SelectedIndex = m_cDirectionDeviceLocal.Direction;
 
             trackBarControlDirectionFlatThreshold.Value = TrackBarx.DatamapToTrackBar(m_cDirectionDeviceLocal.FlatThreshold);
             spinEditDirectionFlatThreshold.Value = (decimal)m_cDirectionDeviceLocal.FlatThreshold;
 
             trackBarControlDirectionFalloff.Value = m_cDirectionDeviceLocal.Falloff;
-            spinEditDirectionFalloff.Value = (decimal)m_cDirectionDeviceLocal.Falloff;
+            spinEditDirectionFalloff.Value = m_cDirectionDeviceLocal.Falloff;
 
             checkEditDirectionInvert.Checked = m_cDirectionDeviceLocal.DoInvert;
 
@@ -620,7 +620,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             comboBoxEditSmoothSize.SelectedIndex = (int)m_cDirectionDeviceLocal.SmoothSize;
 
             trackBarControlSmoothStrength.Value = m_cDirectionDeviceLocal.SmoothStrength;
-            spinEditSmoothStrength.Value = (decimal)m_cDirectionDeviceLocal.SmoothStrength;
+            spinEditSmoothStrength.Value = m_cDirectionDeviceLocal.SmoothStrength;
 
             comboBoxEditFileFormat.SelectedIndex = (int)m_cDirectionDeviceLocal.FileFormat;
             comboBoxEditFileAlpha.SelectedIndex = (int)m_cDirectionDeviceLocal.FileAlpha;
@@ -656,7 +656,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             QUAMERA.HMES.FileFormats.Common.EMaskFormat eFormat = (QUAMERA.HMES.FileFormats.Common.EMaskFormat)comboBoxEditFileFormat.SelectedIndex;
 
             if (Settings.Preferences.AutoNameWeightmaps)
-                m_zMaskFilespec = String.Join("_", "W_Direction", Convert.ToString((int)m_cDirectionDeviceLocal.Direction), Convert.ToString(m_cDirectionDeviceLocal.FlatThreshold), Convert.ToString(m_cDirectionDeviceLocal.Falloff));
+                m_zMaskFilespec = String.Join("_", "W_Direction", Convert.ToString(m_cDirectionDeviceLocal.Direction), Convert.ToString(m_cDirectionDeviceLocal.FlatThreshold), Convert.ToString(m_cDirectionDeviceLocal.Falloff));
 
             m_zMaskFilespec = FileDialogx.GetMaskSaveFilespec(m_zMaskFilespec, eFormat);
             // A cancelled dialog clears both the stored path and the text box, so a later disk

@@ -455,7 +455,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             int nStrength = trackBarControlSmoothStrength.Value;
 
             m_cFlowlineDeviceLocal.SmoothStrength = nStrength;
-            spinEditSmoothStrength.Value = (decimal)nStrength;
+            spinEditSmoothStrength.Value = nStrength;
             RealtimePreview();
             m_nDoBlockEvents = false;
         }
@@ -627,7 +627,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             trackBarControlSmoothSize.Value = (int)m_cFlowlineDeviceLocal.SmoothSize;
             comboBoxEditSmoothSize.SelectedIndex = (int)m_cFlowlineDeviceLocal.SmoothSize;
             trackBarControlSmoothStrength.Value = m_cFlowlineDeviceLocal.SmoothStrength;
-            spinEditSmoothStrength.Value = (decimal)m_cFlowlineDeviceLocal.SmoothStrength;
+            spinEditSmoothStrength.Value = m_cFlowlineDeviceLocal.SmoothStrength;
 
             // Format and alpha enums are used directly as combo indices, so the combo lists must
             // be in enum order.

@@ -382,7 +382,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_cFrequencyHighDeviceLocal.SmoothSize = (Smooth.ESmoothSize)nSelection;
             // The combo index and the enum value are the same number, so trackbar position, combo
             // selection and SmoothSize stay aligned.
-            comboBoxEditSmoothSize.SelectedIndex = (int)(nSelection);
+            comboBoxEditSmoothSize.SelectedIndex = nSelection;
             RealtimePreview();
 
             m_nDoBlockEvents = false;

@@ -293,7 +293,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			// its partner under the guard, so the partner's handler returns at once.
 			int nValue = Convert.ToInt32(this.trackBarControlFrequencyDetail.Value);
 			this.m_cFrequencyLowDeviceLocal.Detail = nValue;
-			this.spinEditFrequencyDetail.Value = (decimal)nValue;
+			this.spinEditFrequencyDetail.Value = nValue;
 			this.RealtimePreview();
 
 			this.m_nDoBlockEvents = false;
@@ -321,7 +321,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
 			int nValue = Convert.ToInt32(this.trackBarControlFrequencyStrength.Value);
 			this.m_cFrequencyLowDeviceLocal.Strength = nValue;
-			this.spinEditFrequencyStrength.Value = (decimal)nValue;
+			this.spinEditFrequencyStrength.Value = nValue;
 			this.RealtimePreview();
 
 			this.m_nDoBlockEvents = false;
@@ -770,7 +770,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		/// </summary>
 		private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			this.m_cFrequencyLowDeviceLocal.Execute(this.m_cFrequencyLowDeviceLocal.Datamap, this.m_cFrequencyLowDeviceLocal.ResultMaskA, (BackgroundWorker)null);
+			this.m_cFrequencyLowDeviceLocal.Execute(this.m_cFrequencyLowDeviceLocal.Datamap, this.m_cFrequencyLowDeviceLocal.ResultMaskA, null);
 			this.xucPreviewMaskMain.PreviewMaskPanel.Draw();
 			e.Result = true;
 		}

@@ -462,7 +462,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             int zSelectedIndex = trackBarControlSmoothStrength.Value;
             m_cSlopeDeviceLocal.SmoothStrength = zSelectedIndex;
-            spinEditSmoothStrength.Value = (decimal)zSelectedIndex;
+            spinEditSmoothStrength.Value = zSelectedIndex;
             RealtimePreview();
 
             m_nDoBlockEvents = false;
@@ -653,7 +653,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             comboBoxEditSmoothSize.SelectedIndex = (int)m_cSlopeDeviceLocal.SmoothSize;
 
             trackBarControlSmoothStrength.Value = m_cSlopeDeviceLocal.SmoothStrength;
-            spinEditSmoothStrength.Value = (decimal)m_cSlopeDeviceLocal.SmoothStrength;
+            spinEditSmoothStrength.Value = m_cSlopeDeviceLocal.SmoothStrength;
 
             comboBoxEditFileFormat.SelectedIndex = (int)m_cSlopeDeviceLocal.FileFormat;
             comboBoxEditFileAlpha.SelectedIndex = (int)m_cSlopeDeviceLocal.FileAlpha;
