@@ -185,7 +185,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 cDialog.dlgEditorViewportControl = cViewportControl;
 
                 // check if user has accepted the device parameters
-                if (((Form)cDialog).ShowDialog() == DialogResult.OK)
+                if ((cDialog).ShowDialog() == DialogResult.OK)
                 {
                     // Setting this flag means later edits keep the user's values rather than
                     // reloading the datamap bounds.
@@ -295,8 +295,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
             // The cast to float keeps each value at 4 bytes, matching ReadSingle in ReadBlock.
-            binaryWriter.Write((float)m_fAltitudeLow);
-            binaryWriter.Write((float)m_fAltitudeHigh);
+            binaryWriter.Write(m_fAltitudeLow);
+            binaryWriter.Write(m_fAltitudeHigh);
 
             Binary.WriteBool(binaryWriter, m_nArePropertiesEdited);
 

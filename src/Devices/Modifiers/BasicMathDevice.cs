@@ -255,7 +255,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // The enum is stored by its integer value, so renumbering EBasicMathType would change
             // the meaning of saved blocks.
             cBinaryWriter.Write((int)m_eBasicMathType);
-            cBinaryWriter.Write((float)m_fBasicMathValue);
+            cBinaryWriter.Write(m_fBasicMathValue);
             // Both sides use FILE_BLOCK_PADDING so the block keeps a fixed length. Reordering or
             // resizing the fields before it must also change ReadBlock and FILE_BLOCK_SIZE.
             Binary.WritePadding(cBinaryWriter, FILE_BLOCK_PADDING); // Padding

@@ -229,10 +229,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
             FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
             FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
-            cBinaryWriter.Write((float)m_fBeachBottom);
-            cBinaryWriter.Write((float)m_fBeachTop);
+            cBinaryWriter.Write(m_fBeachBottom);
+            cBinaryWriter.Write(m_fBeachTop);
             cBinaryWriter.Write(m_iBeachFeather);
-            cBinaryWriter.Write((float)m_fBeachOffset);
+            cBinaryWriter.Write(m_fBeachOffset);
             cBinaryWriter.Write(m_iBeachSmoothSize);
             cBinaryWriter.Write(m_iBeachSmoothStrength);
             FileIO.Binary.WriteBool(cBinaryWriter, m_nDoSaveMask);

@@ -344,11 +344,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
             QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
-            binaryWriter.Write((float)m_fBiasCenter);
-            binaryWriter.Write((int)m_iBiasCurveLower);
-            binaryWriter.Write((int)m_iBiasCurveUpper);
-            binaryWriter.Write((int)m_iGain);
-            binaryWriter.Write((float)m_fLevel);
+            binaryWriter.Write(m_fBiasCenter);
+            binaryWriter.Write(m_iBiasCurveLower);
+            binaryWriter.Write(m_iBiasCurveUpper);
+            binaryWriter.Write(m_iGain);
+            binaryWriter.Write(m_fLevel);
             
             QUAMERA.HMES.FileIO.Binary.WriteBool(binaryWriter, m_nArePropertiesEdited);
             QUAMERA.HMES.FileIO.Binary.WritePadding(binaryWriter, 8);

@@ -443,7 +443,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             binaryWriter.Write((Int32)m_eBlendSource);
-            binaryWriter.Write((Single)m_fBlendConstantValue);
+            binaryWriter.Write(m_fBlendConstantValue);
             // Strings are stored in fixed widths of 32 or 256. Longer values are cut to that width
             // by the text parser, so both forms agree.
             FileIO.Binary.WriteString(binaryWriter, m_zBlendFilespec, 256);
@@ -456,7 +456,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             binaryWriter.Write(m_iAlphaTerrainStackIndex);
             binaryWriter.Write(m_lAlphaTerrainStackGUID);
             binaryWriter.Write((Int32)m_eAlphaTerrainStackSource);
-            binaryWriter.Write((Single)m_fBlendAmount);
+            binaryWriter.Write(m_fBlendAmount);
 
             // Write padding.
             FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING_V2);

@@ -247,9 +247,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			// files already saved.
 			binaryWriter.Write((int)m_eBlurStyle);
 			binaryWriter.Write((int)m_eEdgeStyle);
-			binaryWriter.Write((int)m_iRadius);
-			binaryWriter.Write((int)m_iStrength);
-			binaryWriter.Write((int)m_iPasses);
+			binaryWriter.Write(m_iRadius);
+			binaryWriter.Write(m_iStrength);
+			binaryWriter.Write(m_iPasses);
 
 			Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 

@@ -311,18 +311,18 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             binaryWriter.Write((int)m_eBrushSource);
             FileIO.Binary.WriteString(binaryWriter, m_zBrushFilespec, 256);
-            binaryWriter.Write((int)m_iTerrainStackIndex);
-            binaryWriter.Write((long)m_lTerrainStackIndexGUID);
+            binaryWriter.Write(m_iTerrainStackIndex);
+            binaryWriter.Write(m_lTerrainStackIndexGUID);
             binaryWriter.Write((int)m_eBlendType);
-            binaryWriter.Write((int)m_iLocationX);
+            binaryWriter.Write(m_iLocationX);
             // Height sits between X and Y, mirroring the read order in ReadBlock. Reordering
             // either method alone breaks existing files.
-            binaryWriter.Write((float)m_fLocationZ);
-            binaryWriter.Write((int)m_iLocationY);
-            binaryWriter.Write((float)m_fScaleX);
-            binaryWriter.Write((float)m_fScaleY);
-            binaryWriter.Write((float)m_fScaleZ);
-            binaryWriter.Write((float)m_fRotationZ);
+            binaryWriter.Write(m_fLocationZ);
+            binaryWriter.Write(m_iLocationY);
+            binaryWriter.Write(m_fScaleX);
+            binaryWriter.Write(m_fScaleY);
+            binaryWriter.Write(m_fScaleZ);
+            binaryWriter.Write(m_fRotationZ);
             FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
         }

@@ -224,14 +224,14 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append(m_eDeviceGroup.ToIntToString());
         cStringBuilder.Append(",");
 
-        cStringBuilder.Append((String)m_zDeviceTitle);
+        cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(",");
 
-        cStringBuilder.Append((String)m_zDeviceName?.Replace(',', ';'));
+        cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
 
         // The comment is the last field, so no trailing comma follows it.
-        cStringBuilder.Append((String)m_zDeviceComment?.Replace(',', ';'));
+        cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
 
         return cStringBuilder.ToString();
       }
@@ -282,7 +282,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
           throw new FormatException();
         }
-        if (String.Equals(cProperties[nIndex++], (String)m_zDeviceTitle) == false)
+        if (String.Equals(cProperties[nIndex++], m_zDeviceTitle) == false)
         {
           throw new FormatException();
         }

@@ -302,12 +302,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
         cStringBuilder.Append(m_eDeviceGroup.ToIntToString());
         cStringBuilder.Append(",");
 
-        cStringBuilder.Append((String)m_zDeviceTitle);
+        cStringBuilder.Append(m_zDeviceTitle);
         cStringBuilder.Append(",");
 
-        cStringBuilder.Append((String)m_zDeviceName?.Replace(',', ';'));
+        cStringBuilder.Append(m_zDeviceName?.Replace(',', ';'));
         cStringBuilder.Append(",");
-        cStringBuilder.Append((String)m_zDeviceComment?.Replace(',', ';'));
+        cStringBuilder.Append(m_zDeviceComment?.Replace(',', ';'));
         cStringBuilder.Append(",");
 
         // G9 with the invariant culture gives a float text that parses back to the same value, and
@@ -370,7 +370,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
         // The title must match this device's resource string exactly, so text saved under a
         // different title is rejected.
-        if (String.Equals(cProperties[nIndex++], (String)m_zDeviceTitle) == false)
+        if (String.Equals(cProperties[nIndex++], m_zDeviceTitle) == false)
         {
           throw new FormatException();
         }

@@ -186,7 +186,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             cBinaryWriter.Write(m_iKernelSize);
             cBinaryWriter.Write(m_iKernelCount);
             cBinaryWriter.Write(m_iKernelDivisor);
-            cBinaryWriter.Write((Single)m_fKernelMultiplier);
+            cBinaryWriter.Write(m_fKernelMultiplier);
             // The kernel is always stored in 81 slots, so a kernel of any size yields the same
             // record length and FILE_BLOCK_SIZE stays fixed; 81 is the count of a 9 x 9 kernel. A
             // 5 x 5 kernel writes 25 weights then 56 zero fillers.

@@ -256,9 +256,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             binaryWriter.Write(m_iYCenter);
             binaryWriter.Write(m_iOuterRadius);
             // The casts pin each value to 4 bytes, matching FILE_BLOCK_PROPERTIES_LENGTH.
-            binaryWriter.Write((Single)m_fOuterAltitude);
+            binaryWriter.Write(m_fOuterAltitude);
             binaryWriter.Write(m_iInnerRadius);
-            binaryWriter.Write((Single)m_fInnerAltitude);
+            binaryWriter.Write(m_fInnerAltitude);
             binaryWriter.Write(m_iBlurRadius);
             binaryWriter.Write(m_iBlurStrength);
             // Stored as Int32 so the byte count stays fixed whatever the enum's underlying type.

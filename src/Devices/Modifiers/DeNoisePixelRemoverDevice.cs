@@ -258,7 +258,7 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 		// The window size and variance together take FILE_BLOCK_PROPERTIES_LENGTH bytes: 4 for the
 		// Int32 plus 4 for the Single.
 		binaryWriter.Write((Int32) m_ePixelSize);
-		binaryWriter.Write((Single) m_fVariance);
+		binaryWriter.Write(m_fVariance);
 
 		// Must stay the same length as the padding ReadBlock skips.
 		Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

@@ -194,9 +194,9 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 		Common.WriteDataBlockNameVersionFields(binaryWriter, "DevicesModifiersDespikeDevice", 16777216u);
 		Binary.WriteString(binaryWriter, m_zDeviceName, 32);
 		Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
-		binaryWriter.Write((float)m_fMinimumDistance);
-		binaryWriter.Write((int)m_iReduceByPercent);
-		binaryWriter.Write((int)m_iPasses);
+		binaryWriter.Write(m_fMinimumDistance);
+		binaryWriter.Write(m_iReduceByPercent);
+		binaryWriter.Write(m_iPasses);
 		Binary.WritePadding(binaryWriter, 4);
 		Common.WriteDataBlockEndFields(binaryWriter);
 	}

@@ -427,14 +427,14 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Binary.WriteString(binaryWriter, m_zDeviceName, 32);
       Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
       binaryWriter.Write((Int32)m_eShapeType); // 4
-      binaryWriter.Write((Single)m_fAltitude); // 4
-      binaryWriter.Write((Int32)m_iOffsetX); // 4
-      binaryWriter.Write((Int32)m_iOffsetY); // 4
-      binaryWriter.Write((Int32)m_iSize1); // 4
-      binaryWriter.Write((Int32)m_iSize2); // 4
-      binaryWriter.Write((Single)m_fAngle); // 4
-      binaryWriter.Write((Int32)m_iBlurRadius); // 4
-      binaryWriter.Write((Int32)m_iBlurStrength); // 4
+      binaryWriter.Write(m_fAltitude); // 4
+      binaryWriter.Write(m_iOffsetX); // 4
+      binaryWriter.Write(m_iOffsetY); // 4
+      binaryWriter.Write(m_iSize1); // 4
+      binaryWriter.Write(m_iSize2); // 4
+      binaryWriter.Write(m_fAngle); // 4
+      binaryWriter.Write(m_iBlurRadius); // 4
+      binaryWriter.Write(m_iBlurStrength); // 4
 
       // Padding.
       Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

@@ -564,7 +564,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			m_zSedimentMaskFileName = Binary.ReadString(binaryReader, 64);
 			
 			// Padding :
-			binaryReader.ReadBytes((int)FILE_BLOCK_PADDING);
+			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// A bad end marker is only logged. The values already read are kept and still pass
 			// through validation.
@@ -593,19 +593,19 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
 			// Device Properties :
-			binaryWriter.Write((int)m_iRainAmount);
-			binaryWriter.Write((int)m_iDepositionRate);
-			binaryWriter.Write((int)m_iDepositionSmooth);
+			binaryWriter.Write(m_iRainAmount);
+			binaryWriter.Write(m_iDepositionRate);
+			binaryWriter.Write(m_iDepositionSmooth);
 			binaryWriter.Write((int)m_eErosionType);
-			binaryWriter.Write((int)m_iErosionRate);
-			binaryWriter.Write((int)m_iSoilCarryCapacity);
-			binaryWriter.Write((int)m_iWaterEvaporationRate);
-			binaryWriter.Write((int)m_iDirectionInertia);
-			binaryWriter.Write((int)m_iMinimumSlope);
-			binaryWriter.Write((int)m_iGravity);
-			binaryWriter.Write((float)m_fSubterrainDepth);
+			binaryWriter.Write(m_iErosionRate);
+			binaryWriter.Write(m_iSoilCarryCapacity);
+			binaryWriter.Write(m_iWaterEvaporationRate);
+			binaryWriter.Write(m_iDirectionInertia);
+			binaryWriter.Write(m_iMinimumSlope);
+			binaryWriter.Write(m_iGravity);
+			binaryWriter.Write(m_fSubterrainDepth);
 			binaryWriter.Write((int)m_eSmoothSize);
-			binaryWriter.Write((int)m_iSmoothStrength);
+			binaryWriter.Write(m_iSmoothStrength);
 			Binary.WriteBool(binaryWriter, m_nDoSaveMasks);
 			Binary.WriteBool(binaryWriter, m_nDoAutoExposureMasks);
 			Binary.WriteBool(binaryWriter, m_nDoSmoothMasks);

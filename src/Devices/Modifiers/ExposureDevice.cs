@@ -260,7 +260,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       binaryWriter.Write(m_iBrightnessValue);
       binaryWriter.Write(m_iContrastValue);
       binaryWriter.Write(m_iIntensityValue);
-      binaryWriter.Write((Single) m_fGammaValue);
+      binaryWriter.Write(m_fGammaValue);
       Binary.WritePadding(binaryWriter,FILE_BLOCK_PADDING);
       Common.WriteDataBlockEndFields(binaryWriter);
       }

@@ -171,7 +171,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             binaryWriter.Write((int)m_eFeedbackType);
-            binaryWriter.Write((float)m_fDepth);
+            binaryWriter.Write(m_fDepth);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);
         }

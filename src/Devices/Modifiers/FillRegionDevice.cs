@@ -389,7 +389,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             binaryWriter.Write(this.m_iWidth);
             binaryWriter.Write(this.m_iLength);
             binaryWriter.Write((int)this.m_eFillStyle);
-            binaryWriter.Write((float)this.m_fCustomFillValue);
+            binaryWriter.Write(this.m_fCustomFillValue);
 
             // Write Padding Bytes.
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

@@ -194,7 +194,7 @@ internal class FlipHorizontalDevice : BModifierDevice, IModifierDevice
 			// fields.
 			m_zDeviceName = Binary.ReadString(binaryReader, 32);
 			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
-			binaryReader.ReadBytes((int)FILE_BLOCK_PADDING);
+			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// Read the block end fields
 			if (!Common.ReadDataBlockEndFields(binaryReader))

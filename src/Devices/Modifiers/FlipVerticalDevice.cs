@@ -184,7 +184,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			// end fields.
 			m_zDeviceName = Binary.ReadString(binaryReader, 32);
 			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
-			binaryReader.ReadBytes((int)FILE_BLOCK_PADDING);
+			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// Read the block end fields
 			if (!Common.ReadDataBlockEndFields(binaryReader))

@@ -269,7 +269,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			// properties area in step.
 			m_nDoFloodLevelSmoothEdge = Binary.ReadBool(binaryReader);
 
-			binaryReader.ReadBytes((int)FILE_BLOCK_PADDING);
+			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// Read the block end fields
 			if (!Common.ReadDataBlockEndFields(binaryReader))
@@ -299,7 +299,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 			// The write order must match ReadBlock exactly: type, value, shape, smooth edge.
 			binaryWriter.Write((int)m_eFloodLevelType);
-			binaryWriter.Write((float)m_fFloodLevelValue);
+			binaryWriter.Write(m_fFloodLevelValue);
 			binaryWriter.Write(m_iFloodLevelShape);
 			Binary.WriteBool(binaryWriter, m_nDoFloodLevelSmoothEdge);
 

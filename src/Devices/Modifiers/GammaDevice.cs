@@ -331,7 +331,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             // Four bytes are written here, matching the ReadSingle in ReadBlock.
-            binaryWriter.Write((float)m_fGammaValue);
+            binaryWriter.Write(m_fGammaValue);
             // The 12 bytes of padding keep the block at its fixed 144-byte size.
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);

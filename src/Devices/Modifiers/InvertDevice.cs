@@ -342,9 +342,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             binaryWriter.Write((int)m_eInvertType);
             // The write order must stay in step with ReadBlock; the type is written first as an
             // int so that it takes a fixed 4 bytes.
-            binaryWriter.Write((float)m_fInvertCustomValue);
-            binaryWriter.Write((float)m_fInvertRangeFrom);
-            binaryWriter.Write((float)m_fInvertRangeTo);
+            binaryWriter.Write(m_fInvertCustomValue);
+            binaryWriter.Write(m_fInvertRangeFrom);
+            binaryWriter.Write(m_fInvertRangeTo);
 
             // Padding.
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
@@ -396,13 +396,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
             try
             {
                 StringBuilder sbTemp = new StringBuilder();
-                sbTemp.Append(Enumx.ToIntToString((Enum)m_eDeviceIdentifier)); sbTemp.Append(",");
-                sbTemp.Append(Enumx.ToIntToString((Enum)m_eDeviceGroup)); sbTemp.Append(",");
+                sbTemp.Append(Enumx.ToIntToString(m_eDeviceIdentifier)); sbTemp.Append(",");
+                sbTemp.Append(Enumx.ToIntToString(m_eDeviceGroup)); sbTemp.Append(",");
                 sbTemp.Append(m_zDeviceTitle); sbTemp.Append(",");
                 sbTemp.Append(m_zDeviceName?.Replace(',', ';')); sbTemp.Append(",");
                 sbTemp.Append(m_zDeviceComment?.Replace(',', ';')); sbTemp.Append(",");
             
-                sbTemp.Append(Enumx.ToIntToString((Enum)m_eInvertType)); sbTemp.Append(",");
+                sbTemp.Append(Enumx.ToIntToString(m_eInvertType)); sbTemp.Append(",");
                 // "G9" gives enough digits for a float to parse back to the same value in
                 // ParsePropertiesString.
                 sbTemp.Append(m_fInvertCustomValue.ToString("G9", CultureInfo.InvariantCulture)); sbTemp.Append(",");

@@ -231,8 +231,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
-            binaryWriter.Write((Single)m_fMin);
-            binaryWriter.Write((Single)m_fMax);
+            binaryWriter.Write(m_fMin);
+            binaryWriter.Write(m_fMax);
             Binary.WriteBool(binaryWriter, m_nDoInvert);
             // Padding is part of the fixed block size. Changing its length changes the on-disk
             // layout.

@@ -282,10 +282,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             // Written as 4-byte values in the order ReadBlock expects.
-            binaryWriter.Write((Int32)m_iXOffset);
-            binaryWriter.Write((Int32)m_iYOffset);
+            binaryWriter.Write(m_iXOffset);
+            binaryWriter.Write(m_iYOffset);
             binaryWriter.Write((Int32)m_eFillStyle);
-            binaryWriter.Write((Single)m_fCustomFillValue);
+            binaryWriter.Write(m_fCustomFillValue);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 

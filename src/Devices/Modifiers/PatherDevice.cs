@@ -418,7 +418,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             zProperties.Append(",");
             zProperties.Append(Convert.ToString(m_iPathLength));
             zProperties.Append(",");            
-            zProperties.Append(Enumx.ToIntToString((Enum)m_ePathType));
+            zProperties.Append(Enumx.ToIntToString(m_ePathType));
 #pragma warning restore CA1305
 
             return zProperties.ToString();

@@ -188,7 +188,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       // The field order here (type, level, ratio) must match WriteBlock exactly, since the block
       // is read positionally with no field tags.
       m_eCompressionType = (PeakCompressor.ECompressionType)binaryReader.ReadInt32(); // 48
-      m_fCompressionLevel = (float)binaryReader.ReadSingle(); // 52
+      m_fCompressionLevel = binaryReader.ReadSingle(); // 52
       m_iCompressionRatio = binaryReader.ReadInt32(); // 56
       // Pads the payload to 60 bytes so the fields line up with what WriteBlock emits; dropping it
       // would leave the reader 4 bytes short of the end fields.

@@ -279,9 +279,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             binaryWriter.Write((int)m_eCurveStyle);
-            binaryWriter.Write((float)m_fCurveStrength);
-            binaryWriter.Write((float)m_fGaussianSigma);
-            binaryWriter.Write((float)m_fLevel);
+            binaryWriter.Write(m_fCurveStrength);
+            binaryWriter.Write(m_fGaussianSigma);
+            binaryWriter.Write(m_fLevel);
             Binary.WriteBool(binaryWriter, m_nArePropertiesEdited);
 
             // Padding keeps the written block at the fixed size that ReadBlock expects.

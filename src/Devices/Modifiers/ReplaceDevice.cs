@@ -133,9 +133,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
             FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
-            binaryWriter.Write((Single)m_fFind);
-            binaryWriter.Write((Single)m_fVariance);
-            binaryWriter.Write((Single)m_fReplace);
+            binaryWriter.Write(m_fFind);
+            binaryWriter.Write(m_fVariance);
+            binaryWriter.Write(m_fReplace);
             FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);
         }

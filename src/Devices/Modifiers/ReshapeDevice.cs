@@ -240,12 +240,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
       FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
       FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
       binaryWriter.Write((int)m_eShapeType);
-      binaryWriter.Write((float)m_fAltitude);
+      binaryWriter.Write(m_fAltitude);
       binaryWriter.Write(m_iOffsetX);
       binaryWriter.Write(m_iOffsetY);
       binaryWriter.Write(m_iSize1);
       binaryWriter.Write(m_iSize2);
-      binaryWriter.Write((float)m_fAngle);
+      binaryWriter.Write(m_fAngle);
       binaryWriter.Write(m_iBlurRadius);
       binaryWriter.Write(m_iBlurStrength);
       FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

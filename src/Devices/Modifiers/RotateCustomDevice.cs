@@ -273,11 +273,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_eRotateStyle = (RotateCustom.ERotateStyle)binaryReader.ReadInt32();
             // Out-of-range enum integers and angles read from a file are accepted here and clamped
             // afterwards by ValidateProperties.
-            m_fRotateAngle = (float)binaryReader.ReadSingle();
+            m_fRotateAngle = binaryReader.ReadSingle();
             m_eRotateDirection = (RotateCustom.ERotateDirection)binaryReader.ReadInt32();
             m_nDoMaintainSize = FileIO.Binary.ReadBool(binaryReader);
             m_eFillStyle = (RotateCustom.EFillStyle)binaryReader.ReadInt32();
-            m_fCustomFillValue = (float)binaryReader.ReadSingle();
+            m_fCustomFillValue = binaryReader.ReadSingle();
 
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
             // A bad end marker is only logged. The values already read are kept and still clamped
@@ -302,11 +302,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // Enums are stored as Int32, so reordering enum members changes the meaning of saved
             // files.
             binaryWriter.Write((Int32)m_eRotateStyle);
-            binaryWriter.Write((float)m_fRotateAngle);
+            binaryWriter.Write(m_fRotateAngle);
             binaryWriter.Write((Int32)m_eRotateDirection);
             FileIO.Binary.WriteBool(binaryWriter, m_nDoMaintainSize);
             binaryWriter.Write((Int32)m_eFillStyle);
-            binaryWriter.Write((float)m_fCustomFillValue);
+            binaryWriter.Write(m_fCustomFillValue);
 
             FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);

@@ -411,7 +411,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             binaryWriter.Write(m_iShapeTerrainStackIndex);
             binaryWriter.Write(m_lShapeTerrainStackGUID);
             binaryWriter.Write((int)m_eShapeTerrainStackSource);
-            binaryWriter.Write((float)m_fShapeAmount);
+            binaryWriter.Write(m_fShapeAmount);
             // Padding fills the block to FILE_BLOCK_SIZE.
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING_V2);
 

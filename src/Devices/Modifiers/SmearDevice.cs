@@ -397,8 +397,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         // Using <c>StringBuilder</c> is better for performance, especially when bundling several appends.
         StringBuilder sbPropertiesString = new StringBuilder();
 
-        sbPropertiesString.Append(Enumx.ToIntToString((Enum)m_eDeviceIdentifier)); sbPropertiesString.Append(",");
-        sbPropertiesString.Append(Enumx.ToIntToString((Enum)m_eDeviceGroup)); sbPropertiesString.Append(",");
+        sbPropertiesString.Append(Enumx.ToIntToString(m_eDeviceIdentifier)); sbPropertiesString.Append(",");
+        sbPropertiesString.Append(Enumx.ToIntToString(m_eDeviceGroup)); sbPropertiesString.Append(",");
         sbPropertiesString.Append(m_zDeviceTitle); sbPropertiesString.Append(",");
         sbPropertiesString.Append(m_zDeviceName?.Replace(',', ';')); sbPropertiesString.Append(",");
         sbPropertiesString.Append(m_zDeviceComment?.Replace(',', ';')); sbPropertiesString.Append(",");

@@ -337,11 +337,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
-            binaryWriter.Write((float)m_fAngle);
-            binaryWriter.Write((float)m_fCenterX);
-            binaryWriter.Write((float)m_fCenterY);
-            binaryWriter.Write((float)m_fRadius);
-            binaryWriter.Write((float)m_fSize);
+            binaryWriter.Write(m_fAngle);
+            binaryWriter.Write(m_fCenterX);
+            binaryWriter.Write(m_fCenterY);
+            binaryWriter.Write(m_fRadius);
+            binaryWriter.Write(m_fSize);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING); // padding for future use
 
             // Write block end fields to stream.

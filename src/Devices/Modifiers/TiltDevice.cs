@@ -276,8 +276,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
             // The casts keep both values written as 4-byte floats, which ReadSingle expects.
-            binaryWriter.Write((float) m_fTiltDegrees);
-            binaryWriter.Write((float) m_fTiltAngle);
+            binaryWriter.Write(m_fTiltDegrees);
+            binaryWriter.Write(m_fTiltAngle);
 
             // This count must stay equal to FILE_BLOCK_PADDING, which ReadBlock skips. Otherwise
             // the end fields are read at the wrong offset.

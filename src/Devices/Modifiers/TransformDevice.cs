@@ -243,7 +243,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // Field order X, H, Y must stay in step with ReadBlock. The three 4-byte values make
             // up FILE_BLOCK_PROPERTIES_LENGTH (3 × 4 = 12), followed by FILE_BLOCK_PADDING bytes.
             binaryWriter.Write(m_iXOffset);
-            binaryWriter.Write((Single)m_fHOffset);
+            binaryWriter.Write(m_fHOffset);
             binaryWriter.Write(m_iYOffset);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING); /* Padding. */
 

@@ -228,9 +228,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Binary.WriteString(binaryWriter, m_zDeviceName, 32);
             Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
             binaryWriter.Write((Int32)m_eVoidFillType);
-            binaryWriter.Write((float)m_fVoidNodataValue);
-            binaryWriter.Write((float)m_fCustomFillValue);
-            binaryWriter.Write((Int32)m_iFillHolesDistance);
+            binaryWriter.Write(m_fVoidNodataValue);
+            binaryWriter.Write(m_fCustomFillValue);
+            binaryWriter.Write(m_iFillHolesDistance);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING); // Just to simplify changing FILE_BLOCK_PADDING value.
 

@@ -244,9 +244,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
       // Threshold, void value and fill flag are read in the same order WriteBlock writes them.
       // Changing the order or a type on either side breaks every saved block.
-      m_fThreshold=              (float)binaryReader.ReadSingle();
+      m_fThreshold=              binaryReader.ReadSingle();
 
-      m_fVoidValue=              (float)binaryReader.ReadSingle();
+      m_fVoidValue=              binaryReader.ReadSingle();
 
       m_nDoVoidFill=             Binary.ReadBool(binaryReader);
 
@@ -274,9 +274,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Binary.WriteString(binaryWriter, m_zDeviceName, 32);
       Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
 
-      binaryWriter.Write((float)m_fThreshold);
+      binaryWriter.Write(m_fThreshold);
 
-      binaryWriter.Write((float)m_fVoidValue);
+      binaryWriter.Write(m_fVoidValue);
 
       Binary.WriteBool(binaryWriter, m_nDoVoidFill);
 

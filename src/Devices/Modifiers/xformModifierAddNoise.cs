@@ -180,7 +180,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             if (m_nDoBlockEvents) { return; }
             m_nDoBlockEvents = true;
-            spinEditSize.Value = (decimal)trackBarControlSize.Value;
+            spinEditSize.Value = trackBarControlSize.Value;
             m_cAddNoiseDeviceLocal.Size = trackBarControlSize.Value;
             m_nDoBlockEvents = false;
         }
@@ -208,7 +208,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             if (m_nDoBlockEvents) { return; }
             m_nDoBlockEvents = true;
-            spinEditStrength.Value = (decimal)trackBarControlStrength.Value;
+            spinEditStrength.Value = trackBarControlStrength.Value;
             m_cAddNoiseDeviceLocal.Strength = trackBarControlStrength.Value;
             m_nDoBlockEvents = false;
         }

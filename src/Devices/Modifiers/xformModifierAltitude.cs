@@ -1223,7 +1223,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
   private float GetTrackBarHighScaledValue()
   {
-   return (float)(0.01f * (float)trackBarControlHigh.Value);
+   return (float)(0.01f * trackBarControlHigh.Value);
   }
 
   /// <summary>
@@ -1237,7 +1237,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
   private float GetTrackBarLowScaledValue()
   {
-   return (float)(0.01f * (float)trackBarControlLow.Value);
+   return (float)(0.01f * trackBarControlLow.Value);
   }
 
   private void SetTrackBarLowScaledValue(float value)
@@ -1342,7 +1342,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
    int iExecuteTime = m_cAltitudeDeviceLocal.ExecuteTime;
 
-   int iEsitmatedTime = DateTimex.EstimatedMilliseconds(m_cAltitudeDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)iExecuteTime);
+   int iEsitmatedTime = DateTimex.EstimatedMilliseconds(m_cAltitudeDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, iExecuteTime);
 
    xucPreviewOpenGLMain.SetTimeToBuild(iExecuteTime);
 

@@ -7,13 +7,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
   internal class xformModifierBasicMath : DevExpress.XtraEditors.XtraForm
   {
     private QUAMERA.HMES.Devices.Modifiers.BasicMathDevice m_cBasicMathDeviceLocal = new QUAMERA.HMES.Devices.Modifiers.BasicMathDevice();
-    private QUAMERA.HMES.Devices.Modifiers.BasicMathDevice m_cBasicMathDeviceSource = (QUAMERA.HMES.Devices.Modifiers.BasicMathDevice)null;
+    private QUAMERA.HMES.Devices.Modifiers.BasicMathDevice m_cBasicMathDeviceSource = null;
     private bool m_nDoBlockEvents = false;
-    private QUAMERA.HMES.Editor.Viewport.xUCViewportControl m_cViewportControl = (QUAMERA.HMES.Editor.Viewport.xUCViewportControl)null;
+    private QUAMERA.HMES.Editor.Viewport.xUCViewportControl m_cViewportControl = null;
     private volatile bool m_nIsBackgroundWorkerBusy = false;
     private volatile bool m_nIsBackgroundWorkerRunPending = false;
     private System.ComponentModel.BackgroundWorker m_backgroundWorker = new System.ComponentModel.BackgroundWorker();
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer)null;
+    private System.ComponentModel.IContainer components = null;
     private QUAMERA.HMES.WinForms.Preview.xUCPreviewOpenGL xucPreviewOpenGLMain;
     private DevExpress.XtraEditors.LabelControl labelControlBasicMathValue;
     private DevExpress.XtraEditors.LabelControl labelControlBasicMathType;
@@ -45,8 +45,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
     {
       System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.AppStarting;
       this.m_nDoBlockEvents = true;
-      QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogHelpProperties((DevExpress.XtraEditors.XtraForm)this);
-      QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons((DevExpress.XtraEditors.XtraForm)this, this.simpleButtonOK, this.simpleButtonCancel);
+      QUAMERA.HMES.DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
+      QUAMERA.HMES.DevExpressx.XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonOK, this.simpleButtonCancel);
       QUAMERA.HMES.DevExpressx.SimpleButtonx.DialogResult(this.simpleButtonOK, this.simpleButtonCancel);
       DevExpress.XtraEditors.ComboBoxEdit comboBoxEditBasicMathType = this.comboBoxEditBasicMathType;
       object[] eBasicMathTypeList = QUAMERA.HMES.Modifier.BasicMath.EBasicMathTypeList;
@@ -240,7 +240,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.m_nDoBlockEvents = true;
       // The track bar holds only integers, so dragging it always sets a whole-number value. The
       // spin edit is updated while the flag is set, so its handler does not send the value back.
-      this.m_cBasicMathDeviceLocal.BasicMathValue = (float)this.trackBarControlBasicMathValue.Value;
+      this.m_cBasicMathDeviceLocal.BasicMathValue = this.trackBarControlBasicMathValue.Value;
       this.spinEditBasicMathValue.Value = new Decimal(this.trackBarControlBasicMathValue.Value);
       this.DrawPreview();
       this.m_nDoBlockEvents = false;
@@ -261,42 +261,42 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
     private void simpleButtonOK_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.simpleButtonOK, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonOK, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.simpleButtonOK, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonOK, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonCancel_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.simpleButtonCancel, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonCancel, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.simpleButtonCancel, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonCancel, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonCopy_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.simpleButtonCopy, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonCopy, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.simpleButtonCopy, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonCopy, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonPaste_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.simpleButtonPaste, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonPaste, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.simpleButtonPaste, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonPaste, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonReset_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.simpleButtonReset, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonReset, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.simpleButtonReset, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonReset, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonDefault_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.simpleButtonDefault, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonDefault, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.simpleButtonDefault, QUAMERA.HMES.Properties.Resources.zForm_ContextHelp_ButtonDefault, System.Windows.Forms.Cursor.Position);
     }
 
     private void trackBarControlBasicMathValue_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.trackBarControlBasicMathValue, QUAMERA.HMES.Properties.Resources.zFormModifierBiasGainLevel_ContextHelp_Upper, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.trackBarControlBasicMathValue, QUAMERA.HMES.Properties.Resources.zFormModifierBiasGainLevel_ContextHelp_Upper, System.Windows.Forms.Cursor.Position);
     }
 
     private void spinEditBasicMathValue_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
     {
-      System.Windows.Forms.Help.ShowPopup((System.Windows.Forms.Control)this.spinEditBasicMathValue, QUAMERA.HMES.Properties.Resources.zFormModifierBiasGainLevel_ContextHelp_Upper, System.Windows.Forms.Cursor.Position);
+      System.Windows.Forms.Help.ShowPopup(this.spinEditBasicMathValue, QUAMERA.HMES.Properties.Resources.zFormModifierBiasGainLevel_ContextHelp_Upper, System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -346,7 +346,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         this.m_nIsBackgroundWorkerBusy = true;
         this.simpleButtonOK.Enabled = false;
         this.simpleButtonCancel.Enabled = false;
-        QUAMERA.HMES.WinForms.FormCloseButton.Enable((System.Windows.Forms.Form)this, false);
+        QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, false);
         this.xucPreviewOpenGLMain.SetTimeToBuild(QUAMERA.HMES.Properties.Resources.z_building);
         this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild();
         this.m_backgroundWorker.RunWorkerAsync();
@@ -369,13 +369,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
       if (this.xucPreviewOpenGLMain.PreviewOpenGLPanel.AccessLock())
       {
         if (this.xucPreviewOpenGLMain.PreviewOpenGLPanel.CopyDatamapOriginalToModified())
-          this.m_cBasicMathDeviceLocal.Execute(this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, (System.ComponentModel.BackgroundWorker)null);
+          this.m_cBasicMathDeviceLocal.Execute(this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
         this.xucPreviewOpenGLMain.PreviewOpenGLPanel.AccessUnlock();
         this.xucPreviewOpenGLMain.PreviewOpenGLPanel.RenderPreviewData();
-        e.Result = (object)true;
+        e.Result = true;
       }
       else
-        e.Result = (object)false;
+        e.Result = false;
     }
 
     /// <summary>
@@ -389,14 +389,14 @@ namespace QUAMERA.HMES.Devices.Modifiers
       int executeTime = this.m_cBasicMathDeviceLocal.ExecuteTime;
       // The estimate scales the measured time from the preview map size to the full source map
       // size.
-      int milliseconds = QUAMERA.HMES.DateTimex.EstimatedMilliseconds(this.m_cBasicMathDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)executeTime);
+      int milliseconds = QUAMERA.HMES.DateTimex.EstimatedMilliseconds(this.m_cBasicMathDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
       this.xucPreviewOpenGLMain.SetTimeToBuild(executeTime);
       this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild(milliseconds);
       this.xucPreviewOpenGLMain.AltitudePanel.IsClipping = this.m_cBasicMathDeviceLocal.IsClipping;
       this.xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
       this.simpleButtonOK.Enabled = true;
       this.simpleButtonCancel.Enabled = true;
-      QUAMERA.HMES.WinForms.FormCloseButton.Enable((System.Windows.Forms.Form)this, true);
+      QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, true);
       // The busy flag is cleared before the pending check, so the DrawPreview call below can start
       // a new run instead of only setting the pending flag again.
       this.m_nIsBackgroundWorkerBusy = false;
@@ -523,7 +523,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.simpleButtonReset.Text = "Reset";
       this.simpleButtonReset.Click += new System.EventHandler(this.simpleButtonReset_Click);
       this.simpleButtonReset.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.simpleButtonReset_HelpRequested);
-      this.spinEditBasicMathValue.EditValue = (object)new Decimal(new int[4]
+      this.spinEditBasicMathValue.EditValue = new Decimal(new int[4]
       {
         0,
         0,
@@ -540,7 +540,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.spinEditBasicMathValue.TabIndex = 12;
       this.spinEditBasicMathValue.ValueChanged += new System.EventHandler(this.spinEditBasicMathValue_ValueChanged);
       this.spinEditBasicMathValue.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.spinEditBasicMathValue_HelpRequested);
-      this.trackBarControlBasicMathValue.EditValue = (object)null;
+      this.trackBarControlBasicMathValue.EditValue = null;
       this.trackBarControlBasicMathValue.Location = new System.Drawing.Point(916, 55);
       this.trackBarControlBasicMathValue.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
       this.trackBarControlBasicMathValue.Name = "trackBarControlBasicMathValue";
@@ -575,22 +575,22 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1378, 868);
-      this.Controls.Add((System.Windows.Forms.Control)this.comboBoxEditBasicMathType);
-      this.Controls.Add((System.Windows.Forms.Control)this.trackBarControlBasicMathValue);
-      this.Controls.Add((System.Windows.Forms.Control)this.spinEditBasicMathValue);
-      this.Controls.Add((System.Windows.Forms.Control)this.simpleButtonDefault);
-      this.Controls.Add((System.Windows.Forms.Control)this.simpleButtonReset);
-      this.Controls.Add((System.Windows.Forms.Control)this.simpleButtonPaste);
-      this.Controls.Add((System.Windows.Forms.Control)this.simpleButtonCopy);
-      this.Controls.Add((System.Windows.Forms.Control)this.simpleButtonCancel);
-      this.Controls.Add((System.Windows.Forms.Control)this.simpleButtonOK);
-      this.Controls.Add((System.Windows.Forms.Control)this.labelControlLow);
-      this.Controls.Add((System.Windows.Forms.Control)this.labelControlLowLabel);
-      this.Controls.Add((System.Windows.Forms.Control)this.labelControlHigh);
-      this.Controls.Add((System.Windows.Forms.Control)this.labelControlHighLabel);
-      this.Controls.Add((System.Windows.Forms.Control)this.labelControlBasicMathValue);
-      this.Controls.Add((System.Windows.Forms.Control)this.labelControlBasicMathType);
-      this.Controls.Add((System.Windows.Forms.Control)this.xucPreviewOpenGLMain);
+      this.Controls.Add(this.comboBoxEditBasicMathType);
+      this.Controls.Add(this.trackBarControlBasicMathValue);
+      this.Controls.Add(this.spinEditBasicMathValue);
+      this.Controls.Add(this.simpleButtonDefault);
+      this.Controls.Add(this.simpleButtonReset);
+      this.Controls.Add(this.simpleButtonPaste);
+      this.Controls.Add(this.simpleButtonCopy);
+      this.Controls.Add(this.simpleButtonCancel);
+      this.Controls.Add(this.simpleButtonOK);
+      this.Controls.Add(this.labelControlLow);
+      this.Controls.Add(this.labelControlLowLabel);
+      this.Controls.Add(this.labelControlHigh);
+      this.Controls.Add(this.labelControlHighLabel);
+      this.Controls.Add(this.labelControlBasicMathValue);
+      this.Controls.Add(this.labelControlBasicMathType);
+      this.Controls.Add(this.xucPreviewOpenGLMain);
       this.Name = "xformModifierBasicMath";
       this.Text = "Basic Math";
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.xformModifierBasicMath_FormClosing);

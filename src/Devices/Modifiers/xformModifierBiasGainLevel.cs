@@ -535,13 +535,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
             spinEditBiasCenter.Value = (decimal)m_cBiasGainLevelDevice.BiasCenter;
 
             trackBarControlBiasLower.Value = m_cBiasGainLevelDevice.BiasCurveLower;
-            spinEditBiasLower.Value = (decimal)m_cBiasGainLevelDevice.BiasCurveLower;
+            spinEditBiasLower.Value = m_cBiasGainLevelDevice.BiasCurveLower;
 
             trackBarControlBiasUpper.Value = m_cBiasGainLevelDevice.BiasCurveUpper;
-            spinEditBiasUpper.Value = (decimal)m_cBiasGainLevelDevice.BiasCurveUpper;
+            spinEditBiasUpper.Value = m_cBiasGainLevelDevice.BiasCurveUpper;
 
-            trackBarControlGain.Value = (int)m_cBiasGainLevelDevice.Gain;
-            spinEditGain.Value = (decimal)m_cBiasGainLevelDevice.Gain;
+            trackBarControlGain.Value = m_cBiasGainLevelDevice.Gain;
+            spinEditGain.Value = m_cBiasGainLevelDevice.Gain;
 
             trackBarControlLevel.Value = TrackBarx.DatamapToTrackBar(m_cBiasGainLevelDevice.Level);
             spinEditLevel.Value = (decimal)m_cBiasGainLevelDevice.Level;
@@ -630,7 +630,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             int nExecuteTime = m_cBiasGainLevelDevice.ExecuteTime;
             // Derives an estimate for the full source datamap from the time measured on the
             // preview datamap and the two datamap sizes.
-            int nEstimatedTime = DateTimex.EstimatedMilliseconds(m_cBiasGainLevelDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)nExecuteTime);
+            int nEstimatedTime = DateTimex.EstimatedMilliseconds(m_cBiasGainLevelDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nExecuteTime);
 
             xucPreviewOpenGLMain.SetTimeToBuild(nExecuteTime);
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstimatedTime);

@@ -389,7 +389,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // Events are blocked while the spin edit is set, so its ValueChanged handler does not
             // write the value back and draw a second preview.
             m_nDoBlockEvents = true;
-            m_cBlendDeviceLocal.BlendConstantValue = (float)(trackBarControlBlendConstantValue.Value);
+            m_cBlendDeviceLocal.BlendConstantValue = trackBarControlBlendConstantValue.Value;
             // The slider holds whole numbers only, so a value such as 37 from the slider sets the
             // spin edit to 37.
             spinEditBlendConstantValue.Value = trackBarControlBlendConstantValue.Value;
@@ -641,7 +641,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             m_nDoBlockEvents = true;
-            m_cBlendDeviceLocal.BlendAmount = (float)(trackBarControlBlendAmount.Value);
+            m_cBlendDeviceLocal.BlendAmount = trackBarControlBlendAmount.Value;
             spinEditBlendAmount.Value = trackBarControlBlendAmount.Value;
             DrawPreview();
             m_nDoBlockEvents = false;

@@ -161,7 +161,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             DrawGraph();
             DrawPreview();
-            (this.xucPreviewOpenGLMain.PreviewOpenGLPanel as Control).Focus();
+            this.xucPreviewOpenGLMain.PreviewOpenGLPanel.Focus();
             Cursor.Current = Cursors.Default;
         }
 

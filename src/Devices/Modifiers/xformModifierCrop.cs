@@ -481,8 +481,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 				if (c == DialogResult.OK)
 				{
-					int w = (int)x.dlgSelectedWidth;
-					int l = (int)x.dlgSelectedLength;
+					int w = x.dlgSelectedWidth;
+					int l = x.dlgSelectedLength;
 
 					// A preset larger than the map is capped to the map dimension, so the crop
 					// never exceeds the source.
@@ -1023,12 +1023,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			m_cCropDeviceLocal.CropWidth = w;
 			m_cCropDeviceLocal.CropLength = h;
 
-			spinEditTop.Value = (decimal)t;
-			spinEditLeft.Value = (decimal)l;
-			spinEditRight.Value = (decimal)r;
-			spinEditBottom.Value = (decimal)b;
-			spinEditWidth.Value = (decimal)w;
-			spinEditLength.Value = (decimal)h;
+			spinEditTop.Value = t;
+			spinEditLeft.Value = l;
+			spinEditRight.Value = r;
+			spinEditBottom.Value = b;
+			spinEditWidth.Value = w;
+			spinEditLength.Value = h;
 
 			// Right and bottom come directly from the preview, so CalculateRightBottom is not
 			// called. Only the size labels need recomputing.

@@ -197,23 +197,23 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Offsets may reach one map width beyond either edge. With a width of 512 the range is
             // -512 to 1024, so the shape can be placed partly or fully outside the map.
-            TrackBarControlx.MinimumMaximum(trackBarControlOffsetX, -(int)nTempX, (int)nTempX * 2);
+            TrackBarControlx.MinimumMaximum(trackBarControlOffsetX, -nTempX, nTempX * 2);
             TrackBarControlx.LargeChange(trackBarControlOffsetX);
             TrackBarControlx.TickFrequency(trackBarControlOffsetX);
             SpinEditx.MinimumMaximum(spinEditOffsetX, -nTempX, nTempX * 2);
 
-            TrackBarControlx.MinimumMaximum(trackBarControlOffsetY, -(int)nTempY, (int)nTempY * 2);
+            TrackBarControlx.MinimumMaximum(trackBarControlOffsetY, -nTempY, nTempY * 2);
             TrackBarControlx.LargeChange(trackBarControlOffsetY);
             TrackBarControlx.TickFrequency(trackBarControlOffsetY);
             SpinEditx.MinimumMaximum(spinEditOffsetY, -nTempY, nTempY * 2);
 
             // Sizes run from 1 up to the map width for Size1 and the map length for Size2.
-            TrackBarControlx.MinimumMaximum(trackBarControlSize1, 1, (int)nTempX);
+            TrackBarControlx.MinimumMaximum(trackBarControlSize1, 1, nTempX);
             TrackBarControlx.LargeChange(trackBarControlSize1);
             TrackBarControlx.TickFrequency(trackBarControlSize1);
             SpinEditx.MinimumMaximum(spinEditSize1, 1.0M, nTempX);
 
-            TrackBarControlx.MinimumMaximum(trackBarControlSize2, 1, (int)nTempY);
+            TrackBarControlx.MinimumMaximum(trackBarControlSize2, 1, nTempY);
             TrackBarControlx.LargeChange(trackBarControlSize2);
             TrackBarControlx.TickFrequency(trackBarControlSize2);
             SpinEditx.MinimumMaximum(spinEditSize2, 1.0M, nTempY);
@@ -341,7 +341,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // Trackbar values are whole numbers, so any decimals typed in the spin edit are
             // dropped once the trackbar moves.
             m_cDozerDeviceLocal.Altitude = trackBarControlAltitude.Value;
-            spinEditAltitude.Value = (decimal)trackBarControlAltitude.Value;
+            spinEditAltitude.Value = trackBarControlAltitude.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -367,7 +367,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.OffsetX = trackBarControlOffsetX.Value;
-            spinEditOffsetX.Value = (decimal)trackBarControlOffsetX.Value;
+            spinEditOffsetX.Value = trackBarControlOffsetX.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -393,7 +393,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.OffsetY = trackBarControlOffsetY.Value;
-            spinEditOffsetY.Value = (decimal)trackBarControlOffsetY.Value;
+            spinEditOffsetY.Value = trackBarControlOffsetY.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -417,7 +417,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.Size1 = trackBarControlSize1.Value;
-            spinEditSize1.Value = (decimal)trackBarControlSize1.Value;
+            spinEditSize1.Value = trackBarControlSize1.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -441,7 +441,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.Size2 = trackBarControlSize2.Value;
-            spinEditSize2.Value = (decimal)trackBarControlSize2.Value;
+            spinEditSize2.Value = trackBarControlSize2.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -465,7 +465,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.Angle = trackBarControlRotation.Value;
-            spinEditRotation.Value = (decimal)trackBarControlRotation.Value;
+            spinEditRotation.Value = trackBarControlRotation.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -490,7 +490,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.BlurRadius = trackBarControlBlurRadius.Value;
-            spinEditBlurRadius.Value = (decimal)trackBarControlBlurRadius.Value;
+            spinEditBlurRadius.Value = trackBarControlBlurRadius.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -514,7 +514,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             m_cDozerDeviceLocal.BlurStrength = trackBarControlBlurStrength.Value;
-            spinEditBlurStrength.Value = (decimal)trackBarControlBlurStrength.Value;
+            spinEditBlurStrength.Value = trackBarControlBlurStrength.Value;
             DrawPreview();
 
             m_nDoBlockEvents = false;
@@ -779,7 +779,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     m_cDozerDevicePreview.Size2 = (int)(m_cDozerDevicePreview.Size2 / fDatamapScale);
                     m_cDozerDevicePreview.BlurRadius = (int)(m_cDozerDevicePreview.BlurRadius / fDatamapScale);
 
-                    m_cDozerDevicePreview.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, (BackgroundWorker)null);
+                    m_cDozerDevicePreview.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
 
                 }
 

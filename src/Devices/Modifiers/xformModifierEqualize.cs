@@ -825,7 +825,7 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
 
         // Writing the corrected value back re-enters this handler. The event block set above makes
         // that call return at once.
-        this.spinEditNodeInput.Value = (decimal)iNewInput;
+        this.spinEditNodeInput.Value = iNewInput;
 
         m_cEqualizeDeviceLocal.SplineCurve.ControlPointsInputArray[m_iSelectedNode] = iNewInput;
         m_ptaSplinePoints[m_iSelectedNode].X = TranslateXDatamapToScreen(iNewInput);
@@ -1527,7 +1527,7 @@ internal class xformModifierEqualize : DevExpress.XtraEditors.XtraForm
         var iExecuteTimeMilliseconds = m_cEqualizeDevicePreview.ExecuteTime;
         // Passes the source datamap size, the preview datamap size and the measured preview time
         // to get the estimate shown for the full map.
-        var iExecuteTimeMillisecondsEstimated = DateTimex.EstimatedMilliseconds(m_cEqualizeDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)iExecuteTimeMilliseconds);
+        var iExecuteTimeMillisecondsEstimated = DateTimex.EstimatedMilliseconds(m_cEqualizeDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, iExecuteTimeMilliseconds);
 
         this.xucPreviewOpenGLMain.SetTimeToBuild(iExecuteTimeMilliseconds);
         this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild(iExecuteTimeMillisecondsEstimated);

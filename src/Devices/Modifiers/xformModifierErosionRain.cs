@@ -538,7 +538,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // handler fires back.
             m_cErosionRainDeviceLocal.RainAmount = (int)nAmount;
             trackBarControlRainAmount.Value = (int)nAmount;
-            spinEditRainAmount.Value = (decimal)(int)nAmount;
+            spinEditRainAmount.Value = (int)nAmount;
             m_nDoBlockEvents = false;
         }
 
@@ -555,7 +555,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
             m_cErosionRainDeviceLocal.RainAmount = (int)nAmount;
             trackBarControlRainAmount.Value = (int)nAmount;
-            spinEditRainAmount.Value = (decimal)(int)nAmount;
+            spinEditRainAmount.Value = (int)nAmount;
             m_nDoBlockEvents = false;
         }
 
@@ -572,7 +572,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
             m_cErosionRainDeviceLocal.RainAmount = (int)nAmount;
             trackBarControlRainAmount.Value = (int)nAmount;
-            spinEditRainAmount.Value = (decimal)(int)nAmount;
+            spinEditRainAmount.Value = (int)nAmount;
             m_nDoBlockEvents = false;
         }
 
@@ -1346,8 +1346,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     // each factor is 0.5, so a rain amount of 1000 becomes 1000 × 0.5 × 0.5 = 250.
                     // With Width and Length of 256, the amount becomes 4000 instead.
                     float nAmount = nRainAmount;
-                    float nScaleUpX = 512.0f / (float)m_cErosionRainDeviceLocal.Datamap.Width;
-                    float nScaleUpY = 512.0f / (float)m_cErosionRainDeviceLocal.Datamap.Length;
+                    float nScaleUpX = 512.0f / m_cErosionRainDeviceLocal.Datamap.Width;
+                    float nScaleUpY = 512.0f / m_cErosionRainDeviceLocal.Datamap.Length;
                     nAmount *= nScaleUpX;
                     nAmount *= nScaleUpY;
                     // The 0.5 rounds to the nearest whole number instead of truncating, so 249.6

@@ -430,7 +430,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			int executeTime = m_cExponentDeviceLocal.ExecuteTime;
 			// The estimate scales the measured time from the preview datamap up to the full-size
 			// source datamap.
-			int nMilliseconds = (int)DateTimex.EstimatedMilliseconds(m_cExponentDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
+			int nMilliseconds = DateTimex.EstimatedMilliseconds(m_cExponentDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
 			xucPreviewOpenGLMain.SetTimeToBuild(executeTime);
 			xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nMilliseconds);
 			// The altitude panel's clipping mark follows the state the device reports after its

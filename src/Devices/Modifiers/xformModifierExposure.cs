@@ -572,7 +572,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       // OK, Cancel and the window close button stay disabled for the whole run. They are
       // re-enabled only in the completion handler.
       simpleButtonCancel.Enabled = false;
-      FormCloseButton.Enable((Form)this, false);
+      FormCloseButton.Enable(this, false);
 
       //-----------------------------------------------------------------------
       xucPreviewBitmapMain.SetTimeToBuildCaption(Resources.z_building);
@@ -623,7 +623,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       simpleButtonCancel.Enabled = true;
       // The busy flag is cleared only after the controls are re-enabled. A pending request then
       // starts one fresh run with the latest local settings.
-      FormCloseButton.Enable((Form)this, true);
+      FormCloseButton.Enable(this, true);
 
       //-----------------------------------------------------------------------
       m_nIsBackgroundWorkerBusy = false;

@@ -129,8 +129,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             DevExpressx.TrackBarControlx.LargeChange(this.trackBarControlEdgeWidth);
             DevExpressx.TrackBarControlx.TickFrequency(this.trackBarControlEdgeWidth);
 
-            DevExpressx.SpinEditx.MinimumMaximum(this.spinEditEdgeWidth, (Decimal)1,
-                (Decimal)nMaximum);
+            DevExpressx.SpinEditx.MinimumMaximum(this.spinEditEdgeWidth, 1,
+                nMaximum);
             DevExpressx.SpinEditx.FiringModeDefault(this.spinEditEdgeWidth);
             DevExpressx.SpinEditx.MaskNumericDecimal(this.spinEditEdgeWidth);
 

@@ -166,21 +166,21 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Initialize the X shift range controls.
             DevExpressx.TrackBarControlx.MinimumMaximum(trackBarControlXOffset,
-                (int)-nHalfWidth, (int)nHalfWidth);
+                -nHalfWidth, nHalfWidth);
             DevExpressx.TrackBarControlx.LargeChange(trackBarControlXOffset);
             DevExpressx.TrackBarControlx.TickFrequency(trackBarControlXOffset);
             DevExpressx.SpinEditx.MinimumMaximum(spinEditXOffset,
-                (int)-nHalfWidth, (int)nHalfWidth);
+                -nHalfWidth, nHalfWidth);
             DevExpressx.SpinEditx.FiringModeDefault(spinEditXOffset);
             DevExpressx.SpinEditx.MaskNumericDecimal(spinEditXOffset);
 
             // Initialize the Y shift range controls.
             DevExpressx.TrackBarControlx.MinimumMaximum(trackBarControlYOffset,
-                (int)-nHalfLength, (int)nHalfLength);
+                -nHalfLength, nHalfLength);
             DevExpressx.TrackBarControlx.LargeChange(trackBarControlYOffset);
             DevExpressx.TrackBarControlx.TickFrequency(trackBarControlYOffset);
             DevExpressx.SpinEditx.MinimumMaximum(spinEditYOffset,
-                (int)-nHalfLength, (int)nHalfLength);
+                -nHalfLength, nHalfLength);
             DevExpressx.SpinEditx.FiringModeDefault(spinEditYOffset);
             DevExpressx.SpinEditx.MaskNumericDecimal(spinEditYOffset);
 
@@ -349,7 +349,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void simpleButtonZeroX_Click(object sender, EventArgs e)
         {
             m_cOffsetDeviceLocal.XOffset = 0;
-            spinEditXOffset.Value = (decimal)0;
+            spinEditXOffset.Value = 0;
             trackBarControlXOffset.Value = 0;
             DrawPreview();
 
@@ -358,7 +358,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         private void simpleButtonZeroY_Click(object sender, EventArgs e)
         {
             m_cOffsetDeviceLocal.YOffset = 0;
-            spinEditYOffset.Value = (decimal)0;
+            spinEditYOffset.Value = 0;
             trackBarControlYOffset.Value = 0;
             DrawPreview();
 
@@ -406,7 +406,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Update the form controls and preview.
             m_cOffsetDeviceLocal.XOffset = trackBarControlXOffset.Value;
-            spinEditXOffset.Value = (decimal)trackBarControlXOffset.Value;
+            spinEditXOffset.Value = trackBarControlXOffset.Value;
             DrawPreview();
 
             // Exit the form busy section.
@@ -448,7 +448,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Update the form controls and preview.
             m_cOffsetDeviceLocal.YOffset = trackBarControlYOffset.Value;
-            spinEditYOffset.Value = (decimal)trackBarControlYOffset.Value;
+            spinEditYOffset.Value = trackBarControlYOffset.Value;
             DrawPreview();
 
             // Exit the form busy section.
@@ -592,9 +592,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         // Update the form controls to the given properties.
         private void SetControlsToProperties()
         {
-            spinEditXOffset.Value = (decimal)m_cOffsetDeviceLocal.XOffset;
+            spinEditXOffset.Value = m_cOffsetDeviceLocal.XOffset;
             trackBarControlXOffset.Value = m_cOffsetDeviceLocal.XOffset;
-            spinEditYOffset.Value = (decimal)m_cOffsetDeviceLocal.YOffset;
+            spinEditYOffset.Value = m_cOffsetDeviceLocal.YOffset;
             trackBarControlYOffset.Value = m_cOffsetDeviceLocal.YOffset;
             // The combo index is cast straight to and from the fill style enum, so the list order
             // from Offset.FillStyleList must match the enum order.
@@ -623,12 +623,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
             labelControlFillValue.Text =
                 Settings.Preferences.AccuracyDecimalPlacesFormatValue(
                 m_cOffset.GetFillStyleFillValue(m_cOffsetDeviceSource.Datamap,
-                (Offset.EFillStyle)m_cOffsetDeviceLocal.FillStyle,
+                m_cOffsetDeviceLocal.FillStyle,
                 m_cOffsetDeviceLocal.CustomFillValue)
                 );
 
             // Update the fill value label state.
-            switch ((Offset.EFillStyle)m_cOffsetDeviceLocal.FillStyle)
+            switch (m_cOffsetDeviceLocal.FillStyle)
             {
                 case Offset.EFillStyle.Center:
                 case Offset.EFillStyle.Maximum:

@@ -401,7 +401,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
         trackBarControlRatio.Value;
 
       // Update spin edit
-      spinEditRatio.Value = (decimal)trackBarControlRatio.Value;
+      spinEditRatio.Value = trackBarControlRatio.Value;
 
       DrawGraph();
       DrawPreview();
@@ -521,9 +521,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
         case PeakCompressor.ECompressionType.Curve1:
           {
             double m0 = -(double)h;
-            double y0 = (double)nHLevel;
+            double y0 = nHLevel;
             double y1 = ((double)nYR - 0x1);
-            double m1 = (double)nYR;
+            double m1 = nYR;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             e.Graphics.DrawLine(cPen, nXBegin, nH - nYBegin, nXEnd, nH - nHLevel);
             if (nXEnd < nW)
@@ -532,14 +532,14 @@ namespace QUAMERA.HMES.Devices.Modifiers
               // nHLevel + 1 of them; the two counts match only while nW equals nH.
               Point[] Vertices = new Point[nW - nXEnd + 1];
               nX = nXEnd;
-              nXmap = (int)0;
+              nXmap = 0;
               for (int y = 0; y <= nH - nHLevel; y++, nX++)
               {
                 // t runs over a share of the full height rather than 0 to 1 across the remaining
                 // segment, so the Hermite curve is sampled only over its first part.
                 double t = y / h;
                 int aY = (int)Interpolate.Hermite(m0, y0, y1, m1, t, 0.0, 0.0);
-                Vertices[nXmap] = new Point(nX, (int)(nH - aY));
+                Vertices[nXmap] = new Point(nX, nH - aY);
                 nXmap++;
               }
               e.Graphics.DrawLines(cPen, Vertices);
@@ -567,15 +567,15 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // The tension argument grows with level measured in quarters of the range: level 50 on
             // range 100 gives tb = 2.
             double tb = _fltCompressionLevel / (r / 4.0);
-            nX = (int)0;
-            nXmap = (int)0;
+            nX = 0;
+            nXmap = 0;
             // The loop runs h + 1 times to fill the nW + 1 points, which again relies on the panel
             // being square.
-            for (int y = (int)0; y <= h; y++, nX++)
+            for (int y = 0; y <= h; y++, nX++)
             {
               double t = y / h;
               int aY = (int)Interpolate.Hermite(m0, y0, y1, m1, t, 0.0, tb);
-              Vertices[nXmap] = new Point(nX, (int)(nH - aY));
+              Vertices[nXmap] = new Point(nX, nH - aY);
               nXmap++;
             }
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -656,7 +656,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       trackBarControlRatio.Value =
         m_cPeakCompressorDeviceLocal.CompressionRatio;
       spinEditRatio.Value =
-        (decimal)m_cPeakCompressorDeviceLocal.CompressionRatio;
+        m_cPeakCompressorDeviceLocal.CompressionRatio;
 
       ShowLevelAltitude();
     }

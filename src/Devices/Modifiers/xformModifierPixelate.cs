@@ -596,7 +596,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 			// ExecuteTime is the time of the last preview run. It is scaled from the preview map
 			// size to the source map size to estimate how long the full-size build will take.
-			Int32 n = (Int32)this.m_cPixelateDevicePreview.ExecuteTime;
+			Int32 n = this.m_cPixelateDevicePreview.ExecuteTime;
 			Int32 nEstimatedTimeMSec = DateTimex.EstimatedMilliseconds(this.m_cPixelateDeviceSource.Datamap.Size, this.xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, n);
 
 			this.xucPreviewOpenGLMain.SetTimeToBuild(n);

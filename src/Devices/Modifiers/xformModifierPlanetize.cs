@@ -302,7 +302,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             // As the trackbar is a int and the spinedit is a decimal
-            float temp = (float)trackBarControlShape.Value / TRACKBARSHAPE_MULTIPLIER;
+            float temp = trackBarControlShape.Value / TRACKBARSHAPE_MULTIPLIER;
             m_cPlanetizeDeviceLocal.GaussianSigma = temp;
             spinEditShape.Value = (decimal)temp;
             DrawPreview();

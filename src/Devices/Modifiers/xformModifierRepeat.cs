@@ -254,10 +254,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         void SetControlsToProperties()
         {
-            trackBarControlXCount.Value = (int)m_cRepeatDeviceLocal.CountX;
+            trackBarControlXCount.Value = m_cRepeatDeviceLocal.CountX;
             spinEditXCount.Value        =      m_cRepeatDeviceLocal.CountX;
 
-            trackBarControlYCount.Value = (int)m_cRepeatDeviceLocal.CountY;
+            trackBarControlYCount.Value = m_cRepeatDeviceLocal.CountY;
             spinEditYCount.Value        =      m_cRepeatDeviceLocal.CountY;
         }
         /// <summary>
@@ -266,8 +266,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         /// </summary>
         void UpdateNewSize()
         {
-            labelControlNewWidthValue.Text  = ( m_cRepeatDeviceSource.Datamap.Width  * (int)m_cRepeatDeviceLocal.CountX ).ToString();
-            labelControlNewLengthValue.Text = ( m_cRepeatDeviceSource.Datamap.Length * (int)m_cRepeatDeviceLocal.CountY ).ToString();
+            labelControlNewWidthValue.Text  = ( m_cRepeatDeviceSource.Datamap.Width  * m_cRepeatDeviceLocal.CountX ).ToString();
+            labelControlNewLengthValue.Text = ( m_cRepeatDeviceSource.Datamap.Length * m_cRepeatDeviceLocal.CountY ).ToString();
         }
         // ----------
         System.ComponentModel.IContainer components = null;

@@ -559,8 +559,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
                 case EPresetTypes.Percent:
                     // Truncates rather than rounds, while the add-time filter rounds. For example,
                     // 0.125 of 20 gives 2 here and passes the filter with 2.5 rounded to 2 or 3.
-                    m_cResampleDeviceLocal.ResampleWidth = (int)((double)m_cResampleDeviceSource.Datamap.Width * m_uaPresetItems[iIndex].dValue);
-                    m_cResampleDeviceLocal.ResampleLength = (int)((double)m_cResampleDeviceSource.Datamap.Length * m_uaPresetItems[iIndex].dValue);
+                    m_cResampleDeviceLocal.ResampleWidth = (int)(m_cResampleDeviceSource.Datamap.Width * m_uaPresetItems[iIndex].dValue);
+                    m_cResampleDeviceLocal.ResampleLength = (int)(m_cResampleDeviceSource.Datamap.Length * m_uaPresetItems[iIndex].dValue);
                     break;
                 case EPresetTypes.Dimension:
                     m_cResampleDeviceLocal.ResampleWidth = m_uaPresetItems[iIndex].iValue;

@@ -221,13 +221,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
             TrackBarControlx.LargeChange(trackBarControlSize1);
             TrackBarControlx.TickFrequency(trackBarControlSize1);
 
-            SpinEditx.MinimumMaximum(spinEditSize1, 1M, (decimal)nW);
+            SpinEditx.MinimumMaximum(spinEditSize1, 1M, nW);
 
             TrackBarControlx.MinimumMaximum(trackBarControlSize2, 1, nL);
             TrackBarControlx.LargeChange(trackBarControlSize2);
             TrackBarControlx.TickFrequency(trackBarControlSize2);
 
-            SpinEditx.MinimumMaximum(spinEditSize2, 1M, (decimal)nL);
+            SpinEditx.MinimumMaximum(spinEditSize2, 1M, nL);
 
             // Setup form controls
             ResetForm();
@@ -337,7 +337,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_nDoBlockEvents = true;
 
             // The track bar moves in whole steps, so altitude set here is always an integer.
-            m_cReshapeDeviceLocal.Altitude = (float)trackBarControlAltitude.Value;
+            m_cReshapeDeviceLocal.Altitude = trackBarControlAltitude.Value;
             spinEditAltitude.Value = trackBarControlAltitude.Value;
             DrawPreview();
 
@@ -463,7 +463,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
             m_nDoBlockEvents = true;
 
-            m_cReshapeDeviceLocal.Angle = (float)trackBarControlRotation.Value;
+            m_cReshapeDeviceLocal.Angle = trackBarControlRotation.Value;
             spinEditRotation.Value = trackBarControlRotation.Value;
             DrawPreview();
 

@@ -483,8 +483,8 @@ internal partial class xformModifierSinewave : XtraForm
                 float num = (float)xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Width / (float)m_cSinewaveDeviceSource.Datamap.Width;
                 // The int cast truncates, so small amplitudes can drop to 0 on a reduced preview.
                 // For example, 3 × 0.25 = 0.75 becomes 0.
-                m_cSinewaveDevicePreview.XWaveAmplitude = (int)((float)m_cSinewaveDevicePreview.XWaveAmplitude * num);
-                m_cSinewaveDevicePreview.YWaveAmplitude = (int)((float)m_cSinewaveDevicePreview.YWaveAmplitude * num);
+                m_cSinewaveDevicePreview.XWaveAmplitude = (int)(m_cSinewaveDevicePreview.XWaveAmplitude * num);
+                m_cSinewaveDevicePreview.YWaveAmplitude = (int)(m_cSinewaveDevicePreview.YWaveAmplitude * num);
                 m_cSinewaveDevicePreview.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
             }
             // The lock is released before rendering, whether or not the copy succeeded.

@@ -496,8 +496,8 @@ internal class xformModifierSize : XtraForm
         int top;
         double scaleX = (double)m_cSizeDeviceSource.Datamap.Width / (double)m_cSizeDeviceLocal.NewWidth;
         double scaleY = (double)m_cSizeDeviceSource.Datamap.Length / (double)m_cSizeDeviceLocal.NewLength;
-        int rectWidth = (int)((double)width * scaleX);
-        int rectHeight = (int)((double)height * scaleY);
+        int rectWidth = (int)(width * scaleX);
+        int rectHeight = (int)(height * scaleY);
         // The rectangle is clamped to 1..panel size. When the map shrinks, the scale is above 1
         // and the old data fills the whole panel, so the overflow is not drawn.
         if (rectWidth < 1)
@@ -562,8 +562,8 @@ internal class xformModifierSize : XtraForm
                     // panel.
                     double offsetScaleX = (double)width / (double)m_cSizeDeviceLocal.NewWidth;
                     double offsetScaleY = (double)height / (double)m_cSizeDeviceLocal.NewLength;
-                    left = (int)((double)m_cSizeDeviceLocal.CustomXOffset * offsetScaleX);
-                    top = (int)((double)m_cSizeDeviceLocal.CustomYOffset * offsetScaleY);
+                    left = (int)(m_cSizeDeviceLocal.CustomXOffset * offsetScaleX);
+                    top = (int)(m_cSizeDeviceLocal.CustomYOffset * offsetScaleY);
                     break;
                 }
             default:

@@ -1553,7 +1553,7 @@ Resources.zFormModifierTerrace_Preset_Divider + "        ",
             float fOffset = 0F;
             // Terraces of equal height cover 0 to 100 with no gaps. For example, 4 terraces give
             // height 25 and starts 0, 25, 50 and 75.
-            float fHeight = 100F / (float)TerraceCount;
+            float fHeight = 100F / TerraceCount;
 
             for (i = 0; i < TerraceCount; i++)
             {
@@ -1595,7 +1595,7 @@ Resources.zFormModifierTerrace_Preset_Divider + "        ",
             // Each terrace is 1.5 times the equal share, and each start moves by half of that
             // height, so neighbours overlap. For example, 4 terraces give height 37.5 and starts
             // 0, 18.75, 37.5 and 56.25. The last one ends at 93.75.
-            float fHeight = 100F / (float)TerraceCount;
+            float fHeight = 100F / TerraceCount;
 
             //Increase height by 50%
             fHeight *= 1.5F;

@@ -581,7 +581,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			int nExecuteTime = m_cTiltDeviceLocal.ExecuteTime;
 			// Scales the measured time from the preview map size to the full source map size, for
 			// the estimate shown to the user.
-			int nEstimatedMilliseconds = DateTimex.EstimatedMilliseconds(m_cTiltDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, (long)nExecuteTime);
+			int nEstimatedMilliseconds = DateTimex.EstimatedMilliseconds(m_cTiltDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nExecuteTime);
 			xucPreviewOpenGLMain.SetTimeToBuild(nExecuteTime);
 			xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstimatedMilliseconds);
 

@@ -412,7 +412,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       spinEditCustomFillValue.Value = (decimal)m_cVoidFillDeviceLocal.CustomFillValue;
 
       // Fill Holes distance.
-      spinEditFillHolesDistance.Value = (decimal)m_cVoidFillDeviceLocal.FillHolesDistance;
+      spinEditFillHolesDistance.Value = m_cVoidFillDeviceLocal.FillHolesDistance;
 
       // Enable/disable controls for fill type.
       SetInterfaceForFillType();

@@ -54,8 +54,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       // Events stay blocked while the spin editors are configured, since setting their ranges can
       // raise ValueChanged before any device is loaded.
       this.m_nDoBlockEvents = true;
-      XtraFormx.SetFixedDialogHelpProperties((XtraForm) this);
-      XtraFormx.SetAcceptCancelButtons((XtraForm) this, this.simpleButtonOK, this.simpleButtonCancel);
+      XtraFormx.SetFixedDialogHelpProperties(this);
+      XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonOK, this.simpleButtonCancel);
       SimpleButtonx.DialogResult(this.simpleButtonOK, this.simpleButtonCancel);
       SpinEditx.MaskNumericFixedSettingsAccuracyDecimalPlaces(this.spinEditThreshold);
       // Threshold and void value are both limited to 0 through 100 in the editors.
@@ -167,39 +167,39 @@ namespace QUAMERA.HMES.Devices.Modifiers
     }
 
     private void simpleButtonOK_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonCancel_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonCopy_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.simpleButtonCopy, Resources.zForm_ContextHelp_ButtonCopy, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.simpleButtonCopy, Resources.zForm_ContextHelp_ButtonCopy, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonPaste_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.simpleButtonPaste, Resources.zForm_ContextHelp_ButtonPaste, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.simpleButtonPaste, Resources.zForm_ContextHelp_ButtonPaste, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonReset_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.simpleButtonReset, Resources.zForm_ContextHelp_ButtonReset, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.simpleButtonReset, Resources.zForm_ContextHelp_ButtonReset, System.Windows.Forms.Cursor.Position);
     }
 
     private void simpleButtonDefault_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.simpleButtonDefault, Resources.zForm_ContextHelp_ButtonDefault, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.simpleButtonDefault, Resources.zForm_ContextHelp_ButtonDefault, System.Windows.Forms.Cursor.Position);
     }
 
     private void spinEditThreshold_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.spinEditThreshold, Resources.zFormModifierVoidFix_ContextHelp_Threshold, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.spinEditThreshold, Resources.zFormModifierVoidFix_ContextHelp_Threshold, System.Windows.Forms.Cursor.Position);
     }
 
     private void spinEditVoidValue_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.spinEditVoidValue, Resources.zFormModifierVoidFix_ContextHelp_VoidValue, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.spinEditVoidValue, Resources.zFormModifierVoidFix_ContextHelp_VoidValue, System.Windows.Forms.Cursor.Position);
     }
 
     private void checkEditDoVoidFill_HelpRequested(object sender, HelpEventArgs hlpevent) {
-      Help.ShowPopup((System.Windows.Forms.Control) this.checkEditDoVoidFill, Resources.zFormModifierVoidFix_ContextHelp_DoVoidFill, System.Windows.Forms.Cursor.Position);
+      Help.ShowPopup(this.checkEditDoVoidFill, Resources.zFormModifierVoidFix_ContextHelp_DoVoidFill, System.Windows.Forms.Cursor.Position);
     }
 
     /// <summary>
@@ -228,7 +228,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
     }
 
     private void InitializeComponent() {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (xformModifierVoidFix));
       this.toolStripButtonToolboxPan = new ToolStripButton();
       this.toolStripButtonToolboxAltitudeChooser = new ToolStripButton();
@@ -255,7 +255,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.toolStripButtonToolboxPan.Size = new System.Drawing.Size(23, 22);
       this.toolStripButtonToolboxPan.ToolTipText = "Pan mode";
       this.toolStripButtonToolboxAltitudeChooser.DisplayStyle = ToolStripItemDisplayStyle.Image;
-      this.toolStripButtonToolboxAltitudeChooser.Image = (System.Drawing.Image) Resources.imgToolboxChooser;
+      this.toolStripButtonToolboxAltitudeChooser.Image = Resources.imgToolboxChooser;
       this.toolStripButtonToolboxAltitudeChooser.ImageTransparentColor = System.Drawing.Color.Magenta;
       this.toolStripButtonToolboxAltitudeChooser.Name = "toolStripButtonToolboxAltitudeChooser";
       this.toolStripButtonToolboxAltitudeChooser.Size = new System.Drawing.Size(23, 22);
@@ -318,7 +318,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.labelControlVoidValue.Size = new System.Drawing.Size(86, 15);
       this.labelControlVoidValue.TabIndex = 8;
       this.labelControlVoidValue.Text = "Void value:";
-      this.spinEditThreshold.EditValue = (object) new Decimal(new int[4]);
+      this.spinEditThreshold.EditValue = new Decimal(new int[4]);
       this.spinEditThreshold.Location = new System.Drawing.Point(110, 20);
       this.spinEditThreshold.Name = "spinEditThreshold";
       this.spinEditThreshold.Properties.Buttons.AddRange(new EditorButton[1]
@@ -329,7 +329,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.spinEditThreshold.TabIndex = 7;
       this.spinEditThreshold.ValueChanged += new EventHandler(this.spinEditThreshold_ValueChanged);
       this.spinEditThreshold.HelpRequested += new HelpEventHandler(this.spinEditThreshold_HelpRequested);
-      this.spinEditVoidValue.EditValue = (object) new Decimal(new int[4]);
+      this.spinEditVoidValue.EditValue = new Decimal(new int[4]);
       this.spinEditVoidValue.Location = new System.Drawing.Point(110, 46);
       this.spinEditVoidValue.Name = "spinEditVoidValue";
       this.spinEditVoidValue.Properties.Buttons.AddRange(new EditorButton[1]
@@ -350,17 +350,17 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(420, 239);
-      this.Controls.Add((Control) this.checkEditDoVoidFill);
-      this.Controls.Add((Control) this.spinEditVoidValue);
-      this.Controls.Add((Control) this.spinEditThreshold);
-      this.Controls.Add((Control) this.labelControlVoidValue);
-      this.Controls.Add((Control) this.labelControlThreshold);
-      this.Controls.Add((Control) this.simpleButtonDefault);
-      this.Controls.Add((Control) this.simpleButtonReset);
-      this.Controls.Add((Control) this.simpleButtonPaste);
-      this.Controls.Add((Control) this.simpleButtonCopy);
-      this.Controls.Add((Control) this.simpleButtonCancel);
-      this.Controls.Add((Control) this.simpleButtonOK);
+      this.Controls.Add(this.checkEditDoVoidFill);
+      this.Controls.Add(this.spinEditVoidValue);
+      this.Controls.Add(this.spinEditThreshold);
+      this.Controls.Add(this.labelControlVoidValue);
+      this.Controls.Add(this.labelControlThreshold);
+      this.Controls.Add(this.simpleButtonDefault);
+      this.Controls.Add(this.simpleButtonReset);
+      this.Controls.Add(this.simpleButtonPaste);
+      this.Controls.Add(this.simpleButtonCopy);
+      this.Controls.Add(this.simpleButtonCancel);
+      this.Controls.Add(this.simpleButtonOK);
       this.Name = "xformModifierVoidFix";
       this.Text = "Void Fix";
       this.Load += new EventHandler(this.xformModifierVoidFix_Load);
