@@ -398,25 +398,25 @@ namespace QUAMERA.HMES.Devices.Control
                 m_zDeviceName = m_zDeviceName[..Math.Min(m_zDeviceName.Length, 32)];
                 m_zDeviceComment = zToken[iIndex++];
                 m_zDeviceComment = m_zDeviceComment[..Math.Min(m_zDeviceComment.Length, 32)];
-                if (Int32.TryParse(zToken[iIndex++], out Int32 results2))
+                if (Int32.TryParse(zToken[iIndex++], out Int32 iItemIndex))
                 {
-                    m_iItemIndex = results2;
+                    m_iItemIndex = iItemIndex;
                 }
                 else
                 {
                     throw new FormatException();
                 }
-                if (Int64.TryParse(zToken[iIndex++], out Int64 result3))
+                if (Int64.TryParse(zToken[iIndex++], out Int64 lItemGUID))
                 {
-                    m_lItemGUID = result3;
+                    m_lItemGUID = lItemGUID;
                 }
                 else
                 {
                     throw new FormatException();
                 }
-                if (Enumx.ParseIntString<Stack.ESourceDatamap>(zToken[iIndex++], out Stack.ESourceDatamap result4))
+                if (Enumx.ParseIntString<Stack.ESourceDatamap>(zToken[iIndex++], out Stack.ESourceDatamap eSourceDatamap))
                 {
-                    m_eSourceDatamap = result4;
+                    m_eSourceDatamap = eSourceDatamap;
                 }
                 else
                 {

@@ -141,13 +141,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Uses the device's own datamap. The overload below takes a datamap from the caller
             // instead.
-            bool flag = m_cAddNoise.Execute(
+            bool nResult = m_cAddNoise.Execute(
               m_cDatamap, m_iSize,
               m_iStrength, cBackgroundWorker);
 
             m_swStopwatch.Stop();
 
-            return flag;
+            return nResult;
         }
 
         /// <summary>
@@ -161,13 +161,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_swStopwatch.Reset();
             m_swStopwatch.Start();
 
-            bool flag = m_cAddNoise.Execute(
+            bool nResult = m_cAddNoise.Execute(
               cDatamap, m_iSize,
               m_iStrength, cBackgroundWorker);
 
             m_swStopwatch.Stop();
 
-            return flag;
+            return nResult;
         }
 
         /// <summary>

@@ -250,15 +250,15 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 	{
 		try
 		{
-			int num = 0;
+			int iIndex = 0;
 			if (zProperties.Split(',').Length != 8)
 			{
 				throw new FormatException();
 			}
-			if (Enumx.ParseIntString<EBlockIdentifier>(zProperties.Split(',')[num++], out var eValue))
+			if (Enumx.ParseIntString<EBlockIdentifier>(zProperties.Split(',')[iIndex++], out var eDeviceIdentifier))
 			{
 				// Rejects strings written by a different device type.
-				if (eValue != m_eDeviceIdentifier)
+				if (eDeviceIdentifier != m_eDeviceIdentifier)
 				{
 					throw new FormatException();
 				}
@@ -267,9 +267,9 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 			{
 				throw new FormatException();
 			}
-			if (Enumx.ParseIntString<EDeviceGroup>(zProperties.Split(',')[num++], out EDeviceGroup eValue2))
+			if (Enumx.ParseIntString<EDeviceGroup>(zProperties.Split(',')[iIndex++], out EDeviceGroup eDeviceGroup))
 			{
-				if (eValue2 != m_eDeviceGroup)
+				if (eDeviceGroup != m_eDeviceGroup)
 				{
 					throw new FormatException();
 				}
@@ -278,32 +278,32 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 			{
 				throw new FormatException();
 			}
-			if (!string.Equals(zProperties.Split(',')[num++], m_zDeviceTitle))
+			if (!string.Equals(zProperties.Split(',')[iIndex++], m_zDeviceTitle))
 			{
 				throw new FormatException();
 			}
 			// Cut to 32 characters to match the fixed width of the binary block.
-			m_zDeviceName = Stringx.Left(zProperties.Split(',')[num++], 32);
-			m_zDeviceComment = Stringx.Left(zProperties.Split(',')[num++], 32);
-			if (float.TryParse(zProperties.Split(',')[num++], NumberStyles.Float, CultureInfo.InvariantCulture, out var result))
+			m_zDeviceName = Stringx.Left(zProperties.Split(',')[iIndex++], 32);
+			m_zDeviceComment = Stringx.Left(zProperties.Split(',')[iIndex++], 32);
+			if (float.TryParse(zProperties.Split(',')[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fValue))
 			{
-				m_fMinimumDistance = result;
+				m_fMinimumDistance = fValue;
 			}
 			else
 			{
 				throw new FormatException();
 			}
-			if (int.TryParse(zProperties.Split(',')[num++], out var result2))
+			if (int.TryParse(zProperties.Split(',')[iIndex++], out var iValue))
 			{
-				m_iReduceByPercent = result2;
+				m_iReduceByPercent = iValue;
 			}
 			else
 			{
 				throw new FormatException();
 			}
-			if (int.TryParse(zProperties.Split(',')[num++], out result2))
+			if (int.TryParse(zProperties.Split(',')[iIndex++], out iValue))
 			{
-				m_iPasses = result2;
+				m_iPasses = iValue;
 			}
 			else
 			{

@@ -298,22 +298,22 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             try
             {
-                int num = 0;
+                int iIndex = 0;
                 HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eDeviceIdentifier;
                 EDeviceGroup eDeviceGroup;
-                float result;
-                int result2;
+                float fValue;
+                int iValue;
                 HMES.Modifier.FlattenEdges.EFillStyle eFillStyle;
                 // Commas in the name and comment are written as semicolons, so a string made by
                 // CreatePropertiesString always has nine parts.
-                string[] array = zProperties.Split(',');
-                if (array.Length != 9)
+                string[] azProperties = zProperties.Split(',');
+                if (azProperties.Length != 9)
                 {
                     throw new FormatException();
                 }
                 // Identifier, group and title must all match this device. A string built by
                 // another device type is refused before any value is assigned.
-                if (Enumx.ParseIntString(array[num++], out eDeviceIdentifier))
+                if (Enumx.ParseIntString(azProperties[iIndex++], out eDeviceIdentifier))
                 {
                     if (eDeviceIdentifier != m_eDeviceIdentifier)
                     {
@@ -324,7 +324,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (Enumx.ParseIntString(array[num++], out eDeviceGroup))
+                if (Enumx.ParseIntString(azProperties[iIndex++], out eDeviceGroup))
                 {
                     if (eDeviceGroup != m_eDeviceGroup)
                     {
@@ -335,30 +335,30 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     throw new FormatException();
                 }
-                if (!string.Equals(array[num++], m_zDeviceTitle))
+                if (!string.Equals(azProperties[iIndex++], m_zDeviceTitle))
                 {
                     throw new FormatException();
                 }
                 // Kept to the same 32-character limit used for these strings in the file block.
-                m_zDeviceName = array[num++].Left(32);
-                m_zDeviceComment = array[num++].Left(32);
-                if (int.TryParse(array[num++], out result2))
+                m_zDeviceName = azProperties[iIndex++].Left(32);
+                m_zDeviceComment = azProperties[iIndex++].Left(32);
+                if (int.TryParse(azProperties[iIndex++], out iValue))
                 {
-                    m_iEdgeWidth = result2;
+                    m_iEdgeWidth = iValue;
                 }
                 else
                 {
                     throw new FormatException();
                 }
-                if (int.TryParse(array[num++], out result2))
+                if (int.TryParse(azProperties[iIndex++], out iValue))
                 {
-                    m_iFeatherWidth = result2;
+                    m_iFeatherWidth = iValue;
                 }
                 else
                 {
                     throw new FormatException();
                 }
-                if (Enumx.ParseIntString(array[num++], out eFillStyle))
+                if (Enumx.ParseIntString(azProperties[iIndex++], out eFillStyle))
                 {
                     m_eFillStyle = eFillStyle;
                 }
@@ -367,9 +367,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
                 // Parsed with the invariant culture to match how CreatePropertiesString writes it.
-                if (float.TryParse(array[num++], NumberStyles.Float, CultureInfo.InvariantCulture, out result))
+                if (float.TryParse(azProperties[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
                 {
-                    m_fCustomFillValue = result;
+                    m_fCustomFillValue = fValue;
                 }
                 else
                 {

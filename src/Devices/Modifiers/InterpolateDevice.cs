@@ -165,9 +165,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
       m_swStopwatch.Reset();
       m_swStopwatch.Start();
       // The stopwatch is reset and started before the call, so it times only the Interpolate run.
-      bool flag = m_cInterpolate.Execute(m_cDatamap, m_iWidthMultiplier, m_iLengthMultiplier, m_iVariance, cBackgroundWorker);
+      bool nResult = m_cInterpolate.Execute(m_cDatamap, m_iWidthMultiplier, m_iLengthMultiplier, m_iVariance, cBackgroundWorker);
       m_swStopwatch.Stop();
-      return flag;
+      return nResult;
     }
 
     /// <summary>
@@ -178,9 +178,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
     {
       m_swStopwatch.Reset();
       m_swStopwatch.Start();
-      bool flag = m_cInterpolate.Execute(cDatamap, m_iWidthMultiplier, m_iLengthMultiplier, m_iVariance, cBackgroundWorker);
+      bool nResult = m_cInterpolate.Execute(cDatamap, m_iWidthMultiplier, m_iLengthMultiplier, m_iVariance, cBackgroundWorker);
       m_swStopwatch.Stop();
-      return flag;
+      return nResult;
     }
 
     public override void ReadBlock(BinaryReader binaryReader)

@@ -359,16 +359,16 @@ internal class SizeDevice : BModifierDevice
         int index = 0;
         try
         {
-            string[] array = zProperties.Split(',');
+            string[] azProperties = zProperties.Split(',');
             // The text form always has 12 comma-separated fields: five identity fields followed by
             // the seven properties in CreatePropertiesString order.
-            if (array.Length != 12)
+            if (azProperties.Length != 12)
             {
                 throw new FormatException();
             }
             // Identifier, group and title must all match this device, so text produced by a
             // different device type is rejected rather than applied.
-            if (Enumx.ParseIntString<QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier>(array[index++], out QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eBlockIdentifier))
+            if (Enumx.ParseIntString<QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier>(azProperties[index++], out QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eBlockIdentifier))
             {
                 if (eBlockIdentifier != m_eDeviceIdentifier)
                 {
@@ -379,7 +379,7 @@ internal class SizeDevice : BModifierDevice
             {
                 throw new FormatException();
             }
-            if (Enumx.ParseIntString<BDevice.EDeviceGroup>(array[index++], out BDevice.EDeviceGroup eDeviceGroup))
+            if (Enumx.ParseIntString<BDevice.EDeviceGroup>(azProperties[index++], out BDevice.EDeviceGroup eDeviceGroup))
             {
                 if (eDeviceGroup != m_eDeviceGroup)
                 {
@@ -390,31 +390,31 @@ internal class SizeDevice : BModifierDevice
             {
                 throw new FormatException();
             }
-            if (!string.Equals(array[index++], m_zDeviceTitle))
+            if (!string.Equals(azProperties[index++], m_zDeviceTitle))
             {
                 throw new FormatException();
             }
             // Name and comment are cut to 32 characters to fit the fixed 32-character fields
             // written by WriteBlock.
-            m_zDeviceName = Stringx.Left(array[index++], 32);
-            m_zDeviceComment = Stringx.Left(array[index++], 32);
-            if (int.TryParse(array[index++], out int result))
+            m_zDeviceName = Stringx.Left(azProperties[index++], 32);
+            m_zDeviceComment = Stringx.Left(azProperties[index++], 32);
+            if (int.TryParse(azProperties[index++], out int iValue))
             {
-                m_iNewWidth = result;
+                m_iNewWidth = iValue;
             }
             else
             {
                 throw new FormatException();
             }
-            if (int.TryParse(array[index++], out result))
+            if (int.TryParse(azProperties[index++], out iValue))
             {
-                m_iNewLength = result;
+                m_iNewLength = iValue;
             }
             else
             {
                 throw new FormatException();
             }
-            if (Enumx.ParseIntString<Size.EPlacement>(array[index++], out Size.EPlacement ePlacement))
+            if (Enumx.ParseIntString<Size.EPlacement>(azProperties[index++], out Size.EPlacement ePlacement))
             {
                 m_ePlacement = ePlacement;
             }
@@ -422,23 +422,23 @@ internal class SizeDevice : BModifierDevice
             {
                 throw new FormatException();
             }
-            if (int.TryParse(array[index++], out result))
+            if (int.TryParse(azProperties[index++], out iValue))
             {
-                m_iCustomXOffset = result;
+                m_iCustomXOffset = iValue;
             }
             else
             {
                 throw new FormatException();
             }
-            if (int.TryParse(array[index++], out result))
+            if (int.TryParse(azProperties[index++], out iValue))
             {
-                m_iCustomYOffset = result;
+                m_iCustomYOffset = iValue;
             }
             else
             {
                 throw new FormatException();
             }
-            if (Enumx.ParseIntString<Size.EFillStyle>(array[index++], out Size.EFillStyle eFillStyle))
+            if (Enumx.ParseIntString<Size.EFillStyle>(azProperties[index++], out Size.EFillStyle eFillStyle))
             {
                 m_eFillStyle = eFillStyle;
             }
@@ -448,9 +448,9 @@ internal class SizeDevice : BModifierDevice
             }
             // Invariant culture matches the G9 formatting used when creating the string, so a
             // comma decimal separator in the current culture cannot split or misread the value.
-            if (float.TryParse(array[index++], NumberStyles.Float, CultureInfo.InvariantCulture, out float result2))
+            if (float.TryParse(azProperties[index++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fValue))
             {
-                m_fCustomFillValue = result2;
+                m_fCustomFillValue = fValue;
             }
             else
             {

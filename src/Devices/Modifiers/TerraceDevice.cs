@@ -344,16 +344,16 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		{
 			try
 			{
-				int num = 0;
-				string[] array = zProperties.Split(',');
+				int iIndex = 0;
+				string[] azProperties = zProperties.Split(',');
 				// A string whose field count is not 181 fails here before anything is assigned.
-				if (array.Length != 6 + 25 * 7)
+				if (azProperties.Length != 6 + 25 * 7)
 				{
 					throw new FormatException();
 				}
-				if (Enumx.ParseIntString<TSworld.EBlockIdentifier>(array[num++], out var value))
+				if (Enumx.ParseIntString<TSworld.EBlockIdentifier>(azProperties[iIndex++], out var eDeviceIdentifier))
 				{
-					if (value != m_eDeviceIdentifier)
+					if (eDeviceIdentifier != m_eDeviceIdentifier)
 					{
 						throw new FormatException();
 					}
@@ -362,9 +362,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				{
 					throw new FormatException();
 				}
-				if (Enumx.ParseIntString<EDeviceGroup>(array[num++], out var value2))
+				if (Enumx.ParseIntString<EDeviceGroup>(azProperties[iIndex++], out var eDeviceGroup))
 				{
-					if (value2 != m_eDeviceGroup)
+					if (eDeviceGroup != m_eDeviceGroup)
 					{
 						throw new FormatException();
 					}
@@ -375,16 +375,16 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				}
 				// The title must match exactly, so strings made under a different resource text
 				// are rejected.
-				if (!string.Equals(array[num++], m_zDeviceTitle))
+				if (!string.Equals(azProperties[iIndex++], m_zDeviceTitle))
 				{
 					throw new FormatException();
 				}
 				// Truncated to the same 32-character width used by the binary block.
-				m_zDeviceName = Stringx.Left(array[num++], 32);
-				m_zDeviceComment = Stringx.Left(array[num++], 32);
-				if (Enumx.ParseIntString<Terrace.ERangeMode>(array[num++], out var value3))
+				m_zDeviceName = Stringx.Left(azProperties[iIndex++], 32);
+				m_zDeviceComment = Stringx.Left(azProperties[iIndex++], 32);
+				if (Enumx.ParseIntString<Terrace.ERangeMode>(azProperties[iIndex++], out var eRangeMode))
 				{
-					m_eRangeMode = value3;
+					m_eRangeMode = eRangeMode;
 				}
 				else
 				{
@@ -392,51 +392,51 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				}
 				for (int i = 0; i < 25; i++)
 				{
-					if (int.TryParse(array[num++], out var result))
+					if (int.TryParse(azProperties[iIndex++], out var iValue))
 					{
-						m_listTerraceItems[i].Index = result;
+						m_listTerraceItems[i].Index = iValue;
 					}
 					else
 					{
 						throw new FormatException();
 					}
 					// Truncated to 16 characters to match the binary field width.
-					m_listTerraceItems[i].Name = Stringx.Left(array[num++], 16);
-					if (bool.TryParse(array[num++], out var result2))
+					m_listTerraceItems[i].Name = Stringx.Left(azProperties[iIndex++], 16);
+					if (bool.TryParse(azProperties[iIndex++], out var nValue))
 					{
-						m_listTerraceItems[i].IsActive = result2;
+						m_listTerraceItems[i].IsActive = nValue;
 					}
 					else
 					{
 						throw new FormatException();
 					}
-					if (Enumx.ParseIntString<Terrace.ETerraceShape>(array[num++], out var value4))
+					if (Enumx.ParseIntString<Terrace.ETerraceShape>(azProperties[iIndex++], out var eTerraceShape))
 					{
-						m_listTerraceItems[i].Shape = value4;
+						m_listTerraceItems[i].Shape = eTerraceShape;
 					}
 					else
 					{
 						throw new FormatException();
 					}
-					if (float.TryParse(array[num++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var result3))
+					if (float.TryParse(azProperties[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var fValue))
 					{
-						m_listTerraceItems[i].Start = result3;
+						m_listTerraceItems[i].Start = fValue;
 					}
 					else
 					{
 						throw new FormatException();
 					}
-					if (float.TryParse(array[num++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result3))
+					if (float.TryParse(azProperties[iIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fValue))
 					{
-						m_listTerraceItems[i].Height = result3;
+						m_listTerraceItems[i].Height = fValue;
 					}
 					else
 					{
 						throw new FormatException();
 					}
-					if (int.TryParse(array[num++], out result))
+					if (int.TryParse(azProperties[iIndex++], out iValue))
 					{
-						m_listTerraceItems[i].Strength = result;
+						m_listTerraceItems[i].Strength = iValue;
 					}
 					else
 					{

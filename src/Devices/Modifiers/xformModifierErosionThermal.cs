@@ -751,9 +751,9 @@ internal class xformModifierErosionThermal : XtraForm
             xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
         }
         int executeTime = m_cErosionThermalDeviceLocal.ExecuteTime;
-        int num = DateTimex.EstimatedMilliseconds(m_cErosionThermalDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
+        int nEstimatedMilliseconds = DateTimex.EstimatedMilliseconds(m_cErosionThermalDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, executeTime);
         xucPreviewOpenGLMain.SetTimeToBuild(executeTime);
-        xucPreviewOpenGLMain.SetEstimatedTimeToBuild(num);
+        xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstimatedMilliseconds);
         xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
         simpleButtonOK.Enabled = true;
         simpleButtonCancel.Enabled = true;

@@ -318,11 +318,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			if (!m_nDoBlockEvents)
 			{
 				m_nDoBlockEvents = true;
-				float num = QUAMERA.HMES.WinForms.TrackBarx.TrackBarToDatamap(trackBarControlFloodLevel.Value);
-				m_cFloodLevelDevice.FloodLevelValue = num;
+				float fFloodLevel = QUAMERA.HMES.WinForms.TrackBarx.TrackBarToDatamap(trackBarControlFloodLevel.Value);
+				m_cFloodLevelDevice.FloodLevelValue = fFloodLevel;
 				// This write raises spinEditFloodLevel_ValueChanged, which the block flag turns
 				// into a no-op.
-				spinEditFloodLevel.Value = (decimal)num;
+				spinEditFloodLevel.Value = (decimal)fFloodLevel;
 				ShowFloodLevelAltitudeValue();
 				DrawGraph();
 				DrawPreview();
@@ -391,46 +391,46 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		/// </summary>
 		private void borderPanelGraph_Paint(object sender, PaintEventArgs e)
 		{
-			int num = borderPanelShapeGraph.ClientSize.Width - 2;
-			double num2 = num;
-			double num3 = borderPanelShapeGraph.ClientSize.Height - 2;
+			int iGraphWidth = borderPanelShapeGraph.ClientSize.Width - 2;
+			double dGraphWidth = iGraphWidth;
+			double dGraphHeight = borderPanelShapeGraph.ClientSize.Height - 2;
 			double range = m_cFloodLevelDeviceSource.Datamap.Range;
 			double floodLevelValue = m_cFloodLevelDevice.FloodLevelValue;
 			_ = m_cFloodLevelDevice.FloodLevelShape;
-			int num4 = 1;
-			int num5 = 1;
+			int iStartX = 1;
+			int iStartY = 1;
 			// Position along the diagonal, measured from the top. For example, with a client width
-			// of 75 (so num is 73), Range 100 and level 25, the point is at 73 × 75/100 = 54. A
+			// of 75 (so iGraphWidth is 73), Range 100 and level 25, the point is at 73 × 75/100 = 54. A
 			// full flood would give 0, so it is clamped to 1 to stay inside the border.
-			int num6 = (int)(num2 * ((range - floodLevelValue) / range));
-			if (num6 < 1)
+			int iKneeX = (int)(dGraphWidth * ((range - floodLevelValue) / range));
+			if (iKneeX < 1)
 			{
-				num6 = 1;
+				iKneeX = 1;
 			}
-			int num7 = num6;
-			int num8 = num6;
-			int num9 = num7;
+			int iKneeY = iKneeX;
+			int iSecondStartX = iKneeX;
+			int iSecondStartY = iKneeY;
 			int x;
 			int y;
 			if (m_cFloodLevelDevice.FloodLevelType == FloodLevel.EFloodLevelType.Flat)
 			{
-				x = num;
-				y = num9;
+				x = iGraphWidth;
+				y = iSecondStartY;
 			}
 			else
 			{
-				x = num;
+				x = iGraphWidth;
 				// Shape 100 gives 0 here, keeping the line flat at the knee. Shape 0 gives 100,
 				// which reaches the bottom edge. For example, a knee at 54, a height of 73 and
 				// shape 40 give 54 + 60 × 19/100 = 65.
 				y = 100 - m_cFloodLevelDevice.FloodLevelShape;
-				y = num7 + (int)((double)y * ((num3 - (double)num7) / 100.0));
+				y = iKneeY + (int)(y * ((dGraphHeight - iKneeY) / 100.0));
 			}
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(ForeColor))
 			{
-				e.Graphics.DrawLine(pen, num4, num5, num6, num7);
-				e.Graphics.DrawLine(pen, num8, num9, x, y);
+				e.Graphics.DrawLine(pen, iStartX, iStartY, iKneeX, iKneeY);
+				e.Graphics.DrawLine(pen, iSecondStartX, iSecondStartY, x, y);
 			}
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
 		}

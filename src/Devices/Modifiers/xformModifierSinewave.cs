@@ -480,11 +480,11 @@ internal partial class xformModifierSinewave : XtraForm
                 // width ratio so the preview's proportions match the full-size result. For
                 // example, a source width of 2048 and a preview width of 512 give 0.25, so an
                 // amplitude of 200 becomes 50.
-                float num = (float)xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Width / (float)m_cSinewaveDeviceSource.Datamap.Width;
+                float fPreviewScale = (float)xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Width / (float)m_cSinewaveDeviceSource.Datamap.Width;
                 // The int cast truncates, so small amplitudes can drop to 0 on a reduced preview.
                 // For example, 3 × 0.25 = 0.75 becomes 0.
-                m_cSinewaveDevicePreview.XWaveAmplitude = (int)(m_cSinewaveDevicePreview.XWaveAmplitude * num);
-                m_cSinewaveDevicePreview.YWaveAmplitude = (int)(m_cSinewaveDevicePreview.YWaveAmplitude * num);
+                m_cSinewaveDevicePreview.XWaveAmplitude = (int)(m_cSinewaveDevicePreview.XWaveAmplitude * fPreviewScale);
+                m_cSinewaveDevicePreview.YWaveAmplitude = (int)(m_cSinewaveDevicePreview.YWaveAmplitude * fPreviewScale);
                 m_cSinewaveDevicePreview.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
             }
             // The lock is released before rendering, whether or not the copy succeeded.
@@ -510,9 +510,9 @@ internal partial class xformModifierSinewave : XtraForm
         int milliseconds = m_cSinewaveDevicePreview.ExecuteTime;
         // Projects the measured build time from the preview map's size to the source map's size,
         // to estimate the cost of applying the change at full size.
-        int num = DateTimex.EstimatedMilliseconds(m_cSinewaveDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, milliseconds);
+        int nEstimatedMilliseconds = DateTimex.EstimatedMilliseconds(m_cSinewaveDeviceSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, milliseconds);
         xucPreviewOpenGLMain.SetTimeToBuild(milliseconds);
-        xucPreviewOpenGLMain.SetEstimatedTimeToBuild(num);
+        xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstimatedMilliseconds);
         xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
         simpleButtonOK.Enabled = true;
         simpleButtonCancel.Enabled = true;

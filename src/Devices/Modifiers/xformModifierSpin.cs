@@ -167,11 +167,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
             // The radius range depends on the map, so it is set here rather than in
             // InitializeFormContent; a 1024x512 map allows a radius of 0 to 1024.
-            int num = m_cSpinDeviceSource.Datamap.SmallerDimension * 2;
-            TrackBarControlx.MinimumMaximum(trackBarControlRadius, 0, num);
+            int iRadiusMaximum = m_cSpinDeviceSource.Datamap.SmallerDimension * 2;
+            TrackBarControlx.MinimumMaximum(trackBarControlRadius, 0, iRadiusMaximum);
             TrackBarControlx.LargeChange(trackBarControlRadius);
             TrackBarControlx.TickFrequency(trackBarControlRadius);
-            SpinEditx.MinimumMaximum(spinEditRadius, decimal.Zero, num);
+            SpinEditx.MinimumMaximum(spinEditRadius, decimal.Zero, iRadiusMaximum);
             SpinEditx.FiringModeDefault(spinEditRadius);
             SpinEditx.MaskNumericFixedDecimalPlaces(spinEditRadius, 2);
             xucPreviewOpenGLMain.Initialize(m_cSpinDeviceSource.Datamap);
@@ -545,8 +545,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     // The preview map can be smaller than the source map, so Radius is scaled by
                     // the width ratio to keep the spin looking the same; a 512-wide preview of a
                     // 2048-wide source gives 0.25, turning a radius of 400 into 100.
-                    float num = (float)xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Width / (float)m_cSpinDeviceSource.Datamap.Width;
-                    m_cSpinDevicePreview.Radius *= num;
+                    float fPreviewScale = (float)xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Width / (float)m_cSpinDeviceSource.Datamap.Width;
+                    m_cSpinDevicePreview.Radius *= fPreviewScale;
                     m_cSpinDevicePreview.Execute(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified, null);
                 }
                 // The lock is released before rendering and on both branches, so a failed copy

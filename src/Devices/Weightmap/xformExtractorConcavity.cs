@@ -387,9 +387,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			{
 				m_nDoBlockEvents = true;
 				// The spin edit holds a decimal, and the cast truncates any fraction toward zero.
-				int num = (int)spinEditConcavityDetail.Value;
-				m_cConcavityDeviceLocal.Detail = num;
-				trackBarControlConcavityDetail.Value = num;
+				int iDetail = (int)spinEditConcavityDetail.Value;
+				m_cConcavityDeviceLocal.Detail = iDetail;
+				trackBarControlConcavityDetail.Value = iDetail;
 				RealtimePreview();
 				m_nDoBlockEvents = false;
 			}
@@ -413,9 +413,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			if (!m_nDoBlockEvents)
 			{
 				m_nDoBlockEvents = true;
-				int num = (int)spinEditConcavityStrength.Value;
-				m_cConcavityDeviceLocal.Strength = num;
-				trackBarControlConcavityStrength.Value = num;
+				int iStrength = (int)spinEditConcavityStrength.Value;
+				m_cConcavityDeviceLocal.Strength = iStrength;
+				trackBarControlConcavityStrength.Value = iStrength;
 				RealtimePreview();
 				m_nDoBlockEvents = false;
 			}
@@ -563,9 +563,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			if (!m_nDoBlockEvents)
 			{
 				m_nDoBlockEvents = true;
-				int num = (int)spinEditSmoothStrength.Value;
-				m_cConcavityDeviceLocal.SmoothStrength = num;
-				trackBarControlSmoothStrength.Value = num;
+				int iSmoothStrength = (int)spinEditSmoothStrength.Value;
+				m_cConcavityDeviceLocal.SmoothStrength = iSmoothStrength;
+				trackBarControlSmoothStrength.Value = iSmoothStrength;
 				RealtimePreview();
 				m_nDoBlockEvents = false;
 			}

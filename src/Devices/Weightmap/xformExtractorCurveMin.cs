@@ -547,9 +547,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			if (!m_nDoBlockEvents)
 			{
 				m_nDoBlockEvents = true;
-				int num = (int)spinEditSmoothStrength.Value;
-				m_cCurveMinDeviceLocal.SmoothStrength = num;
-				trackBarControlSmoothStrength.Value = num;
+				int iSmoothStrength = (int)spinEditSmoothStrength.Value;
+				m_cCurveMinDeviceLocal.SmoothStrength = iSmoothStrength;
+				trackBarControlSmoothStrength.Value = iSmoothStrength;
 				RealtimePreview();
 				m_nDoBlockEvents = false;
 			}

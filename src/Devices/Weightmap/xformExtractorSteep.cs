@@ -469,9 +469,9 @@ internal class xformExtractorSteep : XtraForm
         if (!m_nDoBlockEvents)
         {
             m_nDoBlockEvents = true;
-            int num = (int)spinEditSmoothStrength.Value;
-            m_cSteepDeviceLocal.SmoothStrength = num;
-            trackBarControlSmoothStrength.Value = num;
+            int iSmoothStrength = (int)spinEditSmoothStrength.Value;
+            m_cSteepDeviceLocal.SmoothStrength = iSmoothStrength;
+            trackBarControlSmoothStrength.Value = iSmoothStrength;
             RealtimePreview();
             m_nDoBlockEvents = false;
         }

@@ -1415,12 +1415,12 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				xucPreviewOpenGLMain.PreviewOpenGLPanel.Refresh3D();
 			}
 			SetInterfaceForBuild(nEnabled: true);
-			int num = (int)m_cDeviceGeneratorNoisemapRender.ExecuteTime;
+			int nTimeMillisecondsToBuild = m_cDeviceGeneratorNoisemapRender.ExecuteTime;
 			// The measured preview time is scaled from the preview datamap size to the source
 			// datamap size, which gives an estimate for the full-size build.
-			int num2 = DateTimex.EstimatedMilliseconds(m_cDeviceGeneratorNoisemapSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, num);
-			xucPreviewOpenGLMain.SetTimeToBuild(num);
-			xucPreviewOpenGLMain.SetEstimatedTimeToBuild(num2);
+			int nEstimatedMilliseconds = DateTimex.EstimatedMilliseconds(m_cDeviceGeneratorNoisemapSource.Datamap.Size, xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.Size, nTimeMillisecondsToBuild);
+			xucPreviewOpenGLMain.SetTimeToBuild(nTimeMillisecondsToBuild);
+			xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstimatedMilliseconds);
 			xucPreviewOpenGLMain.AltitudePanel.IsClipping = m_cDeviceGeneratorNoisemapRender.Noisemap.IsClipping;
 			xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
 			labelControlStatisticsHighValue.Text = Convert.ToString(xucPreviewOpenGLMain.PreviewOpenGLPanel.DatamapModified.High);
