@@ -194,8 +194,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // These widths of 32 must match WriteBlock, or every later field in the block is read
             // from the wrong offset.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // These values are stored unchecked here and only clamped by ValidateProperties at the
             // end.
@@ -224,8 +224,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // The field order and widths here must match ReadBlock exactly.
             binaryWriter.Write(m_iSize);
@@ -346,8 +346,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Cut to 32 characters to fit the fixed string width in the binary block.
-                m_zDeviceName = azComponents[iIndex++].Left(32);
-                m_zDeviceComment = azComponents[iIndex++].Left(32);
+                m_zDeviceName = azComponents[iIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = azComponents[iIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (Int32.TryParse(azComponents[iIndex++], out int iSize))
                 {

@@ -136,8 +136,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), (Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion));
                 return;
             }
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // Padding is zero, so this reads nothing; it keeps the layout in step with
             // WritePadding.
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -153,8 +153,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
             // Both strings use width 32, the same as ParsePropertiesString truncates to.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);
         }
@@ -221,8 +221,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!string.Equals(zParts[i++], m_zDeviceTitle))
                 { throw new FormatException(); }
                 // Name and comment are kept to 32 characters to fit the file block width.
-                m_zDeviceName = Stringx.Left(zParts[i++], 32);
-                m_zDeviceComment = Stringx.Left(zParts[i++], 32);
+                m_zDeviceName = Stringx.Left(zParts[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zParts[i++], DEVICE_COMMENT_LENGTH);
                 return true;
             }
             catch

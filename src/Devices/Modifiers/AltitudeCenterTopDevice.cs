@@ -132,8 +132,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), (Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion));
                 return;
             }
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // Padding is zero, so nothing is read; it mirrors WritePadding.
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
             // A bad end marker is only logged; the fields read are kept.
@@ -147,8 +147,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);
         }
@@ -213,8 +213,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!string.Equals(zParts[i++], m_zDeviceTitle))
                 { throw new FormatException(); }
                 // Truncated to 32 characters, the width of the file block fields.
-                m_zDeviceName = Stringx.Left(zParts[i++], 32);
-                m_zDeviceComment = Stringx.Left(zParts[i++], 32);
+                m_zDeviceName = Stringx.Left(zParts[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zParts[i++], DEVICE_COMMENT_LENGTH);
                 return true;
             }
             catch

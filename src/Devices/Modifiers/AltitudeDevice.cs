@@ -258,8 +258,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // read block elements
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // The two floats and the flag follow the strings in the same order WriteBlock writes
             // them.
@@ -291,8 +291,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // write block elements
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // The cast to float keeps each value at 4 bytes, matching ReadSingle in ReadBlock.
             binaryWriter.Write(m_fAltitudeLow);
@@ -424,8 +424,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw (new FormatException());
                 }
 
-                m_zDeviceName = Stringx.Left(zArrayProperties[nIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zArrayProperties[nIndex++], 32);
+                m_zDeviceName = Stringx.Left(zArrayProperties[nIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zArrayProperties[nIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Values are parsed with the invariant culture, matching how CreatePropertiesString
                 // writes them.

@@ -213,9 +213,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // read block elements
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
             // Name and comment use fixed 32-byte fields, matching what WriteBlock writes.
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // The padding is zero here but is still read so the layout matches AltitudeDevice.
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -242,8 +242,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // write block elements
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
@@ -350,8 +350,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Name and comment are cut to 32 characters so they fit the fixed binary fields.
-                m_zDeviceName = Stringx.Left(zArrayProperties[nIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zArrayProperties[nIndex++], 32);
+                m_zDeviceName = Stringx.Left(zArrayProperties[nIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zArrayProperties[nIndex++], DEVICE_COMMENT_LENGTH);
 
                 return (true);
             }

@@ -217,8 +217,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             //
             // Read device data...
             //
-            m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+            m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
             // The field order here must match WriteBlock exactly: two 32-byte strings, the math
             // type as a 32-bit int, the value as a 32-bit float, then 8 bytes of padding. Changing
             // any width or order breaks files already saved.
@@ -250,8 +250,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             //
             // Write device data...
             //
-            Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // The enum is stored by its integer value, so renumbering EBasicMathType would change
             // the meaning of saved blocks.
             cBinaryWriter.Write((int)m_eBasicMathType);
@@ -386,8 +386,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
                 //
-                m_zDeviceName = Stringx.Left(zArray[nArray++], 32);
-                m_zDeviceComment = Stringx.Left(zArray[nArray++], 32);
+                m_zDeviceName = Stringx.Left(zArray[nArray++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zArray[nArray++], DEVICE_COMMENT_LENGTH);
                 //
                 if (Enumx.ParseIntString(zArray[nArray++], out eBasicMathType))
                 {

@@ -200,8 +200,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             {
                 // The read order and the fixed string widths (32, 32, 256) must mirror WriteBlock
                 // field for field. FILE_BLOCK_SIZE must change with any change to this layout.
-                m_zDeviceName = FileIO.Binary.ReadString(cBinaryReader, 32);
-                m_zDeviceComment = FileIO.Binary.ReadString(cBinaryReader, 32);
+                m_zDeviceName = FileIO.Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+                m_zDeviceComment = FileIO.Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
                 m_fBeachBottom = cBinaryReader.ReadSingle();
                 m_fBeachTop = cBinaryReader.ReadSingle();
                 m_iBeachFeather = cBinaryReader.ReadInt32();
@@ -227,8 +227,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             FileFormats.Hmes.Common.WriteDataBlockStartFields(cBinaryWriter, FILE_BLOCK_SIZE);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             cBinaryWriter.Write(m_fBeachBottom);
             cBinaryWriter.Write(m_fBeachTop);
             cBinaryWriter.Write(m_iBeachFeather);
@@ -356,8 +356,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     // The title must match this device's resource title exactly. A string written
                     // under a different UI language is rejected.
                     if (!String.Equals(zValues[nIndex++], m_zDeviceTitle)) { throw new FormatException(); }
-                    m_zDeviceName = Stringx.Left(zValues[nIndex++], 32);
-                    m_zDeviceComment = Stringx.Left(zValues[nIndex++], 32);
+                    m_zDeviceName = Stringx.Left(zValues[nIndex++], DEVICE_NAME_LENGTH);
+                    m_zDeviceComment = Stringx.Left(zValues[nIndex++], DEVICE_COMMENT_LENGTH);
                     if (Single.TryParse(zValues[nIndex++], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float fBeachBottom)) { m_fBeachBottom = fBeachBottom; } else { throw new FormatException(); }
                     if (Single.TryParse(zValues[nIndex++], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float fBeachTop)) { m_fBeachTop = fBeachTop; } else { throw new FormatException(); }
                     if (Int32.TryParse(zValues[nIndex++], out int iBeachFeather)) { m_iBeachFeather = iBeachFeather; } else { throw new FormatException(); }

@@ -298,8 +298,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
 
-            m_zDeviceName = QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Field order must match WriteBlock exactly: Bias Center (float), Curve Lower, Curve
             // Upper, Gain (ints), Level (float), then the edited flag. Reordering or changing a
@@ -341,8 +341,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Name and comment are written as fixed 32-wide fields, so longer text is cut to fit
             // and the block keeps a constant size.
-            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_fBiasCenter);
             binaryWriter.Write(m_iBiasCurveLower);
@@ -500,8 +500,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters to match the fixed width used in the
                 // data block.
-                m_zDeviceName = Stringx.Left(zProperty[m_iPropertyIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zProperty[m_iPropertyIndex++], 32);
+                m_zDeviceName = Stringx.Left(zProperty[m_iPropertyIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zProperty[m_iPropertyIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Parsing uses the invariant culture, as does the G9 output, so decimal separators
                 // agree whatever the current culture.

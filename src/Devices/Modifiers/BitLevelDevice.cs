@@ -164,8 +164,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iBitLevels = binaryReader.ReadInt32();
             // The fields of this block are two 32-byte strings, one 4-byte int and 12 bytes of
             // padding, 80 bytes in all. WriteBlock must write them in the same order and at the
@@ -190,8 +190,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(binaryWriter, BitLevelDevice.FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter,
                                                    BitLevelDevice.FILE_BLOCK_NAME, BitLevelDevice.FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iBitLevels);
             Binary.WritePadding(binaryWriter, BitLevelDevice.FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);
@@ -297,9 +297,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // device name
-                m_zDeviceName = Stringx.Left(zSplit[iIndex++], 32);
+                m_zDeviceName = Stringx.Left(zSplit[iIndex++], DEVICE_NAME_LENGTH);
                 // device comment
-                m_zDeviceComment = Stringx.Left(zSplit[iIndex++], 32);
+                m_zDeviceComment = Stringx.Left(zSplit[iIndex++], DEVICE_COMMENT_LENGTH);
 
                 Int32 iBitLevels;
                 if (Int32.TryParse(zSplit[iIndex++], out iBitLevels) == true)

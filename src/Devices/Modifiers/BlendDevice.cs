@@ -367,8 +367,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 // Both versions share the same leading 32 byte name and comment fields.
                 case FILE_BLOCK_VERSION_V1:
                 case FILE_BLOCK_VERSION_V2:
-                    m_zDeviceName                       = FileIO.Binary.ReadString(binaryReader, 32);
-                    m_zDeviceComment                    = FileIO.Binary.ReadString(binaryReader, 32);
+                    m_zDeviceName                       = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+                    m_zDeviceComment                    = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
                     if (nBlockVersion == FILE_BLOCK_VERSION_V1)
                     {
@@ -440,8 +440,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE_V2);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION_V2);
 
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((Int32)m_eBlendSource);
             binaryWriter.Write(m_fBlendConstantValue);
             // Strings are stored in fixed widths of 32 or 256. Longer values are cut to that width
@@ -892,8 +892,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // These are cut to the same widths used in the binary block.
-                m_zDeviceName                                   = Stringx.Left(zPropertiesStringArray[iPropertyIndex++], 32);
-                m_zDeviceComment                                = Stringx.Left(zPropertiesStringArray[iPropertyIndex++], 32);
+                m_zDeviceName                                   = Stringx.Left(zPropertiesStringArray[iPropertyIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment                                = Stringx.Left(zPropertiesStringArray[iPropertyIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Blending Source.
                 Modifier.Blend.EBlendSource eBlendSource;

@@ -210,8 +210,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			if (Common.ReadDataBlockStartFields(binaryReader, FILE_BLOCK_SIZE) == false) { DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockSize); return; }
 			if (Common.ReadDataBlockNameVersionFields(binaryReader, FILE_BLOCK_NAME, FILE_BLOCK_VERSION) == false) { DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion); return; }
 
-			m_zDeviceName	 = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName	 = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_eBlurStyle	= (Blur.EBlurStyle)binaryReader.ReadInt32();
 			m_eEdgeStyle	= (Blur.EEdgeStyle)binaryReader.ReadInt32();
@@ -239,8 +239,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// Field order and widths here must mirror ReadBlock exactly: blur style, edge style,
 			// radius, strength, passes, each as a 32-bit int. Reordering or resizing them breaks
@@ -355,8 +355,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 				// Name and comment are cut to 32 characters to match the fixed string width used
 				// in the file block.
-				m_zDeviceName    = Stringx.Left(zPropertyArray[i++], 32);
-				m_zDeviceComment = Stringx.Left(zPropertyArray[i++], 32);
+				m_zDeviceName    = Stringx.Left(zPropertyArray[i++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zPropertyArray[i++], DEVICE_COMMENT_LENGTH);
 
 				if (Enumx.ParseIntString(zPropertyArray[i++], out Blur.EBlurStyle eBlurStyle)) { m_eBlurStyle = eBlurStyle; } else { throw new FormatException(); }
 				if (Enumx.ParseIntString(zPropertyArray[i++], out Blur.EEdgeStyle eEdgeStyle)) { m_eEdgeStyle = eEdgeStyle; } else { throw new FormatException(); }

@@ -182,8 +182,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				return;
 			}
 
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// An out-of-range stored integer is allowed here, because ValidateProperties clamps it
 			// into the enum range afterwards.
@@ -210,8 +210,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write((Int32)m_eBorderShape);
 			binaryWriter.Write(m_iBorderSize);
@@ -333,10 +333,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				if (string.Equals(zProps[i++], m_zDeviceTitle) == false) throw new FormatException();
 
 				//		Name
-				m_zDeviceName = zProps[i++].Left(32);
+				m_zDeviceName = zProps[i++].Left(DEVICE_NAME_LENGTH);
 
 				//		Comment
-				m_zDeviceComment = zProps[i++].Left(32);
+				m_zDeviceComment = zProps[i++].Left(DEVICE_COMMENT_LENGTH);
 
 				//		Shape
 				if (Enumx.ParseIntString(zProps[i++], out Border.EBorderShape eShape))

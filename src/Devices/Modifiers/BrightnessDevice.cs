@@ -169,10 +169,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Read in file
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
             // Field order here must match WriteBlock exactly: name, comment, the Int32 value, then
             // padding. Reordering shifts every later field.
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Read as a raw Int32 with no range check here. ValidateProperties at the end of the
             // method clamps it.
@@ -202,8 +202,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Write out file
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // Written unclamped as the in-memory Int32. Reading it back clamps it again.
             binaryWriter.Write(m_iBrightnessValue);  // Brightness Value
@@ -325,8 +325,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters to match the fixed 32-length string
                 // fields written in WriteBlock.
-                m_zDeviceName = Stringx.Left(zParts[nIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zParts[nIndex++], 32);
+                m_zDeviceName = Stringx.Left(zParts[nIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zParts[nIndex++], DEVICE_COMMENT_LENGTH);
 
                 if (Int32.TryParse(zParts[nIndex++], out iBrightness))
                 {

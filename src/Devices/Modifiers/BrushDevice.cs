@@ -269,8 +269,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
 
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_eBrushSource = (Brush.EBrushSource)binaryReader.ReadInt32();
             m_zBrushFilespec = FileIO.Binary.ReadString(binaryReader, 256);
             m_iTerrainStackIndex = binaryReader.ReadInt32();
@@ -307,8 +307,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((int)m_eBrushSource);
             FileIO.Binary.WriteString(binaryWriter, m_zBrushFilespec, 256);
             binaryWriter.Write(m_iTerrainStackIndex);
@@ -567,8 +567,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // Name and comment are cut to 32 characters, matching their fixed width in the
                 // binary block.
-                m_zDeviceName = Stringx.Left(zSplit[iPropertyIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zSplit[iPropertyIndex++], 32);
+                m_zDeviceName = Stringx.Left(zSplit[iPropertyIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zSplit[iPropertyIndex++], DEVICE_COMMENT_LENGTH);
                 if (Enumx.ParseIntString<Brush.EBrushSource>(zSplit[iPropertyIndex++], out var eBrushSource) == true)
                 {
                     m_eBrushSource = eBrushSource;

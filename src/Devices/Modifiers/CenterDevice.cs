@@ -171,8 +171,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         return;
       }
       //
-      m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
-      m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+      m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
       // FILE_BLOCK_PADDING is 0, so no bytes are skipped; it stays so the layout matches
       // WriteBlock.
       cBinaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -192,8 +192,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockStartFields(cBinaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
       //
-      Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       Binary.WritePadding(cBinaryWriter, FILE_BLOCK_PADDING);
       //
       Common.WriteDataBlockEndFields(cBinaryWriter);
@@ -288,8 +288,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
 
         // Cut to 32 characters to match the binary string width.
-        m_zDeviceName = cProperties[nIndex++].Left(32);
-        m_zDeviceComment = cProperties[nIndex++].Left(32);
+        m_zDeviceName = cProperties[nIndex++].Left(DEVICE_NAME_LENGTH);
+        m_zDeviceComment = cProperties[nIndex++].Left(DEVICE_COMMENT_LENGTH);
 
         return true;
       }

@@ -229,8 +229,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         return;
       }
       //
-      m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
-      m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+      m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
       // The field order here must match WriteBlock exactly: name, comment, low, high, padding.
       m_fClampLow = cBinaryReader.ReadSingle();
       m_fClampHigh = cBinaryReader.ReadSingle();
@@ -254,8 +254,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockStartFields(cBinaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
       //
-      Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       // The limits are written as they are held; they are not validated before writing.
       cBinaryWriter.Write(m_fClampLow);
       cBinaryWriter.Write(m_fClampHigh);
@@ -377,8 +377,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // Name and comment are cut to 32 characters to match the fixed width used in the binary
         // block.
-        m_zDeviceName = cProperties[nIndex++].Left(32);
-        m_zDeviceComment = cProperties[nIndex++].Left(32);
+        m_zDeviceName = cProperties[nIndex++].Left(DEVICE_NAME_LENGTH);
+        m_zDeviceComment = cProperties[nIndex++].Left(DEVICE_COMMENT_LENGTH);
 
         if (Single.TryParse(cProperties[nIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out fSingle))
         {

@@ -494,8 +494,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 // so they fall through to one case.
                 case FILE_BLOCK_VERSION_V1:
                 case FILE_BLOCK_VERSION_V2:
-                    m_zDeviceName = Binary.ReadString(binaryReader, 32);
-                    m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+                    m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+                    m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
                     if (nFileVersion == FILE_BLOCK_VERSION_V1)
                     {
@@ -573,8 +573,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Strings are written into fixed widths (32 and 256), which keeps the block at its
             // fixed size. ParsePropertiesString truncates to the same widths.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((int)m_eCombineSource);
             binaryWriter.Write((int)m_eCombineType);
             binaryWriter.Write(m_fCombineAmount);
@@ -999,8 +999,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters, the same width used for the file
                 // fields.
-                m_zDeviceName = zParseArray[iIndex++].Left(32);
-                m_zDeviceComment = zParseArray[iIndex++].Left(32);
+                m_zDeviceName = zParseArray[iIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zParseArray[iIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (zParseArray[iIndex++].ParseIntString(out eCombineSourceParse) == true)
                     m_eCombineSource = eCombineSourceParse;

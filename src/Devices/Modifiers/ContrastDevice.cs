@@ -138,8 +138,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 			// Fields are read in exactly the order WriteBlock writes them; any change to one
 			// method must be made in the other as well.
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_iContrastValue = binaryReader.ReadInt32();
 			// Skips the 12 padding bytes so the block end fields are read at the right position.
@@ -162,8 +162,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write(m_iContrastValue);
 			Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
@@ -276,8 +276,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				}
 
 				// Name
-				m_zDeviceName = Stringx.Left(zProperty[iPropertyIndex++], 32);
-				m_zDeviceComment = Stringx.Left(zProperty[iPropertyIndex++], 32);
+				m_zDeviceName = Stringx.Left(zProperty[iPropertyIndex++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zProperty[iPropertyIndex++], DEVICE_COMMENT_LENGTH);
 
 				// The name and comment have already been overwritten at this point. If this parse
 				// fails, Default() resets only the contrast value and the stopwatch, so the new

@@ -181,8 +181,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(cBinaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
             // Device properties.
-            Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             cBinaryWriter.Write(m_iKernelSize);
             cBinaryWriter.Write(m_iKernelCount);
             cBinaryWriter.Write(m_iKernelDivisor);
@@ -229,8 +229,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
             // Device properties.
-            m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+            m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
             m_iKernelSize = cBinaryReader.ReadInt32();
             m_iKernelCount = cBinaryReader.ReadInt32();
             m_iKernelDivisor = cBinaryReader.ReadInt32();
@@ -468,8 +468,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // Name and comment are cut to 32 characters, the width they take in the binary
                 // block.
-                m_zDeviceName = zFields[iIndex++].Left(32);
-                m_zDeviceComment = zFields[iIndex++].Left(32);
+                m_zDeviceName = zFields[iIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zFields[iIndex++].Left(DEVICE_COMMENT_LENGTH);
                 if (int.TryParse(zFields[iIndex++], out int iInt))
                 {
                     m_iKernelSize = iInt;

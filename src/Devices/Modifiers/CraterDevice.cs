@@ -220,8 +220,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // The read order must match WriteBlock exactly. Names are fixed 32-wide strings.
-            m_zDeviceName    = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName    = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iXCenter       = binaryReader.ReadInt32();
             m_iYCenter       = binaryReader.ReadInt32();
             m_iOuterRadius   = binaryReader.ReadInt32();
@@ -250,8 +250,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iXCenter);
             binaryWriter.Write(m_iYCenter);
             binaryWriter.Write(m_iOuterRadius);
@@ -353,8 +353,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!zParts[i++].Equals(m_zDeviceTitle)) { throw new FormatException(); }
                 
                 // Trimmed to the 32-character width WriteBlock stores.
-                m_zDeviceName     = zParts[i++].Left(32);
-                m_zDeviceComment  = zParts[i++].Left(32);
+                m_zDeviceName     = zParts[i++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment  = zParts[i++].Left(DEVICE_COMMENT_LENGTH);
 
                 // Fields are assigned as they parse. A later failure leaves a partial set, which
                 // the catch then replaces with defaults.

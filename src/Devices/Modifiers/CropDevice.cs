@@ -206,8 +206,8 @@ using System.Windows.Forms;
             //---------------------------------------------------------------------
             //  Read data block properties.
             //---------------------------------------------------------------------
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // These fields must be read in exactly the order WriteBlock writes them, and their
             // sizes plus the padding must still add up to FILE_BLOCK_SIZE. Adding a field means
             // shrinking FILE_BLOCK_PADDING by its size, or changing the size and the version
@@ -259,8 +259,8 @@ using System.Windows.Forms;
             //---------------------------------------------------------------------
             //  Write data block properties.
             //---------------------------------------------------------------------
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iCropLeft);
             binaryWriter.Write(m_iCropTop);
             binaryWriter.Write(m_iCropWidth);
@@ -407,8 +407,8 @@ using System.Windows.Forms;
 
                 // Name and comment are cut to 32 characters so they fit the fixed-width fields in
                 // the binary block.
-                m_zDeviceName = values[i++].Left(32);
-                m_zDeviceComment = values[i++].Left(32);
+                m_zDeviceName = values[i++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = values[i++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(values[i++], out iFloat))
                     m_iCropLeft = iFloat;

@@ -164,8 +164,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Fixed 32-byte fields; the order here must match the write order in WriteBlock.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
@@ -183,8 +183,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
@@ -275,8 +275,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Trimmed to 32 characters to fit the fixed-width string fields in the file block.
-                m_zDeviceName = aSplitStringcDeviceProperties[nStringIndex++].Left(32);
-                m_zDeviceComment = aSplitStringcDeviceProperties[nStringIndex++].Left(32);
+                m_zDeviceName = aSplitStringcDeviceProperties[nStringIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = aSplitStringcDeviceProperties[nStringIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 ValidateProperties();
 

@@ -218,9 +218,9 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 			}
 
 		// Read the data block properties.
-		m_zDeviceName = Binary.ReadString(binaryReader, 32);
+		m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
 
-		m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+		m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 		// The raw Int32 is cast without checking, so out-of-range sizes are only fixed by
 		// ValidateProperties below.
@@ -251,9 +251,9 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 		Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 		// Write the data block properties.
-		Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+		Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
 
-		Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+		Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 		// The window size and variance together take FILE_BLOCK_PROPERTIES_LENGTH bytes: 4 for the
 		// Int32 plus 4 for the Single.
@@ -371,10 +371,10 @@ internal class DeNoisePixelRemoverDevice: BModifierDevice, IModifierDevice
 				}
 
 			// device name
-			m_zDeviceName = Stringx.Left(aFields[nDevicePropertyIndex++], 32);
+			m_zDeviceName = Stringx.Left(aFields[nDevicePropertyIndex++], DEVICE_NAME_LENGTH);
 
 			// device comment
-			m_zDeviceComment = Stringx.Left(aFields[nDevicePropertyIndex++], 32);
+			m_zDeviceComment = Stringx.Left(aFields[nDevicePropertyIndex++], DEVICE_COMMENT_LENGTH);
 
 			// pixel size
 			if (Enumx.ParseIntString<PixelRemover.EPixelSize>(aFields[nDevicePropertyIndex++], out var ePixelSize))

@@ -173,8 +173,8 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 		}
 		// Field order and widths must match WriteBlock exactly: two 32-byte strings, a float, two
 		// ints, then 4 bytes of padding.
-		m_zDeviceName = Binary.ReadString(binaryReader, 32);
-		m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+		m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+		m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 		m_fMinimumDistance = binaryReader.ReadSingle();
 		m_iReduceByPercent = binaryReader.ReadInt32();
 		m_iPasses = binaryReader.ReadInt32();
@@ -192,8 +192,8 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 	{
 		Common.WriteDataBlockStartFields(binaryWriter, 144L);
 		Common.WriteDataBlockNameVersionFields(binaryWriter, "DevicesModifiersDespikeDevice", 16777216u);
-		Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-		Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+		Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+		Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 		binaryWriter.Write(m_fMinimumDistance);
 		binaryWriter.Write(m_iReduceByPercent);
 		binaryWriter.Write(m_iPasses);
@@ -283,8 +283,8 @@ internal class DespikeDevice : BModifierDevice, IModifierDevice, IDevice
 				throw new FormatException();
 			}
 			// Cut to 32 characters to match the fixed width of the binary block.
-			m_zDeviceName = Stringx.Left(zProperties.Split(',')[iIndex++], 32);
-			m_zDeviceComment = Stringx.Left(zProperties.Split(',')[iIndex++], 32);
+			m_zDeviceName = Stringx.Left(zProperties.Split(',')[iIndex++], DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Stringx.Left(zProperties.Split(',')[iIndex++], DEVICE_COMMENT_LENGTH);
 			if (float.TryParse(zProperties.Split(',')[iIndex++], NumberStyles.Float, CultureInfo.InvariantCulture, out var fValue))
 			{
 				m_fMinimumDistance = fValue;

@@ -127,8 +127,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Data
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iCellSize = binaryReader.ReadInt32();
             m_iLoopCount = binaryReader.ReadInt32();
             // The padding is read and discarded so the reader ends up where ReadDataBlockEndFields
@@ -154,10 +154,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Data
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
             // Name and comment are written at width 32, the same width ParsePropertiesString
             // truncates them to.
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iCellSize);
             binaryWriter.Write(m_iLoopCount);
             // Changing the data fields, their widths or FILE_BLOCK_PADDING changes the block
@@ -258,8 +258,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!string.Equals(lines[iIndex++], m_zDeviceTitle)) { throw new System.FormatException(); }
 
                 // Name and comment are cut to 32 to match the width stored in the binary block.
-                m_zDeviceName = Stringx.Left(lines[iIndex++], 32);
-                m_zDeviceComment = Stringx.Left(lines[iIndex++], 32);
+                m_zDeviceName = Stringx.Left(lines[iIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(lines[iIndex++], DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(lines[iIndex++], out int iCellSize))
                 {

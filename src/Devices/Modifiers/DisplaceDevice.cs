@@ -346,8 +346,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				return;
 			}	// Invalid
 
-			m_zDeviceName                  = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment               = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName                  = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment               = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Fields are read in exactly the order WriteBlock writes them; the enum is stored as
 			// its integer value, so renumbering Displace.EDisplaceSource would change the meaning
@@ -397,8 +397,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			QUAMERA.HMES.FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			QUAMERA.HMES.FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write((int)m_eDisplaceSource);
 
@@ -836,8 +836,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Name and comment are cut to 32 characters, the same widths WriteBlock uses for them,
             // so a pasted value longer than that is truncated rather than rejected.
-            m_zDeviceName     = tProperties[iIndex++].Left(32);
-            m_zDeviceComment = tProperties[iIndex++].Left(32);
+            m_zDeviceName     = tProperties[iIndex++].Left(DEVICE_NAME_LENGTH);
+            m_zDeviceComment = tProperties[iIndex++].Left(DEVICE_COMMENT_LENGTH);
 
             {  // Displace
                if (tProperties[iIndex++].ParseIntString(out Displace.EDisplaceSource eDisplaceSource) == true)

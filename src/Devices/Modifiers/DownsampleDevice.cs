@@ -158,8 +158,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			// Fields are read in exactly the order WriteBlock writes them. The name and comment
 			// are fixed 32-character fields, and the padding is consumed so the end fields line
 			// up.
-			m_zDeviceName						= FileIO.Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment					= FileIO.Binary.ReadString(binaryReader, 32);
+			m_zDeviceName						= FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment					= FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_iNewWidth							= binaryReader.ReadInt32();
 			m_iNewLength						= binaryReader.ReadInt32();
@@ -182,8 +182,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			binaryWriter.Write(m_iNewWidth);
 			binaryWriter.Write(m_iNewLength);
 			FileIO.Binary.WriteBool(binaryWriter, m_nArePropertiesEdited);
@@ -286,8 +286,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 				// The name and comment are cut to 32 characters so they still fit the fixed-size
 				// file fields.
-				m_zDeviceName	= Stringx.Left(zparts[iCounter++], 32);
-				m_zDeviceComment= Stringx.Left(zparts[iCounter++], 32);
+				m_zDeviceName	= Stringx.Left(zparts[iCounter++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment= Stringx.Left(zparts[iCounter++], DEVICE_COMMENT_LENGTH);
 
 				if (Int32.TryParse(zparts[iCounter++], out int iValue))
 				{

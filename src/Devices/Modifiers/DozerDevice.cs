@@ -387,8 +387,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       }
 
       // Read device properties.
-      m_zDeviceName = Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       // The stored integer is cast without checking. ValidateProperties at the end pulls an
       // out-of-range shape back to a known value.
       m_eShapeType = (Modifier.Dozer.EShapeType)binaryReader.ReadInt32();
@@ -424,8 +424,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       // Device properties.
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       binaryWriter.Write((Int32)m_eShapeType); // 4
       binaryWriter.Write(m_fAltitude); // 4
       binaryWriter.Write(m_iOffsetX); // 4
@@ -554,8 +554,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
         // Cut to 32 characters, so the value still fits the fixed-width string field in the binary
         // block.
-        m_zDeviceName = Stringx.Left(zParts[iIndex++], 32); // 4
-        m_zDeviceComment = Stringx.Left(zParts[iIndex++], 32); // 5
+        m_zDeviceName = Stringx.Left(zParts[iIndex++], DEVICE_NAME_LENGTH); // 4
+        m_zDeviceComment = Stringx.Left(zParts[iIndex++], DEVICE_COMMENT_LENGTH); // 5
         if (Enumx.ParseIntString<Dozer.EShapeType>(zParts[iIndex++], out Dozer.EShapeType eEnum)) // 6
         {
           m_eShapeType = eEnum;

@@ -174,8 +174,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       }
 
       // The two 32-byte strings are read in the same order that WriteBlock writes them.
-      this.m_zDeviceName    = Binary.ReadString(binaryReader, 32);
-      this.m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      this.m_zDeviceName    = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      this.m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
       // Padding
       binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -201,8 +201,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       // File Block Properties
-      Binary.WriteString(binaryWriter, this.m_zDeviceName,    32);
-      Binary.WriteString(binaryWriter, this.m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, this.m_zDeviceName,    DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, this.m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       // Padding
       Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
@@ -281,8 +281,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // Name and comment are assigned only after every check passes, so a rejected string leaves
         // them unchanged.
-        this.m_zDeviceName    = Stringx.Left(zElements[nIndex++], 32);
-        this.m_zDeviceComment = Stringx.Left(zElements[nIndex++], 32);
+        this.m_zDeviceName    = Stringx.Left(zElements[nIndex++], DEVICE_NAME_LENGTH);
+        this.m_zDeviceComment = Stringx.Left(zElements[nIndex++], DEVICE_COMMENT_LENGTH);
 
         this.ValidateProperties();
         return true;

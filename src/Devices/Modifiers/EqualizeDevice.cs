@@ -245,8 +245,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         return;
       }
 
-      this.m_zDeviceName    = Binary.ReadString(binaryReader, 32);
-      this.m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      this.m_zDeviceName    = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      this.m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
       // The existing points are cleared and then rebuilt from the file by index, starting at 0.
       this.m_cSplineCurve.ClearControlPoints();
@@ -300,8 +300,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       // File Block Properties
-      Binary.WriteString(binaryWriter, this.m_zDeviceName,    32);
-      Binary.WriteString(binaryWriter, this.m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, this.m_zDeviceName,    DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, this.m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       // The field order here must mirror ReadBlock: node count, spline type, tension, then the
       // points.
       binaryWriter.Write((Int32)this.m_eNodeCount);
@@ -544,8 +544,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         if (string.Equals(zElements[nIndex++], this.m_zDeviceTitle) == false)
           throw new FormatException();
 
-        this.m_zDeviceName    = Stringx.Left(zElements[nIndex++], 32);
-        this.m_zDeviceComment = Stringx.Left(zElements[nIndex++], 32);
+        this.m_zDeviceName    = Stringx.Left(zElements[nIndex++], DEVICE_NAME_LENGTH);
+        this.m_zDeviceComment = Stringx.Left(zElements[nIndex++], DEVICE_COMMENT_LENGTH);
 
         if (Enumx.ParseIntString(zElements[nIndex++], out eNodeCount) == false)
           throw new FormatException();

@@ -277,9 +277,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                         }
 
                         // Name
-                        m_zDeviceName = Binary.ReadString(binaryReader, 32);
+                        m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
                         // Comment
-                        m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+                        m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
                         // Cell Size
                         m_iCellSize = binaryReader.ReadInt32();
@@ -321,9 +321,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
                                 FILE_BLOCK_VERSION);
 
                         // Name
-                        Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+                        Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
                         // Comment
-                        Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+                        Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
                         //Cell Size
                         binaryWriter.Write(m_iCellSize);
@@ -469,10 +469,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                                 }
 
                                 //Name
-                                m_zDeviceName = Stringx.Left(zArray[iState++], 32);
+                                m_zDeviceName = Stringx.Left(zArray[iState++], DEVICE_NAME_LENGTH);
 
                                 //Comment
-                                m_zDeviceComment = Stringx.Left(zArray[iState++], 32);
+                                m_zDeviceComment = Stringx.Left(zArray[iState++], DEVICE_COMMENT_LENGTH);
 
                                 //CellSize
                                 if (Int32.TryParse(

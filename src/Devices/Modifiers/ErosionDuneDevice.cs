@@ -376,8 +376,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				return;
 			}
 
-			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_iRainAmount = binaryReader.ReadInt32();
 			m_iDepositionRate = binaryReader.ReadInt32();
@@ -422,8 +422,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write(m_iRainAmount);
 			binaryWriter.Write(m_iDepositionRate);
@@ -811,8 +811,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 				// Strings are cut to the same widths the binary block uses, so a parsed value can
 				// still be written by WriteBlock.
-				m_zDeviceName = Stringx.Left(zValues[iValuesPosition++], 32);
-				m_zDeviceComment = Stringx.Left(zValues[iValuesPosition++], 32);
+				m_zDeviceName = Stringx.Left(zValues[iValuesPosition++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zValues[iValuesPosition++], DEVICE_COMMENT_LENGTH);
 
 				int iValue;
 				if (int.TryParse(zValues[iValuesPosition++], out iValue) == true) m_iRainAmount = iValue; else throw new FormatException();

@@ -565,8 +565,8 @@ internal class ErosionHydraulicDevice : BModifierDevice
 
         // Strings are read in fixed widths (32, 32, 256, 64, 64) that must match the widths
         // WriteBlock uses.
-        m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
-        m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+        m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
         m_iSedimentCapacity = cBinaryReader.ReadInt32();
         m_iDepositionFactor = cBinaryReader.ReadInt32();
         m_iSoilHardness = cBinaryReader.ReadInt32();
@@ -607,8 +607,8 @@ internal class ErosionHydraulicDevice : BModifierDevice
         Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
         // Fixed widths go beyond just framing: text longer than a width is cut off in storage.
-        Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-        Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+        Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+        Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
         cBinaryWriter.Write(m_iSedimentCapacity);
         cBinaryWriter.Write(m_iDepositionFactor);
         cBinaryWriter.Write(m_iSoilHardness);
@@ -975,8 +975,8 @@ internal class ErosionHydraulicDevice : BModifierDevice
 
             // Text fields are cut to the same widths the binary block uses, so both forms persist
             // identical values.
-            m_zDeviceName = Stringx.Left(azProperties[iIndex++], 32);
-            m_zDeviceComment = Stringx.Left(azProperties[iIndex++], 32);
+            m_zDeviceName = Stringx.Left(azProperties[iIndex++], DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Stringx.Left(azProperties[iIndex++], DEVICE_COMMENT_LENGTH);
 
             if (int.TryParse(azProperties[iIndex++], out iInteger))
             {

@@ -534,8 +534,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			}
 
 			// Device Title :
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Device Properties :
 			m_iRainAmount = binaryReader.ReadInt32();
@@ -589,8 +589,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Device Title :
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// Device Properties :
 			binaryWriter.Write(m_iRainAmount);
@@ -980,8 +980,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				}
 				// Name and comment are truncated to 32 characters, the same width ReadBlock and
 				// WriteBlock use.
-				m_zDeviceName = Stringx.Left(cArray[iIndex++], 32);
-				m_zDeviceComment = Stringx.Left(cArray[iIndex++], 32);
+				m_zDeviceName = Stringx.Left(cArray[iIndex++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(cArray[iIndex++], DEVICE_COMMENT_LENGTH);
 				
 				// Device Properties :
 				if (int.TryParse(cArray[iIndex++], out int iInt) == true)

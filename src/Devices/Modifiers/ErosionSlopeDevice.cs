@@ -410,8 +410,8 @@ internal class ErosionSlopeDevice : BModifierDevice
 
         // ___________________________________________________________________
         //
-        m_zDeviceName = Binary.ReadString(binaryReader, 32);
-        m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+        m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
         m_iErosionRate            = binaryReader.ReadInt32();
         m_iDiffusionRate          = binaryReader.ReadInt32();
@@ -459,8 +459,8 @@ internal class ErosionSlopeDevice : BModifierDevice
 
         // ___________________________________________________________________
         //
-        Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-        Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+        Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+        Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
         binaryWriter.Write(m_iErosionRate);
         binaryWriter.Write(m_iDiffusionRate);
@@ -781,8 +781,8 @@ internal class ErosionSlopeDevice : BModifierDevice
 
             // Truncated to the widths of the binary block fields (32, 256 and 64 characters), so
             // text-supplied values still fit when written by WriteBlock.
-            m_zDeviceName = Stringx.Left(pszParts[iIndex++], 32);
-            m_zDeviceComment = Stringx.Left(pszParts[iIndex++], 32);
+            m_zDeviceName = Stringx.Left(pszParts[iIndex++], DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Stringx.Left(pszParts[iIndex++], DEVICE_COMMENT_LENGTH);
 
             if (int.TryParse(pszParts[iIndex++], out int iValue))
             {

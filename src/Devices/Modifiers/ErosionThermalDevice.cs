@@ -212,8 +212,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 			}
 
 			// Common to all devices
-			m_zDeviceName						= Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment					= Binary.ReadString(binaryReader, 32);
+			m_zDeviceName						= Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment					= Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Device properties
 			m_iLowerThreshold					= binaryReader.ReadInt32();
@@ -253,8 +253,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Common to all devices
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// Device properties
 			binaryWriter.Write(m_iLowerThreshold);
@@ -526,8 +526,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 				}
 				// Text fields are cut to the same widths the binary block uses (32, 32, 256 and
 				// 64), so a parsed string can always be written back to a file block.
-				m_zDeviceName					= zProps[iPart++].Left(32);
-				m_zDeviceComment				= zProps[iPart++].Left(32);
+				m_zDeviceName					= zProps[iPart++].Left(DEVICE_NAME_LENGTH);
+				m_zDeviceComment				= zProps[iPart++].Left(DEVICE_COMMENT_LENGTH);
 
 				int iValue;
 				bool nValue;

@@ -178,8 +178,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         return;
       }
       // Read data fields
-      m_zDeviceName = Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       m_iExponent = binaryReader.ReadInt32();
       m_iMultiplier = binaryReader.ReadInt32();
       // Skips the 8 padding bytes that WriteBlock emits after the multiplier, so the reader stays
@@ -200,8 +200,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       // Write device name and version fields
       Common.WriteDataBlockNameVersionFields(binaryWriter, ExponentDevice.FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
       // Write data fields
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       binaryWriter.Write(m_iExponent);
       binaryWriter.Write(m_iMultiplier);
       Binary.WritePadding(binaryWriter, ExponentDevice.FILE_BLOCK_PADDING);
@@ -298,8 +298,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // Cut to 32 characters so the name fits the fixed 32-length string field that WriteBlock
         // writes.
-        m_zDeviceName = Stringx.Left(zTokens[i++], 32);
-        m_zDeviceComment = Stringx.Left(zTokens[i++], 32);
+        m_zDeviceName = Stringx.Left(zTokens[i++], DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Stringx.Left(zTokens[i++], DEVICE_COMMENT_LENGTH);
 
         if (int.TryParse(zTokens[i++], out iExponentValue))
           m_iExponent = iExponentValue;

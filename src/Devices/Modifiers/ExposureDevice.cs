@@ -231,8 +231,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         return;
         }
       // read all the fields
-      m_zDeviceName = Binary.ReadString(binaryReader,32);
-      m_zDeviceComment = Binary.ReadString(binaryReader,32);
+      m_zDeviceName = Binary.ReadString(binaryReader,DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(binaryReader,DEVICE_COMMENT_LENGTH);
       m_iBrightnessValue = binaryReader.ReadInt32();
       m_iContrastValue   = binaryReader.ReadInt32();
       m_iIntensityValue  = binaryReader.ReadInt32();
@@ -255,8 +255,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockNameVersionFields(binaryWriter,FILE_BLOCK_NAME,FILE_BLOCK_VERSION);
       // The field order here must match ReadBlock exactly. The bypass flag is not part of the
       // block; it is kept only in the properties string.
-      Binary.WriteString(binaryWriter,m_zDeviceName,32);
-      Binary.WriteString(binaryWriter,m_zDeviceComment,32);
+      Binary.WriteString(binaryWriter,m_zDeviceName,DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter,m_zDeviceComment,DEVICE_COMMENT_LENGTH);
       binaryWriter.Write(m_iBrightnessValue);
       binaryWriter.Write(m_iContrastValue);
       binaryWriter.Write(m_iIntensityValue);
@@ -367,8 +367,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
           }
 
         // Trimmed to 32 characters, the same width the file block stores.
-        m_zDeviceName           = aList[Index++].Left(32);
-        m_zDeviceComment        = aList[Index++].Left(32);
+        m_zDeviceName           = aList[Index++].Left(DEVICE_NAME_LENGTH);
+        m_zDeviceComment        = aList[Index++].Left(DEVICE_COMMENT_LENGTH);
 
         // int
 

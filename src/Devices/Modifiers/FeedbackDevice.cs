@@ -145,8 +145,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_eFeedbackType = (Feedback.EFeedbackType)binaryReader.ReadInt32();
             m_fDepth = binaryReader.ReadSingle();
             // Consumes the padding so the end fields line up with what WriteBlock wrote.
@@ -168,8 +168,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((int)m_eFeedbackType);
             binaryWriter.Write(m_fDepth);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
@@ -271,13 +271,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 m_zDeviceName = strArray[nIndex++];
                 // Truncated to 32 characters to fit the fixed width the file block writes.
-                if (m_zDeviceName.Length > 32)
+                if (m_zDeviceName.Length > DEVICE_NAME_LENGTH)
                 {
                     m_zDeviceName = m_zDeviceName[..32];
                 }
 
                 m_zDeviceComment = strArray[nIndex++];
-                if (m_zDeviceComment.Length > 32)
+                if (m_zDeviceComment.Length > DEVICE_COMMENT_LENGTH)
                 {
                     m_zDeviceComment = m_zDeviceComment[..32];
                 }

@@ -345,8 +345,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
 
-            this.m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            this.m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            this.m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            this.m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // Fields must be read in exactly the order and sizes WriteBlock writes them: two
             // 32-byte strings, six Int32 values, one Single. The enum casts accept any integer;
             // ValidateProperties at the end brings them back into range.
@@ -378,8 +378,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, this.m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, this.m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, this.m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, this.m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // The write order and field widths must stay in step with ReadBlock. Changing either
             // needs a new FILE_BLOCK_VERSION, because ReadBlock skips any block whose version
             // differs.
@@ -543,10 +543,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Name
-                this.m_zDeviceName = zParts[index++].Left(32);
+                this.m_zDeviceName = zParts[index++].Left(DEVICE_NAME_LENGTH);
 
                 // Comment
-                this.m_zDeviceComment = zParts[index++].Left(32);
+                this.m_zDeviceComment = zParts[index++].Left(DEVICE_COMMENT_LENGTH);
 
                 // Region Shape
                 if (Enumx.ParseIntString<FillRegion.ERegionShape>(zParts[index++], out FillRegion.ERegionShape eRegionShape))

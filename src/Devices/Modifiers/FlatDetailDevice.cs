@@ -277,8 +277,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Field order and widths here must match WriteBlock exactly. The two strings take 32
             // bytes each in the file.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iDetail = binaryReader.ReadInt32();
             m_iDensity = binaryReader.ReadInt32();
             m_fRange = binaryReader.ReadSingle();
@@ -307,8 +307,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Names and comments are fixed at 32 bytes in the block. ParsePropertiesString cuts
             // text input to the same length.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iDetail);
             binaryWriter.Write(m_iDensity);
             binaryWriter.Write(m_fRange);
@@ -453,10 +453,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Get device name
-                m_zDeviceName = zStringArray[nStringIndex++].Left(32);
+                m_zDeviceName = zStringArray[nStringIndex++].Left(DEVICE_NAME_LENGTH);
 
                 // Get device comment
-                m_zDeviceComment = zStringArray[nStringIndex++].Left(32);
+                m_zDeviceComment = zStringArray[nStringIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 // Get properties
                 int iValue;

@@ -199,8 +199,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
             // The read order must match WriteBlock exactly: name, comment, edge width, feather
             // width, fill style, custom value, padding.
-            m_zDeviceName = HMES.FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = HMES.FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iEdgeWidth = binaryReader.ReadInt32();
             m_iFeatherWidth = binaryReader.ReadInt32();
             m_eFillStyle = (HMES.Modifier.FlattenEdges.EFillStyle)binaryReader.ReadInt32();
@@ -222,8 +222,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             HMES.FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             HMES.FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iEdgeWidth);
             binaryWriter.Write(m_iFeatherWidth);
             binaryWriter.Write((int)m_eFillStyle);
@@ -340,8 +340,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
                 // Kept to the same 32-character limit used for these strings in the file block.
-                m_zDeviceName = azProperties[iIndex++].Left(32);
-                m_zDeviceComment = azProperties[iIndex++].Left(32);
+                m_zDeviceName = azProperties[iIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = azProperties[iIndex++].Left(DEVICE_COMMENT_LENGTH);
                 if (int.TryParse(azProperties[iIndex++], out iValue))
                 {
                     m_iEdgeWidth = iValue;

@@ -192,8 +192,8 @@ internal class FlipHorizontalDevice : BModifierDevice, IModifierDevice
 
 			// Field order here must match WriteBlock exactly: name, comment, padding, then the end
 			// fields.
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// Read the block end fields
@@ -219,10 +219,10 @@ internal class FlipHorizontalDevice : BModifierDevice, IModifierDevice
 			// Write the block name and version
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 			// Write properties
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
 			// Each string occupies a fixed 32-character slot, which keeps the block at its fixed
 			// size.
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
 			// Write the block end fields
@@ -304,8 +304,8 @@ internal class FlipHorizontalDevice : BModifierDevice, IModifierDevice
 				if (string.Equals(zSplit[i++], m_zDeviceTitle, StringComparison.Ordinal) == false) throw (new System.FormatException());
 
 				// Name and comment are cut to 32 characters to fit the fixed-width file slots.
-				m_zDeviceName = Stringx.Left(zSplit[i++], 32);
-				m_zDeviceComment = Stringx.Left(zSplit[i++], 32);
+				m_zDeviceName = Stringx.Left(zSplit[i++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zSplit[i++], DEVICE_COMMENT_LENGTH);
 
 				ValidateProperties();
 				return true;

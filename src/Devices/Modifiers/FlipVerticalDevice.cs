@@ -182,8 +182,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 			// The read order must mirror WriteBlock: two 32-character strings, padding, then the
 			// end fields.
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 			binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
 			// Read the block end fields
@@ -208,8 +208,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			// Write the block name and version
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 			// Write properties
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
 			// Write the block end fields
@@ -286,8 +286,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				// An ordinal title match ties stored strings to the current title resource.
 				if (string.Equals(zSplit[i++], m_zDeviceTitle, StringComparison.Ordinal) == false) throw (new System.FormatException());
 
-				m_zDeviceName = Stringx.Left(zSplit[i++], 32);
-				m_zDeviceComment = Stringx.Left(zSplit[i++], 32);
+				m_zDeviceName = Stringx.Left(zSplit[i++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zSplit[i++], DEVICE_COMMENT_LENGTH);
 
 				ValidateProperties();
 				return true;

@@ -257,8 +257,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				return;
 			}
 
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// The enum is cast without a range check here; ValidateProperties at the end clamps it
 			// to Flat..Curved.
@@ -294,8 +294,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Write properties
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// The write order must match ReadBlock exactly: type, value, shape, smooth edge.
 			binaryWriter.Write((int)m_eFloodLevelType);
@@ -405,8 +405,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
 				if (string.Equals(zSplit[i++], m_zDeviceTitle, StringComparison.Ordinal) == false) throw (new System.FormatException());
 
-				m_zDeviceName = Stringx.Left(zSplit[i++], 32);
-				m_zDeviceComment = Stringx.Left(zSplit[i++], 32);
+				m_zDeviceName = Stringx.Left(zSplit[i++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zSplit[i++], DEVICE_COMMENT_LENGTH);
 
 				// Fields 5 to 8 are the flood settings in the same order CreatePropertiesString
 				// writes them.

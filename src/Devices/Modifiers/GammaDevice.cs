@@ -300,8 +300,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // The read order must mirror WriteBlock exactly: name, comment, gamma, then padding.
             // The fields take 32 + 32 + 4 + 12 = 80 bytes of the 144-byte block, and the start,
             // name/version and end fields fill the other 64.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_fGammaValue = binaryReader.ReadSingle();
             // The padding is read and discarded to keep the stream aligned for the end fields.
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -328,8 +328,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // Four bytes are written here, matching the ReadSingle in ReadBlock.
             binaryWriter.Write(m_fGammaValue);
             // The 12 bytes of padding keep the block at its fixed 144-byte size.
@@ -461,8 +461,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // The name and comment are cut to 32 characters to match the 32-byte fields in the
                 // file block.
-                m_zDeviceName = zSplit[nIndex++].Left(32);
-                m_zDeviceComment = zSplit[nIndex++].Left(32);
+                m_zDeviceName = zSplit[nIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zSplit[nIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 // float.TryParse uses the invariant culture here, as does the writer above, so
                 // the decimal separator is always a point.

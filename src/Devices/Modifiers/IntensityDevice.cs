@@ -168,8 +168,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // The fields are read in the same order and with the same fixed widths as WriteBlock
             // writes them. Changing either side alone shifts every later field.
-            m_zDeviceName                             = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment                          = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName                             = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment                          = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iIntensityValue                         = binaryReader.ReadInt32();
 
@@ -206,8 +206,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 FILE_BLOCK_VERSION
             );
 
-            Binary.WriteString(binaryWriter, m_zDeviceName   , 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName   , DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iIntensityValue);
 
@@ -313,8 +313,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters to match the fixed-width string fields
                 // in the file block.
-                m_zDeviceName                      = Stringx.Left(zProps[iIndex++], 32);
-                m_zDeviceComment                   = Stringx.Left(zProps[iIndex++], 32);
+                m_zDeviceName                      = Stringx.Left(zProps[iIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment                   = Stringx.Left(zProps[iIndex++], DEVICE_COMMENT_LENGTH);
         
                 // An intensity that is not a valid Int32 rejects the whole preset. An out-of-range
                 // number is accepted and then clamped.

@@ -202,8 +202,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
       // Read properties
 
-      m_zDeviceName = Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       m_iWidthMultiplier = binaryReader.ReadInt32();
       m_iLengthMultiplier = binaryReader.ReadInt32();
       m_iVariance = binaryReader.ReadInt32();
@@ -228,8 +228,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, 0x01000000);
       // Write properties
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       binaryWriter.Write(m_iWidthMultiplier);
       binaryWriter.Write(m_iLengthMultiplier);
       binaryWriter.Write(m_iVariance);
@@ -336,8 +336,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         // different resource string will not parse.
         if (string.Equals(zSplitProperties[iIndex++], m_zDeviceTitle) == false) { throw new FormatException(); }
 
-        this.m_zDeviceName = Stringx.Left(zSplitProperties[iIndex++], 32);
-        this.m_zDeviceComment = Stringx.Left(zSplitProperties[iIndex++], 32);
+        this.m_zDeviceName = Stringx.Left(zSplitProperties[iIndex++], DEVICE_NAME_LENGTH);
+        this.m_zDeviceComment = Stringx.Left(zSplitProperties[iIndex++], DEVICE_COMMENT_LENGTH);
 
         if (int.TryParse(zSplitProperties[iIndex++], out int iValue) == true)
         {

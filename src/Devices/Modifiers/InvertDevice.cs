@@ -289,10 +289,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Standard.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
             // Each string takes a fixed 32 bytes, so the two names use 64 bytes of the block
             // whatever their length.
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Device specific.
             m_eInvertType = (Invert.EInvertType)binaryReader.ReadInt32();
@@ -335,8 +335,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Standard.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // Device specific.
             binaryWriter.Write((int)m_eInvertType);
@@ -477,8 +477,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Validate.
-                m_zDeviceName = Stringx.Left(pzProperties[nIndex++], 32);
-                m_zDeviceComment = Stringx.Left(pzProperties[nIndex++], 32);
+                m_zDeviceName = Stringx.Left(pzProperties[nIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(pzProperties[nIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Validate device specific.
                 if (Enumx.ParseIntString(pzProperties[nIndex++], out Invert.EInvertType cEInvertTypeTemp))

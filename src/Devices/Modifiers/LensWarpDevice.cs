@@ -264,8 +264,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			}
 
 			// Read the Device Parameters.
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Field order here must match WriteBlock exactly: name, comment, then four Int32
             // values (warp type, Parameter1, Parameter2, SuperSample). That makes the 16 bytes
@@ -303,8 +303,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // The enum is written as Int32 so its size stays 4 bytes. Any reorder or added field
             // changes the 144-byte block size and needs a new FILE_BLOCK_VERSION.
@@ -459,10 +459,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				}
 
                 // Device Name.
-                this.m_zDeviceName = Stringx.Left(strStrings[nPropertyIndex++], 32);
+                this.m_zDeviceName = Stringx.Left(strStrings[nPropertyIndex++], DEVICE_NAME_LENGTH);
 
 				// Device Comment.
-				this.m_zDeviceComment = Stringx.Left(strStrings[nPropertyIndex++], 32);
+				this.m_zDeviceComment = Stringx.Left(strStrings[nPropertyIndex++], DEVICE_COMMENT_LENGTH);
 			
 				// Warp Type.
 				if (Enumx.ParseIntString(strStrings[nPropertyIndex++], out eWarpType) == true)

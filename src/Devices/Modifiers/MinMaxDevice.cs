@@ -201,8 +201,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             // Fields are read in the same order and widths that WriteBlock writes them. Both
             // methods must change together, along with FILE_BLOCK_SIZE and FILE_BLOCK_VERSION.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_fMin = binaryReader.ReadSingle();
             m_fMax = binaryReader.ReadSingle();
             m_nDoInvert = Binary.ReadBool(binaryReader);
@@ -229,8 +229,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_fMin);
             binaryWriter.Write(m_fMax);
             Binary.WriteBool(binaryWriter, m_nDoInvert);
@@ -381,11 +381,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 {
                     // Trimmed to 32 characters to match the fixed 32-character field WriteBlock
                     // stores, so the name survives a later save unchanged.
-                    m_zDeviceName = Stringx.Left(zFields[nIndex++], 32);
+                    m_zDeviceName = Stringx.Left(zFields[nIndex++], DEVICE_NAME_LENGTH);
                 }
                 // Device comment
                 {
-                    m_zDeviceComment = Stringx.Left(zFields[nIndex++], 32);
+                    m_zDeviceComment = Stringx.Left(zFields[nIndex++], DEVICE_COMMENT_LENGTH);
                 }
                 // Min
                 {

@@ -182,8 +182,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_eMirrorDirection = (Mirror.EMirrorDirection)binaryReader.ReadInt32();
 
@@ -207,8 +207,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write((int)m_eMirrorDirection);
 
@@ -309,8 +309,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                m_zDeviceName = Stringx.Left(zTokens[i++], 32);
-                m_zDeviceComment = Stringx.Left(zTokens[i++], 32);
+                m_zDeviceName = Stringx.Left(zTokens[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zTokens[i++], DEVICE_COMMENT_LENGTH);
 
                 if (Enumx.ParseIntString(zTokens[i++], out eMirrorDirection))
                 {

@@ -191,10 +191,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // FileBlockData
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
             // Both strings are fixed at 32 characters so the block keeps the size in
             // FILE_BLOCK_SIZE.
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
@@ -216,8 +216,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // FileBlockData
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
@@ -317,8 +317,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Cut to 32 characters so the name fits the fixed-width file field.
-                m_zDeviceName = Stringx.Left(zPropertyArray[iRun++], 32);
-                m_zDeviceComment = Stringx.Left(zPropertyArray[iRun++], 32);
+                m_zDeviceName = Stringx.Left(zPropertyArray[iRun++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zPropertyArray[iRun++], DEVICE_COMMENT_LENGTH);
 
                 ValidateProperties();
                 return true;

@@ -249,8 +249,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // FileBlockData
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iXOffset = binaryReader.ReadInt32();
             m_iYOffset = binaryReader.ReadInt32();
             // The raw integer is cast without a check; ValidateProperties below clamps it into the
@@ -279,8 +279,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // FileBlockData
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // Written as 4-byte values in the order ReadBlock expects.
             binaryWriter.Write(m_iXOffset);
             binaryWriter.Write(m_iYOffset);
@@ -412,8 +412,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                m_zDeviceName = Stringx.Left(zPropertyArray[iRun++], 32);
-                m_zDeviceComment = Stringx.Left(zPropertyArray[iRun++], 32);
+                m_zDeviceName = Stringx.Left(zPropertyArray[iRun++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zPropertyArray[iRun++], DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(zPropertyArray[iRun++], out iTemp))
                 {

@@ -183,8 +183,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         return;
       }
 
-      m_zDeviceName = Binary.ReadString(binaryReader, 32); // 32
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32); // 32
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH); // 32
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH); // 32
       // The field order here (type, level, ratio) must match WriteBlock exactly, since the block
       // is read positionally with no field tags.
       m_eCompressionType = (PeakCompressor.ECompressionType)binaryReader.ReadInt32(); // 48
@@ -213,8 +213,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
       //Write Data Block Name/Version Fields
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       // Written as Int32 so the enum occupies the 4 bytes that ReadBlock reads back with
       // ReadInt32.
       binaryWriter.Write(Convert.ToInt32(m_eCompressionType));
@@ -332,8 +332,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // Name and comment are cut to 32 characters to match the fixed 32-byte string fields in
         // the file block.
-        m_zDeviceName = Stringx.Left(zParts[iCnt++], 32);
-        m_zDeviceComment = Stringx.Left(zParts[iCnt++], 32);
+        m_zDeviceName = Stringx.Left(zParts[iCnt++], DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Stringx.Left(zParts[iCnt++], DEVICE_COMMENT_LENGTH);
 
         if (Enumx.ParseIntString(zParts[iCnt++], out PeakCompressor.ECompressionType eCompressionType))
         {

@@ -207,8 +207,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Read the file block
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);            // Device name
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);         // Device comment
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);            // Device name
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);         // Device comment
             m_iXSize = binaryReader.ReadInt32();                            // Pixelate X size
             m_iYSize = binaryReader.ReadInt32();                            // Pixelate Y size
             // The fill style is cast from a raw Int32 without checking. ValidateProperties at the
@@ -235,8 +235,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Write the file block
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);        // Device name
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);     // Device comment
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);        // Device name
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);     // Device comment
             binaryWriter.Write(m_iXSize);                               // Pixelate X size
             binaryWriter.Write(m_iYSize);                               // Pixelate Y size
             binaryWriter.Write((Int32)m_eFillStyle);                    // Fill style
@@ -346,10 +346,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!string.Equals(propertiesArray[i++], m_zDeviceTitle)) { throw new FormatException(); }
 
                 // Parse the device name property (string)
-                m_zDeviceName = Stringx.Left(propertiesArray[i++], 32);
+                m_zDeviceName = Stringx.Left(propertiesArray[i++], DEVICE_NAME_LENGTH);
 
                 // Parse the device comment property (string)
-                m_zDeviceComment = Stringx.Left(propertiesArray[i++], 32);
+                m_zDeviceComment = Stringx.Left(propertiesArray[i++], DEVICE_COMMENT_LENGTH);
 
                 // Parse the device pixelate x_size property (int)
                 if (int.TryParse(propertiesArray[i++], out iValue)) { m_iXSize = iValue; }

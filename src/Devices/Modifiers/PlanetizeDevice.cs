@@ -250,8 +250,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 return;
             }
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_eCurveStyle = (Planetize.ECurveStyle)binaryReader.ReadInt32();
             m_fCurveStrength = binaryReader.ReadSingle();
             m_fGaussianSigma = binaryReader.ReadSingle();
@@ -276,8 +276,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((int)m_eCurveStyle);
             binaryWriter.Write(m_fCurveStrength);
             binaryWriter.Write(m_fGaussianSigma);
@@ -415,8 +415,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters so they still fit the fixed-width
                 // fields that WriteBlock stores.
-                m_zDeviceName = sSplit[nIndex++].Left(32);
-                m_zDeviceComment = sSplit[nIndex++].Left(32);
+                m_zDeviceName = sSplit[nIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = sSplit[nIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (Enumx.ParseIntString(sSplit[nIndex++], out Planetize.ECurveStyle eParseCurveStyle))
                 {

@@ -203,8 +203,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
                 return;
             }
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // The order must match WriteBlock: name, comment, CountX, CountY, then padding.
             m_iCountX = binaryReader.ReadInt32();
             m_iCountY = binaryReader.ReadInt32();
@@ -225,8 +225,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iCountX);
             binaryWriter.Write(m_iCountY);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
@@ -323,8 +323,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // Name and comment are assigned before the counts are parsed. If a later count
                 // fails, Default resets only the counts, so these new values stay.
-                m_zDeviceName = Stringx.Left(zParameters[Index++], 32);
-                m_zDeviceComment = Stringx.Left(zParameters[Index++], 32);
+                m_zDeviceName = Stringx.Left(zParameters[Index++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zParameters[Index++], DEVICE_COMMENT_LENGTH);
                 if (int.TryParse(zParameters[Index++], out iParseInt) == true)
                 {
                     m_iCountX = iParseInt;

@@ -110,8 +110,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 DataLog.Write(EEventLevel.Debug, EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
                 return;
             }
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_fFind = binaryReader.ReadSingle();
             m_fVariance = binaryReader.ReadSingle();
             m_fReplace=binaryReader.ReadSingle();
@@ -131,8 +131,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_fFind);
             binaryWriter.Write(m_fVariance);
             binaryWriter.Write(m_fReplace);
@@ -203,8 +203,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!zArray[i++].Equals(m_zDeviceTitle)) throw new FormatException();
                 // Trimmed to 32 characters to match the fixed 32-character name field that
                 // WriteBlock writes.
-                m_zDeviceName = zArray[i++].Left(32);
-                m_zDeviceComment = zArray[i++].Left(32);
+                m_zDeviceName = zArray[i++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zArray[i++].Left(DEVICE_COMMENT_LENGTH);
                 if (float.TryParse(zArray[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float f))
                     m_fFind = f;
                 else throw new FormatException();

@@ -286,8 +286,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Data Fields...
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iResampleWidth = binaryReader.ReadInt32();
             m_iResampleLength = binaryReader.ReadInt32();
             m_eResampleQuality = (Resample.EQuality)binaryReader.ReadInt32();
@@ -318,8 +318,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Data Fields...
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iResampleWidth);
             binaryWriter.Write(m_iResampleLength);
             // Quality is written as its Int32 value, and ReadBlock casts it back the same way.
@@ -457,8 +457,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
 
                 // Device Properties
-                m_zDeviceName = Stringx.Left(zComma[ptr++], 32);
-                m_zDeviceComment = Stringx.Left(zComma[ptr++], 32);
+                m_zDeviceName = Stringx.Left(zComma[ptr++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zComma[ptr++], DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(zComma[ptr++], out int iValue))
                 {

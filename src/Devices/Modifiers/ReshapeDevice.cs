@@ -205,8 +205,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       }
 
       // Read file fields.
-      m_zDeviceName                               = FileIO.Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment                            = FileIO.Binary.ReadString(binaryReader, 32);
+      m_zDeviceName                               = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment                            = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       m_eShapeType                                = (Reshape.EShapeType)binaryReader.ReadInt32();
       m_fAltitude                                 = binaryReader.ReadSingle();
       m_iOffsetX                                  = binaryReader.ReadInt32();
@@ -237,8 +237,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
       FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-      FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       binaryWriter.Write((int)m_eShapeType);
       binaryWriter.Write(m_fAltitude);
       binaryWriter.Write(m_iOffsetX);
@@ -365,8 +365,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
           throw new FormatException();
         }
         // Name and comment are cut to 32 characters to fit the fixed width used in the file block.
-        m_zDeviceName                               = Stringx.Left(zValues[nIndex++], 32);
-        m_zDeviceComment                            = Stringx.Left(zValues[nIndex++], 32);
+        m_zDeviceName                               = Stringx.Left(zValues[nIndex++], DEVICE_NAME_LENGTH);
+        m_zDeviceComment                            = Stringx.Left(zValues[nIndex++], DEVICE_COMMENT_LENGTH);
         if (Enumx.ParseIntString(zValues[nIndex++], out eShapeType) == true)
         {
           m_eShapeType                              = eShapeType;

@@ -165,10 +165,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
 
       //--- Felder lesen ----------------------------------------------------
-      m_zDeviceName     = Binary.ReadString (binaryReader, 32);
+      m_zDeviceName     = Binary.ReadString (binaryReader, DEVICE_NAME_LENGTH);
       // Both string fields have a fixed width of 32, the same width that WriteBlock and
       // ParsePropertiesString use.
-      m_zDeviceComment  = Binary.ReadString (binaryReader, 32);
+      m_zDeviceComment  = Binary.ReadString (binaryReader, DEVICE_COMMENT_LENGTH);
 
       //--- Padding lesen ---------------------------------------------------
       binaryReader.ReadBytes (FILE_BLOCK_PADDING);
@@ -195,8 +195,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockStartFields (binaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields (binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-      Binary.WriteString (binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString (binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString (binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString (binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       //--- Padding ---------------------------------------------------------
       Binary.WritePadding (binaryWriter, FILE_BLOCK_PADDING);
@@ -292,8 +292,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
           throw new FormatException ();
 
         // Truncated to 32 characters so the value still fits the fixed 32-wide file field.
-        m_zDeviceName     = zBuffer[nIndex++].Left (32);
-        m_zDeviceComment  = zBuffer[nIndex++].Left (32);
+        m_zDeviceName     = zBuffer[nIndex++].Left (DEVICE_NAME_LENGTH);
+        m_zDeviceComment  = zBuffer[nIndex++].Left (DEVICE_COMMENT_LENGTH);
 
         return (true);
         }

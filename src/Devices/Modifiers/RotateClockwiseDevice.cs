@@ -170,8 +170,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
 
       //--- Felder lesen ----------------------------------------------------
-      m_zDeviceName     = Binary.ReadString (binaryReader, 32);
-      m_zDeviceComment  = Binary.ReadString (binaryReader, 32);
+      m_zDeviceName     = Binary.ReadString (binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment  = Binary.ReadString (binaryReader, DEVICE_COMMENT_LENGTH);
 
       //--- Padding lesen ---------------------------------------------------
       binaryReader.ReadBytes (FILE_BLOCK_PADDING);
@@ -198,8 +198,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockStartFields (binaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields (binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-      Binary.WriteString (binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString (binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString (binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString (binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       //--- Padding ---------------------------------------------------------
       Binary.WritePadding (binaryWriter, FILE_BLOCK_PADDING);
@@ -294,8 +294,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
           throw new FormatException ();
 
         // Cut to 32 characters to fit the fixed file field width.
-        m_zDeviceName     = zBuffer[nIndex++].Left (32);
-        m_zDeviceComment  = zBuffer[nIndex++].Left (32);
+        m_zDeviceName     = zBuffer[nIndex++].Left (DEVICE_NAME_LENGTH);
+        m_zDeviceComment  = zBuffer[nIndex++].Left (DEVICE_COMMENT_LENGTH);
 
         return (true);
         }

@@ -265,8 +265,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                                        Properties.Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
                 return;
             }
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Field order and widths must match WriteBlock exactly. Any change here needs a new
             // FILE_BLOCK_VERSION, or older files will read shifted values.
@@ -296,8 +296,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // Enums are stored as Int32, so reordering enum members changes the meaning of saved
             // files.
@@ -446,8 +446,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Truncated to 32 characters to match the fixed string width used by WriteBlock
                 // and ReadBlock.
-                m_zDeviceName = Stringx.Left(zPropertiesArray[nIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zPropertiesArray[nIndex++], 32);
+                m_zDeviceName = Stringx.Left(zPropertiesArray[nIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zPropertiesArray[nIndex++], DEVICE_COMMENT_LENGTH);
 
                 RotateCustom.ERotateStyle eRotateStyle;
                 if (Enumx.ParseIntString(zPropertiesArray[nIndex++], out eRotateStyle))

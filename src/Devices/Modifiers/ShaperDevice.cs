@@ -344,8 +344,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 case FILE_BLOCK_VERSION_V2:
 
                     // Read the device properties
-                    m_zDeviceName = Binary.ReadString(binaryReader, 32);
-                    m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+                    m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+                    m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
                     // V1 has no terrain stack source field. The source keeps its current value,
                     // the Datamap default when the device was just created or defaulted.
                     if (uiFileBlockVersion == FILE_BLOCK_VERSION_V1)
@@ -403,8 +403,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION_V2);
 
             // Write the device properties
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // The field order here must match the V2 branch of ReadBlock exactly.
             binaryWriter.Write((int)m_eShaperSource);
             Binary.WriteString(binaryWriter, m_zShapeFilespec, 256);
@@ -639,8 +639,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (zValue[i++].Equals(m_zDeviceTitle) == false) throw (new System.FormatException());
                 // Names and filespec are cut to the same lengths the file block stores: 32, 32 and
                 // 256.
-                m_zDeviceName = Stringx.Left(zValue[i++], 32);
-                m_zDeviceComment = Stringx.Left(zValue[i++], 32);
+                m_zDeviceName = Stringx.Left(zValue[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zValue[i++], DEVICE_COMMENT_LENGTH);
 
                 // Parse the device settings
                 if (Enumx.ParseIntString<Shaper.EShaperSource>(zValue[i++], out Shaper.EShaperSource zEShaperSource) == false) throw (new System.FormatException());

@@ -250,8 +250,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 EventLog.DataLog.Write(EventLog.DataLog.EEventLevel.Debug, EventLog.DataLog.EEventID.Debug_FileBlock, System.Reflection.MethodInfo.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
                 return;
             }
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // Device properties.
             m_iXWaveCount = binaryReader.ReadInt32();
             m_iYWaveCount = binaryReader.ReadInt32();
@@ -278,8 +278,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // Device properties.
             binaryWriter.Write(m_iXWaveCount);
             binaryWriter.Write(m_iYWaveCount);
@@ -403,8 +403,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // Name and comment are cut to 32 characters so they fit the fixed 32-byte fields
                 // in the file block.
-                m_zDeviceName = Stringx.Left(zParts[iProperty++], 32);
-                m_zDeviceComment = Stringx.Left(zParts[iProperty++], 32);
+                m_zDeviceName = Stringx.Left(zParts[iProperty++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zParts[iProperty++], DEVICE_COMMENT_LENGTH);
                 // Device properties.
                 if (int.TryParse(zParts[iProperty++], out iValue))
                 {

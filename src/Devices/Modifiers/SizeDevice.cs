@@ -238,8 +238,8 @@ internal class SizeDevice : BModifierDevice
         {
             // Field order here must match WriteBlock exactly, since the reader has no field tags
             // and any reordering shifts every later value.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iNewWidth = binaryReader.ReadInt32();
             m_iNewLength = binaryReader.ReadInt32();
             m_ePlacement = (Size.EPlacement)binaryReader.ReadInt32();
@@ -267,8 +267,8 @@ internal class SizeDevice : BModifierDevice
         // adding a field means changing all three together.
         Common.WriteDataBlockStartFields(binaryWriter, 160L);
         Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-        Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-        Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+        Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+        Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
         binaryWriter.Write(m_iNewWidth);
         binaryWriter.Write(m_iNewLength);
         binaryWriter.Write((int)m_ePlacement);
@@ -396,8 +396,8 @@ internal class SizeDevice : BModifierDevice
             }
             // Name and comment are cut to 32 characters to fit the fixed 32-character fields
             // written by WriteBlock.
-            m_zDeviceName = Stringx.Left(azProperties[index++], 32);
-            m_zDeviceComment = Stringx.Left(azProperties[index++], 32);
+            m_zDeviceName = Stringx.Left(azProperties[index++], DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Stringx.Left(azProperties[index++], DEVICE_COMMENT_LENGTH);
             if (int.TryParse(azProperties[index++], out int iValue))
             {
                 m_iNewWidth = iValue;

@@ -298,11 +298,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
       }
 
       // File block header.
-      m_zDeviceName = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
       // These reads mirror WriteBlock field for field and in the same order: name, comment,
       // amount, padding, end fields. Changing one side without the other shifts the rest of the
       // block.
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
       // Below is the specific part for the device.
       m_iSmearX = binaryReader.ReadInt32();
@@ -343,10 +343,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       // File block header.
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
       // The name and comment are written as fixed 32-byte fields, so the block length does not
       // depend on their text. ParsePropertiesString cuts both to 0x20 characters for this reason.
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       // Below is the specific part for the device.
       binaryWriter.Write(m_iSmearX);

@@ -275,8 +275,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
           return;
         }
         // Read the data.
-        m_zDeviceName = Binary.ReadString(binaryReader, 32);
-        m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+        m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
         // These casts accept any Int32, including values outside the enums. ValidateProperties at
         // the end of this method clamps them.
         m_eSmoothStyle = (Smooth.ESmoothStyle)binaryReader.ReadInt32();
@@ -305,8 +305,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
         Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
         // Write the data.
-        Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-        Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+        Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+        Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
         // Enums are written as Int32 values. Changing an enum's underlying numbers changes how
         // existing files load.
         binaryWriter.Write((Int32)m_eSmoothStyle);
@@ -448,8 +448,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             throw new FormatException();
           // Name and comment are cut to 32 characters to match the fixed 32-byte string fields in
           // the file block.
-          m_zDeviceName = Stringx.Left(zSplit[iIndex++], 32);
-          m_zDeviceComment = Stringx.Left(zSplit[iIndex++], 32);
+          m_zDeviceName = Stringx.Left(zSplit[iIndex++], DEVICE_NAME_LENGTH);
+          m_zDeviceComment = Stringx.Left(zSplit[iIndex++], DEVICE_COMMENT_LENGTH);
           if (Enumx.ParseIntString(zSplit[iIndex++], out Smooth.ESmoothStyle eSmoothStyle))
             m_eSmoothStyle = eSmoothStyle;
           else

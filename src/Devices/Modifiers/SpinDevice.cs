@@ -299,8 +299,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // strings, five singles of 4 bytes each (the 20 bytes of
             // FILE_BLOCK_PROPERTIES_LENGTH), then 12 bytes of padding. Reordering either method
             // alone shifts every later value.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_fAngle = binaryReader.ReadSingle();
             m_fCenterX = binaryReader.ReadSingle();
             m_fCenterY = binaryReader.ReadSingle();
@@ -335,8 +335,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // Write block name and version fields to stream.
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_fAngle);
             binaryWriter.Write(m_fCenterX);
             binaryWriter.Write(m_fCenterY);
@@ -447,8 +447,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters to match the fixed 32-character string
                 // fields of the file block.
-                m_zDeviceName = zSplit[i++].Left(32);
-                m_zDeviceComment = zSplit[i++].Left(32);
+                m_zDeviceName = zSplit[i++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zSplit[i++].Left(DEVICE_COMMENT_LENGTH);
 
                 // Values are parsed in the same order CreatePropertiesString appends them. Any
                 // unparsable value throws, and the catch resets every property.

@@ -223,8 +223,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Read and verify data.
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iStratusCount = binaryReader.ReadInt32();
             m_iStratusDepth = binaryReader.ReadInt32();
             m_iStratusDistance = binaryReader.ReadInt32();
@@ -257,8 +257,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, StratifyDevice.FILE_BLOCK_NAME, StratifyDevice.FILE_BLOCK_VERSION);
 
             // Write data.
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // Each Write(Int32) emits 4 bytes, which together make up the 20 bytes of
             // FILE_BLOCK_PROPERTIES_LENGTH.
             binaryWriter.Write(m_iStratusCount);
@@ -383,8 +383,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Names are cut to 32 characters to match the fixed width used in the binary
                 // block.
-                m_zDeviceName = zTokenArray[i++].Left(32);
-                m_zDeviceComment = zTokenArray[i++].Left(32);
+                m_zDeviceName = zTokenArray[i++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zTokenArray[i++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(zTokenArray[i++], out iTemp))
                 {

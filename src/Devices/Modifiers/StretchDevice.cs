@@ -183,8 +183,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Read order must mirror WriteBlock exactly: name, comment, width, length, padding.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iStretchWidth = binaryReader.ReadInt32();
             m_iStretchLength = binaryReader.ReadInt32();
@@ -209,8 +209,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iStretchWidth);
             binaryWriter.Write(m_iStretchLength);
@@ -316,8 +316,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters to match the fixed string width used
                 // in the binary block.
-                m_zDeviceName = Stringx.Left(zStringArray[lArgumentIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zStringArray[lArgumentIndex++], 32);
+                m_zDeviceName = Stringx.Left(zStringArray[lArgumentIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zStringArray[lArgumentIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Width and length are clamped afterwards by ValidateProperties, so any integer is
                 // accepted here.

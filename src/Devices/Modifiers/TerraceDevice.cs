@@ -168,8 +168,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock, MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockSkipped_BlockVersion);
 					return;
 				}
-				m_zDeviceName = Binary.ReadString(binaryReader, 32);
-				m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+				m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 				// The cast accepts any integer. Out-of-range modes and shapes are clamped by
 				// ValidateProperties at the end.
 				m_eRangeMode = (Terrace.ERangeMode)binaryReader.ReadInt32();
@@ -199,8 +199,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		{
 			Common.WriteDataBlockStartFields(binaryWriter, 1136L);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, 16777216u);
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			binaryWriter.Write((int)m_eRangeMode);
 			for (int i = 0; i < 25; i++)
 			{
@@ -380,8 +380,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					throw new FormatException();
 				}
 				// Truncated to the same 32-character width used by the binary block.
-				m_zDeviceName = Stringx.Left(azProperties[iIndex++], 32);
-				m_zDeviceComment = Stringx.Left(azProperties[iIndex++], 32);
+				m_zDeviceName = Stringx.Left(azProperties[iIndex++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(azProperties[iIndex++], DEVICE_COMMENT_LENGTH);
 				if (Enumx.ParseIntString<Terrace.ERangeMode>(azProperties[iIndex++], out var eRangeMode))
 				{
 					m_eRangeMode = eRangeMode;

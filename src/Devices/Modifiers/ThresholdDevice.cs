@@ -214,8 +214,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Block properties
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_fThreshold = binaryReader.ReadSingle();
             // The direction is stored as a 32-bit integer, so any value read here is accepted as
             // it stands and only brought into range by ValidateProperties at the end of this
@@ -250,8 +250,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION); // Block fields
 
             // Block properties
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_fThreshold);
             binaryWriter.Write((Int32)m_eDirection);
             binaryWriter.Write(m_fLevel);
@@ -359,8 +359,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!String.Equals(zSplit[n++], m_zDeviceTitle))                        // Check the device title is correct
                     throw new FormatException();
 
-                m_zDeviceName = Stringx.Left(zSplit[n++], 32);                          // Limited to 32 characters
-                m_zDeviceComment = Stringx.Left(zSplit[n++], 32);                       // Limited to 32 characters
+                m_zDeviceName = Stringx.Left(zSplit[n++], DEVICE_NAME_LENGTH);                          // Limited to 32 characters
+                m_zDeviceComment = Stringx.Left(zSplit[n++], DEVICE_COMMENT_LENGTH);                       // Limited to 32 characters
                 if (Single.TryParse(zSplit[n++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fThreshold))                 // Read property into temporary variable
                     m_fThreshold = fThreshold;                                          // All ok, so copy temporary into property
                 else throw new FormatException();                                       // Badly formated

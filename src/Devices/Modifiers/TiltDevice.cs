@@ -242,8 +242,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             // The field order must mirror WriteBlock exactly: 32-byte name, 32-byte comment, two
             // floats (FILE_BLOCK_PROPERTIES_LENGTH, 8 bytes), then FILE_BLOCK_PADDING. That is 80
             // bytes of payload inside the FILE_BLOCK_SIZE block.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_fTiltDegrees = binaryReader.ReadSingle();
             m_fTiltAngle = binaryReader.ReadSingle();
@@ -272,8 +272,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
             Common.WriteDataBlockNameVersionFields(binaryWriter,FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // The casts keep both values written as 4-byte floats, which ReadSingle expects.
             binaryWriter.Write(m_fTiltDegrees);
@@ -411,12 +411,12 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 nArrayIndex++;
 
                 // Get the device name.
-                m_zDeviceName = zPropertiesArray[nArrayIndex].Left(32);
+                m_zDeviceName = zPropertiesArray[nArrayIndex].Left(DEVICE_NAME_LENGTH);
 
                 nArrayIndex++;
 
                 // Get the device comment.
-                m_zDeviceComment = zPropertiesArray[nArrayIndex].Left(32);
+                m_zDeviceComment = zPropertiesArray[nArrayIndex].Left(DEVICE_COMMENT_LENGTH);
 
                 nArrayIndex++;
 

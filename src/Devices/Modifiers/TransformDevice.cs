@@ -206,8 +206,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             /* Device properties. */
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // Read order is X, then H, then Y, and it must match the write order in WriteBlock;
             // reading in X, Y, H order would swap the Y and H bit patterns.
             m_iXOffset = binaryReader.ReadInt32();
@@ -238,8 +238,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, TransformDevice.FILE_BLOCK_NAME, TransformDevice.FILE_BLOCK_VERSION);
 
             /* Device properties block. */
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // Field order X, H, Y must stay in step with ReadBlock. The three 4-byte values make
             // up FILE_BLOCK_PROPERTIES_LENGTH (3 × 4 = 12), followed by FILE_BLOCK_PADDING bytes.
             binaryWriter.Write(m_iXOffset);
@@ -345,8 +345,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 if (!string.Equals(azProperties[i++], m_zDeviceTitle)) throw new FormatException();
                 // Name and comment are cut to 32 characters, the same width the binary block
                 // stores.
-                m_zDeviceName = azProperties[i++].Left(32);
-                m_zDeviceComment = azProperties[i++].Left(32);
+                m_zDeviceName = azProperties[i++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = azProperties[i++].Left(DEVICE_COMMENT_LENGTH);
                 if (int.TryParse(azProperties[i++], out int iXOffset))
                 {
                     m_iXOffset = iXOffset;

@@ -196,8 +196,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             }
 
             // Read properties from the file.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // The fill type is cast from the raw Int32 without a range check here.
             // ValidateProperties at the end of this method clamps it into Minimum..Custom.
             m_eVoidFillType = (VoidFill.EVoidFillType) binaryReader.ReadInt32();
@@ -225,8 +225,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Write properties to the file.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((Int32)m_eVoidFillType);
             binaryWriter.Write(m_fVoidNodataValue);
             binaryWriter.Write(m_fCustomFillValue);
@@ -347,8 +347,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                 // Name and comment are cut to 32 characters so they fit the fixed 32-unit string
                 // fields written by WriteBlock. The two storage paths then stay consistent.
-                m_zDeviceName       = Stringx.Left(zProperty[iIndex++], 32);
-                m_zDeviceComment    = Stringx.Left(zProperty[iIndex++], 32);
+                m_zDeviceName       = Stringx.Left(zProperty[iIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment    = Stringx.Left(zProperty[iIndex++], DEVICE_COMMENT_LENGTH);
 
                 if (Enumx.ParseIntString(zProperty[iIndex++], out VoidFill.EVoidFillType eVoidFillType))
                 {

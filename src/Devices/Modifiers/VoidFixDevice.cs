@@ -239,8 +239,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
         }
 
 
-      m_zDeviceName=             Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment=          Binary.ReadString(binaryReader, 32);
+      m_zDeviceName=             Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment=          Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
       // Threshold, void value and fill flag are read in the same order WriteBlock writes them.
       // Changing the order or a type on either side breaks every saved block.
@@ -271,8 +271,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
       Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields(binaryWriter, VoidFixDevice.FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       binaryWriter.Write(m_fThreshold);
 
@@ -407,8 +407,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         // Properties.
 
-        m_zDeviceName=            Stringx.Left(cPropertyStrings[nPropertyIndex++], 32);
-        m_zDeviceComment=         Stringx.Left(cPropertyStrings[nPropertyIndex++], 32);
+        m_zDeviceName=            Stringx.Left(cPropertyStrings[nPropertyIndex++], DEVICE_NAME_LENGTH);
+        m_zDeviceComment=         Stringx.Left(cPropertyStrings[nPropertyIndex++], DEVICE_COMMENT_LENGTH);
 
         // TryParse uses the invariant culture, matching CreatePropertiesString, so the result does
         // not depend on the current culture.
