@@ -184,8 +184,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // Fields are read in exactly the order WriteBlock writes them; strings use fixed
             // widths of 32, 32 and 256 bytes.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iBrightness = binaryReader.ReadInt32();
             m_iContrast = binaryReader.ReadInt32();
             m_iIntensity = binaryReader.ReadInt32();
@@ -212,8 +212,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iBrightness);
             binaryWriter.Write(m_iContrast);
             binaryWriter.Write(m_iIntensity);
@@ -346,8 +346,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 if (!string.Equals(azSplitProperties[i++], m_zDeviceTitle)) throw new FormatException();
 
                 // Name and comment are cut to 32 characters to match their binary block width.
-                m_zDeviceName = Stringx.Left(azSplitProperties[i++], 32);
-                m_zDeviceComment = Stringx.Left(azSplitProperties[i++], 32);
+                m_zDeviceName = Stringx.Left(azSplitProperties[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(azSplitProperties[i++], DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(azSplitProperties[i++], out int iValueInt)) m_iBrightness = iValueInt; else throw new FormatException();
                 if (int.TryParse(azSplitProperties[i++], out iValueInt)) m_iContrast = iValueInt; else throw new FormatException();

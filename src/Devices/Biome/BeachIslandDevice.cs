@@ -275,8 +275,8 @@ namespace QUAMERA.HMES.Devices.Biome
 				return;
 			}
 
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Fields are read in exactly the order WriteBlock writes them, with the RGBA mode
 			// after the 16-bit flag rather than in declaration order. Any reordering, insertion or
@@ -320,8 +320,8 @@ namespace QUAMERA.HMES.Devices.Biome
 			// Write File Block Name and Version Fields in .TSworld format
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// The order and widths here are the on-disk layout that ReadBlock mirrors. The two
 			// name strings take 32 characters each and the filespec takes 256, so longer values
@@ -480,8 +480,8 @@ namespace QUAMERA.HMES.Devices.Biome
 
 				// Name and comment are cut to 32 characters to match the width they get in the
 				// file block.
-				m_zDeviceName = Stringx.Left(zPropertyFields[nField++], 32);
-				m_zDeviceComment = Stringx.Left(zPropertyFields[nField++], 32);
+				m_zDeviceName = Stringx.Left(zPropertyFields[nField++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment = Stringx.Left(zPropertyFields[nField++], DEVICE_COMMENT_LENGTH);
 
 				if (Enumx.ParseIntString(zPropertyFields[nField++], out ESplatBlendMode eSplatBlendMode))
 				{

@@ -321,10 +321,10 @@ namespace QUAMERA.HMES.Devices.Biome
       }
 
       // Read <BDevice>
-      m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
+      m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
       // The field widths and order below must match WriteBlock exactly. Any shift misaligns every
       // field that follows.
-      m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+      m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
 
       // Read <BeachMountainDevice>
       m_eSplatBlendMode = (ESplatBlendMode) cBinaryReader.ReadInt32();
@@ -366,10 +366,10 @@ namespace QUAMERA.HMES.Devices.Biome
       Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       // Write <BDevice>
-      Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
+      Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
       // Name and comment are stored in 32-wide fields. Text parsing also cuts them to 32
       // characters, so both forms keep the same limit.
-      Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       // Write <BeachMountainDevice>
       cBinaryWriter.Write((int) m_eSplatBlendMode);
@@ -547,9 +547,9 @@ namespace QUAMERA.HMES.Devices.Biome
           throw new FormatException();
 
         // Cut to 32 characters, the width of the name field in the binary block.
-        m_zDeviceName = Stringx.Left(zFields[nIndex++], 32);
+        m_zDeviceName = Stringx.Left(zFields[nIndex++], DEVICE_NAME_LENGTH);
 
-        m_zDeviceComment = Stringx.Left(zFields[nIndex++], 32);
+        m_zDeviceComment = Stringx.Left(zFields[nIndex++], DEVICE_COMMENT_LENGTH);
 
         if (Enumx.ParseIntString<ESplatBlendMode>(zFields[nIndex++], out ESplatBlendMode eSplatBlendMode))
           m_eSplatBlendMode = eSplatBlendMode;

@@ -343,8 +343,8 @@ namespace QUAMERA.HMES.Devices.Biome
             }
 
             // Fields to read
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);                // Name
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);             // Comment
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);                // Name
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);             // Comment
 
             // Fields must be read in exactly the order and widths WriteBlock writes them, since
             // the block has no per-field tags and any shift misreads every later field.
@@ -392,8 +392,8 @@ namespace QUAMERA.HMES.Devices.Biome
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Fields to write
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);                        // Name
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);                     // Comment
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);                        // Name
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);                     // Comment
 
             // Every write here must be matched by a read of the same type and width in ReadBlock,
             // and the total must stay within FILE_BLOCK_SIZE because the block length is fixed.
@@ -601,9 +601,9 @@ namespace QUAMERA.HMES.Devices.Biome
 
                 // Name and comment are cut to 32 characters so they fit the 32 width fields used
                 // in the binary block.
-                m_zDeviceName = Stringx.Left(zToken[iCount++], 32);                                // 3 - DeviceName
+                m_zDeviceName = Stringx.Left(zToken[iCount++], DEVICE_NAME_LENGTH);                                // 3 - DeviceName
 
-                m_zDeviceComment = Stringx.Left(zToken[iCount++], 32);                             // 4 - DeviceComment
+                m_zDeviceComment = Stringx.Left(zToken[iCount++], DEVICE_COMMENT_LENGTH);                             // 4 - DeviceComment
 
                 // First 5 entries ok
 

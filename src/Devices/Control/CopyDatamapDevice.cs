@@ -219,8 +219,8 @@ namespace QUAMERA.HMES.Devices.Control
             }
 
             // Read Device Properties - original version
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             // After the two 32-length strings come item index (4 bytes), GUID (8) and source (4),
             // 16 bytes in all.
             m_iItemIndex = binaryReader.ReadInt32();
@@ -250,10 +250,10 @@ namespace QUAMERA.HMES.Devices.Control
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Write Device Properties - original version
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
             // The write order must stay identical to ReadBlock. The block carries no field names,
             // so any reordering silently swaps values on load.
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iItemIndex);
             binaryWriter.Write(m_lItemGUID);
             binaryWriter.Write((Int32)m_eSourceDatamap);
@@ -395,9 +395,9 @@ namespace QUAMERA.HMES.Devices.Control
                 m_zDeviceName = zToken[iIndex++];
                 // Name and comment are cut to 32 characters, the same length the binary block uses
                 // for these two strings.
-                m_zDeviceName = m_zDeviceName[..Math.Min(m_zDeviceName.Length, 32)];
+                m_zDeviceName = m_zDeviceName[..Math.Min(m_zDeviceName.Length, DEVICE_NAME_LENGTH)];
                 m_zDeviceComment = zToken[iIndex++];
-                m_zDeviceComment = m_zDeviceComment[..Math.Min(m_zDeviceComment.Length, 32)];
+                m_zDeviceComment = m_zDeviceComment[..Math.Min(m_zDeviceComment.Length, DEVICE_COMMENT_LENGTH)];
                 if (Int32.TryParse(zToken[iIndex++], out Int32 iItemIndex))
                 {
                     m_iItemIndex = iItemIndex;

@@ -146,8 +146,8 @@ namespace QUAMERA.HMES.Devices.Control
 
 			// Fields are read in the same order and widths as WriteBlock: two 32-character
 			// strings, then two Int32 values, then the reserved bytes.
-			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 			m_iWidth = binaryReader.ReadInt32();
 			m_iLength = binaryReader.ReadInt32();
 			binaryReader.ReadBytes((int)FILE_BLOCK_PROPERTIES_LENGTH);
@@ -170,8 +170,8 @@ namespace QUAMERA.HMES.Devices.Control
 			FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			binaryWriter.Write(m_iWidth);
 			binaryWriter.Write(m_iLength);
 
@@ -274,9 +274,9 @@ namespace QUAMERA.HMES.Devices.Control
 				string zDeviceName = azItems[iIndex++];
 				// Truncates to 32 characters so the name fits its fixed field in the file block;
 				// the comment is handled the same way.
-				m_zDeviceName = zDeviceName.Length > 32 ? zDeviceName.Substring(0, 32) : zDeviceName;
+				m_zDeviceName = zDeviceName.Length > DEVICE_NAME_LENGTH ? zDeviceName.Substring(0, DEVICE_NAME_LENGTH) : zDeviceName;
 				string zDeviceComment = azItems[iIndex++];
-				m_zDeviceComment = zDeviceComment.Length > 32 ? zDeviceComment.Substring(0, 32) : zDeviceComment;
+				m_zDeviceComment = zDeviceComment.Length > DEVICE_COMMENT_LENGTH ? zDeviceComment.Substring(0, DEVICE_COMMENT_LENGTH) : zDeviceComment;
 
 				if (int.TryParse(azItems[iIndex++], out int iWidth))
 				{

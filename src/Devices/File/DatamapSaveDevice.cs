@@ -326,8 +326,8 @@ namespace QUAMERA.HMES.Devices.File
             }
 
             // Read parameters
-            m_zDeviceName       = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment    = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName       = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment    = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_zFilespec         = FileIO.Binary.ReadString(binaryReader, 256);
             m_nIsEnabled        = FileIO.Binary.ReadBool(binaryReader);
 
@@ -377,8 +377,8 @@ namespace QUAMERA.HMES.Devices.File
                 FILE_BLOCK_VERSION);
 
             // Write parameters
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             // A filespec is stored in a 256-wide field.
             FileIO.Binary.WriteString(binaryWriter, m_zFilespec, 256);
             FileIO.Binary.WriteBool(binaryWriter, m_nIsEnabled);
@@ -523,8 +523,8 @@ namespace QUAMERA.HMES.Devices.File
                 }
 
                 // Parse property identification fields.
-                m_zDeviceName    = Stringx.Left(pzProperties[nNdx++], 32);
-                m_zDeviceComment = Stringx.Left(pzProperties[nNdx++], 32);
+                m_zDeviceName    = Stringx.Left(pzProperties[nNdx++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(pzProperties[nNdx++], DEVICE_COMMENT_LENGTH);
 
                 // Parse parameters
                 m_zFilespec = pzProperties[nNdx++];

@@ -292,8 +292,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             }
 
             // Read device fields
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Read component instance properties
             m_fLow = binaryReader.ReadSingle();
@@ -336,8 +336,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Write device fields
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // Write component instance properties
             binaryWriter.Write(m_fLow);
@@ -502,10 +502,10 @@ namespace QUAMERA.HMES.Devices.Weightmap
                     throw new FormatException();
 
                 // Set the device name (truncate the string if necessary)
-                m_zDeviceName = Stringx.Left(aProperties[idx++], 32);
+                m_zDeviceName = Stringx.Left(aProperties[idx++], DEVICE_NAME_LENGTH);
 
                 // Set the device comment (truncate the string if necessary)
-                m_zDeviceComment = Stringx.Left(aProperties[idx++], 32);
+                m_zDeviceComment = Stringx.Left(aProperties[idx++], DEVICE_COMMENT_LENGTH);
 
                 // Set the low altitude cutoff
                 if (float.TryParse(aProperties[idx++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float fLow))

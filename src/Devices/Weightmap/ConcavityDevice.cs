@@ -341,8 +341,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             }
 
             // Device Metadata
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // Read the file block properties
             m_iDetail = binaryReader.ReadInt32();
@@ -384,8 +384,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Device Metadata
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // Write the file block properties
             binaryWriter.Write(m_iDetail);
@@ -578,8 +578,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 }
 
                 // Device Metadata
-                m_zDeviceName = Stringx.Left(zPropertyString[iIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zPropertyString[iIndex++], 32);
+                m_zDeviceName = Stringx.Left(zPropertyString[iIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zPropertyString[iIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Properties
                 if (int.TryParse(zPropertyString[iIndex++], out int iResult))

@@ -270,8 +270,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
 			// The field order here must match WriteBlock exactly, because the block has no
 			// per-field tags.
-			m_zDeviceName	  = FileIO.Binary.ReadString( binaryReader, 32 );
-			m_zDeviceComment  = FileIO.Binary.ReadString( binaryReader, 32 );
+			m_zDeviceName	  = FileIO.Binary.ReadString( binaryReader, DEVICE_NAME_LENGTH );
+			m_zDeviceComment  = FileIO.Binary.ReadString( binaryReader, DEVICE_COMMENT_LENGTH );
 
 			m_iDetail	   = binaryReader.ReadInt32();
     		m_iStrength	   = binaryReader.ReadInt32();
@@ -305,8 +305,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			Common.WriteDataBlockStartFields( binaryWriter, FILE_BLOCK_SIZE );
 			Common.WriteDataBlockNameVersionFields( binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION );
 
-			FileIO.Binary.WriteString( binaryWriter, m_zDeviceName, 32 );
-			FileIO.Binary.WriteString( binaryWriter, m_zDeviceComment, 32 );
+			FileIO.Binary.WriteString( binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH );
+			FileIO.Binary.WriteString( binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH );
 
 			binaryWriter.Write( m_iDetail );
 			binaryWriter.Write( m_iStrength );
@@ -480,8 +480,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
 				// Cut to 32 characters so the name and comment fit the fixed-width fields of the
 				// binary block.
-				m_zDeviceName = Stringx.Left( zaString[ iIndex++ ], 32 );
-				m_zDeviceComment = Stringx.Left( zaString[ iIndex++ ], 32 );
+				m_zDeviceName = Stringx.Left( zaString[ iIndex++ ], DEVICE_NAME_LENGTH );
+				m_zDeviceComment = Stringx.Left( zaString[ iIndex++ ], DEVICE_COMMENT_LENGTH );
 				
 				if( int.TryParse( zaString[ iIndex++ ], out iInteger ) )
 				{

@@ -349,8 +349,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 return;
             }
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iCellSize = binaryReader.ReadInt32();
             m_iTerrainHeight = binaryReader.ReadInt32();
             m_iBrightness = binaryReader.ReadInt32();
@@ -383,8 +383,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         {
             QUAMERA.HMES.FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             QUAMERA.HMES.FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iCellSize);
             binaryWriter.Write(m_iTerrainHeight);
             binaryWriter.Write(m_iBrightness);
@@ -547,8 +547,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 }
 
                 // Truncate to the same 32-character width the binary block stores.
-                m_zDeviceName = Stringx.Left(zStrings[n++], 32);
-                m_zDeviceComment = Stringx.Left(zStrings[n++], 32);
+                m_zDeviceName = Stringx.Left(zStrings[n++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zStrings[n++], DEVICE_COMMENT_LENGTH);
 
                 if(Int32.TryParse(zStrings[n++], out iValue))
                 {

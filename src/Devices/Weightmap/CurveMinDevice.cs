@@ -275,8 +275,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // Field order and widths here must match WriteBlock exactly; any change needs a new
             // FILE_BLOCK_VERSION.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iCellSize = binaryReader.ReadInt32();
             m_iTerrainHeight = binaryReader.ReadInt32();
@@ -311,8 +311,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iCellSize);
             binaryWriter.Write(m_iTerrainHeight);
@@ -464,8 +464,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 if (!String.Equals(aProperties[i++], m_zDeviceTitle)) { throw new FormatException(); }
                 // Name and comment are cut to 32 characters to match the fixed string width used
                 // in the binary block.
-                m_zDeviceName = Stringx.Left(aProperties[i++], 32);
-                m_zDeviceComment = Stringx.Left(aProperties[i++], 32);
+                m_zDeviceName = Stringx.Left(aProperties[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(aProperties[i++], DEVICE_COMMENT_LENGTH);
 
                 if (Int32.TryParse(aProperties[i++], out int iCellSize)) { m_iCellSize = iCellSize; }
                 else { throw new FormatException(); }

@@ -265,8 +265,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         return;
       }
 
-      m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
       // Fields are read in exactly the order WriteBlock writes them; any change to one method must
       // be mirrored in the other or every later field shifts.
@@ -300,8 +300,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
       Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-      FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       binaryWriter.Write((int)m_eDirectionType);
       binaryWriter.Write(m_iDirection);
@@ -482,8 +482,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
         // Name and comment are cut to 32 characters to match their fixed width in the binary
         // block.
-        m_zDeviceName = Stringx.Left(zFields[iField++], 32);
-        m_zDeviceComment = Stringx.Left(zFields[iField++], 32);
+        m_zDeviceName = Stringx.Left(zFields[iField++], DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Stringx.Left(zFields[iField++], DEVICE_COMMENT_LENGTH);
 
         if (Enumx.ParseIntString(zFields[iField++], out eDirectionType))
         {

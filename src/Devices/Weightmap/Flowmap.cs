@@ -296,8 +296,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             //
             // Read fields.
             //
-            m_zDeviceName = FileIO.Binary.ReadString(cBinaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(cBinaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
             m_iIterations = cBinaryReader.ReadInt32();
             m_iBrightness = cBinaryReader.ReadInt32();
             m_iContrast = cBinaryReader.ReadInt32();
@@ -346,8 +346,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             //
             // Write serialisable fields.
             //
-            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             cBinaryWriter.Write(m_iIterations);
             cBinaryWriter.Write(m_iBrightness);
             cBinaryWriter.Write(m_iContrast);
@@ -485,8 +485,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 // The name and comment are cut to 32 characters, the same width the binary block
                 // stores.
-                m_zDeviceName = zVector[iIndex++].Left(32);
-                m_zDeviceComment = zVector[iIndex++].Left(32);
+                m_zDeviceName = zVector[iIndex++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = zVector[iIndex++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(zVector[iIndex++], out int iValue)) { m_iIterations = iValue; }
                 else throw new FormatException();

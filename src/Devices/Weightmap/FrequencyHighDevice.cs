@@ -203,8 +203,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // Fields are read in exactly the order WriteBlock writes them; changing one side
             // without the other shifts every later field.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iDetail = binaryReader.ReadInt32();
             m_iStrength = binaryReader.ReadInt32();
             m_nDoInvert = Binary.ReadBool(binaryReader);
@@ -233,8 +233,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iDetail);
             binaryWriter.Write(m_iStrength);
             Binary.WriteBool(binaryWriter, m_nDoInvert);
@@ -381,8 +381,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 // Name and comment are cut to 32 characters to fit their fixed-size fields in the
                 // binary block.
-                m_zDeviceName = azProperties[iIndex++].Left(32); // => DeviceName
-                m_zDeviceComment = azProperties[iIndex++].Left(32); // => DeviceComment
+                m_zDeviceName = azProperties[iIndex++].Left(DEVICE_NAME_LENGTH); // => DeviceName
+                m_zDeviceComment = azProperties[iIndex++].Left(DEVICE_COMMENT_LENGTH); // => DeviceComment
                 if (Int32.TryParse(azProperties[iIndex++], out iInteger)) // => Detail
                 {
                     m_iDetail = iInteger;

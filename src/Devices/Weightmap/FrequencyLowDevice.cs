@@ -160,8 +160,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			}
 			// Strings use fixed widths of 32, 32 and 256, which must match the widths used in
 			// WriteBlock.
-			m_zDeviceName = Binary.ReadString(cBinaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(cBinaryReader, 32);
+			m_zDeviceName = Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
 			m_iDetail = cBinaryReader.ReadInt32();
 			m_iStrength = cBinaryReader.ReadInt32();
 			m_nDoInvert = Binary.ReadBool(cBinaryReader);
@@ -186,8 +186,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			FileFormats.Hmes.Common.WriteDataBlockStartFields(cBinaryWriter, FILE_BLOCK_SIZE);
 
 			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-			Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			cBinaryWriter.Write(m_iDetail);
 			cBinaryWriter.Write(m_iStrength);
 			Binary.WriteBool(cBinaryWriter, m_nDoInvert);
@@ -325,9 +325,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
 				// Name and comment are cut to 32 characters to match the fixed width of the binary
 				// block.
-				m_zDeviceName = azValues[iIndex++].Left(32);
+				m_zDeviceName = azValues[iIndex++].Left(DEVICE_NAME_LENGTH);
 
-				m_zDeviceComment = azValues[iIndex++].Left(32);
+				m_zDeviceComment = azValues[iIndex++].Left(DEVICE_COMMENT_LENGTH);
 
 				if (Int32.TryParse(azValues[iIndex++], out Int32 iResult))
 					m_iDetail = iResult;

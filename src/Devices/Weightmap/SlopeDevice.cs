@@ -309,8 +309,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 // The title must match exactly and is not read back into the device. The name and
                 // comment are cut to 32 characters to fit their binary fields.
                 if (!string.Equals(azStrings[i++], m_zDeviceTitle)) throw new FormatException();
-                m_zDeviceName = Stringx.Left(azStrings[i++], 32);
-                m_zDeviceComment = Stringx.Left(azStrings[i++], 32);
+                m_zDeviceName = Stringx.Left(azStrings[i++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(azStrings[i++], DEVICE_COMMENT_LENGTH);
 
                 //Parse the value.
                 if (float.TryParse(azStrings[i++], NumberStyles.Float, CultureInfo.InvariantCulture, out float fValue)) m_fSlopeMinimum = fValue;
@@ -438,9 +438,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             //Read the general device definitions and validate correct application.
             //Will throw an exception if fields do not parse.
             //DEVICE NAME.
-            m_zDeviceName = HMES.FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
             //DEVICE COMMENT.
-            m_zDeviceComment = HMES.FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             //No xvariant. Load everything internally and validate.
 
@@ -482,8 +482,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
             //Block name and version is specific for each block.
             QUAMERA.HMES.FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
             //Write the general device definitions.            
-            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             //No general device variant. Just write on our own.
 

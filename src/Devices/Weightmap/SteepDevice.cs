@@ -398,8 +398,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // Field order and widths here must match WriteBlock exactly, or every following field
             // is misread.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iBrightness = binaryReader.ReadInt32();
             m_iContrast = binaryReader.ReadInt32();
             m_iIntensity = binaryReader.ReadInt32();
@@ -435,8 +435,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iBrightness);
             binaryWriter.Write(m_iContrast);
             binaryWriter.Write(m_iIntensity);
@@ -612,9 +612,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
                 // Name and comment are cut to 32 characters to match their fixed width in the
                 // binary block.
-                m_zDeviceName = Stringx.Left(zProperty[iPropertiesIndex++], 32);
+                m_zDeviceName = Stringx.Left(zProperty[iPropertiesIndex++], DEVICE_NAME_LENGTH);
 
-                m_zDeviceComment = Stringx.Left(zProperty[iPropertiesIndex++], 32);
+                m_zDeviceComment = Stringx.Left(zProperty[iPropertiesIndex++], DEVICE_COMMENT_LENGTH);
 
                 if (Int32.TryParse(zProperty[iPropertiesIndex++], out iInt))
                 {

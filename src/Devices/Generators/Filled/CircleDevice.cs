@@ -264,8 +264,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
             // --- Read fields in File Block
 
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // The fields are read in the same order and with the same types as WriteBlock writes
             // them. Changing one side without the other shifts every later field.
@@ -304,8 +304,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
             // --- Write fields in File Block
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iCenterX);
             binaryWriter.Write(m_iCenterY);
@@ -447,12 +447,12 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 string zName = aFields[iFieldCount++];
                 // Names are cut to 32 characters because the binary block stores them in a fixed
                 // 32-character field. A longer name would not survive a save and load.
-                m_zDeviceName = zName.Substring(0, Math.Min(zName.Length, 32));
+                m_zDeviceName = zName.Substring(0, Math.Min(zName.Length, DEVICE_NAME_LENGTH));
 
                 // ---
 
                 string zComment = aFields[iFieldCount++];
-                m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, 32));
+                m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, DEVICE_COMMENT_LENGTH));
 
                 // ---
 

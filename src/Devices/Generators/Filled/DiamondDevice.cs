@@ -236,8 +236,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
 
             // Read the Base stuff
 
-            m_zDeviceName       = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment    = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName       = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment    = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iXOffset          = binaryReader.ReadInt32();
             m_iYOffset          = binaryReader.ReadInt32();
@@ -275,8 +275,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
 
             // Device information
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // Properties
 
@@ -400,12 +400,12 @@ namespace QUAMERA.HMES.Devices.Generators.Filled {
                 m_zDeviceName = zFields[iField++];
                 // Cut to 32 characters so the name still fits the fixed 32-character field in the
                 // file block.
-                if (m_zDeviceName.Length > 32) {
-                    m_zDeviceName = m_zDeviceName.Substring(0, 32);
+                if (m_zDeviceName.Length > DEVICE_NAME_LENGTH) {
+                    m_zDeviceName = m_zDeviceName.Substring(0, DEVICE_NAME_LENGTH);
                 }
                 m_zDeviceComment = zFields[iField++];
-                if (m_zDeviceComment.Length > 32) {
-                    m_zDeviceComment = m_zDeviceComment.Substring(0, 32);
+                if (m_zDeviceComment.Length > DEVICE_COMMENT_LENGTH) {
+                    m_zDeviceComment = m_zDeviceComment.Substring(0, DEVICE_COMMENT_LENGTH);
                 }
 
                 // Properties

@@ -233,8 +233,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
 
 			// Begin reading device data...
-			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Corner coordinates are read raw and are only limited by ValidateProperties at the
 			// end.
@@ -282,8 +282,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Write device data...
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 			
 			binaryWriter.Write(m_iX0);
 			binaryWriter.Write(m_iY0);
@@ -472,10 +472,10 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 				}
 
 				// Device name
-				m_zDeviceName = zValues[nValueIndex++].Substring(0, Math.Min(zValues[nValueIndex - 1].Length, 32));
+				m_zDeviceName = zValues[nValueIndex++].Substring(0, Math.Min(zValues[nValueIndex - 1].Length, DEVICE_NAME_LENGTH));
 
 				// Device comment
-				m_zDeviceComment = zValues[nValueIndex++].Substring(0, Math.Min(zValues[nValueIndex - 1].Length, 32));
+				m_zDeviceComment = zValues[nValueIndex++].Substring(0, Math.Min(zValues[nValueIndex - 1].Length, DEVICE_COMMENT_LENGTH));
 
 				// X0 position
 				if (int.TryParse(zValues[nValueIndex++], out iValue))

@@ -318,8 +318,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
       }
 
       //Read device name and comment fields
-      m_zDeviceName     = Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment  = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName     = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment  = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       
       //Read properties
       m_iXOffset                = binaryReader.ReadInt32();
@@ -357,8 +357,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
       Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
       //Write device name and comment fields
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       
       //Write properties
       binaryWriter.Write(m_iXOffset);
@@ -511,9 +511,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         string zName        = zSplit[iIndex++];
         // The name and comment are cut to 32 characters to fit the fixed fields written by
         // WriteBlock.
-        m_zDeviceName       = zName.Length > 32 ? zName.Substring(0, 32) : zName;
+        m_zDeviceName       = zName.Length > DEVICE_NAME_LENGTH ? zName.Substring(0, DEVICE_NAME_LENGTH) : zName;
         string zComment     = zSplit[iIndex++];
-        m_zDeviceComment    = zComment.Length > 32 ? zComment.Substring(0, 32) : zComment;
+        m_zDeviceComment    = zComment.Length > DEVICE_COMMENT_LENGTH ? zComment.Substring(0, DEVICE_COMMENT_LENGTH) : zComment;
 
         int iValue;
         if(int.TryParse(zSplit[iIndex++], out iValue))

@@ -231,8 +231,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
       // Fields are read in exactly the order and widths WriteBlock writes them. Reordering either
       // side, or changing a width, misaligns every following field and the end fields check.
-      this.m_zDeviceName = Binary.ReadString(binaryReader, 32);
-      this.m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      this.m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      this.m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       this.m_iXOffset = binaryReader.ReadInt32();
       this.m_iYOffset = binaryReader.ReadInt32();
       this.m_iSize = binaryReader.ReadInt32();
@@ -270,8 +270,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
       // Name and comment are stored in fixed 32-wide fields, matching the 32 limit applied when
       // parsing the text line.
-      Binary.WriteString(binaryWriter, this.m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, this.m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, this.m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, this.m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       binaryWriter.Write(this.m_iXOffset);
       binaryWriter.Write(this.m_iYOffset);
       binaryWriter.Write(this.m_iSize);
@@ -402,9 +402,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
         String zName = zSplit[iIndex++];
         // Truncated to 32 so the value still fits the fixed-width name field written by
         // WriteBlock.
-        this.m_zDeviceName = zName.Substring(0, Math.Min(32, zName.Length));
+        this.m_zDeviceName = zName.Substring(0, Math.Min(DEVICE_NAME_LENGTH, zName.Length));
         String zComment = zSplit[iIndex++];
-        this.m_zDeviceComment = zComment.Substring(0, Math.Min(32, zComment.Length));
+        this.m_zDeviceComment = zComment.Substring(0, Math.Min(DEVICE_COMMENT_LENGTH, zComment.Length));
         Int32 iNew;
         if (Int32.TryParse(zSplit[iIndex++], out iNew) == true)
         {

@@ -416,8 +416,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
 
             // Fields are read in the same order and with the same sizes as WriteBlock writes them;
             // the order is part of the file format.
-            m_zDeviceName    = FileIO.Binary.ReadString(cBinaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(cBinaryReader, 32);
+            m_zDeviceName    = FileIO.Binary.ReadString(cBinaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(cBinaryReader, DEVICE_COMMENT_LENGTH);
 
             m_eStyle       = (Triangle.EFilledTriangleStyle)cBinaryReader.ReadInt32();
             m_eDirection   = (Triangle.EFilledTriangleDirection)cBinaryReader.ReadInt32();
@@ -459,8 +459,8 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
             Common.WriteDataBlockStartFields(cBinaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(cBinaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(cBinaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             cBinaryWriter.Write((int)m_eStyle);
             cBinaryWriter.Write((int)m_eDirection);
@@ -670,9 +670,9 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
                 string zName    = aProperties[i++];
                 // The name and comment are cut to 32 characters to match the fixed 32-character
                 // fields used in the binary block.
-                m_zDeviceName    = zName.Substring(0, Math.Min(zName.Length, 32));
+                m_zDeviceName    = zName.Substring(0, Math.Min(zName.Length, DEVICE_NAME_LENGTH));
                 string zComment = aProperties[i++];
-                m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, 32));
+                m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, DEVICE_COMMENT_LENGTH));
 
                 if (Enumx.ParseIntString(aProperties[i++], out eStyle) == true) m_eStyle = eStyle;
                 else throw new FormatException();

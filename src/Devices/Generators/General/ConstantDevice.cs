@@ -162,8 +162,8 @@ namespace QUAMERA.HMES.Devices.Generators.General
 
             // The read order must mirror WriteBlock field for field: name, comment, value, then
             // padding. Any mismatch shifts every later read.
-            m_zDeviceName    = Binary.ReadString ( binaryReader, 32 );
-            m_zDeviceComment = Binary.ReadString ( binaryReader, 32 );
+            m_zDeviceName    = Binary.ReadString ( binaryReader, DEVICE_NAME_LENGTH );
+            m_zDeviceComment = Binary.ReadString ( binaryReader, DEVICE_COMMENT_LENGTH );
 
             m_fConstantValue = binaryReader.ReadSingle ( );
 
@@ -186,8 +186,8 @@ namespace QUAMERA.HMES.Devices.Generators.General
 
             // Name and comment each take a fixed 32-byte slot, which keeps the block size
             // constant.
-            Binary.WriteString ( binaryWriter, m_zDeviceName,    32 );
-            Binary.WriteString ( binaryWriter, m_zDeviceComment, 32 );
+            Binary.WriteString ( binaryWriter, m_zDeviceName,    DEVICE_NAME_LENGTH );
+            Binary.WriteString ( binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH );
 
             binaryWriter.Write ( m_fConstantValue );
 
@@ -280,9 +280,9 @@ namespace QUAMERA.HMES.Devices.Generators.General
                 String zName    = zSplit [ nIndex++ ];
                 // Truncate to 32 characters to match the binary slot width, so a parsed name can
                 // still be written by WriteBlock.
-                m_zDeviceName    = zName.Length > 32 ? zName.Substring ( 0, 32 ) : zName;
+                m_zDeviceName    = zName.Length > DEVICE_NAME_LENGTH ? zName.Substring ( 0, DEVICE_NAME_LENGTH ) : zName;
                 String zComment = zSplit [ nIndex++ ];
-                m_zDeviceComment = zComment.Length > 32 ? zComment.Substring ( 0, 32 ) : zComment;
+                m_zDeviceComment = zComment.Length > DEVICE_COMMENT_LENGTH ? zComment.Substring ( 0, DEVICE_COMMENT_LENGTH ) : zComment;
 
                 if ( Single.TryParse ( zSplit [ nIndex++ ], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fConstantValue ) )
                     m_fConstantValue = fConstantValue;

@@ -244,10 +244,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
       }
 
       // Convert binary to internal variables
-      m_zDeviceName = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
       // Fields are read in the exact order WriteBlock writes them. Reordering either side shifts
       // every following value.
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
       m_iBorderWidth = binaryReader.ReadInt32();
       m_iEdgePad = binaryReader.ReadInt32();
       m_fStartValue = binaryReader.ReadSingle();
@@ -279,8 +279,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
       Common.WriteDataBlockNameVersionFields(binaryWriter, BorderDevice.FILE_BLOCK_NAME, BorderDevice.FILE_BLOCK_VERSION);
 
       // Convert internal variables to binary
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
       binaryWriter.Write(m_iBorderWidth);
       binaryWriter.Write(m_iEdgePad);
       binaryWriter.Write(m_fStartValue);
@@ -431,9 +431,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         string zName = zArguments[iIndex++];
         // Name and comment are cut to 32 characters to match the fixed 32-character fields written
         // to the file block.
-        m_zDeviceName = zName.Substring(0, Math.Min(32, zName.Length));
+        m_zDeviceName = zName.Substring(0, Math.Min(DEVICE_NAME_LENGTH, zName.Length));
         string zComment = zArguments[iIndex++];
-        m_zDeviceComment = zComment.Substring(0, Math.Min(32, zComment.Length));
+        m_zDeviceComment = zComment.Substring(0, Math.Min(DEVICE_COMMENT_LENGTH, zComment.Length));
 
         if (int.TryParse(zArguments[iIndex++], out iValue))
         {

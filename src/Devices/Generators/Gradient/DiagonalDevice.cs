@@ -198,8 +198,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             }
             // Fixed 32-byte text fields, matching the widths used in WriteBlock and the
             // 32-character limit in ParsePropertiesString.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_eDirection = (Diagonal.EDirection)binaryReader.ReadInt32();
             m_iX = binaryReader.ReadInt32();
             m_iY = binaryReader.ReadInt32();
@@ -229,8 +229,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
         {
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write((int)m_eDirection);
             binaryWriter.Write(m_iX);
             binaryWriter.Write(m_iY);
@@ -360,9 +360,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 
                 String zName = zSplit[i++];
                 // Cut to 32 characters so the name fits the fixed field written to project files.
-                m_zDeviceName = zName.Length > 32 ? zName[..32] : zName;
+                m_zDeviceName = zName.Length > DEVICE_NAME_LENGTH ? zName[..32] : zName;
                 String zComment = zSplit[i++];
-                m_zDeviceComment = zComment.Length > 32 ? zComment[..32] : zComment;
+                m_zDeviceComment = zComment.Length > DEVICE_COMMENT_LENGTH ? zComment[..32] : zComment;
 
                 //Device
                 if (Enumx.ParseIntString(zSplit[i++], out eDirection))

@@ -227,8 +227,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			}
 
 			// Data block body fields
-			m_zDeviceName = Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+			m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_iX = binaryReader.ReadInt32();
 			m_iY = binaryReader.ReadInt32();
@@ -264,8 +264,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Data block body fields
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			// Order must match ReadBlock; changing it or any field width requires a new
 			// FILE_BLOCK_VERSION.
@@ -403,9 +403,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				m_zDeviceName = azToken[nType++];
 				// Cut to 32 characters so the name fits the fixed 32-character field that
 				// WriteBlock stores.
-				if (m_zDeviceName.Length > 32) m_zDeviceName = m_zDeviceName.Substring(0, 32);
+				if (m_zDeviceName.Length > DEVICE_NAME_LENGTH) m_zDeviceName = m_zDeviceName.Substring(0, DEVICE_NAME_LENGTH);
 				m_zDeviceComment = azToken[nType++];
-				if (m_zDeviceComment.Length > 32) m_zDeviceComment = m_zDeviceComment.Substring(0, 32);
+				if (m_zDeviceComment.Length > DEVICE_COMMENT_LENGTH) m_zDeviceComment = m_zDeviceComment.Substring(0, DEVICE_COMMENT_LENGTH);
 
 				if (int.TryParse(azToken[nType++], out nInt32))
 				{

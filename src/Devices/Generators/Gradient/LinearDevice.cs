@@ -189,8 +189,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 				return;
 			}
 
-			m_zDeviceName			= Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment		= Binary.ReadString(binaryReader, 32);
+			m_zDeviceName			= Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment		= Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			// Field order must mirror WriteBlock exactly, because the format has no field tags.
 			m_iX					= binaryReader.ReadInt32();
@@ -223,8 +223,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 			Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 			Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 			
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write(m_iX);
 			binaryWriter.Write(m_iY);
@@ -356,9 +356,9 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 string zName = zSplitString[iIndex++];
                 // Names and comments are cut to 32 characters so they fit the 32-character fields
                 // in the binary block.
-                m_zDeviceName = zName.Length > 32 ? zName[..32] : zName;
+                m_zDeviceName = zName.Length > DEVICE_NAME_LENGTH ? zName[..32] : zName;
                 string zComment = zSplitString[iIndex++];
-                m_zDeviceComment = zComment.Length > 32 ? zComment[..32] : zComment;
+                m_zDeviceComment = zComment.Length > DEVICE_COMMENT_LENGTH ? zComment[..32] : zComment;
 
                 if (int.TryParse(zSplitString[iIndex++], out int iX)) m_iX = iX; else throw (new FormatException());
                 if (int.TryParse(zSplitString[iIndex++], out int iY)) m_iY = iY; else throw (new FormatException());

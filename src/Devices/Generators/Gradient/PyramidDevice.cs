@@ -244,8 +244,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             }
 
             // Read pyramid device fields.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iX = binaryReader.ReadInt32();
             m_iY = binaryReader.ReadInt32();
             m_iSize = binaryReader.ReadInt32();
@@ -276,8 +276,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Write pyramid device fields.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iX);
             binaryWriter.Write(m_iY);
             binaryWriter.Write(m_iSize);
@@ -422,10 +422,10 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
                 String zDeviceName = nProperties[i++];
                 // Truncate to 32 characters, the fixed width used for the name and comment in the
                 // binary block.
-                m_zDeviceName = zDeviceName.Substring(0, Math.Min(32, zDeviceName.Length));
+                m_zDeviceName = zDeviceName.Substring(0, Math.Min(DEVICE_NAME_LENGTH, zDeviceName.Length));
                 // Device comment.
                 String zDeviceComment = nProperties[i++];
-                m_zDeviceComment = zDeviceComment.Substring(0, Math.Min(32, zDeviceComment.Length));
+                m_zDeviceComment = zDeviceComment.Substring(0, Math.Min(DEVICE_COMMENT_LENGTH, zDeviceComment.Length));
 
                 // X.
                 if (Int32.TryParse(nProperties[i++], out Int32 iX) == true)

@@ -314,8 +314,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
 
             // The fields are read in exactly the order WriteBlock writes them. Reordering either
             // method alone misreads every following value.
-            m_zDeviceName                   = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment                = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName                   = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment                = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iX                            = binaryReader.ReadInt32();
             m_iY                            = binaryReader.ReadInt32();
@@ -355,8 +355,8 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Name and comment each occupy a fixed 32-byte field.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iX);
             binaryWriter.Write(m_iY);

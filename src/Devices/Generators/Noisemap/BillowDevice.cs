@@ -116,8 +116,8 @@ internal class BillowDevice : BNoisemapDevice
 		// The field order and widths here must mirror WriteBlock exactly. The two names take 32
 		// bytes each and the 17 ints take 68 bytes. Reordering either method breaks files written
 		// by the other.
-		m_zDeviceName = Binary.ReadString(binaryReader, 32);
-		m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+		m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+		m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 		m_cNoisemap.OffsetX = binaryReader.ReadInt32();
 		m_cNoisemap.OffsetY = binaryReader.ReadInt32();
 		m_cNoisemap.NoiseGenerator.Seed = binaryReader.ReadInt32();
@@ -157,8 +157,8 @@ internal class BillowDevice : BNoisemapDevice
 		FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
 		FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 		// Names are written at a fixed 32 bytes so the block size stays constant.
-		Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-		Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+		Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+		Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 		binaryWriter.Write(m_cNoisemap.OffsetX);
 		binaryWriter.Write(m_cNoisemap.OffsetY);
 		binaryWriter.Write(m_cNoisemap.NoiseGenerator.Seed);
@@ -502,8 +502,8 @@ internal class BillowDevice : BNoisemapDevice
 			}
 
 			// Name and comment are cut to 32 characters to fit their fixed binary width.
-			m_zDeviceName = Stringx.Left(zProperty[iPropertyIndex++], 32);
-			m_zDeviceComment = Stringx.Left(zProperty[iPropertyIndex++], 32);
+			m_zDeviceName = Stringx.Left(zProperty[iPropertyIndex++], DEVICE_NAME_LENGTH);
+			m_zDeviceComment = Stringx.Left(zProperty[iPropertyIndex++], DEVICE_COMMENT_LENGTH);
 
 			if (int.TryParse(zProperty[iPropertyIndex++], out int iOffsetX))
 			{

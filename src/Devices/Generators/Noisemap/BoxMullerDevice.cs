@@ -569,8 +569,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
                 // Cut to 32 characters, the same fixed width the file block uses for these
                 // strings, so text-imported values still fit when written to a file.
-                m_zDeviceName = tProperties[iCount++].Left(32);
-                m_zDeviceComment = tProperties[iCount++].Left(32);
+                m_zDeviceName = tProperties[iCount++].Left(DEVICE_NAME_LENGTH);
+                m_zDeviceComment = tProperties[iCount++].Left(DEVICE_COMMENT_LENGTH);
 
                 if (int.TryParse(tProperties[iCount++], out iTempInt))
                 {

@@ -247,8 +247,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             }
 
             // Read contents.
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_cNoisemap.NoiseGenerator.Seed = binaryReader.ReadInt32();  
             m_cNoisemap.NoisemapSize = binaryReader.ReadInt32();
@@ -292,8 +292,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
             // Write contents.
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_cNoisemap.NoiseGenerator.Seed);
             binaryWriter.Write(m_cNoisemap.NoisemapSize);
@@ -669,8 +669,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 if (!string.Equals(zValues[iValueCount++], m_zDeviceTitle)) { throw new FormatException(); }
                 // Name and comment are cut to 32 characters so they still fit the fixed 32-byte
                 // fields in the file block.
-                m_zDeviceName = Stringx.Left(zValues[iValueCount++], 32);
-                m_zDeviceComment = Stringx.Left(zValues[iValueCount++], 32);
+                m_zDeviceName = Stringx.Left(zValues[iValueCount++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zValues[iValueCount++], DEVICE_COMMENT_LENGTH);
                 // Fields are assigned as they are parsed. If a later field fails, the catch calls
                 // Default, so a half-applied line never stays in effect.
                 if (int.TryParse(zValues[iValueCount++], out int iSeed))

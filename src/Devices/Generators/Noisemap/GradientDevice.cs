@@ -248,8 +248,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 
 			// Fixed 32-byte string fields, matching the width WriteString uses.
-			m_zDeviceName						= QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment					= QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, 32);
+			m_zDeviceName						= QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment					= QUAMERA.HMES.FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_cNoisemap.OffsetX					= binaryReader.ReadInt32();
 			m_cNoisemap.OffsetY					= binaryReader.ReadInt32();
@@ -323,8 +323,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
 			// Write the block data fields
 
-			QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName,			32);
-			QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment,		32);
+			QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceName,			DEVICE_NAME_LENGTH);
+			QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment,		DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write(m_cNoisemap.OffsetX);
 			binaryWriter.Write(m_cNoisemap.OffsetY);
@@ -813,8 +813,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				
 				// Truncated to 32 characters so the value still fits the fixed string fields in
 				// the file block.
-				m_zDeviceName							= Stringx.Left(zParameter[n++], 32);
-				m_zDeviceComment						= Stringx.Left(zParameter[n++], 32);
+				m_zDeviceName							= Stringx.Left(zParameter[n++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment						= Stringx.Left(zParameter[n++], DEVICE_COMMENT_LENGTH);
 					
 				if( int.TryParse(zParameter[n++], out iValue) )			m_cNoisemap.OffsetX = iValue;
 				else													throw new System.FormatException();

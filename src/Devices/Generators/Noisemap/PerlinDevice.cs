@@ -169,10 +169,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
          #endregion
 
          // Properties
-         m_zDeviceName                              = FileIO.Binary.ReadString(binaryReader, 32);
+         m_zDeviceName                              = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
          // Name and comment each take a fixed 32-byte field, matching the width used in
          // WriteBlock.
-         m_zDeviceComment                           = FileIO.Binary.ReadString(binaryReader, 32);
+         m_zDeviceComment                           = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
          m_cNoisemap.OffsetX                        = binaryReader.ReadInt32();
          m_cNoisemap.OffsetY                        = binaryReader.ReadInt32();
          m_cNoisemap.NoiseGenerator.Seed            = binaryReader.ReadInt32();
@@ -226,8 +226,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
          // Strings are written in fixed 32-byte fields, so longer names and comments do not fit in
          // full in the block.
-         FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-         FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+         FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+         FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
          binaryWriter.Write(m_cNoisemap.OffsetX);
          binaryWriter.Write(m_cNoisemap.OffsetY);
          binaryWriter.Write(m_cNoisemap.NoiseGenerator.Seed);
@@ -660,8 +660,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                throw new FormatException();
                }
             // Name and comment are cut to 32 characters, the same width the binary block stores.
-            m_zDeviceName = Stringx.Left(zArray[i++], 32);
-            m_zDeviceComment = Stringx.Left(zArray[i++], 32);
+            m_zDeviceName = Stringx.Left(zArray[i++], DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Stringx.Left(zArray[i++], DEVICE_COMMENT_LENGTH);
 
             // Noisemap Generator
             if (Int32.TryParse(zArray[i++], out Int32 iOffsetX))

@@ -106,8 +106,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             // From here on the read order mirrors WriteBlock exactly. Any field added, removed or
             // reordered on one side shifts every later value on the other.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_cNoisemap.NoiseGenerator.Seed = binaryReader.ReadInt32();
             m_cNoisemap.NoisemapSize = binaryReader.ReadInt32();
@@ -144,8 +144,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_cNoisemap.NoiseGenerator.Seed);
             binaryWriter.Write(m_cNoisemap.NoisemapSize);
@@ -392,8 +392,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                 if (!string.Equals(sa[p++], m_zDeviceTitle)) { throw new FormatException(); }
                 // Name and comment are cut to 32 characters, the same width they are given in the
                 // file block.
-                m_zDeviceName = Stringx.Left(sa[p++], 32);
-                m_zDeviceComment = Stringx.Left(sa[p++], 32);
+                m_zDeviceName = Stringx.Left(sa[p++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(sa[p++], DEVICE_COMMENT_LENGTH);
                 if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.NoiseGenerator.Seed = iValue; } else { throw new FormatException(); }
                 if (int.TryParse(sa[p++], out iValue)) { m_cNoisemap.NoisemapSize = iValue; } else { throw new FormatException(); }
                 if (double.TryParse(sa[p++], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue)) { m_cNoisemap.OutputRange = dValue; } else { throw new FormatException(); }

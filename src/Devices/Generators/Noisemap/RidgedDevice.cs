@@ -164,8 +164,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
         return;
         }
 
-      m_zDeviceName = Binary.ReadString(binaryReader, 32);
-      m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+      m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+      m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
       m_cNoisemap.OffsetX                           = binaryReader.ReadInt32();
       m_cNoisemap.OffsetY                           = binaryReader.ReadInt32();
@@ -217,8 +217,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
       FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
       FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-      Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-      Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+      Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+      Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
       binaryWriter.Write(m_cNoisemap.OffsetX);
       binaryWriter.Write(m_cNoisemap.OffsetY);
@@ -624,8 +624,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
         // Name and comment are cut to 32 characters to match the fixed 32-character fields in the
         // file block.
-        m_zDeviceName = Stringx.Left(azProperties[iProperty++], 32);
-        m_zDeviceComment = Stringx.Left(azProperties[iProperty++], 32);
+        m_zDeviceName = Stringx.Left(azProperties[iProperty++], DEVICE_NAME_LENGTH);
+        m_zDeviceComment = Stringx.Left(azProperties[iProperty++], DEVICE_COMMENT_LENGTH);
 
         if (Int32.TryParse(azProperties[iProperty++], out Int32 iValue) == true)
           m_cNoisemap.OffsetX = iValue;

@@ -164,8 +164,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             // Name and comment each take a fixed 32-byte field, so longer text is cut off on
             // write.
-            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = FileIO.Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = FileIO.Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_cNoisemap.OffsetX = binaryReader.ReadInt32();
             m_cNoisemap.OffsetY = binaryReader.ReadInt32();
@@ -210,8 +210,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
             FileFormats.Hmes.Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            FileIO.Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_cNoisemap.OffsetX);
             binaryWriter.Write(m_cNoisemap.OffsetY);
@@ -566,10 +566,10 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     throw new System.FormatException();
 
                 // Device name
-                m_zDeviceName = Stringx.Left(nParts[nIndex++], 32);
+                m_zDeviceName = Stringx.Left(nParts[nIndex++], DEVICE_NAME_LENGTH);
 
                 // Device comment
-                m_zDeviceComment = Stringx.Left(nParts[nIndex++], 32);
+                m_zDeviceComment = Stringx.Left(nParts[nIndex++], DEVICE_COMMENT_LENGTH);
 
                 // Noisemap
                 if (Int32.TryParse(nParts[nIndex++], out int nValue))

@@ -147,8 +147,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			}
 
 			// Read Device fields
-			m_zDeviceName				=		Binary.ReadString(binaryReader, 32);
-			m_zDeviceComment			=		Binary.ReadString(binaryReader, 32);
+			m_zDeviceName				=		Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+			m_zDeviceComment			=		Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
 			m_cNoisemap.OffsetX			=		binaryReader.ReadInt32();
 			m_cNoisemap.OffsetY			=		binaryReader.ReadInt32();
@@ -196,8 +196,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 			FileFormats.Hmes.Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// Write Device fields
-			Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-			Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+			Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+			Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
 			binaryWriter.Write(m_cNoisemap.OffsetX);
 			binaryWriter.Write(m_cNoisemap.OffsetY);
@@ -595,8 +595,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 				}
 
 				// Device user interface
-				m_zDeviceName				=		Stringx.Left(zTokens[iToken++], 32);
-				m_zDeviceComment			=		Stringx.Left(zTokens[iToken++], 32);
+				m_zDeviceName				=		Stringx.Left(zTokens[iToken++], DEVICE_NAME_LENGTH);
+				m_zDeviceComment			=		Stringx.Left(zTokens[iToken++], DEVICE_COMMENT_LENGTH);
 
 				// Device
 				if (Int32.TryParse(zTokens[iToken++], out var iTmp))

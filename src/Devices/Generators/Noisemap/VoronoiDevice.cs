@@ -139,8 +139,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             // The field order from here on must match WriteBlock exactly. The block has no
             // per-field tags, so reordering or inserting a field shifts every value after it.
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_cNoisemap.OffsetX = binaryReader.ReadInt32();
             m_cNoisemap.OffsetY = binaryReader.ReadInt32();
@@ -192,8 +192,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 
             // Name and comment take fixed 32-byte slots, which keeps the block at FILE_BLOCK_SIZE
             // whatever their length.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_cNoisemap.OffsetX);
             binaryWriter.Write(m_cNoisemap.OffsetY);
             binaryWriter.Write(m_cNoisemap.NoiseGenerator.Seed);
@@ -581,8 +581,8 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
                     throw new FormatException();
                 }
                 // Name and comment are cut to 32 characters to fit the fixed-width file slots.
-                m_zDeviceName = Stringx.Left(zProperty[iIndex++], 32);
-                m_zDeviceComment = Stringx.Left(zProperty[iIndex++], 32);
+                m_zDeviceName = Stringx.Left(zProperty[iIndex++], DEVICE_NAME_LENGTH);
+                m_zDeviceComment = Stringx.Left(zProperty[iIndex++], DEVICE_COMMENT_LENGTH);
                 if (Int32.TryParse(zProperty[iIndex++], out int iTryParse))
                 {
                     m_cNoisemap.OffsetX = iTryParse;

@@ -350,10 +350,10 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             // file block identifier, title fields are not needed
 
             // file block device name, comment fields
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
             // Name and comment take a fixed 32 in the block, the same width WriteBlock uses.
             // ParsePropertiesString also cuts them to 32 characters.
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             // read file block fields
             m_eBrickStyle = (PatternCommon.EBrickStyle)binaryReader.ReadInt32();
@@ -396,8 +396,8 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             // file block identifier, title fields are not needed
 
             // file block device name, comment fields
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             // write file block fields
             binaryWriter.Write((int)m_eBrickStyle);
@@ -566,9 +566,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 string zName = azValues[nIndexString++];
                 // The name is cut to 32 characters to fit the fixed field written by WriteBlock,
                 // e.g. 40 characters become the first 32.
-                m_zDeviceName = zName.Substring(0, Math.Min(zName.Length, 32));
+                m_zDeviceName = zName.Substring(0, Math.Min(zName.Length, DEVICE_NAME_LENGTH));
                 string zComment = azValues[nIndexString++];
-                m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, 32));
+                m_zDeviceComment = zComment.Substring(0, Math.Min(zComment.Length, DEVICE_COMMENT_LENGTH));
 
                 // properties
                 if (Enumx.ParseIntString(azValues[nIndexString++], out PatternCommon.EBrickStyle eBrickStyle))

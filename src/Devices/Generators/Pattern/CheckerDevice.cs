@@ -242,8 +242,8 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
             // Fields are read in exactly the order and widths WriteBlock writes them. Reordering
             // either side alone corrupts every later field.
-            m_zDeviceName   = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName   = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iCountX       = binaryReader.ReadInt32();
             m_iCountY       = binaryReader.ReadInt32();
@@ -273,8 +273,8 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iCountX);
             binaryWriter.Write(m_iCountY);
@@ -396,9 +396,9 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
                 string zName     = zParameters[iIndex++];
                 // Trimmed to 32 characters, the width the binary block stores for these strings.
-                m_zDeviceName    = zName.Substring(0, Math.Min(32, zName.Length));
+                m_zDeviceName    = zName.Substring(0, Math.Min(DEVICE_NAME_LENGTH, zName.Length));
                 string zComment  = zParameters[iIndex++];
-                m_zDeviceComment = zComment.Substring(0, Math.Min(32, zComment.Length));
+                m_zDeviceComment = zComment.Substring(0, Math.Min(DEVICE_COMMENT_LENGTH, zComment.Length));
 
                 float fTemp;
                 int iTemp;

@@ -224,8 +224,8 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
 
             // The read order must match WriteBlock field for field: name, comment, count, width,
             // stripe level, back level, then padding.
-            m_zDeviceName    = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName    = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
 
             m_iStripeCount   = binaryReader.ReadInt32();
             m_iStripeWidth   = binaryReader.ReadInt32();
@@ -257,8 +257,8 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
             Common.WriteDataBlockStartFields(binaryWriter, FILE_BLOCK_SIZE);
             Common.WriteDataBlockNameVersionFields(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
 
             binaryWriter.Write(m_iStripeCount);
             binaryWriter.Write(m_iStripeWidth);
@@ -386,11 +386,11 @@ namespace QUAMERA.HMES.Devices.Generators.Pattern
                 var zName = zSplit[iIndex++];
                 // Names longer than 32 characters are cut to 32, the width the binary block writes
                 // them in.
-                m_zDeviceName    = zName.Length > 32 ? zName.Substring(0, 32) : zName;
+                m_zDeviceName    = zName.Length > DEVICE_NAME_LENGTH ? zName.Substring(0, DEVICE_NAME_LENGTH) : zName;
 
                 //3
                 var zComment = zSplit[iIndex++];
-                m_zDeviceComment = zComment.Length > 32 ? zComment.Substring(0, 32) : zComment;
+                m_zDeviceComment = zComment.Length > DEVICE_COMMENT_LENGTH ? zComment.Substring(0, DEVICE_COMMENT_LENGTH) : zComment;
 
                 //4
                 if (Int32.TryParse(zSplit[iIndex++], out var _iStripeCount))

@@ -233,8 +233,8 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
             }
 
             //ReadDataBlockFields
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iFrequency = binaryReader.ReadInt32();
             m_iStart = binaryReader.ReadInt32();
             m_iDutyCycle = binaryReader.ReadInt32();
@@ -267,8 +267,8 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
 
             // Fixed 32-byte string fields. This matches the 32-character cut applied when parsing
             // the properties string.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iFrequency);
             binaryWriter.Write(m_iStart);
             binaryWriter.Write(m_iDutyCycle);
@@ -411,10 +411,10 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
 
                 // Longer values are cut to 32 characters, the width of the file block string
                 // fields.
-                m_zDeviceName = zValues[i].Length > 32 ? zValues[i].Substring(0, 32) : zValues[i];
+                m_zDeviceName = zValues[i].Length > DEVICE_NAME_LENGTH ? zValues[i].Substring(0, DEVICE_NAME_LENGTH) : zValues[i];
                 i++;
 
-                m_zDeviceComment = zValues[i].Length > 32 ? zValues[i].Substring(0, 32) : zValues[i];
+                m_zDeviceComment = zValues[i].Length > DEVICE_COMMENT_LENGTH ? zValues[i].Substring(0, DEVICE_COMMENT_LENGTH) : zValues[i];
                 i++;
 
                 // Each value is assigned as it parses. If a later field fails, Default then resets

@@ -220,8 +220,8 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
             }
 
             //ReadDataBlockFields
-            m_zDeviceName = Binary.ReadString(binaryReader, 32);
-            m_zDeviceComment = Binary.ReadString(binaryReader, 32);
+            m_zDeviceName = Binary.ReadString(binaryReader, DEVICE_NAME_LENGTH);
+            m_zDeviceComment = Binary.ReadString(binaryReader, DEVICE_COMMENT_LENGTH);
             m_iFrequency = binaryReader.ReadInt32();
             m_iStart = binaryReader.ReadInt32();
             m_iAmplitude = binaryReader.ReadInt32();
@@ -253,8 +253,8 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
 
             // Fixed 32-byte strings, matching the 32-character limit applied in
             // ParsePropertiesString.
-            Binary.WriteString(binaryWriter, m_zDeviceName, 32);
-            Binary.WriteString(binaryWriter, m_zDeviceComment, 32);
+            Binary.WriteString(binaryWriter, m_zDeviceName, DEVICE_NAME_LENGTH);
+            Binary.WriteString(binaryWriter, m_zDeviceComment, DEVICE_COMMENT_LENGTH);
             binaryWriter.Write(m_iFrequency);
             binaryWriter.Write(m_iStart);
             binaryWriter.Write(m_iAmplitude);
@@ -390,10 +390,10 @@ namespace QUAMERA.HMES.Devices.Generators.Shape
                 m_eDeviceGroup = eDeviceGroup;
 
                 // Cut to 32 characters to fit the file block string field.
-                m_zDeviceName = zValues[i].Length > 32 ? zValues[i].Substring(0, 32) : zValues[i];
+                m_zDeviceName = zValues[i].Length > DEVICE_NAME_LENGTH ? zValues[i].Substring(0, DEVICE_NAME_LENGTH) : zValues[i];
                 i++;
 
-                m_zDeviceComment = zValues[i].Length > 32 ? zValues[i].Substring(0, 32) : zValues[i];
+                m_zDeviceComment = zValues[i].Length > DEVICE_COMMENT_LENGTH ? zValues[i].Substring(0, DEVICE_COMMENT_LENGTH) : zValues[i];
                 i++;
 
                 // Settings are assigned one by one. A later failure still ends in Default, which
