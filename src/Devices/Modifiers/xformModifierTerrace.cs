@@ -1708,9 +1708,9 @@ Resources.zFormModifierTerrace_Preset_Divider + "        ",
             float fStart, fHeight;
             int iStrength;
 
-            RandomNumber number = new RandomNumber();
+            RandomNumber cRandomNumber = new RandomNumber();
 
-            iCount = number.GetNumber(0, 1);
+            iCount = cRandomNumber.GetNumber(0, 1);
             m_cTerraceDeviceLocal.RangeMode = (QUAMERA.HMES.Modifier.Terrace.ERangeMode)iCount;
 
             m_nDoBlockEvents = true;
@@ -1721,11 +1721,11 @@ Resources.zFormModifierTerrace_Preset_Divider + "        ",
             // least 25 rows.
             for (i = 0; i < 25; i++)
             {
-                nIsActive = number.GetBoolean();
-                iShape = number.GetNumber(0, 2);
-                fStart = (float)number.GetNumber(0, 100.0);
-                fHeight = (float)number.GetNumber(0, 100.0);
-                iStrength = number.GetNumber(0, 100);
+                nIsActive = cRandomNumber.GetBoolean();
+                iShape = cRandomNumber.GetNumber(0, 2);
+                fStart = (float)cRandomNumber.GetNumber(0, 100.0);
+                fHeight = (float)cRandomNumber.GetNumber(0, 100.0);
+                iStrength = cRandomNumber.GetNumber(0, 100);
 
                 m_cTerraceDeviceLocal.TerraceList[i].IsActive = nIsActive;
                 // The shape index is cast straight to the enum, so it has to stay within the

@@ -353,18 +353,18 @@ namespace QUAMERA.HMES.Devices.Generators.Filled
             int minimum_y = 0;
             int maximum_y = m_cQuadrilateralDeviceSource.Datamap.Length - 1;
 
-            RandomNumber rn = new RandomNumber();
-            m_cQuadrilateralDeviceLocal.X0 = rn.GetNumber(minimum_x, maximum_x);
-            m_cQuadrilateralDeviceLocal.Y0 = rn.GetNumber(minimum_y, maximum_y);
-            m_cQuadrilateralDeviceLocal.X1 = rn.GetNumber(minimum_x, maximum_x);
-            m_cQuadrilateralDeviceLocal.Y1 = rn.GetNumber(minimum_y, maximum_y);
-            m_cQuadrilateralDeviceLocal.X2 = rn.GetNumber(minimum_x, maximum_x);
-            m_cQuadrilateralDeviceLocal.Y2 = rn.GetNumber(minimum_y, maximum_y);
-            m_cQuadrilateralDeviceLocal.X3 = rn.GetNumber(minimum_x, maximum_x);
-            m_cQuadrilateralDeviceLocal.Y3 = rn.GetNumber(minimum_y, maximum_y);
+            RandomNumber cRandomNumber = new RandomNumber();
+            m_cQuadrilateralDeviceLocal.X0 = cRandomNumber.GetNumber(minimum_x, maximum_x);
+            m_cQuadrilateralDeviceLocal.Y0 = cRandomNumber.GetNumber(minimum_y, maximum_y);
+            m_cQuadrilateralDeviceLocal.X1 = cRandomNumber.GetNumber(minimum_x, maximum_x);
+            m_cQuadrilateralDeviceLocal.Y1 = cRandomNumber.GetNumber(minimum_y, maximum_y);
+            m_cQuadrilateralDeviceLocal.X2 = cRandomNumber.GetNumber(minimum_x, maximum_x);
+            m_cQuadrilateralDeviceLocal.Y2 = cRandomNumber.GetNumber(minimum_y, maximum_y);
+            m_cQuadrilateralDeviceLocal.X3 = cRandomNumber.GetNumber(minimum_x, maximum_x);
+            m_cQuadrilateralDeviceLocal.Y3 = cRandomNumber.GetNumber(minimum_y, maximum_y);
             // The fill value is drawn as a double in 0 to 100 and narrowed to float, keeping the
             // same range as the controls.
-            m_cQuadrilateralDeviceLocal.QuadrilateralValue = (float)rn.GetNumber(0d, 100d);
+            m_cQuadrilateralDeviceLocal.QuadrilateralValue = (float)cRandomNumber.GetNumber(0d, 100d);
             // This runs without the event guard, so each control write can trigger its own
             // ValueChanged and real-time preview requests; the pending flag folds those into at
             // most one extra build, and the explicit DrawPreview below queues the final one.

@@ -219,13 +219,13 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             // Uses the same bound as Load, so randomized width and pad always fit the range of the
             // controls.
             Int32 Max = m_cBorderDeviceSource.Datamap.SmallerDimension / 2;
-            RandomNumber RN = new RandomNumber();
+            RandomNumber cRandomNumber = new RandomNumber();
 
             // The random result is cast to Int32; the fractional part is dropped.
-            m_cBorderDeviceLocal.BorderWidth = RN.GetNumber(Min, Max);
-            m_cBorderDeviceLocal.EdgePad = RN.GetNumber(Min, Max);
-            m_cBorderDeviceLocal.StartValue = (Single)RN.GetNumber(0.0, 100.0);
-            m_cBorderDeviceLocal.EndValue = (Single)RN.GetNumber(0.0, 100.0);
+            m_cBorderDeviceLocal.BorderWidth = cRandomNumber.GetNumber(Min, Max);
+            m_cBorderDeviceLocal.EdgePad = cRandomNumber.GetNumber(Min, Max);
+            m_cBorderDeviceLocal.StartValue = (Single)cRandomNumber.GetNumber(0.0, 100.0);
+            m_cBorderDeviceLocal.EndValue = (Single)cRandomNumber.GetNumber(0.0, 100.0);
 
             // Events are blocked while the controls are filled, so their handlers do not write
             // truncated trackbar values back or start previews of their own.

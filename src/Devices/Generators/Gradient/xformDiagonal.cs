@@ -291,13 +291,13 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             int nMinimumLength = 0;
             int nMaximumLength = m_cDiagonalDeviceSource.Datamap.Length;
 
-            RandomNumber RandomNumber = new RandomNumber();
-            m_cDiagonalDeviceLocal.X = RandomNumber.GetNumber(nMinimumGridX, nMaximumGridX);
-            m_cDiagonalDeviceLocal.Y = RandomNumber.GetNumber(nMinimumGridY, nMaximumGridY);
-            m_cDiagonalDeviceLocal.Width = RandomNumber.GetNumber(nMinimumWidth, nMaximumWidth);
-            m_cDiagonalDeviceLocal.Length = RandomNumber.GetNumber(nMinimumLength, nMaximumLength);
-            m_cDiagonalDeviceLocal.StartValue = (float)RandomNumber.GetNumber(0.0, 100.0);
-            m_cDiagonalDeviceLocal.EndValue = (float)RandomNumber.GetNumber(0.0, 100.0);
+            RandomNumber cRandomNumber = new RandomNumber();
+            m_cDiagonalDeviceLocal.X = cRandomNumber.GetNumber(nMinimumGridX, nMaximumGridX);
+            m_cDiagonalDeviceLocal.Y = cRandomNumber.GetNumber(nMinimumGridY, nMaximumGridY);
+            m_cDiagonalDeviceLocal.Width = cRandomNumber.GetNumber(nMinimumWidth, nMaximumWidth);
+            m_cDiagonalDeviceLocal.Length = cRandomNumber.GetNumber(nMinimumLength, nMaximumLength);
+            m_cDiagonalDeviceLocal.StartValue = (float)cRandomNumber.GetNumber(0.0, 100.0);
+            m_cDiagonalDeviceLocal.EndValue = (float)cRandomNumber.GetNumber(0.0, 100.0);
 
             // Events are blocked while the controls are filled, so their handlers do not write
             // truncated trackbar values back or start previews of their own.

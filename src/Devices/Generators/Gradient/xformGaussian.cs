@@ -329,13 +329,13 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             int maxDiam =  m_cGaussianDeviceSource.Datamap.LargerDimension * 2;
 
             // Sigma, fill value and the fill-outside flag keep their current values.
-            RandomNumber rn = new RandomNumber();
+            RandomNumber cRandomNumber = new RandomNumber();
 
-            m_cGaussianDeviceLocal.X           = rn.GetNumber(minX, maxX);
-            m_cGaussianDeviceLocal.Y           = rn.GetNumber(minY, maxY);
-            m_cGaussianDeviceLocal.Diameter    = rn.GetNumber(0   , maxDiam);
-            m_cGaussianDeviceLocal.CenterValue = (float)rn.GetNumber(0.0, 100.0);
-            m_cGaussianDeviceLocal.EdgeValue   = (float)rn.GetNumber(0.0, 100.0);
+            m_cGaussianDeviceLocal.X           = cRandomNumber.GetNumber(minX, maxX);
+            m_cGaussianDeviceLocal.Y           = cRandomNumber.GetNumber(minY, maxY);
+            m_cGaussianDeviceLocal.Diameter    = cRandomNumber.GetNumber(0   , maxDiam);
+            m_cGaussianDeviceLocal.CenterValue = (float)cRandomNumber.GetNumber(0.0, 100.0);
+            m_cGaussianDeviceLocal.EdgeValue   = (float)cRandomNumber.GetNumber(0.0, 100.0);
 
             m_nDoBlockEvents = true;
             SetControlsToProperties();

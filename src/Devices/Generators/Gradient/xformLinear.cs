@@ -289,16 +289,16 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             int nMinL = MinLength;
             int nMaxL = m_cLinearDeviceSource.Datamap.Length;
 
-            RandomNumber nrnd = new RandomNumber();
-            m_cLinearDeviceLocal.X = nrnd.GetNumber(nMinX, nMaxX);
-            m_cLinearDeviceLocal.Y = nrnd.GetNumber(nMinY, nMaxY);
-            m_cLinearDeviceLocal.Width = nrnd.GetNumber(nMinW, nMaxW);
-            m_cLinearDeviceLocal.Length = nrnd.GetNumber(nMinL, nMaxL);
+            RandomNumber cRandomNumber = new RandomNumber();
+            m_cLinearDeviceLocal.X = cRandomNumber.GetNumber(nMinX, nMaxX);
+            m_cLinearDeviceLocal.Y = cRandomNumber.GetNumber(nMinY, nMaxY);
+            m_cLinearDeviceLocal.Width = cRandomNumber.GetNumber(nMinW, nMaxW);
+            m_cLinearDeviceLocal.Length = cRandomNumber.GetNumber(nMinL, nMaxL);
             // Angle, start and end values are drawn as doubles and narrowed to float, so they may
             // have fractions that the trackbars then truncate.
-            m_cLinearDeviceLocal.Degrees = (float)nrnd.GetNumber((double)MinDegrees, (double)MaxDegrees);
-            m_cLinearDeviceLocal.StartValue = (float)nrnd.GetNumber((double)MinSV, (double)MaxSV);
-            m_cLinearDeviceLocal.EndValue = (float)nrnd.GetNumber((double)MinEV, (double)MaxEV);
+            m_cLinearDeviceLocal.Degrees = (float)cRandomNumber.GetNumber((double)MinDegrees, (double)MaxDegrees);
+            m_cLinearDeviceLocal.StartValue = (float)cRandomNumber.GetNumber((double)MinSV, (double)MaxSV);
+            m_cLinearDeviceLocal.EndValue = (float)cRandomNumber.GetNumber((double)MinEV, (double)MaxEV);
 
             m_nDoBlockEvents = true;
             SetControlsToProperties();

@@ -220,15 +220,15 @@ namespace QUAMERA.HMES.Devices.Generators.Gradient
             int nMaximumY = +m_cRadialDeviceSource.Datamap.Length * 2;
             int nMaximumDiameter = m_cRadialDeviceSource.Datamap.LargerDimension * 2;
 
-            RandomNumber Random = new RandomNumber();
+            RandomNumber cRandomNumber = new RandomNumber();
 
-            m_cRadialDeviceLocal.X = Random.GetNumber(nMinimumX, nMaximumX);
-            m_cRadialDeviceLocal.Y = Random.GetNumber(nMinimumY, nMaximumY);
-            m_cRadialDeviceLocal.Diameter = Random.GetNumber(1, nMaximumDiameter);
+            m_cRadialDeviceLocal.X = cRandomNumber.GetNumber(nMinimumX, nMaximumX);
+            m_cRadialDeviceLocal.Y = cRandomNumber.GetNumber(nMinimumY, nMaximumY);
+            m_cRadialDeviceLocal.Diameter = cRandomNumber.GetNumber(1, nMaximumDiameter);
             // Only the centre and edge values are randomized. The fill value and the fill-outside
             // option keep their current settings.
-            m_cRadialDeviceLocal.CenterValue = (float)Random.GetNumber(0.0, 100.0);
-            m_cRadialDeviceLocal.EdgeValue = (float)Random.GetNumber(0.0, 100.0);
+            m_cRadialDeviceLocal.CenterValue = (float)cRandomNumber.GetNumber(0.0, 100.0);
+            m_cRadialDeviceLocal.EdgeValue = (float)cRandomNumber.GetNumber(0.0, 100.0);
 
             // Events are blocked while the controls are set, so their handlers do not write
             // truncated trackbar values back or start previews of their own.
