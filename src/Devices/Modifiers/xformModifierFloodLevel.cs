@@ -396,7 +396,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			double dGraphHeight = borderPanelShapeGraph.ClientSize.Height - 2;
 			double range = m_cFloodLevelDeviceSource.Datamap.Range;
 			double floodLevelValue = m_cFloodLevelDevice.FloodLevelValue;
-			_ = m_cFloodLevelDevice.FloodLevelShape;
 			int iStartX = 1;
 			int iStartY = 1;
 			// Position along the diagonal, measured from the top. For example, with a client width
