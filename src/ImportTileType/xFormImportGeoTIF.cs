@@ -116,7 +116,7 @@ internal class xFormImportGeoTIF : XtraForm
 		Cursor.Current = Cursors.AppStarting;
 		DevExpressx.XtraFormx.SetFixedDialogHelpProperties(this);
 		DevExpressx.XtraFormx.SetAcceptCancelButtons(this, simpleButtonClose, simpleButtonClose);
-		((Control)(object)labelControlAbout).Text = "Merge GeoTIFF tile files by their TiePoint geo-location.\r\nSelect the first tile file then choose Scan.\r\nChoose Merge to merge the tile files into a single heightmap.";
+		labelControlAbout.Text = "Merge GeoTIFF tile files by their TiePoint geo-location.\r\nSelect the first tile file then choose Scan.\r\nChoose Merge to merge the tile files into a single heightmap.";
 	}
 
 	private void xFormImportGeoTIF_Load(object sender, EventArgs e)
@@ -124,14 +124,14 @@ internal class xFormImportGeoTIF : XtraForm
 		DevExpressx.ComboBoxEditx.DisableTextEditor(comboBoxEditTiles);
 		m_listTilePropertyItems = new List<GridPropertyItem>();
 		DevExpressx.GridControlx.SetGridViewDefaultProperties(gridViewProperties);
-		((GridControl)(object)gridControlProperties).DataSource = m_listTilePropertyItems;
+		gridControlProperties.DataSource = m_listTilePropertyItems;
 		DevExpressx.GridControlx.SetColumnDefaultProperties(gridViewProperties);
 		// Column 0 holds Index, which is kept for identity and ordering but hidden from view.
 		DevExpressx.GridControlx.HideColumn(gridViewProperties, 0);
 		DevExpressx.GridControlx.SetGridViewReadOnlyNoCellFocus(gridViewProperties);
 		m_listSummaryPropertyItems = new List<GridPropertyItem>();
 		DevExpressx.GridControlx.SetGridViewDefaultProperties(gridViewSummary);
-		((GridControl)(object)gridControlSummary).DataSource = m_listSummaryPropertyItems;
+		gridControlSummary.DataSource = m_listSummaryPropertyItems;
 		DevExpressx.GridControlx.SetColumnDefaultProperties(gridViewSummary);
 		DevExpressx.GridControlx.HideColumn(gridViewSummary, 0);
 		DevExpressx.GridControlx.SetGridViewReadOnlyNoCellFocus(gridViewSummary);
@@ -158,7 +158,7 @@ internal class xFormImportGeoTIF : XtraForm
 			if (fileInfo.Length == 0)
 			{
 				m_zTilePathspec = null;
-				((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+				buttonEditBrowse.Text = m_zTilePathspec;
 				MessageBoxx.Exclamation(Resources.z_Error_FileLengthIsZero);
 				return;
 			}
@@ -169,12 +169,12 @@ internal class xFormImportGeoTIF : XtraForm
 				// Only the folder of the chosen file is kept, because the scan reads every tile in
 				// that folder.
 				m_zTilePathspec = Path.GetDirectoryName(xtraOpenFileDialog.FileName);
-				((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+				buttonEditBrowse.Text = m_zTilePathspec;
 			}
 			else
 			{
 				m_zTilePathspec = null;
-				((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+				buttonEditBrowse.Text = m_zTilePathspec;
 				MessageBoxx.Exclamation(Resources.zFileDialogx_MsgBox_UnsupportedHeightmapFormat);
 			}
 		}
@@ -182,14 +182,14 @@ internal class xFormImportGeoTIF : XtraForm
 		{
 			// Cancelling the dialog clears the folder, so a later Scan does nothing.
 			m_zTilePathspec = null;
-			((Control)(object)buttonEditBrowse).Text = m_zTilePathspec;
+			buttonEditBrowse.Text = m_zTilePathspec;
 		}
 	}
 
 	private void simpleButtonClose_Click(object sender, EventArgs e)
 	{
-		((Form)(object)this).DialogResult = System.Windows.Forms.DialogResult.OK;
-		((Form)this).Close();
+		this.DialogResult = System.Windows.Forms.DialogResult.OK;
+		this.Close();
 	}
 
 	private void simpleButtonScan_Click(object sender, EventArgs e)
@@ -203,8 +203,8 @@ internal class xFormImportGeoTIF : XtraForm
 			// second click can start a scan or merge partway through.
 			SetInterfaceEnabled(nEnabled: false);
 			progressBarControlProgress.Position = 0;
-			((Control)(object)labelControlStatus).Text = "Scanning ...";
-			((Control)(object)labelControlStatus).Update();
+			labelControlStatus.Text = "Scanning ...";
+			labelControlStatus.Update();
 			// The order matters: file list, then per-tile properties, then validation, then
 			// bounds, then offsets. Each step reads what the one before it stored in the mosaic.
 			m_cMosaic.GetTIFTileFilespecs(m_zTilePathspec);
@@ -214,7 +214,7 @@ internal class xFormImportGeoTIF : XtraForm
 			m_cMosaic.CalculateTIFTileOffsets();
 			SetComboBoxEditTiles();
 			GetSummary();
-			((Control)(object)labelControlStatus).Text = "Scan Complete";
+			labelControlStatus.Text = "Scan Complete";
 			SetInterfaceEnabled(nEnabled: true);
 			m_nScanSuccess = true;
 		}
@@ -227,8 +227,8 @@ internal class xFormImportGeoTIF : XtraForm
 		if (!string.IsNullOrEmpty(m_zTilePathspec) && m_nScanSuccess)
 		{
 			SetInterfaceEnabled(nEnabled: false);
-			((Control)(object)labelControlStatus).Text = "Merging ...";
-			((Control)(object)labelControlStatus).Update();
+			labelControlStatus.Text = "Merging ...";
+			labelControlStatus.Update();
 			// The merge steps run in order. The datamap is allocated from the scanned size, tiles
 			// are copied in with progress reports, then it is finalized before the summary reads
 			// its low and high values. A tile that cannot be read leaves the stack as it was.
@@ -240,7 +240,7 @@ internal class xFormImportGeoTIF : XtraForm
 			// The summary is rebuilt here so it shows the datamap low and high that only exist
 			// after the merge.
 			GetSummary();
-			((Control)(object)labelControlStatus).Text = "Merge Complete";
+			labelControlStatus.Text = "Merge Complete";
 			SetInterfaceEnabled(nEnabled: true);
 		}
 	}
@@ -254,47 +254,47 @@ internal class xFormImportGeoTIF : XtraForm
 
 	private void simpleButtonClose_HelpRequested(object sender, HelpEventArgs hlpevent)
 	{
-		Help.ShowPopup((Control)(object)simpleButtonClose, Resources.zForm_ContextHelp_ButtonClose, Cursor.Position);
+		Help.ShowPopup(simpleButtonClose, Resources.zForm_ContextHelp_ButtonClose, Cursor.Position);
 	}
 
 	private void simpleButtonScan_HelpRequested(object sender, HelpEventArgs hlpevent)
 	{
-		Help.ShowPopup((Control)(object)simpleButtonClose, "Scan the Tile Filespecs.", Cursor.Position);
+		Help.ShowPopup(simpleButtonClose, "Scan the Tile Filespecs.", Cursor.Position);
 	}
 
 	private void simpleButtonMerge_HelpRequested(object sender, HelpEventArgs hlpevent)
 	{
-		Help.ShowPopup((Control)(object)simpleButtonClose, "Merge the Tiles.", Cursor.Position);
+		Help.ShowPopup(simpleButtonClose, "Merge the Tiles.", Cursor.Position);
 	}
 
 	private void buttonEditBrowse_HelpRequested(object sender, HelpEventArgs hlpevent)
 	{
-		Help.ShowPopup((Control)(object)simpleButtonClose, "Browse for the tile files.", Cursor.Position);
+		Help.ShowPopup(simpleButtonClose, "Browse for the tile files.", Cursor.Position);
 	}
 
 	private void comboBoxEditTiles_HelpRequested(object sender, HelpEventArgs hlpevent)
 	{
-		Help.ShowPopup((Control)(object)simpleButtonClose, "Select a tile file to View its properties.", Cursor.Position);
+		Help.ShowPopup(simpleButtonClose, "Select a tile file to View its properties.", Cursor.Position);
 	}
 
 	private void SetInterfaceEnabled(bool nEnabled)
 	{
-		((Control)(object)buttonEditBrowse).Enabled = nEnabled;
-		((Control)(object)buttonEditBrowse).Update();
-		((Control)(object)comboBoxEditTiles).Enabled = nEnabled;
-		((Control)(object)comboBoxEditTiles).Update();
-		((Control)(object)simpleButtonClose).Enabled = nEnabled;
-		((Control)(object)simpleButtonClose).Update();
-		((Control)(object)simpleButtonScan).Enabled = nEnabled;
-		((Control)(object)simpleButtonScan).Update();
-		((Control)(object)simpleButtonMerge).Enabled = nEnabled;
-		((Control)(object)simpleButtonMerge).Update();
+		buttonEditBrowse.Enabled = nEnabled;
+		buttonEditBrowse.Update();
+		comboBoxEditTiles.Enabled = nEnabled;
+		comboBoxEditTiles.Update();
+		simpleButtonClose.Enabled = nEnabled;
+		simpleButtonClose.Update();
+		simpleButtonScan.Enabled = nEnabled;
+		simpleButtonScan.Update();
+		simpleButtonMerge.Enabled = nEnabled;
+		simpleButtonMerge.Update();
 	}
 
 	private void UpdateProgress(int iProgress)
 	{
 		progressBarControlProgress.Position = iProgress;
-		((Control)(object)progressBarControlProgress).Update();
+		progressBarControlProgress.Update();
 	}
 
 	private void SetComboBoxEditTiles()
@@ -310,7 +310,7 @@ internal class xFormImportGeoTIF : XtraForm
 		{
 			// The three-digit prefix is the array position, so 7 shows as 007. It keeps the list
 			// order matching the index passed to GetTileProperties.
-			comboBoxEditTiles.Properties.Items.Add((object)Stringx.JoinWithDash(i.ToString("D3"), m_cMosaic.TIFFilespecs[i]));
+			comboBoxEditTiles.Properties.Items.Add(Stringx.JoinWithDash(i.ToString("D3"), m_cMosaic.TIFFilespecs[i]));
 		}
 	}
 
@@ -318,7 +318,7 @@ internal class xFormImportGeoTIF : XtraForm
 	{
 		GeoTIFMosaic.TIFTile tIFTile = m_cMosaic.GetTIFTile(iIndex);
 		m_listTilePropertyItems.Clear();
-		((ColumnView)gridViewProperties).BeginDataUpdate();
+		gridViewProperties.BeginDataUpdate();
 		// Index gives each row's position and its identity, since Equals and GetHashCode use Index
 		// alone. It starts at 0 and goes up once per row.
 		int num = 0;
@@ -434,13 +434,13 @@ internal class xFormImportGeoTIF : XtraForm
 			Property = "Skip Tile",
 			Value = value
 		});
-		((ColumnView)gridViewProperties).EndDataUpdate();
+		gridViewProperties.EndDataUpdate();
 	}
 
 	private void GetSummary()
 	{
 		m_listSummaryPropertyItems.Clear();
-		((ColumnView)gridViewSummary).BeginDataUpdate();
+		gridViewSummary.BeginDataUpdate();
 		int num = 0;
 		string value = Convert.ToString(m_cMosaic.TIFTileListCount);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
@@ -505,7 +505,7 @@ internal class xFormImportGeoTIF : XtraForm
 			Property = "Datamap High",
 			Value = value
 		});
-		((ColumnView)gridViewSummary).EndDataUpdate();
+		gridViewSummary.EndDataUpdate();
 	}
 
 	private void SetTerrainProperties()
@@ -543,137 +543,137 @@ internal class xFormImportGeoTIF : XtraForm
 		gridViewSummary = new GridView();
 		labelControlStatus = new LabelControl();
 		progressBarControlProgress = new ProgressBarControl();
-		((ISupportInitialize)(object)buttonEditBrowse.Properties).BeginInit();
-		((ISupportInitialize)(object)gridControlProperties).BeginInit();
+		((ISupportInitialize)buttonEditBrowse.Properties).BeginInit();
+		((ISupportInitialize)gridControlProperties).BeginInit();
 		((ISupportInitialize)gridViewProperties).BeginInit();
-		((ISupportInitialize)(object)comboBoxEditTiles.Properties).BeginInit();
-		((ISupportInitialize)(object)gridControlSummary).BeginInit();
+		((ISupportInitialize)comboBoxEditTiles.Properties).BeginInit();
+		((ISupportInitialize)gridControlSummary).BeginInit();
 		((ISupportInitialize)gridViewSummary).BeginInit();
-		((ISupportInitialize)(object)progressBarControlProgress.Properties).BeginInit();
-		((Control)(object)this).SuspendLayout();
-		((Control)(object)simpleButtonClose).Location = new System.Drawing.Point(551, 12);
-		((Control)(object)simpleButtonClose).Margin = new Padding(15, 3, 3, 3);
-		((Control)(object)simpleButtonClose).Name = "simpleButtonClose";
-		((Control)(object)simpleButtonClose).Size = new System.Drawing.Size(75, 23);
-		((Control)(object)simpleButtonClose).TabIndex = 0;
-		((Control)(object)simpleButtonClose).Text = "Close";
+		((ISupportInitialize)progressBarControlProgress.Properties).BeginInit();
+		this.SuspendLayout();
+		simpleButtonClose.Location = new System.Drawing.Point(551, 12);
+		simpleButtonClose.Margin = new Padding(15, 3, 3, 3);
+		simpleButtonClose.Name = "simpleButtonClose";
+		simpleButtonClose.Size = new System.Drawing.Size(75, 23);
+		simpleButtonClose.TabIndex = 0;
+		simpleButtonClose.Text = "Close";
 		simpleButtonClose.Click += simpleButtonClose_Click;
-		((Control)(object)simpleButtonClose).HelpRequested += simpleButtonClose_HelpRequested;
+		simpleButtonClose.HelpRequested += simpleButtonClose_HelpRequested;
 		labelControlAbout.Appearance.Options.UseTextOptions = true;
 		labelControlAbout.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
 		labelControlAbout.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
 		labelControlAbout.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)(object)labelControlAbout).Location = new System.Drawing.Point(18, 12);
-		((Control)(object)labelControlAbout).Margin = new Padding(9, 3, 3, 3);
-		((Control)(object)labelControlAbout).Name = "labelControlAbout";
-		((Control)(object)labelControlAbout).Size = new System.Drawing.Size(500, 50);
-		((Control)(object)labelControlAbout).TabIndex = 1;
-		((Control)(object)labelControlAbout).Text = "Steps";
+		labelControlAbout.Location = new System.Drawing.Point(18, 12);
+		labelControlAbout.Margin = new Padding(9, 3, 3, 3);
+		labelControlAbout.Name = "labelControlAbout";
+		labelControlAbout.Size = new System.Drawing.Size(500, 50);
+		labelControlAbout.TabIndex = 1;
+		labelControlAbout.Text = "Steps";
 		buttonEditBrowse.EditValue = "";
-		((Control)(object)buttonEditBrowse).Location = new System.Drawing.Point(114, 68);
-		((Control)(object)buttonEditBrowse).Name = "buttonEditBrowse";
+		buttonEditBrowse.Location = new System.Drawing.Point(114, 68);
+		buttonEditBrowse.Name = "buttonEditBrowse";
 		buttonEditBrowse.Properties.Buttons.AddRange(new EditorButton[1]
 		{
 			new EditorButton()
 		});
-		((Control)(object)buttonEditBrowse).Size = new System.Drawing.Size(404, 20);
-		((Control)(object)buttonEditBrowse).TabIndex = 3;
+		buttonEditBrowse.Size = new System.Drawing.Size(404, 20);
+		buttonEditBrowse.TabIndex = 3;
 		buttonEditBrowse.ButtonClick += buttonEditBrowse_ButtonClick;
-		((Control)(object)buttonEditBrowse).HelpRequested += buttonEditBrowse_HelpRequested;
+		buttonEditBrowse.HelpRequested += buttonEditBrowse_HelpRequested;
 		labelControlTiles.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)(object)labelControlTiles).Location = new System.Drawing.Point(18, 70);
-		((Control)(object)labelControlTiles).Name = "labelControlTiles";
-		((Control)(object)labelControlTiles).Size = new System.Drawing.Size(70, 15);
-		((Control)(object)labelControlTiles).TabIndex = 2;
-		((Control)(object)labelControlTiles).Text = "Tiles Folder:";
-		((Control)(object)simpleButtonScan).Location = new System.Drawing.Point(551, 66);
-		((Control)(object)simpleButtonScan).Name = "simpleButtonScan";
-		((Control)(object)simpleButtonScan).Size = new System.Drawing.Size(75, 23);
-		((Control)(object)simpleButtonScan).TabIndex = 4;
-		((Control)(object)simpleButtonScan).Text = "Scan";
+		labelControlTiles.Location = new System.Drawing.Point(18, 70);
+		labelControlTiles.Name = "labelControlTiles";
+		labelControlTiles.Size = new System.Drawing.Size(70, 15);
+		labelControlTiles.TabIndex = 2;
+		labelControlTiles.Text = "Tiles Folder:";
+		simpleButtonScan.Location = new System.Drawing.Point(551, 66);
+		simpleButtonScan.Name = "simpleButtonScan";
+		simpleButtonScan.Size = new System.Drawing.Size(75, 23);
+		simpleButtonScan.TabIndex = 4;
+		simpleButtonScan.Text = "Scan";
 		simpleButtonScan.Click += simpleButtonScan_Click;
-		((Control)(object)simpleButtonScan).HelpRequested += simpleButtonScan_HelpRequested;
-		((Control)(object)simpleButtonMerge).Location = new System.Drawing.Point(551, 95);
-		((Control)(object)simpleButtonMerge).Name = "simpleButtonMerge";
-		((Control)(object)simpleButtonMerge).Size = new System.Drawing.Size(75, 23);
-		((Control)(object)simpleButtonMerge).TabIndex = 5;
-		((Control)(object)simpleButtonMerge).Text = "Merge";
+		simpleButtonScan.HelpRequested += simpleButtonScan_HelpRequested;
+		simpleButtonMerge.Location = new System.Drawing.Point(551, 95);
+		simpleButtonMerge.Name = "simpleButtonMerge";
+		simpleButtonMerge.Size = new System.Drawing.Size(75, 23);
+		simpleButtonMerge.TabIndex = 5;
+		simpleButtonMerge.Text = "Merge";
 		simpleButtonMerge.Click += simpleButtonMerge_Click;
-		((Control)(object)simpleButtonMerge).HelpRequested += simpleButtonMerge_HelpRequested;
+		simpleButtonMerge.HelpRequested += simpleButtonMerge_HelpRequested;
 		labelControlTileProperties.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)(object)labelControlTileProperties).Location = new System.Drawing.Point(18, 99);
-		((Control)(object)labelControlTileProperties).Name = "labelControlTileProperties";
-		((Control)(object)labelControlTileProperties).Size = new System.Drawing.Size(90, 15);
-		((Control)(object)labelControlTileProperties).TabIndex = 6;
-		((Control)(object)labelControlTileProperties).Text = "Tile Properties";
-		((Control)(object)gridControlProperties).Location = new System.Drawing.Point(18, 123);
+		labelControlTileProperties.Location = new System.Drawing.Point(18, 99);
+		labelControlTileProperties.Name = "labelControlTileProperties";
+		labelControlTileProperties.Size = new System.Drawing.Size(90, 15);
+		labelControlTileProperties.TabIndex = 6;
+		labelControlTileProperties.Text = "Tile Properties";
+		gridControlProperties.Location = new System.Drawing.Point(18, 123);
 		gridControlProperties.MainView = gridViewProperties;
-		((Control)(object)gridControlProperties).Name = "gridControlProperties";
-		((Control)(object)gridControlProperties).Size = new System.Drawing.Size(500, 200);
-		((Control)(object)gridControlProperties).TabIndex = 8;
+		gridControlProperties.Name = "gridControlProperties";
+		gridControlProperties.Size = new System.Drawing.Size(500, 200);
+		gridControlProperties.TabIndex = 8;
 		gridControlProperties.ViewCollection.AddRange(new BaseView[1] { gridViewProperties });
 		gridViewProperties.GridControl = gridControlProperties;
-		((ColumnView)gridViewProperties).Name = "gridViewProperties";
-		((Control)(object)comboBoxEditTiles).Location = new System.Drawing.Point(114, 97);
-		((Control)(object)comboBoxEditTiles).Name = "comboBoxEditTiles";
-		((RepositoryItemButtonEdit)comboBoxEditTiles.Properties).Buttons.AddRange(new EditorButton[1]
+		gridViewProperties.Name = "gridViewProperties";
+		comboBoxEditTiles.Location = new System.Drawing.Point(114, 97);
+		comboBoxEditTiles.Name = "comboBoxEditTiles";
+		comboBoxEditTiles.Properties.Buttons.AddRange(new EditorButton[1]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((Control)(object)comboBoxEditTiles).Size = new System.Drawing.Size(404, 20);
-		((Control)(object)comboBoxEditTiles).TabIndex = 7;
+		comboBoxEditTiles.Size = new System.Drawing.Size(404, 20);
+		comboBoxEditTiles.TabIndex = 7;
 		comboBoxEditTiles.SelectedIndexChanged += comboBoxEditTiles_SelectedIndexChanged;
-		((Control)(object)comboBoxEditTiles).HelpRequested += comboBoxEditTiles_HelpRequested;
+		comboBoxEditTiles.HelpRequested += comboBoxEditTiles_HelpRequested;
 		labelControlSummary.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)(object)labelControlSummary).Location = new System.Drawing.Point(18, 332);
-		((Control)(object)labelControlSummary).Name = "labelControlSummary";
-		((Control)(object)labelControlSummary).Size = new System.Drawing.Size(90, 15);
-		((Control)(object)labelControlSummary).TabIndex = 9;
-		((Control)(object)labelControlSummary).Text = "Summary";
-		((Control)(object)gridControlSummary).Location = new System.Drawing.Point(18, 353);
+		labelControlSummary.Location = new System.Drawing.Point(18, 332);
+		labelControlSummary.Name = "labelControlSummary";
+		labelControlSummary.Size = new System.Drawing.Size(90, 15);
+		labelControlSummary.TabIndex = 9;
+		labelControlSummary.Text = "Summary";
+		gridControlSummary.Location = new System.Drawing.Point(18, 353);
 		gridControlSummary.MainView = gridViewSummary;
-		((Control)(object)gridControlSummary).Name = "gridControlSummary";
-		((Control)(object)gridControlSummary).Size = new System.Drawing.Size(500, 200);
-		((Control)(object)gridControlSummary).TabIndex = 10;
+		gridControlSummary.Name = "gridControlSummary";
+		gridControlSummary.Size = new System.Drawing.Size(500, 200);
+		gridControlSummary.TabIndex = 10;
 		gridControlSummary.ViewCollection.AddRange(new BaseView[1] { gridViewSummary });
 		gridViewSummary.GridControl = gridControlSummary;
-		((ColumnView)gridViewSummary).Name = "gridViewSummary";
+		gridViewSummary.Name = "gridViewSummary";
 		labelControlStatus.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)(object)labelControlStatus).Location = new System.Drawing.Point(551, 148);
-		((Control)(object)labelControlStatus).Name = "labelControlStatus";
-		((Control)(object)labelControlStatus).Size = new System.Drawing.Size(80, 15);
-		((Control)(object)labelControlStatus).TabIndex = 12;
-		((Control)(object)progressBarControlProgress).Location = new System.Drawing.Point(551, 124);
-		((Control)(object)progressBarControlProgress).Name = "progressBarControlProgress";
-		((Control)(object)progressBarControlProgress).Size = new System.Drawing.Size(75, 18);
-		((Control)(object)progressBarControlProgress).TabIndex = 11;
+		labelControlStatus.Location = new System.Drawing.Point(551, 148);
+		labelControlStatus.Name = "labelControlStatus";
+		labelControlStatus.Size = new System.Drawing.Size(80, 15);
+		labelControlStatus.TabIndex = 12;
+		progressBarControlProgress.Location = new System.Drawing.Point(551, 124);
+		progressBarControlProgress.Name = "progressBarControlProgress";
+		progressBarControlProgress.Size = new System.Drawing.Size(75, 18);
+		progressBarControlProgress.TabIndex = 11;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
-		((Form)this).ClientSize = new System.Drawing.Size(638, 568);
-		((Control)(object)this).Controls.Add((Control)(object)progressBarControlProgress);
-		((Control)(object)this).Controls.Add((Control)(object)labelControlStatus);
-		((Control)(object)this).Controls.Add((Control)(object)gridControlSummary);
-		((Control)(object)this).Controls.Add((Control)(object)labelControlSummary);
-		((Control)(object)this).Controls.Add((Control)(object)comboBoxEditTiles);
-		((Control)(object)this).Controls.Add((Control)(object)gridControlProperties);
-		((Control)(object)this).Controls.Add((Control)(object)labelControlTileProperties);
-		((Control)(object)this).Controls.Add((Control)(object)simpleButtonMerge);
-		((Control)(object)this).Controls.Add((Control)(object)simpleButtonScan);
-		((Control)(object)this).Controls.Add((Control)(object)labelControlTiles);
-		((Control)(object)this).Controls.Add((Control)(object)buttonEditBrowse);
-		((Control)(object)this).Controls.Add((Control)(object)labelControlAbout);
-		((Control)(object)this).Controls.Add((Control)(object)simpleButtonClose);
-		((Form)this).Name = "xFormImportGeoTIF";
-		((Form)this).Text = "Import GeoTIF Tiles";
-		((Form)this).Load += xFormImportGeoTIF_Load;
-		((Form)this).Shown += xFormImportGeoTIF_Shown;
-		((ISupportInitialize)(object)buttonEditBrowse.Properties).EndInit();
-		((ISupportInitialize)(object)gridControlProperties).EndInit();
+		this.ClientSize = new System.Drawing.Size(638, 568);
+		this.Controls.Add(progressBarControlProgress);
+		this.Controls.Add(labelControlStatus);
+		this.Controls.Add(gridControlSummary);
+		this.Controls.Add(labelControlSummary);
+		this.Controls.Add(comboBoxEditTiles);
+		this.Controls.Add(gridControlProperties);
+		this.Controls.Add(labelControlTileProperties);
+		this.Controls.Add(simpleButtonMerge);
+		this.Controls.Add(simpleButtonScan);
+		this.Controls.Add(labelControlTiles);
+		this.Controls.Add(buttonEditBrowse);
+		this.Controls.Add(labelControlAbout);
+		this.Controls.Add(simpleButtonClose);
+		this.Name = "xFormImportGeoTIF";
+		this.Text = "Import GeoTIF Tiles";
+		this.Load += xFormImportGeoTIF_Load;
+		this.Shown += xFormImportGeoTIF_Shown;
+		((ISupportInitialize)buttonEditBrowse.Properties).EndInit();
+		((ISupportInitialize)gridControlProperties).EndInit();
 		((ISupportInitialize)gridViewProperties).EndInit();
-		((ISupportInitialize)(object)comboBoxEditTiles.Properties).EndInit();
-		((ISupportInitialize)(object)gridControlSummary).EndInit();
+		((ISupportInitialize)comboBoxEditTiles.Properties).EndInit();
+		((ISupportInitialize)gridControlSummary).EndInit();
 		((ISupportInitialize)gridViewSummary).EndInit();
-		((ISupportInitialize)(object)progressBarControlProgress.Properties).EndInit();
-		((Control)(object)this).ResumeLayout(false);
+		((ISupportInitialize)progressBarControlProgress.Properties).EndInit();
+		this.ResumeLayout(false);
 	}
 }

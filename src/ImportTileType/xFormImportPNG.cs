@@ -85,8 +85,8 @@ internal class xFormImportPNG : XtraForm
         XtraFormx.SetFixedDialogHelpProperties(this);
         // Close serves as both accept and cancel, so Enter and Escape both close the dialog.
         XtraFormx.SetAcceptCancelButtons(this, simpleButtonClose, simpleButtonClose);
-        ((Control)(object)labelControlAbout).Text = "Stitch PNG Filename_X0_Y0.png through Filename_X99_Y99.png.\r\nSelect the first tile file then choose Scan (Scan is automatic if you browse).\r\nChoose Merge to stitch the tiles into a single heightmap.";
-        ((Control)(object)labelControlImageAPI).Text = global::QUAMERA.HMES.Properties.Resources.zFormExportImportPNG_ImageAPI_WIC;
+        labelControlAbout.Text = "Stitch PNG Filename_X0_Y0.png through Filename_X99_Y99.png.\r\nSelect the first tile file then choose Scan (Scan is automatic if you browse).\r\nChoose Merge to stitch the tiles into a single heightmap.";
+        labelControlImageAPI.Text = global::QUAMERA.HMES.Properties.Resources.zFormExportImportPNG_ImageAPI_WIC;
     }
 
     private void xFormMergePng_Shown(object sender, EventArgs e)
@@ -97,13 +97,13 @@ internal class xFormImportPNG : XtraForm
     private void buttonEditBrowse_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
         using XtraOpenFileDialog xtraOpenFileDialog = new XtraOpenFileDialog();
-        ((FileDialogBase)(object)xtraOpenFileDialog).Filter = global::QUAMERA.HMES.Properties.Resources.z_FileFilter_PNG;
-        ((FileDialogBase)(object)xtraOpenFileDialog).FilterIndex = 1;
-        ((FileDialogBase)(object)xtraOpenFileDialog).InitialDirectory = QUAMERA.HMES.Settings.File.CurrentImageFolder;
+        xtraOpenFileDialog.Filter = global::QUAMERA.HMES.Properties.Resources.z_FileFilter_PNG;
+        xtraOpenFileDialog.FilterIndex = 1;
+        xtraOpenFileDialog.InitialDirectory = QUAMERA.HMES.Settings.File.CurrentImageFolder;
         xtraOpenFileDialog.Title = "Browse for PNG Tiles";
-        if (((CommonDialog)(object)xtraOpenFileDialog).ShowDialog() == DialogResult.OK)
+        if (((CommonDialog)xtraOpenFileDialog).ShowDialog() == DialogResult.OK)
         {
-            FileInfo fileInfo = new FileInfo(((FileDialogBase)(object)xtraOpenFileDialog).FileName);
+            FileInfo fileInfo = new FileInfo(xtraOpenFileDialog.FileName);
             QUAMERA.HMES.Settings.File.CurrentImageFolder = fileInfo.DirectoryName;
             // An empty file is rejected before the extension check. The previous file spec is kept
             // in that case.
@@ -115,8 +115,8 @@ internal class xFormImportPNG : XtraForm
             // The extension is compared in lowercase, so ".PNG" is accepted too.
             if (fileInfo.Extension.ToLower() == ".png")
             {
-                m_zFilespec = ((FileDialogBase)(object)xtraOpenFileDialog).FileName;
-                ((Control)(object)buttonEditBrowse).Text = m_zFilespec;
+                m_zFilespec = xtraOpenFileDialog.FileName;
+                buttonEditBrowse.Text = m_zFilespec;
                 ScanTiles();
                 return;
             }
@@ -157,22 +157,22 @@ internal class xFormImportPNG : XtraForm
 
     private void buttonEditBrowse_HelpRequested(object sender, HelpEventArgs hlpevent)
     {
-        Help.ShowPopup((Control)(object)buttonEditBrowse, "Browse for the tile files.", Control.MousePosition);
+        Help.ShowPopup(buttonEditBrowse, "Browse for the tile files.", Control.MousePosition);
     }
 
     private void simpleButtonClose_HelpRequested(object sender, HelpEventArgs hlpevent)
     {
-        Help.ShowPopup((Control)(object)simpleButtonClose, "Close the dialog.", Control.MousePosition);
+        Help.ShowPopup(simpleButtonClose, "Close the dialog.", Control.MousePosition);
     }
 
     private void simpleButtonScan_HelpRequested(object sender, HelpEventArgs hlpevent)
     {
-        Help.ShowPopup((Control)(object)simpleButtonScan, "Scan the tile file properties.", Control.MousePosition);
+        Help.ShowPopup(simpleButtonScan, "Scan the tile file properties.", Control.MousePosition);
     }
 
     private void simpleButtonMerge_HelpRequested(object sender, HelpEventArgs hlpevent)
     {
-        Help.ShowPopup((Control)(object)simpleButtonMerge, "Merge the tile files.", Control.MousePosition);
+        Help.ShowPopup(simpleButtonMerge, "Merge the tile files.", Control.MousePosition);
     }
 
     /// <summary>
@@ -262,25 +262,25 @@ internal class xFormImportPNG : XtraForm
                     }
                 }
             }
-            ((Control)(object)labelControlFilespecValue).Text = QUAMERA.HMES.FileSystem.FileName.GetFileName(m_zFilespec);
-            ((Control)(object)labelControlStatisticsValue).Text = m_iWidth + " × " + m_iLength;
-            ((Control)(object)labelControlTileXCountValue).Text = (m_iTileSetXCount + 1).ToString();
-            ((Control)(object)labelControlTileYCountValue).Text = (m_iTileSetYCount + 1).ToString();
-            ((Control)(object)labelControlTotalTilesValue).Text = ((m_iTileSetXCount + 1) * (m_iTileSetYCount + 1)).ToString();
-            ((Control)(object)labelControlTotalXSizeValue).Text = (m_iWidth * (m_iTileSetXCount + 1)).ToString();
-            ((Control)(object)labelControlTotalYSizeValue).Text = (m_iLength * (m_iTileSetYCount + 1)).ToString();
+            labelControlFilespecValue.Text = QUAMERA.HMES.FileSystem.FileName.GetFileName(m_zFilespec);
+            labelControlStatisticsValue.Text = m_iWidth + " × " + m_iLength;
+            labelControlTileXCountValue.Text = (m_iTileSetXCount + 1).ToString();
+            labelControlTileYCountValue.Text = (m_iTileSetYCount + 1).ToString();
+            labelControlTotalTilesValue.Text = ((m_iTileSetXCount + 1) * (m_iTileSetYCount + 1)).ToString();
+            labelControlTotalXSizeValue.Text = (m_iWidth * (m_iTileSetXCount + 1)).ToString();
+            labelControlTotalYSizeValue.Text = (m_iLength * (m_iTileSetYCount + 1)).ToString();
         }
         catch
         {
             m_zFilespec = null;
             ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_File_Error_Open);
-            ((Control)(object)labelControlFilespecValue).Text = "";
-            ((Control)(object)labelControlStatisticsValue).Text = "";
-            ((Control)(object)labelControlTileXCountValue).Text = "";
-            ((Control)(object)labelControlTileYCountValue).Text = "";
-            ((Control)(object)labelControlTotalTilesValue).Text = "";
-            ((Control)(object)labelControlTotalXSizeValue).Text = "";
-            ((Control)(object)labelControlTotalYSizeValue).Text = "";
+            labelControlFilespecValue.Text = "";
+            labelControlStatisticsValue.Text = "";
+            labelControlTileXCountValue.Text = "";
+            labelControlTileYCountValue.Text = "";
+            labelControlTotalTilesValue.Text = "";
+            labelControlTotalXSizeValue.Text = "";
+            labelControlTotalYSizeValue.Text = "";
         }
     }
 
@@ -334,7 +334,7 @@ internal class xFormImportPNG : XtraForm
                 // The position counts tiles finished in row-major order. In a 4 × 3 grid the tile
                 // at x1, y2 is tile 2 × 4 + 1 + 1 = 10 of 12.
                 progressBarControl1.Position = i * (m_iTileSetXCount + 1) + j + 1;
-                ((Control)(object)progressBarControl1).Refresh();
+                progressBarControl1.Refresh();
             }
         }
         // Properties are recalculated only after every tile has been copied. Early returns skip

@@ -66,8 +66,8 @@ internal class xformExportRAW : XtraForm
     // Reset to the default cursor in the Shown handler.
     Cursor.Current = Cursors.AppStarting;
     this.m_nDoBlockEvents = true;
-    XtraFormx.SetFixedDialogHelpProperties((XtraForm) this);
-    XtraFormx.SetAcceptCancelButtons((XtraForm) this, this.simpleButtonOK, this.simpleButtonCancel);
+    XtraFormx.SetFixedDialogHelpProperties(this);
+    XtraFormx.SetAcceptCancelButtons(this, this.simpleButtonOK, this.simpleButtonCancel);
     SimpleButtonx.DialogResult(this.simpleButtonOK, this.simpleButtonCancel);
     // ExportDataType must be set from Format before the combo is filled, because the next switch
     // derives the selected index from it.
@@ -131,18 +131,18 @@ internal class xformExportRAW : XtraForm
     SpinEditx.MaskNumericDecimal(this.spinEditFileOffset);
     // Offsets range from 0 to 65536; channel counts and the channel to save range from 1 to 256.
     SpinEditx.MinimumMaximum(this.spinEditFileOffset, 0M, 65536M);
-    this.spinEditFileOffset.Value = (Decimal) this.m_cRAW.FileOffset;
+    this.spinEditFileOffset.Value = this.m_cRAW.FileOffset;
     this.checkEditInterleaved.Checked = this.m_cRAW.IsInterleaved;
     SpinEditx.MaskNumericDecimal(this.spinEditChannels);
     SpinEditx.MinimumMaximum(this.spinEditChannels, 1M, 256M);
-    this.spinEditChannels.Value = (Decimal) this.m_cRAW.Channels;
+    this.spinEditChannels.Value = this.m_cRAW.Channels;
     SpinEditx.MaskNumericDecimal(this.spinEditSaveChannel);
     SpinEditx.MinimumMaximum(this.spinEditSaveChannel, 1M, 256M);
-    this.spinEditSaveChannel.Value = (Decimal) this.m_cRAW.SaveChannel;
+    this.spinEditSaveChannel.Value = this.m_cRAW.SaveChannel;
     this.checkEditWriteHeader.Checked = this.m_cRAW.ExportDoWriteHeader;
     // Called directly because the data type handler is blocked while the form fills itself.
     this.SetInterfaceForDataType();
-    this.labelControlFilespecValue.Text = Filespec.Compact(this.m_zFilespec, (Control) this.labelControlFilespecValue);
+    this.labelControlFilespecValue.Text = Filespec.Compact(this.m_zFilespec, this.labelControlFilespecValue);
     this.labelControlStatisticsValue.Text = Stringx.JoinWithColon(Resources.z_Resolution, this.m_cDatamap.FormattedDimensions);
     this.m_nDoBlockEvents = false;
   }
@@ -200,32 +200,32 @@ internal class xformExportRAW : XtraForm
 
   private void simpleButtonOK_HelpRequested(object sender, HelpEventArgs hlpevent)
   {
-    Help.ShowPopup((Control) this.simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, Cursor.Position);
+    Help.ShowPopup(this.simpleButtonOK, Resources.zForm_ContextHelp_ButtonOK, Cursor.Position);
   }
 
   private void simpleButtonCancel_HelpRequested(object sender, HelpEventArgs hlpevent)
   {
-    Help.ShowPopup((Control) this.simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, Cursor.Position);
+    Help.ShowPopup(this.simpleButtonCancel, Resources.zForm_ContextHelp_ButtonCancel, Cursor.Position);
   }
 
   private void comboBoxEditDataType_HelpRequested(object sender, HelpEventArgs hlpevent)
   {
-    Help.ShowPopup((Control) this.comboBoxEditDataType, Resources.zFormExport_ContextHelp_DataType, Cursor.Position);
+    Help.ShowPopup(this.comboBoxEditDataType, Resources.zFormExport_ContextHelp_DataType, Cursor.Position);
   }
 
   private void comboBoxEditByteOrder_HelpRequested(object sender, HelpEventArgs hlpevent)
   {
-    Help.ShowPopup((Control) this.comboBoxEditByteOrder, Resources.zFormExport_ContextHelp_ByteOrder, Cursor.Position);
+    Help.ShowPopup(this.comboBoxEditByteOrder, Resources.zFormExport_ContextHelp_ByteOrder, Cursor.Position);
   }
 
   private void spinEditFileOffset_HelpRequested(object sender, HelpEventArgs hlpevent)
   {
-    Help.ShowPopup((Control) this.spinEditFileOffset, Resources.zFormExport_ContextHelp_FileOffset, Cursor.Position);
+    Help.ShowPopup(this.spinEditFileOffset, Resources.zFormExport_ContextHelp_FileOffset, Cursor.Position);
   }
 
   private void checkEditWriteHeader_HelpRequested(object sender, HelpEventArgs hlpevent)
   {
-    Help.ShowPopup((Control) this.checkEditWriteHeader, Resources.zFormExport_ContextHelp_WriteHeaderFile, Cursor.Position);
+    Help.ShowPopup(this.checkEditWriteHeader, Resources.zFormExport_ContextHelp_WriteHeaderFile, Cursor.Position);
   }
 
   /// <summary>
@@ -320,24 +320,24 @@ internal class xformExportRAW : XtraForm
     this.simpleButtonOK.Text = "OK";
     this.simpleButtonOK.Click += new EventHandler(this.simpleButtonOK_Click);
     this.simpleButtonOK.HelpRequested += new HelpEventHandler(this.simpleButtonOK_HelpRequested);
-    this.groupControlSettings.Controls.Add((Control) this.spinEditSaveChannel);
-    this.groupControlSettings.Controls.Add((Control) this.labelControlSaveChannel);
-    this.groupControlSettings.Controls.Add((Control) this.spinEditChannels);
-    this.groupControlSettings.Controls.Add((Control) this.labelControlChannels);
-    this.groupControlSettings.Controls.Add((Control) this.checkEditInterleaved);
-    this.groupControlSettings.Controls.Add((Control) this.checkEditWriteHeader);
-    this.groupControlSettings.Controls.Add((Control) this.spinEditFileOffset);
-    this.groupControlSettings.Controls.Add((Control) this.comboBoxEditByteOrder);
-    this.groupControlSettings.Controls.Add((Control) this.comboBoxEditDataType);
-    this.groupControlSettings.Controls.Add((Control) this.labelControlDataType);
-    this.groupControlSettings.Controls.Add((Control) this.labelControlFileOffset);
-    this.groupControlSettings.Controls.Add((Control) this.labelControlByteOrder);
+    this.groupControlSettings.Controls.Add(this.spinEditSaveChannel);
+    this.groupControlSettings.Controls.Add(this.labelControlSaveChannel);
+    this.groupControlSettings.Controls.Add(this.spinEditChannels);
+    this.groupControlSettings.Controls.Add(this.labelControlChannels);
+    this.groupControlSettings.Controls.Add(this.checkEditInterleaved);
+    this.groupControlSettings.Controls.Add(this.checkEditWriteHeader);
+    this.groupControlSettings.Controls.Add(this.spinEditFileOffset);
+    this.groupControlSettings.Controls.Add(this.comboBoxEditByteOrder);
+    this.groupControlSettings.Controls.Add(this.comboBoxEditDataType);
+    this.groupControlSettings.Controls.Add(this.labelControlDataType);
+    this.groupControlSettings.Controls.Add(this.labelControlFileOffset);
+    this.groupControlSettings.Controls.Add(this.labelControlByteOrder);
     this.groupControlSettings.Location = new Point(12, 12);
     this.groupControlSettings.Name = "groupControlSettings";
     this.groupControlSettings.Size = new Size(384, 308);
     this.groupControlSettings.TabIndex = 2;
     this.groupControlSettings.Text = "Settings";
-    this.spinEditSaveChannel.EditValue = (object) 0M;
+    this.spinEditSaveChannel.EditValue = 0M;
     this.spinEditSaveChannel.Location = new Point(100, 159);
     this.spinEditSaveChannel.Name = "spinEditSaveChannel";
     this.spinEditSaveChannel.Properties.Buttons.AddRange(new EditorButton[1]
@@ -352,7 +352,7 @@ internal class xformExportRAW : XtraForm
     this.labelControlSaveChannel.Size = new Size(80 /*0x50*/, 15);
     this.labelControlSaveChannel.TabIndex = 9;
     this.labelControlSaveChannel.Text = "Save channel:";
-    this.spinEditChannels.EditValue = (object) 0M;
+    this.spinEditChannels.EditValue = 0M;
     this.spinEditChannels.Location = new Point(100, 133);
     this.spinEditChannels.Name = "spinEditChannels";
     this.spinEditChannels.Properties.Buttons.AddRange(new EditorButton[1]
@@ -378,7 +378,7 @@ internal class xformExportRAW : XtraForm
     this.checkEditWriteHeader.Size = new Size(220, 20);
     this.checkEditWriteHeader.TabIndex = 11;
     this.checkEditWriteHeader.HelpRequested += new HelpEventHandler(this.checkEditWriteHeader_HelpRequested);
-    this.spinEditFileOffset.EditValue = (object) 0M;
+    this.spinEditFileOffset.EditValue = 0M;
     this.spinEditFileOffset.Location = new Point(100, 81 /*0x51*/);
     this.spinEditFileOffset.Name = "spinEditFileOffset";
     this.spinEditFileOffset.Properties.Buttons.AddRange(new EditorButton[1]
@@ -407,10 +407,10 @@ internal class xformExportRAW : XtraForm
     this.comboBoxEditDataType.TabIndex = 1;
     this.comboBoxEditDataType.SelectedIndexChanged += new EventHandler(this.comboBoxEditDataType_SelectedIndexChanged);
     this.comboBoxEditDataType.HelpRequested += new HelpEventHandler(this.comboBoxEditDataType_HelpRequested);
-    this.groupControlStatus.Controls.Add((Control) this.labelControlStatisticsValue);
-    this.groupControlStatus.Controls.Add((Control) this.labelControlFilespec);
-    this.groupControlStatus.Controls.Add((Control) this.labelControlFilespecValue);
-    this.groupControlStatus.Controls.Add((Control) this.labelControlStatistics);
+    this.groupControlStatus.Controls.Add(this.labelControlStatisticsValue);
+    this.groupControlStatus.Controls.Add(this.labelControlFilespec);
+    this.groupControlStatus.Controls.Add(this.labelControlFilespecValue);
+    this.groupControlStatus.Controls.Add(this.labelControlStatistics);
     this.groupControlStatus.Location = new Point(12, 326);
     this.groupControlStatus.Name = "groupControlStatus";
     this.groupControlStatus.Size = new Size(384, 79);
@@ -445,10 +445,10 @@ internal class xformExportRAW : XtraForm
     this.AutoScaleDimensions = new SizeF(6f, 13f);
     this.AutoScaleMode = AutoScaleMode.Font;
     this.ClientSize = new Size(519, 417);
-    this.Controls.Add((Control) this.groupControlStatus);
-    this.Controls.Add((Control) this.groupControlSettings);
-    this.Controls.Add((Control) this.simpleButtonCancel);
-    this.Controls.Add((Control) this.simpleButtonOK);
+    this.Controls.Add(this.groupControlStatus);
+    this.Controls.Add(this.groupControlSettings);
+    this.Controls.Add(this.simpleButtonCancel);
+    this.Controls.Add(this.simpleButtonOK);
     this.FormBorderStyle = FormBorderStyle.FixedDialog;
     this.Name = nameof (xformExportRAW);
     this.Text = "Export RAW";

@@ -187,7 +187,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                 w.Write("            Tag=" + Convert.ToChar(34).ToString() + "Terrain" + Convert.ToChar(34).ToString() + "\r\n");
                 // Draw scales are stored as integers but written with six decimals, as the T3D
                 // text uses. 100 becomes "100.000000".
-                w.Write("            DrawScale3D=(X=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", (object)this.m_iExportDrawScale3DX) + ",Y=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", (object)this.m_iExportDrawScale3DY) + ",Z=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", (object)this.m_iExportDrawScale3DZ) + ")\r\n");
+                w.Write("            DrawScale3D=(X=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", this.m_iExportDrawScale3DX) + ",Y=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", this.m_iExportDrawScale3DY) + ",Z=" + string.Format(CultureInfo.InvariantCulture, "{0:#####0.000000}", this.m_iExportDrawScale3DZ) + ")\r\n");
                 w.Write("            Name=" + Convert.ToChar(34).ToString() + "Terrain_0" + Convert.ToChar(34).ToString() + "\r\n");
                 w.Write("            ObjectArchetype=Terrain'Engine.Default__Terrain'\r\n");
                 w.Write("         End TerrainActor\r\n");
@@ -228,7 +228,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                             // range, so 100 becomes 65535 and 50 becomes 32767. The product is
                             // truncated toward zero, not rounded. The "00000" format pads every
                             // value to five digits, for example 00042.
-                            w.Write(string.Format("{0:00000}", (object)(ushort)(cDatamap.Array[iLengthCount][iWidthCount] * 655.35f)));
+                            w.Write(string.Format("{0:00000}", (ushort)(cDatamap.Array[iLengthCount][iWidthCount] * 655.35f)));
                             if (iColumnCount == 8)
                                 w.Write("\r\n");
                             ++iColumnCount;
@@ -255,7 +255,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
                                 w.Write("            ");
                             else
                                 w.Write('\t');
-                            w.Write(string.Format("{0:00000}", (object)(ushort)(cDatamap.Array[iLengthCount][iWidthCount] * 655.35f)));
+                            w.Write(string.Format("{0:00000}", (ushort)(cDatamap.Array[iLengthCount][iWidthCount] * 655.35f)));
                             if (iColumnCount == 8)
                                 w.Write("\r\n");
                             ++iColumnCount;
