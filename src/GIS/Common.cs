@@ -465,7 +465,7 @@ internal static class Common
             double.TryParse(zaStringArray[3], NumberStyles.Float, CultureInfo.InvariantCulture, out m_dYResolution);
         // In the world file the Y cell size is negative for north-up rasters, so it is negated
         // here to give a positive resolution.
-        m_dYResolution = (double)-m_dYResolution;
+        m_dYResolution = -m_dYResolution;
         if (!double.TryParse(zaStringArray[4], NumberStyles.Float, CultureInfo.CurrentCulture, out m_dLongitude))
             double.TryParse(zaStringArray[4], NumberStyles.Float, CultureInfo.InvariantCulture, out m_dLongitude);
         if (!double.TryParse(zaStringArray[5], NumberStyles.Float, CultureInfo.CurrentCulture, out m_dLatitude))

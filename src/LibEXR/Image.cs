@@ -350,7 +350,7 @@ namespace QUAMERA.HMES.LibEXR
                     for (int iPixelCol = 0; iPixelCol < cDatamap.Width; iPixelCol++)
                     {
                         // And each column...
-                        fExrPixels[(iPixelRow * cDatamap.Width) + iPixelCol] = (float)(cDatamap.Array[iPixelRow][iPixelCol] * fDatamapScalar);
+                        fExrPixels[(iPixelRow * cDatamap.Width) + iPixelCol] = cDatamap.Array[iPixelRow][iPixelCol] * fDatamapScalar;
                     }
                 }
 

@@ -153,8 +153,8 @@ namespace QUAMERA.HMES.LibPNG
                 iImgWidth = pngr.ImgInfo.Cols;
                 iImgLength = pngr.ImgInfo.Rows;
 
-                int iBitDepth = (int)pngr.ImgInfo.BitDepth;                     // Read will alwasy be 8 or 16 bits file can be 1,2,4,8 or 16 bits
-                int nChannels = (int)pngr.ImgInfo.Channels;                     // 1,2,3 or 4
+                int iBitDepth = pngr.ImgInfo.BitDepth;                     // Read will alwasy be 8 or 16 bits file can be 1,2,4,8 or 16 bits
+                int nChannels = pngr.ImgInfo.Channels;                     // 1,2,3 or 4
                 bool nGrayscale = pngr.ImgInfo.Greyscale;
                 bool nPaletteUsed = pngr.ImgInfo.Indexed;
                 bool nAlpha = pngr.ImgInfo.Alpha;

@@ -118,7 +118,7 @@ namespace QUAMERA.HMES.LibTIF
                                     //
                                     //  Normal Float
                                     //
-                                    fBuf[0] = (float)cDatamap.Array[c][b] * 0.01f;
+                                    fBuf[0] = cDatamap.Array[c][b] * 0.01f;
                                     //
                                     break;
                                 }
@@ -137,7 +137,7 @@ namespace QUAMERA.HMES.LibTIF
                                     //
                                     //  Normal Float
                                     //
-                                    fBuf[0] = (float)cDatamap.Array[c][b] * 0.01f;
+                                    fBuf[0] = cDatamap.Array[c][b] * 0.01f;
                                     //
                                     break;
                                 }
@@ -269,7 +269,7 @@ namespace QUAMERA.HMES.LibTIF
                                     //
                                     //  Normal Float
                                     //
-                                    fBuf[0] = (float)cDatamap.Array[c][b] * 0.01f;
+                                    fBuf[0] = cDatamap.Array[c][b] * 0.01f;
                                     //
                                     break;
                                 }
@@ -288,7 +288,7 @@ namespace QUAMERA.HMES.LibTIF
                                     //
                                     //  Normal Float
                                     //
-                                    fBuf[0] = (float)cDatamap.Array[c][b] * 0.01f;
+                                    fBuf[0] = cDatamap.Array[c][b] * 0.01f;
                                     //
                                     break;
                                 }
@@ -869,7 +869,7 @@ namespace QUAMERA.HMES.LibTIF
                         //
                         //  Buffer
                         //
-                        int i = (int)((int)ui - int.MaxValue - 1);              // https://stackoverflow.com/a/15584822
+                        int i = (int)ui - int.MaxValue - 1;              // https://stackoverflow.com/a/15584822
                         //
                         byte b1, b2, b3, b4;
                         //

@@ -208,7 +208,7 @@ internal static partial class Image
                     // The height value is scaled by 2.55 and truncated toward zero by the byte
                     // cast. A value of 100 gives 255, 50 gives 127 (from 127.5), and 0 gives 0.
                     // Only values from 0 to 100 fit the byte range.
-                    dataByte = (byte)((float)cDatamap.Array[y][i] * 2.55f);
+                    dataByte = (byte)(cDatamap.Array[y][i] * 2.55f);
                     // The pixel offset x advances by 3 per pixel. WriteColorToByteArrayRGB24 fills
                     // the three bytes at x according to eColorComponent.
                     ColorComponents.WriteColorToByteArrayRGB24(dataArray, x, dataByte, eColorComponent);
@@ -408,7 +408,7 @@ internal static partial class Image
                     // The height value is scaled by 655.35 and truncated by the ushort cast. A
                     // value of 100 gives 65535, 50 gives 32767 (from 32767.5), and 1 gives 655.
                     // Only values from 0 to 100 fit the 16-bit range.
-                    dataByte = (ushort)((float)cDatamap.Array[y][i] * 655.35f);
+                    dataByte = (ushort)(cDatamap.Array[y][i] * 655.35f);
                     // The offset advances by 6 per pixel, two bytes for each of the three samples.
                     ColorComponents.WriteColorToByteArrayRGB48(dataArray, x, dataByte, eColorComponent);
                     x += 6;
@@ -611,7 +611,7 @@ internal static partial class Image
                 for (i = 0; i < imageWidth; i++)
                 {
                     // Same 2.55 scaling as the RGB24 writer: 100 gives 255 and 50 gives 127.
-                    dataByte = (byte)((float)cDatamap.Array[y][i] * 2.55f);
+                    dataByte = (byte)(cDatamap.Array[y][i] * 2.55f);
                     // The offset advances by 4 per pixel, one byte for each of the R, G, B and
                     // alpha samples.
                     ColorComponents.WriteColorToByteArrayRGBA32(dataArray, x, dataByte, eColorComponent);
@@ -811,7 +811,7 @@ internal static partial class Image
                 for (i = 0; i < imageWidth; i++)
                 {
                     // Same 655.35 scaling as the RGB48 writer: 100 gives 65535 and 50 gives 32767.
-                    dataByte = (ushort)((float)cDatamap.Array[y][i] * 655.35f);
+                    dataByte = (ushort)(cDatamap.Array[y][i] * 655.35f);
                     // The offset advances by 8 per pixel, two bytes for each of the four samples.
                     ColorComponents.WriteColorToByteArrayRGBA64(dataArray, x, dataByte, eColorComponent);
                     x += 8;

@@ -632,7 +632,7 @@ namespace QUAMERA.HMES.Unreal
                 // is a multiple of the divisor, so the equality test is exact.
                 if (Math.IEEERemainder(iValue, 7) == 0)
                 {
-                    iComponents = (int)(iValue / 7);
+                    iComponents = iValue / 7;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 7;
                     iaSections[iCount] = 1;
@@ -641,7 +641,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 14) == 0)
                 {
-                    iComponents = (int)(iValue / 14);
+                    iComponents = iValue / 14;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 7;
                     iaSections[iCount] = 2;
@@ -650,7 +650,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 15) == 0)
                 {
-                    iComponents = (int)(iValue / 15);
+                    iComponents = iValue / 15;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 15;
                     iaSections[iCount] = 1;
@@ -659,7 +659,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 30) == 0)
                 {
-                    iComponents = (int)(iValue / 30);
+                    iComponents = iValue / 30;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 15;
                     iaSections[iCount] = 2;
@@ -668,7 +668,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 31) == 0)
                 {
-                    iComponents = (int)(iValue / 31);
+                    iComponents = iValue / 31;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 31;
                     iaSections[iCount] = 1;
@@ -677,7 +677,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 62) == 0)
                 {
-                    iComponents = (int)(iValue / 62);
+                    iComponents = iValue / 62;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 31;
                     iaSections[iCount] = 2;
@@ -686,7 +686,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 63) == 0)
                 {
-                    iComponents = (int)(iValue / 63);
+                    iComponents = iValue / 63;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 63;
                     iaSections[iCount] = 1;
@@ -695,7 +695,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 126) == 0)
                 {
-                    iComponents = (int)(iValue / 126);
+                    iComponents = iValue / 126;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 63;
                     iaSections[iCount] = 2;
@@ -704,7 +704,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 127) == 0)
                 {
-                    iComponents = (int)(iValue / 127);
+                    iComponents = iValue / 127;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 127;
                     iaSections[iCount] = 1;
@@ -713,7 +713,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 254) == 0)
                 {
-                    iComponents = (int)(iValue / 254);
+                    iComponents = iValue / 254;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 127;
                     iaSections[iCount] = 2;
@@ -722,7 +722,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 255) == 0)
                 {
-                    iComponents = (int)(iValue / 255);
+                    iComponents = iValue / 255;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 255;
                     iaSections[iCount] = 1;
@@ -731,7 +731,7 @@ namespace QUAMERA.HMES.Unreal
                 }
                 if (Math.IEEERemainder(iValue, 510) == 0)
                 {
-                    iComponents = (int)(iValue / 510);
+                    iComponents = iValue / 510;
                     iaResolution[iCount] = i;
                     iaQuads[iCount] = 255;
                     iaSections[iCount] = 2;

@@ -168,7 +168,7 @@ namespace QUAMERA.HMES.WICDrawing
             // buffer is exactly PixelWidth * BitsPerPixel / 8 per row, rounded up. Example: 5
             // pixels at 24 bits gives (120 + 7) / 8 = 15 bytes, not 16. Every offset in the pixel
             // helpers assumes this stride.
-            return (int)((bitmapSource.PixelWidth * bitmapSource.Format.BitsPerPixel + 7) / 8);
+            return (bitmapSource.PixelWidth * bitmapSource.Format.BitsPerPixel + 7) / 8;
         }
         //--------------------------------------------------------------------------------
         //Used when the Width of the bitmap is needed and the byte array was changed "By-Ref".

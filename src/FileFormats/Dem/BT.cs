@@ -556,8 +556,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
                             cBinaryWriter.Write((byte)'1');
                             cBinaryWriter.Write(cDatamapClone.Width);
                             cBinaryWriter.Write(cDatamapClone.Length);
-                            cBinaryWriter.Write((short)hnDataSize);
-                            cBinaryWriter.Write((short)hnFloatFlag);
+                            cBinaryWriter.Write(hnDataSize);
+                            cBinaryWriter.Write(hnFloatFlag);
                             cBinaryWriter.Write((short)0);
                             cBinaryWriter.Write((short)0);
                             cBinaryWriter.Write((short)0);
@@ -577,8 +577,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
                             cBinaryWriter.Write((byte)'2');
                             cBinaryWriter.Write(cDatamapClone.Width);
                             cBinaryWriter.Write(cDatamapClone.Length);
-                            cBinaryWriter.Write((short)hnDataSize);
-                            cBinaryWriter.Write((short)hnFloatFlag);
+                            cBinaryWriter.Write(hnDataSize);
+                            cBinaryWriter.Write(hnFloatFlag);
                             cBinaryWriter.Write((short)0);
                             cBinaryWriter.Write((short)0);
                             cBinaryWriter.Write((short)0);
@@ -599,8 +599,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
                             cBinaryWriter.Write((byte)'3');
                             cBinaryWriter.Write(cDatamapClone.Width);
                             cBinaryWriter.Write(cDatamapClone.Length);
-                            cBinaryWriter.Write((short)hnDataSize);
-                            cBinaryWriter.Write((short)hnFloatFlag);
+                            cBinaryWriter.Write(hnDataSize);
+                            cBinaryWriter.Write(hnFloatFlag);
                             cBinaryWriter.Write((short)0);
                             cBinaryWriter.Write((short)0);
                             cBinaryWriter.Write((short)0);

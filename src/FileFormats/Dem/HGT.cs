@@ -35,7 +35,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
    m_zParseFileMessage          = Properties.Resources.zFileFormatsDemHGT_Message_Parse;
    m_zLoadFileMessage           = Properties.Resources.zFileFormatsDemHGT_Message_Load;
    m_zSaveFileMessage           = Properties.Resources.zFileFormatsDemHGT_Message_Save;
-   m_fVoidNodataValue          = (Single) HGT.NODATA_VALUE_DEFAULT;
+   m_fVoidNodataValue          = HGT.NODATA_VALUE_DEFAULT;
    m_nExportDoUseUnitsForResolution = false;
   }
 

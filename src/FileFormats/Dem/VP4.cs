@@ -55,7 +55,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
         /// <summary>
         /// Void altitude value.
         /// </summary>
-        private const int VOID_VALUE = unchecked((int)0xffff);
+        private const int VOID_VALUE = 0xffff;
 
         private const int VP4_SIZEOF_FULLHEADER = 2048;
         private const int VP4_SIZEOF_HEADER = 144;

@@ -2063,7 +2063,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           // Width Length of file.
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Width));
           // A single space separates width and length on one header line.
-          binaryWriter.Write((byte)CharCode.SPACE);
+          binaryWriter.Write(CharCode.SPACE);
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Length));
           FileIO.Binary.WriteEOL(binaryWriter, m_eEOLDelimiter);
           // Maxval.
@@ -2143,7 +2143,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           WriteHeaderComment(binaryWriter, m_zComment);
           // Width Length of file.
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Width));
-          binaryWriter.Write((byte)CharCode.SPACE);
+          binaryWriter.Write(CharCode.SPACE);
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Length));
           FileIO.Binary.WriteEOL(binaryWriter, m_eEOLDelimiter);
           // Maxval.
@@ -2405,7 +2405,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           WriteHeaderComment(binaryWriter, m_zComment);
           // Width Length of file.
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Width));
-          binaryWriter.Write((byte)CharCode.SPACE);
+          binaryWriter.Write(CharCode.SPACE);
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Length));
           FileIO.Binary.WriteEOL(binaryWriter, m_eEOLDelimiter);
           // Scale factor.
@@ -2457,7 +2457,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
           WriteHeaderComment(binaryWriter, m_zComment);
           // Width Length of file.
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Width));
-          binaryWriter.Write((byte)CharCode.SPACE);
+          binaryWriter.Write(CharCode.SPACE);
           FileIO.Binary.WriteString(binaryWriter, Convert.ToString(cDatamap.Length));
           FileIO.Binary.WriteEOL(binaryWriter, m_eEOLDelimiter);
           // Scale factor.

@@ -809,7 +809,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 
             // crvm chunk
             binaryWriter.Write(CRVM_ID);
-            binaryWriter.Write((ushort)CRVM_FLAT);
+            binaryWriter.Write(CRVM_FLAT);
             binaryWriter.Write((ushort)0);
 
             // altw chunk

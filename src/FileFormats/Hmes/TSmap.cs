@@ -574,9 +574,9 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 					cBinaryWriter.Write(cDatamap.Length);
 					cBinaryWriter.Write((int)m_eFileCompression);
 					cBinaryWriter.Write((int)m_eDataType);
-					cBinaryWriter.Write((float)m_fScaleX);
-					cBinaryWriter.Write((float)m_fScaleY);
-					cBinaryWriter.Write((float)m_fScaleH);
+					cBinaryWriter.Write(m_fScaleX);
+					cBinaryWriter.Write(m_fScaleY);
+					cBinaryWriter.Write(m_fScaleH);
 					if (m_iFileVersion == FILE_VERSION_0200)
 					{
 						Binary.WriteString(cBinaryWriter, m_zComment, COMMENT_LENGTH);

@@ -364,7 +364,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
 
 
                     // Create object
-                    cWriter.Write((ushort)EDIT_OBJECT_ID);                       // 2 bytes
+                    cWriter.Write(EDIT_OBJECT_ID);                       // 2 bytes
                     // The object chunk starts after the mesh version and master scale chunks,
                     // which are nested inside the editor chunk.
                     cWriter.Write(nFileSize - 
@@ -389,7 +389,7 @@ namespace QUAMERA.HMES.FileFormats.Mesh
 
 
                     // Create trimesh object chunk
-                    cWriter.Write((ushort)OBJ_TRIMESH_ID);                       // 2 bytes
+                    cWriter.Write(OBJ_TRIMESH_ID);                       // 2 bytes
                     // The trimesh chunk also excludes the object header and the 10-byte name,
                     // which sit before it inside the object chunk.
                     cWriter.Write(nFileSize - 
