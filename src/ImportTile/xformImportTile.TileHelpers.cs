@@ -11,7 +11,7 @@ public partial class xformImportTile : XtraForm
 {
 	private bool BrowseForTileFile()
 	{
-		string text = null;
+		string zFilespec = null;
 		string fileFilter = GetFileFilter();
 		using (XtraOpenFileDialog xtraOpenFileDialog = new XtraOpenFileDialog())
 		{
@@ -36,38 +36,38 @@ public partial class xformImportTile : XtraForm
 				switch (fileInfo.Extension.ToLower())
 				{
 				case ".asc":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.ASC;
 					break;
 				case ".grd":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.ASC;
 					break;
 				case ".bil":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.BIL;
 					break;
 				case ".flt":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.FLT;
 					break;
 				case ".dem":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.GTOPO;
 					break;
 				case ".hgt":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.HGT;
 					break;
 				case ".png":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.PNG;
 					break;
 				case ".tif":
-					text = xtraOpenFileDialog.FileName;
+					zFilespec = xtraOpenFileDialog.FileName;
 					Persist.FileFormat = Persist.EFileFormat.TIF;
 					break;
-				// For an unsupported extension, text stays null, so the method returns false below
+				// For an unsupported extension, zFilespec stays null, so the method returns false below
 				// and no properties are read.
 				default:
 					MessageBoxx.Exclamation(QUAMERA.HMES.Properties.Resources.zFileDialogx_MsgBox_UnsupportedFileFormat);
@@ -75,12 +75,12 @@ public partial class xformImportTile : XtraForm
 				}
 			}
 		}
-		if (string.IsNullOrEmpty(text))
+		if (string.IsNullOrEmpty(zFilespec))
 		{
 			return false;
 		}
 		SplashScreenManagerx.ShowWaitForm(this, "Getting Properties...");
-		GetFileProperties(text);
+		GetFileProperties(zFilespec);
 		SplashScreenManagerx.CloseWaitForm();
 		return true;
 	}
@@ -730,24 +730,24 @@ public partial class xformImportTile : XtraForm
 	/// </summary>
 	private float GetTilesAverageLow()
 	{
-		int num = 0;
-		float num2 = 0f;
+		int iTileCount = 0;
+		float fLowSum = 0f;
 		List<Item> tileItems = Persist.TileItems;
 		foreach (Item item in tileItems)
 		{
 			if (!string.IsNullOrEmpty(item.Filespec))
 			{
-				num2 += item.Low;
-				num++;
+				fLowSum += item.Low;
+				iTileCount++;
 			}
 		}
-		return num2 / (float)num;
+		return fLowSum / (float)iTileCount;
 	}
 
 	private float GetTilesAverageMiddle()
 	{
-		int num = 0;
-		float num2 = 0f;
+		int iTileCount = 0;
+		float fMiddleSum = 0f;
 		List<Item> tileItems = Persist.TileItems;
 		foreach (Item item in tileItems)
 		{
@@ -755,11 +755,11 @@ public partial class xformImportTile : XtraForm
 			{
 				// This is the midpoint of each tile's range. For example, low 10 and high 50 give
 				// 30.
-				num2 += (item.High - item.Low) * 0.5f + item.Low;
-				num++;
+				fMiddleSum += (item.High - item.Low) * 0.5f + item.Low;
+				iTileCount++;
 			}
 		}
-		return num2 / (float)num;
+		return fMiddleSum / (float)iTileCount;
 	}
 
 	/// <summary>
@@ -768,13 +768,13 @@ public partial class xformImportTile : XtraForm
 	/// </summary>
 	private long GetTilesTotalVoidCount()
 	{
-		long num = 0L;
+		long lVoidCount = 0L;
 		List<Item> tileItems = Persist.TileItems;
 		foreach (Item item in tileItems)
 		{
-			num += item.VoidCount;
+			lVoidCount += item.VoidCount;
 		}
-		return num;
+		return lVoidCount;
 	}
 
 	private Datamap GetTilePreviewDatamap(int iIndex)

@@ -316,121 +316,121 @@ internal class xFormImportGeoTIF : XtraForm
 
 	private void GetTileProperties(int iIndex)
 	{
-		GeoTIFMosaic.TIFTile tIFTile = m_cMosaic.GetTIFTile(iIndex);
+		GeoTIFMosaic.TIFTile cTIFTile = m_cMosaic.GetTIFTile(iIndex);
 		m_listTilePropertyItems.Clear();
 		gridViewProperties.BeginDataUpdate();
 		// Index gives each row's position and its identity, since Equals and GetHashCode use Index
 		// alone. It starts at 0 and goes up once per row.
-		int num = 0;
-		string value = tIFTile.Filespec;
+		int iRowIndex = 0;
+		string value = cTIFTile.Filespec;
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Filespec",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.Width);
+		value = Convert.ToString(cTIFTile.Width);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Width",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.Length);
+		value = Convert.ToString(cTIFTile.Length);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Length",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelPixelScaleTagX);
+		value = Convert.ToString(cTIFTile.ModelPixelScaleTagX);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelPixelScaleTagX",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelPixelScaleTagY);
+		value = Convert.ToString(cTIFTile.ModelPixelScaleTagY);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelPixelScaleTagY",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelPixelScaleTagZ);
+		value = Convert.ToString(cTIFTile.ModelPixelScaleTagZ);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelPixelScaleTagZ",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelTiePointTagI);
+		value = Convert.ToString(cTIFTile.ModelTiePointTagI);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelTiePointTagI",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelTiePointTagJ);
+		value = Convert.ToString(cTIFTile.ModelTiePointTagJ);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelTiePointTagJ",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelTiePointTagK);
+		value = Convert.ToString(cTIFTile.ModelTiePointTagK);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelTiePointTagK",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelTiePointTagX);
+		value = Convert.ToString(cTIFTile.ModelTiePointTagX);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelTiePointTagX",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelTiePointTagY);
+		value = Convert.ToString(cTIFTile.ModelTiePointTagY);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelTiePointTagY",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.ModelTiePointTagZ);
+		value = Convert.ToString(cTIFTile.ModelTiePointTagZ);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "ModelTiePointTagZ",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.VoidValue);
+		value = Convert.ToString(cTIFTile.VoidValue);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Void Value",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.OffsetX);
+		value = Convert.ToString(cTIFTile.OffsetX);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Offset X",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.OffsetY);
+		value = Convert.ToString(cTIFTile.OffsetY);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Offset Y",
 			Value = value
 		});
-		value = Convert.ToString(tIFTile.SkipTile);
+		value = Convert.ToString(cTIFTile.SkipTile);
 		m_listTilePropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Skip Tile",
 			Value = value
 		});
@@ -441,67 +441,67 @@ internal class xFormImportGeoTIF : XtraForm
 	{
 		m_listSummaryPropertyItems.Clear();
 		gridViewSummary.BeginDataUpdate();
-		int num = 0;
+		int iRowIndex = 0;
 		string value = Convert.ToString(m_cMosaic.TIFTileListCount);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Tile Count",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.BoundsMinX);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Bounds Min X",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.BoundsMaxX);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Bounds Max X",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.BoundsMinY);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Bounds Min Y",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.BoundsMaxY);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Bounds Max Y",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.SizeX);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Size X",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.SizeY);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Size Y",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.DatamapLow);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Datamap Low",
 			Value = value
 		});
 		value = Convert.ToString(m_cMosaic.DatamapHigh);
 		m_listSummaryPropertyItems.Add(new GridPropertyItem
 		{
-			Index = num++,
+			Index = iRowIndex++,
 			Property = "Datamap High",
 			Value = value
 		});

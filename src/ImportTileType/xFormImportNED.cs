@@ -148,10 +148,10 @@ namespace QUAMERA.HMES.ImportTileType
 				{
 					this.m_iWidth = LibTIF.Image.Width;
 					this.m_iLength = LibTIF.Image.Length;
-					string text = global::QUAMERA.HMES.FileSystem.FileName.GetFileNameWithoutExtension(this.m_zFilespec);
-					text = text.ToLower();
-					int num = text.IndexOf("_x");
-					if (num > -1)
+					string zFileName = global::QUAMERA.HMES.FileSystem.FileName.GetFileNameWithoutExtension(this.m_zFilespec);
+					zFileName = zFileName.ToLower();
+					int iXStart = zFileName.IndexOf("_x");
+					if (iXStart > -1)
 					{
 						// The minimums start at the largest value the two- and three-digit fields
 						// can hold, and the maximums at zero, so the first parsed file sets all
@@ -161,7 +161,7 @@ namespace QUAMERA.HMES.ImportTileType
 						this.m_iTileSetXMaximum = 0;
 						this.m_iTileSetYMaximum = 0;
 						// Only files that share the prefix before "_x" are matched.
-						string searchPattern = Stringx.Left(text, num) + "*.tif";
+						string searchPattern = Stringx.Left(zFileName, iXStart) + "*.tif";
 						string[] files = System.IO.Directory.GetFiles(global::QUAMERA.HMES.FileSystem.Directory.GetDirectoryName(this.m_zFilespec), searchPattern);
 						// With no matching file the extent fields keep their earlier values, and
 						// the labels below still show them.
@@ -169,37 +169,37 @@ namespace QUAMERA.HMES.ImportTileType
 						{
 							for (int i = 0; i < files.Length; i++)
 							{
-								string text2 = global::QUAMERA.HMES.FileSystem.FileName.GetFileName(files[i]).ToLower();
-								int num2 = text2.IndexOf("_x");
+								string zTileName = global::QUAMERA.HMES.FileSystem.FileName.GetFileName(files[i]).ToLower();
+								int iTileXStart = zTileName.IndexOf("_x");
 								// The filename must hold two X digits after "_x", then one
 								// separator character, then three Y digits. Example:
-								// "name_x05y012_dem" gives X "05" from num2+2 and Y "012" from
-								// num2+5.
-								string s = text2.Substring(num2 + 2, 2);
-								string s2 = text2.Substring(num2 + 5, 3);
-								int num3 = 0;
-								int num4 = 0;
+								// "name_x05y012_dem" gives X "05" from iTileXStart+2 and Y "012" from
+								// iTileXStart+5.
+								string zXDigits = zTileName.Substring(iTileXStart + 2, 2);
+								string zYDigits = zTileName.Substring(iTileXStart + 5, 3);
+								int iX = 0;
+								int iY = 0;
 								// Any file whose digits fail to parse is skipped, and later
 								// files in the listing are still counted toward the extent.
-								if (!int.TryParse(s, out num3) || !int.TryParse(s2, out num4))
+								if (!int.TryParse(zXDigits, out iX) || !int.TryParse(zYDigits, out iY))
 								{
 									continue;
 								}
-								if (num3 < this.m_iTileSetXMinimum)
+								if (iX < this.m_iTileSetXMinimum)
 								{
-									this.m_iTileSetXMinimum = num3;
+									this.m_iTileSetXMinimum = iX;
 								}
-								if (num4 < this.m_iTileSetYMinimum)
+								if (iY < this.m_iTileSetYMinimum)
 								{
-									this.m_iTileSetYMinimum = num4;
+									this.m_iTileSetYMinimum = iY;
 								}
-								if (num3 > this.m_iTileSetXMaximum)
+								if (iX > this.m_iTileSetXMaximum)
 								{
-									this.m_iTileSetXMaximum = num3;
+									this.m_iTileSetXMaximum = iX;
 								}
-								if (num4 > this.m_iTileSetYMaximum)
+								if (iY > this.m_iTileSetYMaximum)
 								{
-									this.m_iTileSetYMaximum = num4;
+									this.m_iTileSetYMaximum = iY;
 								}
 							}
 							// These hold maximum minus minimum, one less than the number of tiles
@@ -211,16 +211,16 @@ namespace QUAMERA.HMES.ImportTileType
 							// Example: 5 tiles of 1201 columns give 6005.
 							this.m_iTileSetXResolution = (this.m_iTileSetXCount + 1) * this.m_iWidth;
 							this.m_iTileSetYResolution = (this.m_iTileSetYCount + 1) * this.m_iLength;
-							bool flag = false;
+							bool nTooLarge = false;
 							if (this.m_iTileSetXResolution > 1000000)
 							{
-								flag = true;
+								nTooLarge = true;
 							}
 							if (this.m_iTileSetYResolution > 1000000)
 							{
-								flag = true;
+								nTooLarge = true;
 							}
-							if (flag)
+							if (nTooLarge)
 							{
 								// The oversize error is only recorded; the extent stays set and
 								// Merge can still run with it.
@@ -252,54 +252,54 @@ namespace QUAMERA.HMES.ImportTileType
 
 		private void MergeTiles()
 		{
-			Datamap datamap = TerrainStack.Stack.Items[0].Datamap;
-			Datamap datamap2 = new Datamap();
+			Datamap cDatamapTarget = TerrainStack.Stack.Items[0].Datamap;
+			Datamap cDatamapTile = new Datamap();
 			// This buffer holds one tile at a time, sized from the first tile's dimensions.
-			if (!datamap2.Allocate(this.m_iWidth, this.m_iLength))
+			if (!cDatamapTile.Allocate(this.m_iWidth, this.m_iLength))
 			{
 				ErrorManager.SetError(Properties.Resources.z_Error_DatamapAllocationFailure);
 				return;
 			}
 			// The target is the first terrain-stack entry's datamap, reallocated to the full
 			// stitched size; the values come from the last Scan.
-			if (!datamap.Allocate(this.m_iTileSetXResolution, this.m_iTileSetYResolution))
+			if (!cDatamapTarget.Allocate(this.m_iTileSetXResolution, this.m_iTileSetYResolution))
 			{
 				ErrorManager.SetError(Properties.Resources.z_Error_DatamapAllocationFailure);
 				return;
 			}
 			string fileName = global::QUAMERA.HMES.FileSystem.FileName.GetFileName(this.m_zFilespec);
-			int num = fileName.ToLower().IndexOf("_x");
-			string text = Stringx.Left(fileName, num);
+			int iXStart = fileName.ToLower().IndexOf("_x");
+			string zNamePrefix = Stringx.Left(fileName, iXStart);
 			// The suffix begins 8 characters after "_x", past "_x", two X digits, "y" and three Y
 			// digits, so it keeps the remainder such as "_dem.tif".
-			string text2 = Stringx.Mid(fileName, num + 8);
-			string text3 = global::QUAMERA.HMES.FileSystem.Directory.GetDirectoryName(this.m_zFilespec) + "\\" + text;
+			string zNameSuffix = Stringx.Mid(fileName, iXStart + 8);
+			string zPathPrefix = global::QUAMERA.HMES.FileSystem.Directory.GetDirectoryName(this.m_zFilespec) + "\\" + zNamePrefix;
 			this.progressBarControl1.Properties.Minimum = 0;
 			this.progressBarControl1.Properties.Maximum = (this.m_iTileSetXCount + 1) * (this.m_iTileSetYCount + 1);
 			for (int i = 0; i <= this.m_iTileSetYCount; i++)
 			{
 				for (int j = 0; j <= this.m_iTileSetXCount; j++)
 				{
-					string text4 = string.Concat(new object[]
+					string zTileFilespec = string.Concat(new object[]
 					{
-						text3,
+						zPathPrefix,
 						"_x",
 						(j + this.m_iTileSetXMinimum).ToString("00"),
 						"y",
 						(i + this.m_iTileSetYMinimum).ToString("000"),
-						text2
+						zNameSuffix
 					});
-					this.labelControlFilespecValue.Text = global::QUAMERA.HMES.FileSystem.FileName.GetFileName(text4);
+					this.labelControlFilespecValue.Text = global::QUAMERA.HMES.FileSystem.FileName.GetFileName(zTileFilespec);
 					this.labelControlFilespecValue.Refresh();
 					// A tile that cannot be read is skipped, its region keeps whatever Allocate
 					// left there, and the progress bar does not advance for it.
-					if (LibTIF.Image.GetProperties(text4) && LibTIF.Image.Read(text4, datamap2, ColorComponents.EColorComponent.Grayscale, null))
+					if (LibTIF.Image.GetProperties(zTileFilespec) && LibTIF.Image.Read(zTileFilespec, cDatamapTile, ColorComponents.EColorComponent.Grayscale, null))
 					{
 						// Tile rows are written bottom-up: the tile with the smallest Y number
 						// lands in the last band of the heightmap. Example: with Y count 2 (three
 						// rows), i = 0 copies to row offset 2 * m_iLength.
-						int num2 = this.m_iTileSetYCount - i;
-						if (!datamap2.CopyRegion(0, 0, this.m_iWidth, this.m_iLength, this.m_iWidth * j, this.m_iLength * num2, datamap))
+						int iTargetRow = this.m_iTileSetYCount - i;
+						if (!cDatamapTile.CopyRegion(0, 0, this.m_iWidth, this.m_iLength, this.m_iWidth * j, this.m_iLength * iTargetRow, cDatamapTarget))
 						{
 							ErrorManager.SetError(Properties.Resources.z_Error_ArrayCopyFailure);
 							return;
@@ -311,12 +311,12 @@ namespace QUAMERA.HMES.ImportTileType
 			}
 			// Properties are computed before void fill and normalization, which come after all
 			// tiles have been copied.
-			datamap.CalculateProperties();
+			cDatamapTarget.CalculateProperties();
 			QUAMERA.HMES.Modifier.VoidFill voidFill = new QUAMERA.HMES.Modifier.VoidFill();
 			// Void filling uses the void value of the last image LibTIF read, so it assumes all
 			// tiles share one void marker.
-			voidFill.Execute(datamap, QUAMERA.HMES.Modifier.VoidFill.EVoidFillType.Minimum, LibTIF.Image.VoidValue, 0f, null);
-			datamap.Normalize();
+			voidFill.Execute(cDatamapTarget, QUAMERA.HMES.Modifier.VoidFill.EVoidFillType.Minimum, LibTIF.Image.VoidValue, 0f, null);
+			cDatamapTarget.Normalize();
 			ErrorManager.ClearError();
 		}
 	}

@@ -202,61 +202,61 @@ internal class xFormImportPNG : XtraForm
             {
                 // The "_x0_y0" suffix is cut off and replaced by "*.png", so every sibling sharing
                 // the prefix is scanned.
-                string text = Stringx.Left(fileNameWithoutExtension, fileNameWithoutExtension.Length - 6) + "*.png";
+                string zSearchPattern = Stringx.Left(fileNameWithoutExtension, fileNameWithoutExtension.Length - 6) + "*.png";
                 string directoryName = QUAMERA.HMES.FileSystem.Directory.GetDirectoryName(m_zFilespec);
-                string[] files = System.IO.Directory.GetFiles(directoryName, text);
+                string[] files = System.IO.Directory.GetFiles(directoryName, zSearchPattern);
                 // With only the first tile matching the pattern, both maxima stay 0 and the set is
                 // treated as a single 1 × 1 tile.
                 if (files.Length > 1)
                 {
                     for (int i = 0; i < files.Length; i++)
                     {
-                        string text2 = Path.GetFileName(files[i]).ToLower();
+                        string zFileName = Path.GetFileName(files[i]).ToLower();
                         // Indices come from the lowercased file name: X sits between the last "_x"
                         // and the last "_y", Y between that "_y" and the last dot. For
                         // "terrain_x3_y12.png" that gives X 3 and Y 12.
-                        int num = text2.LastIndexOf("_x");
-                        int num2 = text2.LastIndexOf("_y");
-                        int num3 = text2.LastIndexOf('.');
-                        if (num < 0 || num2 < num + 2 || num3 < num2 + 2)
+                        int iXStart = zFileName.LastIndexOf("_x");
+                        int iYStart = zFileName.LastIndexOf("_y");
+                        int iDotIndex = zFileName.LastIndexOf('.');
+                        if (iXStart < 0 || iYStart < iXStart + 2 || iDotIndex < iYStart + 2)
                         {
                             continue;
                         }
-                        string s = text2.Substring(num + 2, num2 - (num + 2));
-                        string s2 = text2.Substring(num2 + 2, num3 - (num2 + 2));
-                        int result = 0;
-                        int result2 = 0;
+                        string zXIndex = zFileName.Substring(iXStart + 2, iYStart - (iXStart + 2));
+                        string zYIndex = zFileName.Substring(iYStart + 2, iDotIndex - (iYStart + 2));
+                        int iXIndex = 0;
+                        int iYIndex = 0;
                         // A part that does not parse leaves its result at 0, so such a file never
                         // raises either maximum.
-                        int.TryParse(s, out result);
-                        int.TryParse(s2, out result2);
+                        int.TryParse(zXIndex, out iXIndex);
+                        int.TryParse(zYIndex, out iYIndex);
                         // The counts hold the highest index seen, not the number of tiles. Indices
                         // 0 through 3 leave 3 here, and every tile count below adds 1 back.
-                        if (result > m_iTileSetXCount)
+                        if (iXIndex > m_iTileSetXCount)
                         {
-                            m_iTileSetXCount = result;
+                            m_iTileSetXCount = iXIndex;
                         }
-                        if (result2 > m_iTileSetYCount)
+                        if (iYIndex > m_iTileSetYCount)
                         {
-                            m_iTileSetYCount = result2;
+                            m_iTileSetYCount = iYIndex;
                         }
                     }
                     // Every tile is assumed to have the first tile's size. With 4 columns of
                     // 1024-pixel tiles this is (3 + 1) × 1024 = 4096.
                     m_iTileSetXResolution = (m_iTileSetXCount + 1) * m_iWidth;
                     m_iTileSetYResolution = (m_iTileSetYCount + 1) * m_iLength;
-                    bool flag = false;
+                    bool nTooLarge = false;
                     // Either side above 1,000,000 records an error. The scan still goes on and
                     // fills in the labels below.
                     if (m_iTileSetXResolution > 1000000)
                     {
-                        flag = true;
+                        nTooLarge = true;
                     }
                     if (m_iTileSetYResolution > 1000000)
                     {
-                        flag = true;
+                        nTooLarge = true;
                     }
-                    if (flag)
+                    if (nTooLarge)
                     {
                         ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_File_Error_FileTooLarge);
                     }
@@ -288,20 +288,20 @@ internal class xFormImportPNG : XtraForm
     {
         // The stitched result replaces the contents of the first layer in the terrain stack, once
         // every tile has been read.
-        Datamap datamap = new Datamap();
+        Datamap cDatamapMerged = new Datamap();
         // This single tile-sized buffer is reused for every tile. Each load overwrites it before
         // its region is copied out.
-        Datamap datamap2 = new Datamap();
+        Datamap cDatamapTile = new Datamap();
         // The scratch buffer is allocated first. If it fails, the target layer has not been
         // reallocated yet and keeps its old data.
-        if (!datamap2.Allocate(m_iWidth, m_iLength))
+        if (!cDatamapTile.Allocate(m_iWidth, m_iLength))
         {
             ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_DatamapAllocationFailure);
             return;
         }
         // The joined map is allocated at the full grid size before any tile loads. A later
         // failure leaves the layer as it was.
-        if (!datamap.Allocate(m_iTileSetXResolution, m_iTileSetYResolution))
+        if (!cDatamapMerged.Allocate(m_iTileSetXResolution, m_iTileSetYResolution))
         {
             ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_DatamapAllocationFailure);
             return;
@@ -309,9 +309,9 @@ internal class xFormImportPNG : XtraForm
         string fileNameWithoutExtension = QUAMERA.HMES.FileSystem.FileName.GetFileNameWithoutExtension(m_zFilespec);
         // The six characters "_x0_y0" are dropped, leaving the prefix that each tile name is
         // rebuilt from.
-        string text = Stringx.Left(fileNameWithoutExtension, fileNameWithoutExtension.Length - 6);
+        string zNamePrefix = Stringx.Left(fileNameWithoutExtension, fileNameWithoutExtension.Length - 6);
         string directoryName = QUAMERA.HMES.FileSystem.Directory.GetDirectoryName(m_zFilespec);
-        string text2 = directoryName + "\\" + text;
+        string zPathPrefix = directoryName + "\\" + zNamePrefix;
         progressBarControl1.Properties.Minimum = 0;
         progressBarControl1.Properties.Maximum = (m_iTileSetXCount + 1) * (m_iTileSetYCount + 1);
         // Rows (Y) form the outer loop and columns (X) the inner one. A tile at column j and row i
@@ -321,12 +321,12 @@ internal class xFormImportPNG : XtraForm
             for (int j = 0; j <= m_iTileSetXCount; j++)
             {
                 // The first tile that fails to load or copy stops the merge at once.
-                if (!Datamapx.LoadNewImageByFileFormatIndex(text2 + "_x" + j + "_y" + i + ".png", FileFormatIndex.EIndex.PNG_WIC, datamap2, ColorComponents.EColorComponent.Grayscale))
+                if (!Datamapx.LoadNewImageByFileFormatIndex(zPathPrefix + "_x" + j + "_y" + i + ".png", FileFormatIndex.EIndex.PNG_WIC, cDatamapTile, ColorComponents.EColorComponent.Grayscale))
                 {
                     ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_File_Error_Open);
                     return;
                 }
-                if (!datamap2.CopyRegion(0, 0, m_iWidth, m_iLength, m_iWidth * j, m_iLength * i, datamap))
+                if (!cDatamapTile.CopyRegion(0, 0, m_iWidth, m_iLength, m_iWidth * j, m_iLength * i, cDatamapMerged))
                 {
                     ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_ArrayCopyFailure);
                     return;
@@ -339,8 +339,8 @@ internal class xFormImportPNG : XtraForm
         }
         // Properties are recalculated only after every tile has been copied. Early returns skip
         // this step.
-        datamap.CalculateProperties();
-        if (!TerrainStack.Stack.Items[0].Datamap.Clone(datamap))
+        cDatamapMerged.CalculateProperties();
+        if (!TerrainStack.Stack.Items[0].Datamap.Clone(cDatamapMerged))
         {
             ErrorManager.SetError(global::QUAMERA.HMES.Properties.Resources.z_Error_DatamapAllocationFailure);
         }

@@ -231,10 +231,10 @@ namespace QUAMERA.HMES.FileFormats.Dem
         {
             // 100 * (z / 100) gives back z up to float rounding. For example, a ZScale of 250
             // shows as "250.0".
-            float num = 100f * (m_cASCGRD.ZScale / 100f);
+            float fZScalePercent = 100f * (m_cASCGRD.ZScale / 100f);
             // The "0.0###" format always shows at least one and at most four decimals, so 12.34567
             // shows as "12.3457".
-            labelControlZScaleRange.Text = "% = " + Resources.z_altituderange + ": " + num.ToString("0.0###");
+            labelControlZScaleRange.Text = "% = " + Resources.z_altituderange + ": " + fZScalePercent.ToString("0.0###");
         }
 
         protected override void Dispose(bool disposing)

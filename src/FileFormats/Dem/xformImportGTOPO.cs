@@ -469,24 +469,24 @@ namespace QUAMERA.HMES.FileFormats.Dem
 		/// </summary>
 		private void CalculateDimensions()
 		{
-			int num = 2;
-			long num2 = (long)Math.Pow(num, 2.0);
-			if (m_lSampleCount < num2)
+			int iMinimumSide = 2;
+			long lMinimumSampleCount = (long)Math.Pow(iMinimumSide, 2.0);
+			if (m_lSampleCount < lMinimumSampleCount)
 			{
-				m_lSampleCount = num2;
+				m_lSampleCount = lMinimumSampleCount;
 			}
 
-			double num3 = Math.Sqrt(m_lSampleCount);
-			m_cGTOPO.Width = (int)num3;
-			if (m_cGTOPO.Width < num)
+			double dSquareRoot = Math.Sqrt(m_lSampleCount);
+			m_cGTOPO.Width = (int)dSquareRoot;
+			if (m_cGTOPO.Width < iMinimumSide)
 			{
-				m_cGTOPO.Width = num;
+				m_cGTOPO.Width = iMinimumSide;
 			}
 
 			m_cGTOPO.Length = (int)(m_lSampleCount / m_cGTOPO.Width);
-			if (m_cGTOPO.Length < num)
+			if (m_cGTOPO.Length < iMinimumSide)
 			{
-				m_cGTOPO.Length = num;
+				m_cGTOPO.Length = iMinimumSide;
 			}
 
 			spinEditWidth.Value = m_cGTOPO.Width;
@@ -573,8 +573,8 @@ namespace QUAMERA.HMES.FileFormats.Dem
 			// The long casts come before the multiply because Width × Length alone can pass
 			// int.MaxValue (the spin edits allow up to 1,000,000 each). Example: 43200 × 21600 × 2
 			// + 0 = 1,866,240,000 bytes.
-			long num = m_cGTOPO.FileOffset + (long)m_cGTOPO.Width * (long)m_cGTOPO.Length * m_iSampleSize;
-			labelControlWidthLengthSum.Text = "((" + Convert.ToString(m_cGTOPO.Width) + " " + Properties.Resources.z_Symbol_Multiplication + " " + Convert.ToString(m_cGTOPO.Length) + ") × " + Convert.ToString(m_iSampleSize) + ") + " + Convert.ToString(m_cGTOPO.FileOffset) + " = " + string.Format("{0:N0}", num) + " " + Properties.Resources.z_bytes;
+			long lDataEnd = m_cGTOPO.FileOffset + (long)m_cGTOPO.Width * (long)m_cGTOPO.Length * m_iSampleSize;
+			labelControlWidthLengthSum.Text = "((" + Convert.ToString(m_cGTOPO.Width) + " " + Properties.Resources.z_Symbol_Multiplication + " " + Convert.ToString(m_cGTOPO.Length) + ") × " + Convert.ToString(m_iSampleSize) + ") + " + Convert.ToString(m_cGTOPO.FileOffset) + " = " + string.Format("{0:N0}", lDataEnd) + " " + Properties.Resources.z_bytes;
 			// The sample limit is checked first, so an oversized file keeps OK disabled even when
 			// the sizes match exactly.
 			if (m_lSampleCount > Dimensions.MaximumSamples)
@@ -587,7 +587,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
 
 			// OK is enabled only when offset plus grid bytes equals the file length exactly. One
 			// byte more or less disables it.
-			if (num == m_cGTOPO.ImportFileLength)
+			if (lDataEnd == m_cGTOPO.ImportFileLength)
 			{
 				labelControlWidthLengthStatus.Text = Stringx.JoinWithSpace(Properties.Resources.z_Status_DimensionsEqual, string.Format("{0:N0}", m_cGTOPO.ImportFileLength));
 				WinForms.Panelx.BackgroundImage(panelWidthLengthStatus, Properties.Resources.imgActionAccept);

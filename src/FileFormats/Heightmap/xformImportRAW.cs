@@ -471,22 +471,22 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 		/// </summary>
 		private void CalculateDimensions()
 		{
-			int num = 2;
-			int num2 = num * num;
-			if (m_lSampleCount < num2)
+			int iMinimumSide = 2;
+			int iMinimumSampleCount = iMinimumSide * iMinimumSide;
+			if (m_lSampleCount < iMinimumSampleCount)
 			{
-				m_lSampleCount = num2;
+				m_lSampleCount = iMinimumSampleCount;
 			}
-			double num3 = Math.Sqrt(m_lSampleCount);
-			m_cRAW.Width = (int)num3;
-			if (m_cRAW.Width < num)
+			double dSquareRoot = Math.Sqrt(m_lSampleCount);
+			m_cRAW.Width = (int)dSquareRoot;
+			if (m_cRAW.Width < iMinimumSide)
 			{
-				m_cRAW.Width = num;
+				m_cRAW.Width = iMinimumSide;
 			}
 			m_cRAW.Length = (int)((double)m_lSampleCount / (double)m_cRAW.Width);
-			if (m_cRAW.Length < num)
+			if (m_cRAW.Length < iMinimumSide)
 			{
-				m_cRAW.Length = num;
+				m_cRAW.Length = iMinimumSide;
 			}
 			spinEditWidth.Value = m_cRAW.Width;
 			spinEditLength.Value = m_cRAW.Length;
@@ -578,22 +578,22 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 		{
 			// The casts to long avoid int overflow. At the spin maximum, 1,000,000 × 1,000,000 =
 			// 10^12, which does not fit in int.
-			long num = (long)m_cRAW.Width * (long)m_cRAW.Length;
-			long num2 = m_cRAW.FileOffset + num * m_iSampleSize * m_cRAW.Channels;
-			labelControlWidthLengthSum.Text = "((" + Convert.ToString(m_cRAW.Width) + " " + Properties.Resources.z_Symbol_Multiplication + " " + Convert.ToString(m_cRAW.Length) + ") × " + Convert.ToString(m_iSampleSize) + " × " + Convert.ToString(m_cRAW.Channels) + ") + " + Convert.ToString(m_cRAW.FileOffset) + " = " + string.Format("{0:N0}", num2) + " " + Properties.Resources.z_bytes;
+			long lCellCount = (long)m_cRAW.Width * (long)m_cRAW.Length;
+			long lDataEnd = m_cRAW.FileOffset + lCellCount * m_iSampleSize * m_cRAW.Channels;
+			labelControlWidthLengthSum.Text = "((" + Convert.ToString(m_cRAW.Width) + " " + Properties.Resources.z_Symbol_Multiplication + " " + Convert.ToString(m_cRAW.Length) + ") × " + Convert.ToString(m_iSampleSize) + " × " + Convert.ToString(m_cRAW.Channels) + ") + " + Convert.ToString(m_cRAW.FileOffset) + " = " + string.Format("{0:N0}", lDataEnd) + " " + Properties.Resources.z_bytes;
 			if (m_lSampleCount > Dimensions.MaximumSamples)
 			{
 				labelControlWidthLengthStatus.Text = Properties.Resources.zDimensions_Msg_SizeMaximum;
 				Panelx.BackgroundImage(panelWidthLengthStatus, Properties.Resources.imgActionAttention);
 				simpleButtonOK.Enabled = false;
 			}
-			else if (num2 == m_cRAW.ImportFileLength)
+			else if (lDataEnd == m_cRAW.ImportFileLength)
 			{
 				labelControlWidthLengthStatus.Text = Stringx.JoinWithSpace(Properties.Resources.z_Status_DimensionsEqual, string.Format("{0:N0}", m_cRAW.ImportFileLength));
 				Panelx.BackgroundImage(panelWidthLengthStatus, Properties.Resources.imgActionAccept);
 				simpleButtonOK.Enabled = true;
 			}
-			else if (num2 < m_cRAW.ImportFileLength)
+			else if (lDataEnd < m_cRAW.ImportFileLength)
 			{
 				labelControlWidthLengthStatus.Text = Stringx.JoinWithSpace(Properties.Resources.z_Status_DimensionsLessThan, string.Format("{0:N0}", m_cRAW.ImportFileLength));
 				Panelx.BackgroundImage(panelWidthLengthStatus, Properties.Resources.imgActionAttention);

@@ -227,12 +227,12 @@ internal class xformExportBMP : XtraForm
 	/// </summary>
 	private void ValidateMaximumResolution()
 	{
-		bool flag = false;
+		bool nResolutionValid = false;
 		if (m_cBMP.ColorFormat == BMP.EBMPColorFormat.Grayscale16)
 		{
 			if (GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.BMPG16))
 			{
-				flag = true;
+				nResolutionValid = true;
 			}
 		}
 		else
@@ -242,13 +242,13 @@ internal class xformExportBMP : XtraForm
 			case BMP.EBMPColorFormat.BGR24:
 				if (GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.BMP24))
 				{
-					flag = true;
+					nResolutionValid = true;
 				}
 				break;
 			case BMP.EBMPColorFormat.BGRA32:
 				if (GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.BMP32))
 				{
-					flag = true;
+					nResolutionValid = true;
 				}
 				break;
 			// RGB16 and any format not listed are checked against the 8-bit limit.
@@ -257,12 +257,12 @@ internal class xformExportBMP : XtraForm
 			default:
 				if (GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.BMP8))
 				{
-					flag = true;
+					nResolutionValid = true;
 				}
 				break;
 			}
 		}
-		if (!flag)
+		if (!nResolutionValid)
 		{
 			labelControlValidate.Text = Properties.Resources.zFormExportImage_ValidateMaximumResolution;
 			simpleButtonOK.Enabled = false;

@@ -172,14 +172,14 @@ namespace QUAMERA.HMES.FileFormats.Image
 		/// The flag starts false and is set only when the chosen format passes its check. A false
 		/// result disables OK and shows the resolution message.
 		/// </summary>
-		private void ValidateMaximumResolution() { bool flag = false; switch (m_cTIF.ImageAPIToUse) {
+		private void ValidateMaximumResolution() { bool nResolutionValid = false; switch (m_cTIF.ImageAPIToUse) {
 			case BFileFormatImage.EImageAPI.GDI:
 				switch ((TIF.EExportGDIColorFormat)comboBoxEditColorFormat.SelectedIndex) {
 					case TIF.EExportGDIColorFormat.Indexed8:
 						if (!GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.TIF8)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportGDIColorFormat.RGB24:
 					// Any GDI format not listed is checked with the RGB24 rule.
@@ -187,13 +187,13 @@ namespace QUAMERA.HMES.FileFormats.Image
 						if (!GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.TIF24)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportGDIColorFormat.ARGB32:
 						if (!GDIImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, GDIImage.Common.EGDIImageExportFormat.TIF32)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 				}
 				break;
@@ -202,54 +202,54 @@ namespace QUAMERA.HMES.FileFormats.Image
 				// These defaults cover Gray8, which takes one byte per pixel against the
 				// int.MaxValue limit. Each case below sets a byte count per pixel and its own size
 				// limit.
-				long num5 = 2147483647L;
-				long num6 = 1L;
+				long lMaximumBytes = 2147483647L;
+				long lBytesPerPixel = 1L;
 				switch ((TIF.EExportLIBColorFormat)comboBoxEditColorFormat.SelectedIndex) {
 					case TIF.EExportLIBColorFormat.Gray8:
 						break;
 					case TIF.EExportLIBColorFormat.Gray16S:
 					case TIF.EExportLIBColorFormat.Gray16U:
-						num5 = 1568000000L;
-						num6 = 2L;
+						lMaximumBytes = 1568000000L;
+						lBytesPerPixel = 2L;
 						break;
 					case TIF.EExportLIBColorFormat.Float32:
 					case TIF.EExportLIBColorFormat.Gray32S:
 					case TIF.EExportLIBColorFormat.Gray32U:
-						num5 = 1764000000L;
-						num6 = 4L;
+						lMaximumBytes = 1764000000L;
+						lBytesPerPixel = 4L;
 						break;
 					case TIF.EExportLIBColorFormat.RGB24:
-						num5 = 2147483647L;
-						num6 = 3L;
+						lMaximumBytes = 2147483647L;
+						lBytesPerPixel = 3L;
 						break;
 					case TIF.EExportLIBColorFormat.RGB48:
-						num5 = 2147483647L;
-						num6 = 6L;
+						lMaximumBytes = 2147483647L;
+						lBytesPerPixel = 6L;
 						break;
 					case TIF.EExportLIBColorFormat.Float64:
 					case TIF.EExportLIBColorFormat.Gray64S:
 					case TIF.EExportLIBColorFormat.Gray64U:
-						num5 = 2147483647L;
-						num6 = 8L;
+						lMaximumBytes = 2147483647L;
+						lBytesPerPixel = 8L;
 						break;
 					case TIF.EExportLIBColorFormat.RGBA32:
-						num5 = 1764000000L;
-						num6 = 4L;
+						lMaximumBytes = 1764000000L;
+						lBytesPerPixel = 4L;
 						break;
 					case TIF.EExportLIBColorFormat.RGBA64:
-						num5 = 2147483647L;
-						num6 = 8L;
+						lMaximumBytes = 2147483647L;
+						lBytesPerPixel = 8L;
 						break;
 					default:
-						num5 = 2147483647L;
-						num6 = 1L;
+						lMaximumBytes = 2147483647L;
+						lBytesPerPixel = 1L;
 						break;
 				}
 				// Width and Length are widened to long before multiplying so large maps cannot
 				// overflow int. For example, 30000 × 30000 × 2 bytes for Gray16 is 1,800,000,000.
 				// That exceeds the 1,568,000,000 limit, so compression is locked. At 20000 × 20000
 				// × 2 the product is 800,000,000, so compression stays selectable.
-				if ((long)m_cDatamap.Width * (long)m_cDatamap.Length * num6 <= num5) {
+				if ((long)m_cDatamap.Width * (long)m_cDatamap.Length * lBytesPerPixel <= lMaximumBytes) {
 					// Both outcomes reset compression to index 0. Because this runs after the
 					// compression combo is filled, the stored ExportLIBCompression shown at load
 					// is replaced whenever validation runs.
@@ -262,7 +262,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 				// For this image library the format is always accepted. An oversized map only
 				// forces compression to index 0 and disables that combo, so the OK button is never
 				// blocked here.
-				flag = true;
+				nResolutionValid = true;
 				break;
 			}
 			default:
@@ -271,51 +271,51 @@ namespace QUAMERA.HMES.FileFormats.Image
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifIndexed8)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportWICColorFormat.Gray8:
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifGrayscale8)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					// Any WIC format without its own case is checked with the Grayscale16 rule.
 					default:
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifGrayscale16)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportWICColorFormat.BGR24:
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifBgr24)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportWICColorFormat.BGRA32:
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifBgra32)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportWICColorFormat.RGB48:
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifRgb48)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 					case TIF.EExportWICColorFormat.RGBA64:
 						if (!WICImage.Common.ValidateMaximumResolution(m_cDatamap.Width, m_cDatamap.Length, WICImage.Common.EWICImageExportFormat.TifRgba64)) {
 							break;
 						}
-						flag = true;
+						nResolutionValid = true;
 						break;
 				}
 				break;
 		}
 		// Clearing the message when the check passes keeps an earlier failure from staying on
 		// screen after the user picks a format that fits.
-		if (!flag) { labelControlValidate.Text = Properties.Resources.zFormExportImage_ValidateMaximumResolution; simpleButtonOK.Enabled = false; } else { labelControlValidate.Text = null; simpleButtonOK.Enabled = true; }
+		if (!nResolutionValid) { labelControlValidate.Text = Properties.Resources.zFormExportImage_ValidateMaximumResolution; simpleButtonOK.Enabled = false; } else { labelControlValidate.Text = null; simpleButtonOK.Enabled = true; }
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -259,8 +259,8 @@ internal class xformExportASE : XtraForm
 	/// </summary>
 	private void ShowZScaleRange()
 	{
-		float num = 100f * (m_cASE.ExportZScale / 100f);
-		labelControlZScaleRange.Text = "% = " + Resources.z_altituderange + ": " + num.ToString("0.0###");
+		float fZScalePercent = 100f * (m_cASE.ExportZScale / 100f);
+		labelControlZScaleRange.Text = "% = " + Resources.z_altituderange + ": " + fZScalePercent.ToString("0.0###");
 	}
 
 	protected override void Dispose(bool disposing)
