@@ -190,9 +190,8 @@ internal static class Imagemapx
     {
         int x;
         int y;
-        int num;
-        // The name "height" holds the Image's Width and is the column bound for x.
-        int height = cImage.Width;
+        int index;
+        int width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -221,11 +220,11 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = ((y * stride) + (x * depth));
+                index = ((y * stride) + (x * depth));
 
-                var b = pixels[num];
+                var b = pixels[index];
 
                 cImage.SetARGB(x, y, 255, b, b, b);
             }
@@ -243,8 +242,8 @@ internal static class Imagemapx
     {
         int x;
         int y;
-        int num;
-        int height = cImage.Width;
+        int index;
+        int width = cImage.Width;
         var length = cImage.Length;
 
         var gsDepth = 2;
@@ -270,12 +269,12 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                // num is an element index, not a byte index, so one ushort is one pixel.
-                num = ((y * dstStride) + (x * dstDepth));
+                // index is an element index, not a byte index, so one ushort is one pixel.
+                index = ((y * dstStride) + (x * dstDepth));
 
-                int b = pixels[num];
+                int b = pixels[index];
 
                 // Dropping the low byte maps 0..65535 to 0..255. For example, 0x1234 becomes 0x12,
                 // and 65535 becomes 255.
@@ -298,9 +297,9 @@ internal static class Imagemapx
     {
         int x;
         int y;
-        int num;
+        int index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -327,11 +326,11 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = ((y * dstStride) + (x * dstDepth));
+                index = ((y * dstStride) + (x * dstDepth));
 
-                var b = pixels[num];
+                var b = pixels[index];
 
                 // The byte cast truncates, so 0.5 becomes 127.5 and is stored as 127. Values are
                 // expected in 0..1 so that the product stays within a byte.
@@ -413,9 +412,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyBGR24ToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -438,15 +437,15 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
                 // Pixel x in row y starts at y × 3·PixelWidth + 3x bytes. For example, x = 2 in
                 // row 1 of a 10-wide image starts at byte 36.
-                num = (y * stride) + (x * depth);
+                index = (y * stride) + (x * depth);
 
-                var b = pixels[num];
-                var g = pixels[num + 1];
-                var r = pixels[num + 2];
+                var b = pixels[index];
+                var g = pixels[index + 1];
+                var r = pixels[index + 2];
 
                 cImage.SetARGB(x, y, 255, r, g, b);
             }
@@ -462,9 +461,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyRGB24ToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -487,13 +486,13 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * stride) + (x * depth);
+                index = (y * stride) + (x * depth);
 
-                var r = pixels[num];
-                var g = pixels[num + 1];
-                var b = pixels[num + 2];
+                var r = pixels[index];
+                var g = pixels[index + 1];
+                var b = pixels[index + 2];
 
                 cImage.SetARGB(x, y, 255, r, g, b);
             }
@@ -510,9 +509,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyBGR32ToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -535,13 +534,13 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * stride) + (x * depth);
+                index = (y * stride) + (x * depth);
 
-                var b = pixels[num];
-                var g = pixels[num + 1];
-                var r = pixels[num + 2];
+                var b = pixels[index];
+                var g = pixels[index + 1];
+                var r = pixels[index + 2];
 
                 cImage.SetARGB(x, y, 255, r, g, b);
             }
@@ -558,9 +557,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyBGRA32ToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -583,14 +582,14 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * stride) + (x * depth);
+                index = (y * stride) + (x * depth);
 
-                var b = pixels[num];
-                var g = pixels[num + 1];
-                var r = pixels[num + 2];
-                var a = pixels[num + 3];
+                var b = pixels[index];
+                var g = pixels[index + 1];
+                var r = pixels[index + 2];
+                var a = pixels[index + 3];
 
                 cImage.SetARGB(x, y, a, r, g, b);
             }
@@ -607,9 +606,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyRGB48ToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -636,13 +635,13 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * dstStride) + (x * dstDepth);
+                index = (y * dstStride) + (x * dstDepth);
 
-                ushort r = pixels[num];
-                ushort g = pixels[num + 1];
-                ushort b = pixels[num + 2];
+                ushort r = pixels[index];
+                ushort g = pixels[index + 1];
+                ushort b = pixels[index + 2];
 
                 // For example, a channel value of 0xABCD is stored as 0xAB.
                 r >>= 8;
@@ -664,9 +663,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyRGBA64ToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -693,14 +692,14 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * dstStride) + (x * dstDepth);
+                index = (y * dstStride) + (x * dstDepth);
 
-                ushort r = pixels[num];
-                ushort g = pixels[num + 1];
-                ushort b = pixels[num + 2];
-                ushort a = pixels[num + 3];
+                ushort r = pixels[index];
+                ushort g = pixels[index + 1];
+                ushort b = pixels[index + 2];
+                ushort a = pixels[index + 3];
 
                 r >>= 8;
                 g >>= 8;
@@ -722,9 +721,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyRGB128FloatToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -749,13 +748,13 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * dstStride) + (x * dstDepth);
+                index = (y * dstStride) + (x * dstDepth);
 
-                var r = pixels[num];
-                var g = pixels[num + 1];
-                var b = pixels[num + 2];
+                var r = pixels[index];
+                var g = pixels[index + 1];
+                var b = pixels[index + 2];
 
                 cImage.SetARGB(x, y, 255, (byte)(r * 255f), (byte)(g * 255f), (byte)(b * 255f));
             }
@@ -771,9 +770,9 @@ internal static class Imagemapx
     /// </summary>
     private static bool CopyRGBA128FloatToImagemap(BitmapSource bitmapSource, Image cImage)
     {
-        int x, y, num;
+        int x, y, index;
 
-        var height = cImage.Width;
+        var width = cImage.Width;
 
         var length = cImage.Length;
 
@@ -798,14 +797,14 @@ internal static class Imagemapx
 
         for (y = 0; y < length; y++)
         {
-            for (x = 0; x < height; x++)
+            for (x = 0; x < width; x++)
             {
-                num = (y * dstStride) + (x * dstDepth);
+                index = (y * dstStride) + (x * dstDepth);
 
-                var r = pixels[num];
-                var g = pixels[num + 1];
-                var b = pixels[num + 2];
-                var a = pixels[num + 3];
+                var r = pixels[index];
+                var g = pixels[index + 1];
+                var b = pixels[index + 2];
+                var a = pixels[index + 3];
 
                 cImage.SetARGB(x, y, (byte)(a * 255f), (byte)(r * 255f), (byte)(g * 255f), (byte)(b * 255f));
             }
@@ -908,7 +907,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             var width = cImage.Width;
             var height = cImage.Length;
 
@@ -926,11 +925,11 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     var b = cImage.Grayscale(x, y);
 
-                    pixels[num] = b;
+                    pixels[index] = b;
                 }
             }
 
@@ -963,7 +962,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             int b;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -984,7 +983,7 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     b = cImage.Grayscale(x, y);
 
@@ -992,7 +991,7 @@ internal static class Imagemapx
                     // and 255 becomes 65280, so full white does not reach 65535.
                     b <<= 8;
 
-                    pixels[num] = (ushort)b;
+                    pixels[index] = (ushort)b;
                 }
             }
 
@@ -1026,7 +1025,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             float b;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1045,14 +1044,14 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     b = cImage.Grayscale(x, y);
 
                     // For example, 255 becomes 1.0 and 128 becomes about 0.502.
                     b /= 255f;
 
-                    pixels[num] = b;
+                    pixels[index] = b;
                 }
             }
 
@@ -1086,7 +1085,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             var width = cImage.Width;
             var height = cImage.Length;
 
@@ -1102,11 +1101,11 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     var b = cImage.Grayscale(x, y);
 
-                    pixels[num] = b;
+                    pixels[index] = b;
                 }
             }
 
@@ -1138,7 +1137,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             byte r, g, b;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1155,15 +1154,15 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     r = cImage.Red(x, y);
                     g = cImage.Green(x, y);
                     b = cImage.Blue(x, y);
 
-                    pixels[num] = b;
-                    pixels[num + 1] = g;
-                    pixels[num + 2] = r;
+                    pixels[index] = b;
+                    pixels[index + 1] = g;
+                    pixels[index + 2] = r;
                 }
             }
 
@@ -1196,7 +1195,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             byte r, g, b;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1213,15 +1212,15 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     r = cImage.Red(x, y);
                     g = cImage.Green(x, y);
                     b = cImage.Blue(x, y);
 
-                    pixels[num] = b;
-                    pixels[num + 1] = g;
-                    pixels[num + 2] = r;
+                    pixels[index] = b;
+                    pixels[index + 1] = g;
+                    pixels[index + 2] = r;
                 }
             }
 
@@ -1253,7 +1252,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             byte r, g, b, a;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1270,17 +1269,17 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     a = cImage.Alpha(x, y);
                     r = cImage.Red(x, y);
                     g = cImage.Green(x, y);
                     b = cImage.Blue(x, y);
 
-                    pixels[num] = b;
-                    pixels[num + 1] = g;
-                    pixels[num + 2] = r;
-                    pixels[num + 3] = a;
+                    pixels[index] = b;
+                    pixels[index + 1] = g;
+                    pixels[index + 2] = r;
+                    pixels[index + 3] = a;
                 }
             }
 
@@ -1312,7 +1311,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             byte r, g, b;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1329,15 +1328,15 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     r = cImage.Red(x, y);
                     g = cImage.Green(x, y);
                     b = cImage.Blue(x, y);
 
-                    pixels[num] = r;
-                    pixels[num + 1] = g;
-                    pixels[num + 2] = b;
+                    pixels[index] = r;
+                    pixels[index + 1] = g;
+                    pixels[index + 2] = b;
                 }
             }
 
@@ -1369,7 +1368,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num, r, g, b;
+            int index, r, g, b;
             var width = cImage.Width;
             var height = cImage.Length;
 
@@ -1390,7 +1389,7 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * gsStride) + (x * dstDepth));
+                    index = ((y * gsStride) + (x * dstDepth));
 
                     r = cImage.Red(x, y);
                     g = cImage.Green(x, y);
@@ -1401,9 +1400,9 @@ internal static class Imagemapx
                     g <<= 8;
                     b <<= 8;
 
-                    pixels[num] = (ushort)r;
-                    pixels[num + 1] = (ushort)g;
-                    pixels[num + 2] = (ushort)b;
+                    pixels[index] = (ushort)r;
+                    pixels[index + 1] = (ushort)g;
+                    pixels[index + 2] = (ushort)b;
                 }
             }
 
@@ -1436,7 +1435,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num, r, g, b, a;
+            int index, r, g, b, a;
             var width = cImage.Width;
             var height = cImage.Length;
 
@@ -1456,7 +1455,7 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     a = cImage.Alpha(x, y);
                     r = cImage.Red(x, y);
@@ -1468,10 +1467,10 @@ internal static class Imagemapx
                     g <<= 8;
                     b <<= 8;
 
-                    pixels[num] = (ushort)r;
-                    pixels[num + 1] = (ushort)g;
-                    pixels[num + 2] = (ushort)b;
-                    pixels[num + 3] = (ushort)a;
+                    pixels[index] = (ushort)r;
+                    pixels[index + 1] = (ushort)g;
+                    pixels[index + 2] = (ushort)b;
+                    pixels[index + 3] = (ushort)a;
                 }
             }
 
@@ -1503,7 +1502,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             float r, g, b;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1527,7 +1526,7 @@ internal static class Imagemapx
                 for (x = 0; x < width; x++)
                 {
                     // The per-pixel step is 4 floats, so x = 3 in row 0 starts at float 12.
-                    num = ((y * gsStride) + (x * dstDepth));
+                    index = ((y * gsStride) + (x * dstDepth));
 
                     r = cImage.Red(x, y);
                     g = cImage.Green(x, y);
@@ -1537,9 +1536,9 @@ internal static class Imagemapx
                     g /= 255f;
                     b /= 255f;
 
-                    pixels[num] = r;
-                    pixels[num + 1] = g;
-                    pixels[num + 2] = b;
+                    pixels[index] = r;
+                    pixels[index + 1] = g;
+                    pixels[index + 2] = b;
                 }
             }
 
@@ -1571,7 +1570,7 @@ internal static class Imagemapx
 
             int x;
             int y;
-            int num;
+            int index;
             float r, g, b, a;
             var width = cImage.Width;
             var height = cImage.Length;
@@ -1590,7 +1589,7 @@ internal static class Imagemapx
             {
                 for (x = 0; x < width; x++)
                 {
-                    num = ((y * dstStride) + (x * dstDepth));
+                    index = ((y * dstStride) + (x * dstDepth));
 
                     a = cImage.Alpha(x, y);
                     r = cImage.Red(x, y);
@@ -1602,10 +1601,10 @@ internal static class Imagemapx
                     g /= 255f;
                     b /= 255f;
 
-                    pixels[num] = r;
-                    pixels[num + 1] = g;
-                    pixels[num + 2] = b;
-                    pixels[num + 3] = a;
+                    pixels[index] = r;
+                    pixels[index + 1] = g;
+                    pixels[index + 2] = b;
+                    pixels[index + 3] = a;
                 }
             }
 
