@@ -212,11 +212,11 @@ namespace QUAMERA.HMES.ImportTileType
 							this.m_iTileSetXResolution = (this.m_iTileSetXCount + 1) * this.m_iWidth;
 							this.m_iTileSetYResolution = (this.m_iTileSetYCount + 1) * this.m_iLength;
 							bool nTooLarge = false;
-							if (this.m_iTileSetXResolution > 1000000)
+							if (this.m_iTileSetXResolution > Dimensions.DIMENSION_MAXIMUM)
 							{
 								nTooLarge = true;
 							}
-							if (this.m_iTileSetYResolution > 1000000)
+							if (this.m_iTileSetYResolution > Dimensions.DIMENSION_MAXIMUM)
 							{
 								nTooLarge = true;
 							}

@@ -248,11 +248,11 @@ internal class xFormImportPNG : XtraForm
                     bool nTooLarge = false;
                     // Either side above 1,000,000 records an error. The scan still goes on and
                     // fills in the labels below.
-                    if (m_iTileSetXResolution > 1000000)
+                    if (m_iTileSetXResolution > Dimensions.DIMENSION_MAXIMUM)
                     {
                         nTooLarge = true;
                     }
-                    if (m_iTileSetYResolution > 1000000)
+                    if (m_iTileSetYResolution > Dimensions.DIMENSION_MAXIMUM)
                     {
                         nTooLarge = true;
                     }

@@ -207,8 +207,8 @@ namespace QUAMERA.HMES.ImportTileType
                         bool bTooBig = false;
                         // Past this limit only an error is set. The scan still fills the labels
                         // and Merge stays available.
-                        if (m_iTileSetXResolution > 1000000) bTooBig = true;
-                        if (m_iTileSetYResolution > 1000000) bTooBig = true;
+                        if (m_iTileSetXResolution > Dimensions.DIMENSION_MAXIMUM) bTooBig = true;
+                        if (m_iTileSetYResolution > Dimensions.DIMENSION_MAXIMUM) bTooBig = true;
 
                         if (bTooBig) ErrorManager.SetError(Resources.z_File_Error_FileTooLarge);
                     }

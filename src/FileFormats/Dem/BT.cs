@@ -239,7 +239,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
                 } // cBinaryReader
 
                 // Validate width
-                if ((iX < 2) || (iX > 1000000))
+                if ((iX < Dimensions.DIMENSION_MINIMUM) || (iX > Dimensions.DIMENSION_MAXIMUM))
                 {
                     ErrorManager.SetError(Properties.Resources.zFileFormatsDemBT_Error_BadDimension);
                     return false;
@@ -247,7 +247,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
                 m_iWidth = iX;
 
                 // Validate length
-                if ((iY < 2) || (iY > 1000000))
+                if ((iY < Dimensions.DIMENSION_MINIMUM) || (iY > Dimensions.DIMENSION_MAXIMUM))
                 {
                     ErrorManager.SetError(Properties.Resources.zFileFormatsDemBT_Error_BadDimension);
                     return false;

@@ -469,7 +469,7 @@ namespace QUAMERA.HMES.FileFormats.Dem
 		/// </summary>
 		private void CalculateDimensions()
 		{
-			int iMinimumSide = 2;
+			int iMinimumSide = Dimensions.DIMENSION_MINIMUM;
 			long lMinimumSampleCount = (long)Math.Pow(iMinimumSide, 2.0);
 			if (m_lSampleCount < lMinimumSampleCount)
 			{

@@ -804,13 +804,13 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
         {
           m_ePnmFormat = ePnmFormat;
           // Width and length must each be in 2..1,000,000. For example, a 1x512 image is rejected.
-          if ((iWidth < 2) || (iWidth > 1000000))
+          if ((iWidth < Dimensions.DIMENSION_MINIMUM) || (iWidth > Dimensions.DIMENSION_MAXIMUM))
           {
             ErrorManager.SetError(Properties.Resources.z_File_Error_FileFormatUnsupported);
             return false;
           }
           m_iWidth = iWidth;
-          if ((iLength < 2) || (iLength > 1000000))
+          if ((iLength < Dimensions.DIMENSION_MINIMUM) || (iLength > Dimensions.DIMENSION_MAXIMUM))
           {
             ErrorManager.SetError(Properties.Resources.z_File_Error_FileFormatUnsupported);
             return false;

@@ -471,7 +471,7 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 		/// </summary>
 		private void CalculateDimensions()
 		{
-			int iMinimumSide = 2;
+			int iMinimumSide = Dimensions.DIMENSION_MINIMUM;
 			int iMinimumSampleCount = iMinimumSide * iMinimumSide;
 			if (m_lSampleCount < iMinimumSampleCount)
 			{

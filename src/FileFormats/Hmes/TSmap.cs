@@ -269,13 +269,13 @@ namespace QUAMERA.HMES.FileFormats.Hmes
 				}
 				// Each dimension must be 2 to 1,000,000 points. A 1,000,000 x 1,000,000 map still
 				// fits the long size computation below.
-				if (iWidth is < 2 or > 1000000)
+				if (iWidth is < Dimensions.DIMENSION_MINIMUM or > Dimensions.DIMENSION_MAXIMUM)
 				{
 					ErrorManager.SetError(Resources.zFileFormatsHmesTSmap_Error_BadDimension);
 					return false;
 				}
 				m_iWidth = iWidth;
-				if (iLength is < 2 or > 1000000)
+				if (iLength is < Dimensions.DIMENSION_MINIMUM or > Dimensions.DIMENSION_MAXIMUM)
 				{
 					ErrorManager.SetError(Resources.zFileFormatsHmesTSmap_Error_BadDimension);
 					return false;
