@@ -85,7 +85,7 @@ namespace QUAMERA.HMES.ImportTile
             // All 25 preview slots of the fixed five by five grid are released, not just those of
             // the current layout, because the new layout may use fewer slots than the last one
             // did.
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < TILE_COUNT; i++)
             {
                 ReleaseTilePreviewDatamap(i);
             }
@@ -480,7 +480,7 @@ namespace QUAMERA.HMES.ImportTile
                             // The slot is selected before GetFileProperties is called, so the file
                             // is attached to that selected tile. Slot index = row * 5 + column,
                             // which matches the five-wide grid.
-                            tileControlMain.SelectedItem = tileControlMain.Groups["TileGroupMain"].Items[(iRow * 5) + iCol];
+                            tileControlMain.SelectedItem = tileControlMain.Groups["TileGroupMain"].Items[(iRow * TILE_COUNT_X) + iCol];
                             GetFileProperties(zNextFilespec);
                         }
                     }

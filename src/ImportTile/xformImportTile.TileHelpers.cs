@@ -110,7 +110,7 @@ public partial class xformImportTile : XtraForm
 	/// </summary>
 	private void ClearItemList()
 	{
-		for (int i = 0; i < 25; i++)
+		for (int i = 0; i < ITEM_COUNT; i++)
 		{
 			Persist.TileItems[i].Clear();
 		}
@@ -127,7 +127,7 @@ public partial class xformImportTile : XtraForm
 	{
 		SplashScreenManager.ShowForm(this, typeof(xformWait), useFadeIn: true, useFadeOut: true, throwExceptionIfAlreadyOpen: false);
 		SplashScreenManager.Default.SetWaitFormDescription("Creating tiled datamap ...");
-		bool isChecked = checkEditVoidFill.Checked;
+		bool nVoidFill = checkEditVoidFill.Checked;
 		Modifier.VoidFill.EVoidFillType voidFillType = (Modifier.VoidFill.EVoidFillType)comboBoxEditVoidFillType.SelectedIndex;
 		int tileLayoutColumnCount = GetTileLayoutColumnCount();
 		int tileLayoutRowCount = GetTileLayoutRowCount();
@@ -138,12 +138,12 @@ public partial class xformImportTile : XtraForm
 		int width = tileLayoutColumnCount * m_iFirstTileWidth;
 		int length = tileLayoutRowCount * m_iFirstTileLength;
 		TerrainStack.Stack.Items[0].Datamap.Allocate(width, length);
-		int width2 = m_iFirstTileWidth;
-		int length2 = m_iFirstTileLength;
+		int iTileWidth = m_iFirstTileWidth;
+		int iTileLength = m_iFirstTileLength;
 		// This one tile-sized buffer is reused for every grid cell. Each tile is loaded into it,
 		// or it is filled with voids, and then it is copied into place.
-		Datamap datamap = new Datamap();
-		datamap.Allocate(width2, length2);
+		Datamap cDatamapTile = new Datamap();
+		cDatamapTile.Allocate(iTileWidth, iTileLength);
 		FileFormats.BFileFormat bFileFormat = null;
 		FileFormats.BFileFormatImage bFileFormatImage = null;
 		// Each case below sets the starting void value for its format. When a cell has no tile, it
@@ -201,21 +201,21 @@ public partial class xformImportTile : XtraForm
 				{
 					// TileItems is always laid out as a 5-wide grid, whatever the layout is. Cell
 					// (row j, column k) is at j*5+k, so row 2, column 3 is index 13.
-					if (!string.IsNullOrEmpty(Persist.TileItems[j * 5 + k].Filespec))
+					if (!string.IsNullOrEmpty(Persist.TileItems[j * TILE_COUNT_X + k].Filespec))
 					{
-						bFileFormat.GetProperties(Persist.TileItems[j * 5 + k].Filespec);
+						bFileFormat.GetProperties(Persist.TileItems[j * TILE_COUNT_X + k].Filespec);
 						voidNodataValue = bFileFormat.VoidNodataValue;
-						bFileFormat.LoadFile(Persist.TileItems[j * 5 + k].Filespec, datamap);
+						bFileFormat.LoadFile(Persist.TileItems[j * TILE_COUNT_X + k].Filespec, cDatamapTile);
 					}
 					else
 					{
-						datamap.Fill(voidNodataValue);
+						cDatamapTile.Fill(voidNodataValue);
 					}
 					// Tile k in a row starts at k*width2. With 1201-wide tiles, column 2 starts at
 					// x 2402.
-					int zDstX = k * width2;
-					int zDstY = j * length2;
-					datamap.CopyRegion(0, 0, datamap.Width, datamap.Length, zDstX, zDstY, TerrainStack.Stack.Items[0].Datamap);
+					int iDestX = k * iTileWidth;
+					int iDestY = j * iTileLength;
+					cDatamapTile.CopyRegion(0, 0, cDatamapTile.Width, cDatamapTile.Length, iDestX, iDestY, TerrainStack.Stack.Items[0].Datamap);
 				}
 			}
 			break;
@@ -228,19 +228,19 @@ public partial class xformImportTile : XtraForm
 			{
 				for (int l = 0; l < tileLayoutColumnCount; l++)
 				{
-					if (!string.IsNullOrEmpty(Persist.TileItems[i * 5 + l].Filespec))
+					if (!string.IsNullOrEmpty(Persist.TileItems[i * TILE_COUNT_X + l].Filespec))
 					{
-						bFileFormatImage.GetProperties(Persist.TileItems[i * 5 + l].Filespec);
+						bFileFormatImage.GetProperties(Persist.TileItems[i * TILE_COUNT_X + l].Filespec);
 						voidNodataValue = bFileFormatImage.VoidNodataValue;
-						bFileFormatImage.LoadFile(Persist.TileItems[i * 5 + l].Filespec, datamap);
+						bFileFormatImage.LoadFile(Persist.TileItems[i * TILE_COUNT_X + l].Filespec, cDatamapTile);
 					}
 					else
 					{
-						datamap.Fill(voidNodataValue);
+						cDatamapTile.Fill(voidNodataValue);
 					}
-					int zDstX2 = l * width2;
-					int zDstY2 = i * length2;
-					datamap.CopyRegion(0, 0, datamap.Width, datamap.Length, zDstX2, zDstY2, TerrainStack.Stack.Items[0].Datamap);
+					int iDestX2 = l * iTileWidth;
+					int iDestY2 = i * iTileLength;
+					cDatamapTile.CopyRegion(0, 0, cDatamapTile.Width, cDatamapTile.Length, iDestX2, iDestY2, TerrainStack.Stack.Items[0].Datamap);
 				}
 			}
 			break;
@@ -248,7 +248,7 @@ public partial class xformImportTile : XtraForm
 		}
 		// The fill only runs when the loaded tiles report voids. Empty grid cells that were filled
 		// with the void value do not count toward this total.
-		if (isChecked && GetTilesTotalVoidCount() > 0)
+		if (nVoidFill && GetTilesTotalVoidCount() > 0)
 		{
 			switch (voidFillType)
 			{
@@ -291,7 +291,7 @@ public partial class xformImportTile : XtraForm
 	{
 		SplashScreenManager.ShowForm(this, typeof(xformWait), useFadeIn: true, useFadeOut: true, throwExceptionIfAlreadyOpen: false);
 		SplashScreenManager.Default.SetWaitFormDescription("Saving tiled datamap ...");
-		bool isChecked = checkEditVoidFill.Checked;
+		bool nVoidFill = checkEditVoidFill.Checked;
 		Modifier.VoidFill.EVoidFillType voidFillType = (Modifier.VoidFill.EVoidFillType)comboBoxEditVoidFillType.SelectedIndex;
 		int tileLayoutColumnCount = GetTileLayoutColumnCount();
 		int tileLayoutRowCount = GetTileLayoutRowCount();
@@ -299,12 +299,12 @@ public partial class xformImportTile : XtraForm
 		int length = tileLayoutRowCount * m_iFirstTileLength;
 		// The tiles are joined into a separate map here, so the terrain stack is left untouched.
 		// No normalize or clamp is applied before saving.
-		Datamap datamap = new Datamap();
-		datamap.Allocate(width, length);
-		int width2 = m_iFirstTileWidth;
-		int length2 = m_iFirstTileLength;
-		Datamap datamap2 = new Datamap();
-		datamap2.Allocate(width2, length2);
+		Datamap cDatamapJoined = new Datamap();
+		cDatamapJoined.Allocate(width, length);
+		int iTileWidth = m_iFirstTileWidth;
+		int iTileLength = m_iFirstTileLength;
+		Datamap cDatamapTile = new Datamap();
+		cDatamapTile.Allocate(iTileWidth, iTileLength);
 		FileFormats.BFileFormat bFileFormat = null;
 		FileFormats.BFileFormatImage bFileFormatImage = null;
 		float voidNodataValue;
@@ -356,19 +356,19 @@ public partial class xformImportTile : XtraForm
 			{
 				for (int k = 0; k < tileLayoutColumnCount; k++)
 				{
-					if (!string.IsNullOrEmpty(Persist.TileItems[j * 5 + k].Filespec))
+					if (!string.IsNullOrEmpty(Persist.TileItems[j * TILE_COUNT_X + k].Filespec))
 					{
-						bFileFormat.GetProperties(Persist.TileItems[j * 5 + k].Filespec);
+						bFileFormat.GetProperties(Persist.TileItems[j * TILE_COUNT_X + k].Filespec);
 						voidNodataValue = bFileFormat.VoidNodataValue;
-						bFileFormat.LoadFile(Persist.TileItems[j * 5 + k].Filespec, datamap2);
+						bFileFormat.LoadFile(Persist.TileItems[j * TILE_COUNT_X + k].Filespec, cDatamapTile);
 					}
 					else
 					{
-						datamap2.Fill(voidNodataValue);
+						cDatamapTile.Fill(voidNodataValue);
 					}
-					int zDstX = k * width2;
-					int zDstY = j * length2;
-					datamap2.CopyRegion(0, 0, datamap2.Width, datamap2.Length, zDstX, zDstY, datamap);
+					int iDestX = k * iTileWidth;
+					int iDestY = j * iTileLength;
+					cDatamapTile.CopyRegion(0, 0, cDatamapTile.Width, cDatamapTile.Length, iDestX, iDestY, cDatamapJoined);
 				}
 			}
 			break;
@@ -381,57 +381,57 @@ public partial class xformImportTile : XtraForm
 			{
 				for (int l = 0; l < tileLayoutColumnCount; l++)
 				{
-					if (!string.IsNullOrEmpty(Persist.TileItems[i * 5 + l].Filespec))
+					if (!string.IsNullOrEmpty(Persist.TileItems[i * TILE_COUNT_X + l].Filespec))
 					{
-						bFileFormatImage.GetProperties(Persist.TileItems[i * 5 + l].Filespec);
+						bFileFormatImage.GetProperties(Persist.TileItems[i * TILE_COUNT_X + l].Filespec);
 						voidNodataValue = bFileFormatImage.VoidNodataValue;
-						bFileFormatImage.LoadFile(Persist.TileItems[i * 5 + l].Filespec, datamap2);
+						bFileFormatImage.LoadFile(Persist.TileItems[i * TILE_COUNT_X + l].Filespec, cDatamapTile);
 					}
 					else
 					{
-						datamap2.Fill(voidNodataValue);
+						cDatamapTile.Fill(voidNodataValue);
 					}
-					int zDstX2 = l * width2;
-					int zDstY2 = i * length2;
-					datamap2.CopyRegion(0, 0, datamap2.Width, datamap2.Length, zDstX2, zDstY2, datamap);
+					int iDestX2 = l * iTileWidth;
+					int iDestY2 = i * iTileLength;
+					cDatamapTile.CopyRegion(0, 0, cDatamapTile.Width, cDatamapTile.Length, iDestX2, iDestY2, cDatamapJoined);
 				}
 			}
 			break;
 		}
 		}
-		if (isChecked && GetTilesTotalVoidCount() > 0)
+		if (nVoidFill && GetTilesTotalVoidCount() > 0)
 		{
 			switch (voidFillType)
 			{
 			case Modifier.VoidFill.EVoidFillType.Minimum:
 			default:
-				m_cVoidFill.Replace(datamap, voidNodataValue, 0f);
+				m_cVoidFill.Replace(cDatamapJoined, voidNodataValue, 0f);
 				break;
 			case Modifier.VoidFill.EVoidFillType.Low:
-				m_cVoidFill.Replace(datamap, voidNodataValue, GetTilesAverageLow());
+				m_cVoidFill.Replace(cDatamapJoined, voidNodataValue, GetTilesAverageLow());
 				break;
 			case Modifier.VoidFill.EVoidFillType.Middle:
-				m_cVoidFill.Replace(datamap, voidNodataValue, GetTilesAverageMiddle());
+				m_cVoidFill.Replace(cDatamapJoined, voidNodataValue, GetTilesAverageMiddle());
 				break;
 			case Modifier.VoidFill.EVoidFillType.FillHoles:
-				m_cVoidFill.FillHoles(datamap, voidNodataValue, Settings.Modifiers.VoidFillFillHolesDistance);
+				m_cVoidFill.FillHoles(cDatamapJoined, voidNodataValue, Settings.Modifiers.VoidFillFillHolesDistance);
 				break;
 			case Modifier.VoidFill.EVoidFillType.Lerp2HV:
-				m_cVoidFill.Lerp2HV(datamap, voidNodataValue);
+				m_cVoidFill.Lerp2HV(cDatamapJoined, voidNodataValue);
 				break;
 			case Modifier.VoidFill.EVoidFillType.Proxy:
-				m_cVoidFill.Proxy(datamap, buttonEditVoidFillProxyFilespec.Text, voidNodataValue);
+				m_cVoidFill.Proxy(cDatamapJoined, buttonEditVoidFillProxyFilespec.Text, voidNodataValue);
 				break;
 			}
 		}
 		// The file is written through the format object that the matching case created.
 		if (bFileFormat != null)
 		{
-			bFileFormat.SaveFile(zFilespec, datamap);
+			bFileFormat.SaveFile(zFilespec, cDatamapJoined);
 		}
 		else
 		{
-			bFileFormatImage.SaveFile(zFilespec, datamap);
+			bFileFormatImage.SaveFile(zFilespec, cDatamapJoined);
 		}
 		SplashScreenManager.CloseForm();
 	}
