@@ -6,7 +6,7 @@ using TinyEXR.V3;
 namespace QUAMERA.HMES.LibEXR
 {
     /// <summary>
-    /// Provides test-for-issue procedures.
+    /// Hand-run checks that an EXR file loads and saves.
     /// </summary>
     internal class Test
     {
