@@ -996,7 +996,7 @@ namespace QUAMERA.HMES.WinForms.Preview
 					// Cells outside the datamap are skipped, so the cleared background shows
 					// through.
 					if((iDatamapX >= 0 && iDatamapX < iDatamapWidth) && (iDatamapY >= 0 && iDatamapY < iDatamapLength))
-					{ // Yes, normalization uses the modified datamap. See issue 1151.
+					{ // Yes, normalization uses the modified datamap.
 						fDatamapValue						= m_cDatamapModified.Array[iDatamapY][iDatamapX];
 						if(!m_nIsNormalize)	{ iModifiedValue = m_cColorset.ColorARGB(fDatamapValue); }
 						else				{ iModifiedValue = m_cColorset.ColorARGBAutoRange(fDatamapValue); }
