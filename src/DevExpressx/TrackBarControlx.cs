@@ -164,7 +164,7 @@ namespace QUAMERA.HMES.DevExpressx
 					if (iDifference % i == 0)	// Divisible.
 					{
 						// The division is exact here, so ticks fall exactly on both ends.
-						trackBarControl.Properties.TickFrequency = (int)(iDifference / i);
+						trackBarControl.Properties.TickFrequency = iDifference / i;
 						return;
 					}
 				}

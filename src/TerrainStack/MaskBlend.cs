@@ -81,7 +81,7 @@ namespace QUAMERA.HMES.TerrainStack
                     // Mask percentage to weight, e.g. mask 25 gives 0.25 for layer 1 and 0.75 for
                     // layer 0, so 40 and 80 blend to 30 + 20 = 50.
                     fFloatingMaskValue = fMaskValue * (float) 0.01;
-                    fFloatingMaskValueInverted = (float)1.0 - ((float) fMaskValue * (float) 0.01);
+                    fFloatingMaskValueInverted = (float)1.0 - (fMaskValue * (float) 0.01);
 
                     float fValue3 = fValue0 * fFloatingMaskValueInverted;
                     fValue1 = fValue1 * fFloatingMaskValue;
@@ -203,7 +203,7 @@ namespace QUAMERA.HMES.TerrainStack
 
                         // Same per-cell formula and 0..100 clamp as Execute_S.
                         fFloatingMaskValue = fMaskValue * (float) 0.01;
-                        fFloatingMaskValueInverted = (float) 1.0 - ((float) fMaskValue * (float) 0.01);
+                        fFloatingMaskValueInverted = (float) 1.0 - (fMaskValue * (float) 0.01);
 
                         float fValue3 = fValue0 * fFloatingMaskValueInverted;
                         fValue1 = fValue1 * fFloatingMaskValue;

@@ -80,7 +80,7 @@ namespace QUAMERA.HMES.Editor.Function
             trackBarControlBlendPercent.Value = (int)BLENDPERCENT_DEFAULT;
             spinEditBlendPercent.Value = (decimal)BLENDPERCENT_DEFAULT;
 
-            TrackBarControlx.MinimumMaximum(trackBarControlBlendSmooth, (int)BLENDSMOOTH_MINIMUM, (int)BLENDSMOOTH_MAXIMUM);
+            TrackBarControlx.MinimumMaximum(trackBarControlBlendSmooth, BLENDSMOOTH_MINIMUM, BLENDSMOOTH_MAXIMUM);
             TrackBarControlx.TickFrequency(trackBarControlBlendSmooth);
             SpinEditx.MinimumMaximum(spinEditBlendSmooth, (decimal)BLENDSMOOTH_MINIMUM, (decimal)BLENDSMOOTH_MAXIMUM);
             // The track bars hold integers, and each spin edit value is cast to int when copied to

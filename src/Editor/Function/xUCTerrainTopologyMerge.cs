@@ -207,7 +207,7 @@ namespace QUAMERA.HMES.Editor.Function
 
             // Events are blocked here, so setting the slider does not update the spin edit. Both
             // must be set explicitly.
-            trackBarControlRotate.Value = (int)0;
+            trackBarControlRotate.Value = 0;
             spinEditRotate.Value = decimal.Zero;
 
             // Scale X.
@@ -217,7 +217,7 @@ namespace QUAMERA.HMES.Editor.Function
             spinEditScaleX.MinimumMaximum(10, 200);
             spinEditScaleX.MaskNumericFixedDecimalPlaces(2);
 
-            trackBarControlScaleX.Value = (int)100;
+            trackBarControlScaleX.Value = 100;
             spinEditScaleX.Value = (decimal)100;
 
             // Scale Y.
@@ -227,7 +227,7 @@ namespace QUAMERA.HMES.Editor.Function
             spinEditScaleY.MinimumMaximum(10, 200);
             spinEditScaleY.MaskNumericFixedDecimalPlaces(2);
 
-            trackBarControlScaleY.Value = (int)100;
+            trackBarControlScaleY.Value = 100;
             spinEditScaleY.Value = (decimal)100;
 
             // Scale Z.
@@ -237,7 +237,7 @@ namespace QUAMERA.HMES.Editor.Function
             spinEditScaleZ.MinimumMaximum(10, 200);
             spinEditScaleZ.MaskNumericFixedDecimalPlaces(2);
 
-            trackBarControlScaleZ.Value = (int)100;
+            trackBarControlScaleZ.Value = 100;
             spinEditScaleZ.Value = (decimal)100;
 
             #endregion
@@ -265,7 +265,7 @@ namespace QUAMERA.HMES.Editor.Function
             spinEditBlendSmooth.MinimumMaximum(BLENDSMOOTH_MINIMUM, BLENDSMOOTH_MAXIMUM);
             spinEditBlendSmooth.MaskNumericDecimal();
 
-            trackBarControlBlendSmooth.Value = (int)BLENDSMOOTH_DEFAULT;
+            trackBarControlBlendSmooth.Value = BLENDSMOOTH_DEFAULT;
             spinEditBlendSmooth.Value        = (decimal)BLENDSMOOTH_DEFAULT;
 
             // Mask file.
@@ -593,7 +593,7 @@ namespace QUAMERA.HMES.Editor.Function
             // Block any event handling to prevent recursive behavior.
             m_nDoBlockEvents = true;
 
-            trackBarControlRotate.Value = (int)0;
+            trackBarControlRotate.Value = 0;
             spinEditRotate.Value = (decimal)0.0f;
 
             RotateTerrainGizmo();
@@ -673,7 +673,7 @@ namespace QUAMERA.HMES.Editor.Function
             // Block any event handling to prevent recursive behavior.
             m_nDoBlockEvents = true;
 
-            trackBarControlScaleX.Value = (int)100;
+            trackBarControlScaleX.Value = 100;
             spinEditScaleX.Value = (decimal)100.0f;
 
             ScaleTerrainGizmo();
@@ -751,7 +751,7 @@ namespace QUAMERA.HMES.Editor.Function
             // Block any event handling to prevent recursive behavior.
             m_nDoBlockEvents = true;
 
-            trackBarControlScaleY.Value = (int)100;
+            trackBarControlScaleY.Value = 100;
             spinEditScaleY.Value = (decimal)100.0f;
 
             ScaleTerrainGizmo();
@@ -825,7 +825,7 @@ namespace QUAMERA.HMES.Editor.Function
             // Block any event handling to prevent recursive behavior.
             m_nDoBlockEvents = true;
 
-            trackBarControlScaleZ.Value = (int)100;
+            trackBarControlScaleZ.Value = 100;
             spinEditScaleZ.Value = (decimal)100.0f;
 
             ScaleTerrainGizmo();
@@ -1645,31 +1645,31 @@ namespace QUAMERA.HMES.Editor.Function
             #region Transformation
 
             // Translate X.
-            trackBarControlTranslateX.Value = (int)0;
+            trackBarControlTranslateX.Value = 0;
             spinEditTranslateX.Value        = (decimal)0.0f;
 
             // Translate Y.
-            trackBarControlTranslateY.Value = (int)0;
+            trackBarControlTranslateY.Value = 0;
             spinEditTranslateY.Value        = (decimal)0.0f;
 
             // Translate Z.
-            trackBarControlTranslateZ.Value = (int)0;
+            trackBarControlTranslateZ.Value = 0;
             spinEditTranslateZ.Value        = (decimal)0.0f;
 
             // Rotate.
-            trackBarControlRotate.Value     = (int)0;
+            trackBarControlRotate.Value     = 0;
             spinEditRotate.Value            = (decimal)0.0f;
 
             // Scale X.
-            trackBarControlScaleX.Value     = (int)100;
+            trackBarControlScaleX.Value     = 100;
             spinEditScaleX.Value            = (decimal)100.0f;
 
             // Scale Y.
-            trackBarControlScaleY.Value     = (int)100;
+            trackBarControlScaleY.Value     = 100;
             spinEditScaleY.Value            = (decimal)100.0f;
 
             // Scale Z.
-            trackBarControlScaleZ.Value     = (int)100;
+            trackBarControlScaleZ.Value     = 100;
             spinEditScaleZ.Value            = (decimal)100.0f;
 
             #endregion

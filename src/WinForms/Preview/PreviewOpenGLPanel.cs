@@ -1391,12 +1391,12 @@ namespace QUAMERA.HMES.WinForms.Preview
 					// change.
 					if (m_iMouseWheelSpeed != MOUSE_WHEEL_SPEED_1X)
 					{
-						m_iMouseWheelSpeed = (int) MOUSE_WHEEL_SPEED_1X;
+						m_iMouseWheelSpeed = MOUSE_WHEEL_SPEED_1X;
 						m_fMouseWheelSpeed = MOUSE_WHEEL_SPEED_1X_MUL;
 					}
 					else
 					{
-						m_iMouseWheelSpeed = (int) MOUSE_WHEEL_SPEED_4X;
+						m_iMouseWheelSpeed = MOUSE_WHEEL_SPEED_4X;
 						m_fMouseWheelSpeed = MOUSE_WHEEL_SPEED_4X_MUL;
 					}
 					OnMouseWheelSpeedChanged(m_iMouseWheelSpeed);
