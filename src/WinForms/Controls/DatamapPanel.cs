@@ -567,12 +567,12 @@ namespace QUAMERA.HMES.WinForms.Controls {
             float fSource;
             float fSourceInverse;
             uint dwColorARGB;
-            int m_iSourceImageWidth = m_cDatamapSource.Width;
-            int m_iSourceImageHeight = m_cDatamapSource.Length;
+            int iSourceImageWidth = m_cDatamapSource.Width;
+            int iSourceImageHeight = m_cDatamapSource.Length;
             float fOffsetX, fOffsetY;
-            int iDataMapWidth;
+            int iBackBufferWidth;
 
-            iDataMapWidth = m_cBackBuffer.Width;
+            iBackBufferWidth = m_cBackBuffer.Width;
 
             // The pan offset is in screen pixels, so it is multiplied by the zoom factor to give
             // the first source row or column. For example, at 200% (a factor of 0.5) a pan of 100
@@ -585,7 +585,7 @@ namespace QUAMERA.HMES.WinForms.Controls {
                     iImageY = (int)fOffsetY;
                     // Samples that fall outside the map are skipped, and those pixels keep the
                     // cleared background colour.
-                    if (iImageX >= 0 && iImageX < m_iSourceImageWidth && iImageY >= 0 && iImageY < m_iSourceImageHeight) {
+                    if (iImageX >= 0 && iImageX < iSourceImageWidth && iImageY >= 0 && iImageY < iSourceImageHeight) {
                         fSource = m_cDatamapSource.Array[iImageY][iImageX];
                         // In normalize mode, colours come from the auto-range scaler, which
                         // Initialize sets to the datamap's Low and High values. Otherwise the
@@ -597,7 +597,7 @@ namespace QUAMERA.HMES.WinForms.Controls {
                         }
                         // The back buffer is a single row-major array, with one row per
                         // client-width pixels.
-                        iPadIndex = ((iY + m_iPadZoomCenterY) * iDataMapWidth) + (iX + m_iPadZoomCenterX);
+                        iPadIndex = ((iY + m_iPadZoomCenterY) * iBackBufferWidth) + (iX + m_iPadZoomCenterX);
                         m_cBackBuffer.Array[iPadIndex] = dwColorARGB;
                     }
                     fOffsetX += (1 * m_fZoomFactor);

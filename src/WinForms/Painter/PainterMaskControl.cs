@@ -473,41 +473,41 @@ namespace QUAMERA.HMES.WinForms.Painter
 
         private void DrawZoom100()
         {
-            int a, b, c, d, e, f;
+            int iToX, iToY, iFromX, iFromY, iClientX, iClientY;
             uint bval, pixel;
 
             int iBackbufferWidth = m_cBackBuffer.Width;
 
             // Row for bitmap.
-            d = m_iZoom100PanTopOffset;
+            iFromY = m_iZoom100PanTopOffset;
 
-            for (b = 0; b < m_iZoom100BitmapHeight; b++)
+            for (iToY = 0; iToY < m_iZoom100BitmapHeight; iToY++)
             {
                 // Column for bitmap.
-                c = m_iZoom100PanLeftOffset;
+                iFromX = m_iZoom100PanLeftOffset;
 
-                for (a = 0; a < m_iZoom100BitmapWidth; a++)
+                for (iToX = 0; iToX < m_iZoom100BitmapWidth; iToX++)
                 {
                     // Datamap values run 0..100; scaling by 2.55 maps 100 to 255, so a value of 50
                     // gives gray 127. Values above 100 would spill past the low byte into the
                     // green channel.
-                    bval    = (uint)(m_cDatamap.Array[d][c] * 2.55f);
+                    bval    = (uint)(m_cDatamap.Array[iFromY][iFromX] * 2.55f);
                     // Packs the gray level into all three channels with opaque alpha as a 32-bit
                     // ARGB word; 127 gives 0xFF7F7F7F.
                     pixel   = 0xff000000 + (bval << 16) + (bval << 8) + bval;
 
-                    e = a + m_iZoom100ClientLeftPadding;
-                    f = b + m_iZoom100ClientTopPadding;
+                    iClientX = iToX + m_iZoom100ClientLeftPadding;
+                    iClientY = iToY + m_iZoom100ClientTopPadding;
 
                     // The backbuffer is a flat row-major array, so a pixel's index is row times
                     // the buffer width plus column. Padding shifts a smaller image to the middle
                     // of the client area.
-                    m_cBackBuffer.Array[(f * iBackbufferWidth) + e] = pixel;
+                    m_cBackBuffer.Array[(iClientY * iBackbufferWidth) + iClientX] = pixel;
 
-                    c++;
+                    iFromX++;
                 }
 
-                d++;
+                iFromY++;
             }
         }
 
@@ -527,16 +527,16 @@ namespace QUAMERA.HMES.WinForms.Painter
 
         private void DrawZoomToFit1To1()
         {
-            int a, b;
+            int iFromX, iFromY;
             uint bval, pixel;
 
             int iIndex = 0;
 
-            for (b = 0; b < m_cDatamap.Length; b++)
+            for (iFromY = 0; iFromY < m_cDatamap.Length; iFromY++)
             {
-                for (a = 0; a < m_cDatamap.Width; a++)
+                for (iFromX = 0; iFromX < m_cDatamap.Width; iFromX++)
                 {
-                    bval        = (uint)(m_cDatamap.Array[b][a] * 2.55f);
+                    bval        = (uint)(m_cDatamap.Array[iFromY][iFromX] * 2.55f);
                     pixel       = 0xff000000 + (bval << 16) + (bval << 8) + bval;
 
                     // A running index works here because the buffer and datamap have the same
@@ -548,41 +548,41 @@ namespace QUAMERA.HMES.WinForms.Painter
 
         private void DrawZoomToFitNearestNeighbor()
         {
-            int a, b, c, d, e, f;
+            int iToX, iToY, iClientX, iClientY, iFromX, iFromY;
             uint bval, pixel;
 
-            int m_iDatamapWidth     = m_cDatamap.Width;
-            int m_iDatamapLength    = m_cDatamap.Length;
+            int iDatamapWidth     = m_cDatamap.Width;
+            int iDatamapLength    = m_cDatamap.Length;
             int iBackbufferWidth    = m_cBackBuffer.Width;
 
-            for (b = 0; b < m_iZoomToFitBitmapHeight; b++)
+            for (iToY = 0; iToY < m_iZoomToFitBitmapHeight; iToY++)
             {
-                for (a = 0; a < m_iZoomToFitBitmapWidth; a++)
+                for (iToX = 0; iToX < m_iZoomToFitBitmapWidth; iToX++)
                 {
                     // Maps a display column back to a datamap column by truncation. With a
                     // 2000-wide map shown 500 wide, the ratio is 4, so display column 10 reads
                     // datamap column 40.
-                    e = (int)(a * m_fZoomToFitWidthRatio);
+                    iFromX = (int)(iToX * m_fZoomToFitWidthRatio);
                     // Float rounding in the ratio can push the last column one past the end, so it
                     // is clamped to the final valid index.
-                    if (e >= m_iDatamapWidth)
+                    if (iFromX >= iDatamapWidth)
                     {
-                        e = m_iDatamapWidth - 1;
+                        iFromX = iDatamapWidth - 1;
                     }
 
-                    f = (int)(b * m_fZoomToFitHeightRatio);
-                    if (f >= m_iDatamapLength)
+                    iFromY = (int)(iToY * m_fZoomToFitHeightRatio);
+                    if (iFromY >= iDatamapLength)
                     {
-                        f = m_iDatamapLength - 1;
+                        iFromY = iDatamapLength - 1;
                     }
 
-                    bval    = (uint)(m_cDatamap.Array[f][e] * 2.55f);
+                    bval    = (uint)(m_cDatamap.Array[iFromY][iFromX] * 2.55f);
                     pixel   = 0xff000000 + (bval << 16) + (bval << 8) + bval;
 
-                    c = a + m_iZoomToFitClientLeftPadding;
-                    d = b + m_iZoomToFitClientTopPadding;
+                    iClientX = iToX + m_iZoomToFitClientLeftPadding;
+                    iClientY = iToY + m_iZoomToFitClientTopPadding;
 
-                    m_cBackBuffer.Array[(d * iBackbufferWidth) + c] = pixel;
+                    m_cBackBuffer.Array[(iClientY * iBackbufferWidth) + iClientX] = pixel;
                 }
             }
         }
