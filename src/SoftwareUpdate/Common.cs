@@ -18,7 +18,7 @@ namespace QUAMERA.HMES.SoftwareUpdate
 
         /// <summary>
         /// Indexes of the dot-separated version fields, matching the order GetUpdateInformation
-        /// parses them in. They are not referenced anywhere in this class.
+        /// parses them in.
         /// </summary>
         private const int VERSION_MAJOR = 0;
         private const int VERSION_MINOR = 1;
@@ -330,19 +330,19 @@ namespace QUAMERA.HMES.SoftwareUpdate
 
             // Major.
             Int32 nNewVersionMajor;
-            if (!Int32.TryParse(zVersionStrings[0], out nNewVersionMajor)) { return false; }
+            if (!Int32.TryParse(zVersionStrings[VERSION_MAJOR], out nNewVersionMajor)) { return false; }
             
             // Minor.
             Int32 nNewVersionMinor;
-            if (!Int32.TryParse(zVersionStrings[1], out nNewVersionMinor)) { return false; }
+            if (!Int32.TryParse(zVersionStrings[VERSION_MINOR], out nNewVersionMinor)) { return false; }
           
             // Year.
             Int32 nNewVersionYear;
-            if (!Int32.TryParse(zVersionStrings[2], out nNewVersionYear)) { return false; }
+            if (!Int32.TryParse(zVersionStrings[VERSION_YEAR], out nNewVersionYear)) { return false; }
           
             // DayOfYear.
             Int32 nNewVersionDayOfYear;
-            if (!Int32.TryParse(zVersionStrings[3], out nNewVersionDayOfYear)) { return false; }
+            if (!Int32.TryParse(zVersionStrings[VERSION_DAYOFYEAR], out nNewVersionDayOfYear)) { return false; }
 
             // Assume version is the same and no new version is available.
             m_nIsUpdateAvailable = false;

@@ -314,32 +314,32 @@ namespace QUAMERA.HMES.Editor.Function
 		{
 			// Only the button handlers set the current bookmark. Its value stays within 0 to 5,
 			// and it keeps its last value until another bookmark button is clicked.
-			m_iCurrentBookmarkNumber = 0;
+			m_iCurrentBookmarkNumber = BOOKMARK_1;
 		}
 
 		private void toolbarButtonBookmark2_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			m_iCurrentBookmarkNumber = 1;
+			m_iCurrentBookmarkNumber = BOOKMARK_2;
 		}
 
 		private void toolbarButtonBookmark3_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			m_iCurrentBookmarkNumber = 2;
+			m_iCurrentBookmarkNumber = BOOKMARK_3;
 		}
 
 		private void toolbarButtonBookmark4_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			m_iCurrentBookmarkNumber = 3;
+			m_iCurrentBookmarkNumber = BOOKMARK_4;
 		}
 
 		private void toolbarButtonBookmark5_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			m_iCurrentBookmarkNumber = 4;
+			m_iCurrentBookmarkNumber = BOOKMARK_5;
 		}
 
 		private void toolbarButtonBookmark6_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			m_iCurrentBookmarkNumber = 5;
+			m_iCurrentBookmarkNumber = BOOKMARK_6;
 		}
 
 		private void toolbarButtonGotoBookmark_ItemClick(object sender, ItemClickEventArgs e)

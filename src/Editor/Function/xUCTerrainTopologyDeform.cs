@@ -234,11 +234,11 @@ namespace QUAMERA.HMES.Editor.Function
             trackBarControlBlendPercent.Value = 20;
             spinEditBlendPercent.Value = 20.0M;
 
-            trackBarControlBlendSmooth.MinimumMaximum(1, BLENDSMOOTH_MAXIMUM);
+            trackBarControlBlendSmooth.MinimumMaximum(BLENDSMOOTH_MINIMUM, BLENDSMOOTH_MAXIMUM);
             trackBarControlBlendSmooth.TickFrequency();
-            spinEditBlendSmooth.MinimumMaximum(1, BLENDSMOOTH_MAXIMUM);
+            spinEditBlendSmooth.MinimumMaximum(BLENDSMOOTH_MINIMUM, BLENDSMOOTH_MAXIMUM);
             spinEditBlendSmooth.MaskNumericDecimal();
-            trackBarControlBlendSmooth.Value = 64;
+            trackBarControlBlendSmooth.Value = BLENDSMOOTH_DEFAULT;
             spinEditBlendSmooth.Value = 64.0M;
 
             buttonEditMaskFile.SetMaxLengthToFileSpecMaximum();

@@ -477,12 +477,12 @@ namespace QUAMERA.HMES.WinForms.Controls {
             // A fit percent below 10 rounds down to 0 here. CalculateZoomPercent later replaces a
             // zero percent with 100.
             if (nGoingLarger == false) {
-                iZoomNearest = (int)(Math.Floor(m_fZoomToFit / 10.0d) * 10);
+                iZoomNearest = (int)(Math.Floor(m_fZoomToFit / 10.0d) * ZOOM_INCREMENT_LOWER);
                 if (iZoomNearest > ZOOM_INCREMENT_UPPER) {
                     iZoomNearest = (int)(Math.Floor(iZoomNearest / 100.0d)) * ZOOM_INCREMENT_UPPER;
                 }
             } else {
-                iZoomNearest = (int)(Math.Ceiling(m_fZoomToFit / 10.0d)) * 10;
+                iZoomNearest = (int)(Math.Ceiling(m_fZoomToFit / 10.0d)) * ZOOM_INCREMENT_LOWER;
                 if (iZoomNearest >= ZOOM_INCREMENT_UPPER) {
                     iZoomNearest = (int)(Math.Ceiling(iZoomNearest / 100.0d)) * ZOOM_INCREMENT_UPPER;
                 }

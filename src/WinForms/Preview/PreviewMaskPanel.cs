@@ -600,7 +600,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             {
                 // Going smaller, the fit zoom is rounded down to a step of 10. Above 100 it is
                 // rounded down to a step of 100, e.g. 39.06 -> 30 and 273 -> 270 -> 200.
-                iZoomPercent = (int)Math.Floor(m_fZoomToFit / 10d) * 10;
+                iZoomPercent = (int)Math.Floor(m_fZoomToFit / 10d) * ZOOM_INCREMENT_LOWER;
                 if (iZoomPercent > ZOOM_INCREMENT_UPPER)
                 {
                     iZoomPercent = (int)Math.Floor(iZoomPercent / 100d) * ZOOM_INCREMENT_UPPER;
@@ -610,7 +610,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             {
                 // Going larger, it is rounded up the same way, e.g. 39.06 -> 40 and 273 -> 280 ->
                 // 300. The result lands on the 10/100 grid that the zoom steps use.
-                iZoomPercent = (int)Math.Ceiling(m_fZoomToFit / 10d) * 10;
+                iZoomPercent = (int)Math.Ceiling(m_fZoomToFit / 10d) * ZOOM_INCREMENT_LOWER;
                 if (iZoomPercent >= ZOOM_INCREMENT_UPPER)
                 {
                     iZoomPercent = (int)Math.Ceiling(iZoomPercent / 100d) * ZOOM_INCREMENT_UPPER;
