@@ -733,7 +733,7 @@ namespace QUAMERA.HMES.TerrainStack
 			cBinaryWriter.Write(m_Items[0].Datamap.Length);
 			// The writer always emits format 512, so files written here always carry the filename
 			// fields.
-			cBinaryWriter.Write((int)TERRAINSTACKLIST_VERSION_2);
+			cBinaryWriter.Write(TERRAINSTACKLIST_VERSION_2);
 
 
             // List
@@ -762,11 +762,11 @@ namespace QUAMERA.HMES.TerrainStack
 				Binary.WriteString(cBinaryWriter, m_Items[iIndex].ResultMaskBFilename, ITEM_FILENAME_LENGTH);
 
 				// Padding
-				cBinaryWriter.Write((int)0);
-				cBinaryWriter.Write((int)0);
-				cBinaryWriter.Write((int)0);
-				cBinaryWriter.Write((int)0);
-				cBinaryWriter.Write((int)0);
+				cBinaryWriter.Write(0);
+				cBinaryWriter.Write(0);
+				cBinaryWriter.Write(0);
+				cBinaryWriter.Write(0);
+				cBinaryWriter.Write(0);
 			}
 
 			FileFormats.Hmes.Common.WriteDataBlockEndFields(cBinaryWriter);

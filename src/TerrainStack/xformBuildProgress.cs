@@ -161,7 +161,7 @@ namespace QUAMERA.HMES.TerrainStack
             int[] iGroupCounts = new int[16];
             for(int group = 0; group < 16; group++)
                 for (int index = 0; index < Stack.Items.Count; index++)
-                    iGroupCounts[(int)Stack.Items[index].ItemGroup]++;
+                    iGroupCounts[Stack.Items[index].ItemGroup]++;
 
             int groupCount = 0;
             for (int group = 0; group < 16; group++)

@@ -365,8 +365,8 @@ namespace QUAMERA.HMES.Editor.Function
             if (trackBarControlStartDistance.Value > trackBarControlEndDistance.Value)
                 trackBarControlStartDistance.Value = trackBarControlEndDistance.Value;
 
-            spinEditStartDistance.Value = (int)trackBarControlStartDistance.Value;
-            m_cFog.FogStart = (int)trackBarControlStartDistance.Value;
+            spinEditStartDistance.Value = trackBarControlStartDistance.Value;
+            m_cFog.FogStart = trackBarControlStartDistance.Value;
             m_cFog.CommitFog();
             OnSheetPropertyChanged(new EventArgs());
 
@@ -405,8 +405,8 @@ namespace QUAMERA.HMES.Editor.Function
             if (trackBarControlEndDistance.Value < trackBarControlStartDistance.Value)
                 trackBarControlEndDistance.Value = trackBarControlStartDistance.Value;
 
-            spinEditEndDistance.Value = (int)trackBarControlEndDistance.Value;
-            m_cFog.FogEnd = (int)trackBarControlEndDistance.Value;
+            spinEditEndDistance.Value = trackBarControlEndDistance.Value;
+            m_cFog.FogEnd = trackBarControlEndDistance.Value;
             m_cFog.CommitFog();
             OnSheetPropertyChanged(new EventArgs());
 

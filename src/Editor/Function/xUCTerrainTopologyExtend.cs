@@ -455,9 +455,9 @@ namespace QUAMERA.HMES.Editor.Function
             // edge.
             int iColumn = (int)((iColumns - 1) * 0.5f);
             if (!nEven)
-                fXPosition = (int)((int)(spinEditTileColumn.Value) - iColumn) * m_iTileWidth;
+                fXPosition = ((int)(spinEditTileColumn.Value) - iColumn) * m_iTileWidth;
             else
-                fXPosition = (int)((int)(spinEditTileColumn.Value) - iColumn) * m_iTileWidth - fWidth;
+                fXPosition = ((int)(spinEditTileColumn.Value) - iColumn) * m_iTileWidth - fWidth;
 
             return fXPosition;
         }
@@ -480,9 +480,9 @@ namespace QUAMERA.HMES.Editor.Function
             if (iRows % 2 == 0) nEven = true;
             int iRow = (int)((iRows - 1) * 0.5f);
             if (!nEven)
-                fZPosition = (int)((int)(spinEditTileRow.Value) - iRow) * m_iTileLength;
+                fZPosition = ((int)(spinEditTileRow.Value) - iRow) * m_iTileLength;
             else
-                fZPosition = (int)((int)(spinEditTileRow.Value) - iRow) * m_iTileLength - fLength;
+                fZPosition = ((int)(spinEditTileRow.Value) - iRow) * m_iTileLength - fLength;
 
             return fZPosition;
         }

@@ -785,7 +785,7 @@ namespace QUAMERA.HMES.WinForms.Preview
                         // Packs the gray level into the red, green and blue bytes with alpha fixed
                         // at 0xFF, so a mask value of 50 becomes 127 (0x7F) and the pixel
                         // 0xFF7F7F7F.
-                        uiPixelValueAtXY = (uint)0xFF000000 + (uint)((uiPixelValueAtXY << 16) + (uiPixelValueAtXY << 8) + (uiPixelValueAtXY));
+                        uiPixelValueAtXY = 0xFF000000 + ((uiPixelValueAtXY << 16) + (uiPixelValueAtXY << 8) + (uiPixelValueAtXY));
                         iIndex = (iY * iBackBufferWidth) + iX;
                         m_cBackBuffer.Array[iIndex] = uiPixelValueAtXY;
                     }

@@ -2216,20 +2216,20 @@ namespace QUAMERA.HMES.WinForms.Preview
 						try
 						{
 							nint hDataAddress = Marshal.UnsafeAddrOfPinnedArrayElement(m_eaVertexAttributes, 0);
-							OpenGL32_glVertexPointerip(3, GL_FLOAT, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
+							OpenGL32_glVertexPointerip(3, GL_FLOAT, Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
 
 							// The interleaved vertex layout is position (3 floats), normal (3
 							// floats), texture UV (2 floats), then packed ABGR colour, so the
 							// offsets are 0, 12, 24 and 32 bytes. These offsets must match the VBO
 							// path below and the field order of VertexAttributeVNTC.
 							hDataAddress += (3 * 4);
-							OpenGL32_glNormalPointerip(GL_FLOAT, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
+							OpenGL32_glNormalPointerip(GL_FLOAT, Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
 
 							hDataAddress += (3 * 4);
-							OpenGL32_glTexCoordPointerip(2, GL_FLOAT, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
+							OpenGL32_glTexCoordPointerip(2, GL_FLOAT, Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
 
 							hDataAddress += (2 * 4);
-							OpenGL32_glColorPointerip(4, GL_UNSIGNED_BYTE, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
+							OpenGL32_glColorPointerip(4, GL_UNSIGNED_BYTE, Marshal.SizeOf(m_eaVertexAttributes[0]), hDataAddress);
 
 							OpenGL32_glDrawElementsi(GL_TRIANGLES, m_iMeshIndexCount, GL_UNSIGNED_INT, m_iaMeshIndex);
 						}
@@ -2245,10 +2245,10 @@ namespace QUAMERA.HMES.WinForms.Preview
 						OpenGL32_glBindBuffer(GL_ARRAY_BUFFER, m_uiaVBOBufferObjects[VBO_VNC]);
 						// These byte offsets must stay in step with the pinned-array offsets in
 						// the Array branch above.
-						OpenGL32_glVertexPointerVBO(3, GL_FLOAT, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), 0);         // 00
-						OpenGL32_glNormalPointerVBO(GL_FLOAT, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), 12);           // 12
-						OpenGL32_glTexCoordPointerVBO(2, GL_FLOAT, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), 24);       // 24
-						OpenGL32_glColorPointerVBO(4, GL_UNSIGNED_BYTE, (int) Marshal.SizeOf(m_eaVertexAttributes[0]), 32);  // 32
+						OpenGL32_glVertexPointerVBO(3, GL_FLOAT, Marshal.SizeOf(m_eaVertexAttributes[0]), 0);         // 00
+						OpenGL32_glNormalPointerVBO(GL_FLOAT, Marshal.SizeOf(m_eaVertexAttributes[0]), 12);           // 12
+						OpenGL32_glTexCoordPointerVBO(2, GL_FLOAT, Marshal.SizeOf(m_eaVertexAttributes[0]), 24);       // 24
+						OpenGL32_glColorPointerVBO(4, GL_UNSIGNED_BYTE, Marshal.SizeOf(m_eaVertexAttributes[0]), 32);  // 32
 
 						// Bind our index data and render everything.
 						OpenGL32_glBindBuffer(GL_ELEMENT_ARRAY_BUFFER, m_uiaVBOBufferObjects[VBO_INDEX]);

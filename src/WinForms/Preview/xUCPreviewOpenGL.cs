@@ -407,7 +407,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_VIEWTOP,
-                (int)this.TOOLBAR_GROUP_VIEWMODE,
+                this.TOOLBAR_GROUP_VIEWMODE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_VIEWTOP,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ViewTop,
                 true,
@@ -418,7 +418,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_VIEWFRONT,
-                (int)this.TOOLBAR_GROUP_VIEWMODE,
+                this.TOOLBAR_GROUP_VIEWMODE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_VIEWFRONT,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ViewFront,
                 false,
@@ -427,7 +427,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_VIEWPERSPECTIVE,
-                (int)this.TOOLBAR_GROUP_VIEWMODE,
+                this.TOOLBAR_GROUP_VIEWMODE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_VIEWPERSPECTIVE,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ViewPerspective,
                 false,
@@ -438,7 +438,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_DOSHOWAXIS,
-                (int)this.TOOLBAR_GROUP_NONE,
+                this.TOOLBAR_GROUP_NONE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_DOSHOWAXIS,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ShowAxis,
                 true,
@@ -447,7 +447,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_DOSHOWGRID,
-                (int)this.TOOLBAR_GROUP_NONE,
+                this.TOOLBAR_GROUP_NONE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_DOSHOWGRID,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ShowGrid,
                 false,
@@ -456,7 +456,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_DOSHOWWATER,
-                (int)this.TOOLBAR_GROUP_NONE,
+                this.TOOLBAR_GROUP_NONE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_DOSHOWWATER,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ShowWater,
                 false,
@@ -465,7 +465,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_ISCOLORSETAUTORANGE,
-                (int)this.TOOLBAR_GROUP_NONE,
+                this.TOOLBAR_GROUP_NONE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_ISCOLORSETAUTORANGE,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_ColorsetAutorange,
                 true,
@@ -514,7 +514,7 @@ namespace QUAMERA.HMES.WinForms.Preview
             DevExpressx.Toolbarx.AddBarCheckItem(
                 this.barManagerMain, this.barToolbarMain,
                 xUCPreviewOpenGL.TOOLBAR_ID_SOURCE,
-                (int)this.TOOLBAR_GROUP_NONE,
+                this.TOOLBAR_GROUP_NONE,
                 (int)EImageIndex.IMAGE_INDEX_TOOLBAR_SOURCE,
                 Properties.Resources.zUCPreviewOpenGL_Toolbar_ToolTip_Source,
                 true,
