@@ -150,7 +150,7 @@ namespace QUAMERA.HMES.Planner
 
             // Texturing is enabled once around the loop and disabled afterwards so the state does
             // not leak into later drawing.
-            API.OpenGL32_glEnable(OpenGLAPI.GL_TEXTURE_2D);
+            API.OpenGL32_glEnable(API.GL_TEXTURE_2D);
 
             for (int i = 0; i < m_Items.Count; i++)
             {
@@ -173,7 +173,7 @@ namespace QUAMERA.HMES.Planner
                     m_Items[i].ScaleX, m_Items[i].ScaleY, m_Items[i].ScaleZ);
             }
 
-            API.OpenGL32_glDisable(OpenGLAPI.GL_TEXTURE_2D);
+            API.OpenGL32_glDisable(API.GL_TEXTURE_2D);
         }
 
 
