@@ -183,17 +183,17 @@ namespace QUAMERA.HMES.Formx
 			// The power-of-two search is bounded by the first and tenth entries of
 			// TextureSizeListInt. The chosen value is then looked up in that same array, so the
 			// combo item order must match it.
-			int num = Texture.TextureSizeListInt[0];
-			int num2 = Texture.TextureSizeListInt[9];
-			int nearestPowerOfTwo = Mathx.GetNearestPowerOfTwo(m_bmpSource.Width, num, num2);
+			int iTextureSizeMinimum = Texture.TextureSizeListInt[0];
+			int iTextureSizeMaximum = Texture.TextureSizeListInt[9];
+			int iNearestWidth = Mathx.GetNearestPowerOfTwo(m_bmpSource.Width, iTextureSizeMinimum, iTextureSizeMaximum);
 			// Setting SelectedIndex fires comboBoxTargetWidth_SelectedIndexChanged. It resizes
 			// while m_iNewTextureHeight is still 0. Only the height selection a few lines later
 			// resizes with both values set.
-			comboBoxEditTargetWidth.SelectedIndex = Array.IndexOf(Texture.TextureSizeListInt, nearestPowerOfTwo);
+			comboBoxEditTargetWidth.SelectedIndex = Array.IndexOf(Texture.TextureSizeListInt, iNearestWidth);
 			textureSizeList = Texture.TextureSizeList;
 			comboBoxEditTargetHeight.Properties.Items.AddRange(textureSizeList);
-			int nearestPowerOfTwo2 = Mathx.GetNearestPowerOfTwo(m_bmpSource.Height, num, num2);
-			comboBoxEditTargetHeight.SelectedIndex = Array.IndexOf(Texture.TextureSizeListInt, nearestPowerOfTwo2);
+			int iNearestHeight = Mathx.GetNearestPowerOfTwo(m_bmpSource.Height, iTextureSizeMinimum, iTextureSizeMaximum);
+			comboBoxEditTargetHeight.SelectedIndex = Array.IndexOf(Texture.TextureSizeListInt, iNearestHeight);
 			// The target label always shows 32bpp ARGB, whatever the source pixel format is.
 			labelTargetColorDepthValue.Text = Common.GetPixelFormatString(System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			checkEditFileSave.Checked = true;

@@ -125,10 +125,10 @@ internal class xUCToolbox : XtraUserControl
 		checkButtonSculpt.Enabled = false;
 		// Sub-panels start 12 px below the last edit button. With the designer layout that is 409
 		// + 23 + 12 = 444.
-		int num = checkButtonSculpt.Top + checkButtonSculpt.Height + 12;
+		int iChildSheetTop = checkButtonSculpt.Top + checkButtonSculpt.Height + 12;
 		// All four panels share this location and overlap, so HideChildSheets must run before one
 		// is shown.
-		Point location = new Point(0, num);
+		Point location = new Point(0, iChildSheetTop);
 		m_xucConstrain = new xUCConstrain();
 		m_xucConstrain.Parent = this;
 		m_xucConstrain.Location = location;
