@@ -60,7 +60,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
             }
 
             // GL_COMPILE records the Draw calls into the list without rendering them now.
-            API.OpenGL32_glNewList(m_iDisplayList, Values.GL_COMPILE);
+            API.OpenGL32_glNewList(m_iDisplayList, API.GL_COMPILE);
 
             Draw(fWidth, fLength, iWidthSegments, iLengthSegments);
 
@@ -126,7 +126,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
             float fS;
             int i;
 
-            API.OpenGL32_glBegin(Values.GL_LINES);
+            API.OpenGL32_glBegin(API.GL_LINES);
 
             fS = -fW2;
 

@@ -61,7 +61,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
             }
 
             // GL_COMPILE records the Draw calls into the list without rendering them now.
-            API.OpenGL32_glNewList(m_iDisplayList, Values.GL_COMPILE);
+            API.OpenGL32_glNewList(m_iDisplayList, API.GL_COMPILE);
 
             Draw(fWidth, fHeight, fLength);
 
@@ -114,7 +114,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
             // One line strip covers all eight edges in this order: front edge, both front apex
             // edges, right edge, both back apex edges, then the back edge. The back edge is traced
             // twice so the strip can finish on the left edge.
-            API.OpenGL32_glBegin(Values.GL_LINE_STRIP);
+            API.OpenGL32_glBegin(API.GL_LINE_STRIP);
 
             API.OpenGL32_glVertex3f(fW2, 0.0f, fL2);
             API.OpenGL32_glVertex3f(-fW2, 0.0f, fL2);

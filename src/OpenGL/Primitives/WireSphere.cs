@@ -67,7 +67,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
             double z2 = 0;
             int i;
 
-            API.OpenGL32_glBegin(Values.GL_LINE_LOOP);
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
 
             for (i = 0; i < iSides; i++)
             {
@@ -83,7 +83,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives
 
             API.OpenGL32_glEnd();
 
-            API.OpenGL32_glBegin(Values.GL_LINES);
+            API.OpenGL32_glBegin(API.GL_LINES);
 
             for (i = 0; i < iSides; i++)
             {

@@ -33,7 +33,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             f = fHeight / 2;
             // A line strip leaves the back of the head open, giving a "V" with its tip at fWidth
             // on the pointing axis.
-            API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+            API.OpenGL32_glBegin(API.GL_LINE_STRIP);
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
@@ -79,7 +79,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             f = fHeight / 2;
             // A line loop joins the last corner back to the first, so the head becomes a closed
             // triangle whose base lies on the origin.
-            API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
@@ -126,7 +126,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             fHalfWidth = fWidth / 2;
             // The loop runs from the upper corner to the tip, then to the lower corner, then to
             // the notch. Changing this order would cross the outline.
-            API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
@@ -180,12 +180,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                 case Common.EAxes.XZ:
                     // The open head and the shaft are drawn as two separate primitives, because
                     // one strip cannot branch from the tip.
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(0, 0, f);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, 0, -f);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     // The shaft starts at the tip, not at the origin, so it runs through the open
                     // "V".
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
@@ -193,23 +193,23 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(0, 0, fWidth);
                     API.OpenGL32_glVertex3f(0, -f, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, fWidth);
                     API.OpenGL32_glVertex3f(0, 0, -fLength);
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, -f, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(-fLength, 0, 0);
                     API.OpenGL32_glEnd();
@@ -242,12 +242,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, 0, f);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, 0, -f);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     // The shaft starts at the origin, which is the midpoint of the closed
                     // triangle's base. This keeps the shaft from crossing the inside of the
                     // triangle.
@@ -256,23 +256,23 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(0, 0, fWidth);
                     API.OpenGL32_glVertex3f(0, -f, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, 0);
                     API.OpenGL32_glVertex3f(0, 0, -fLength);
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, -f, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, 0);
                     API.OpenGL32_glVertex3f(-fLength, 0, 0);
                     API.OpenGL32_glEnd();
@@ -307,13 +307,13 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, 0, f);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, 0, -f);
                     API.OpenGL32_glVertex3f(fHalfWidth, 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     // The shaft starts at the notch vertex, so it meets the delta head where its
                     // outline turns inward.
                     API.OpenGL32_glVertex3f(fHalfWidth, 0, 0);
@@ -321,25 +321,25 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(0, 0, fWidth);
                     API.OpenGL32_glVertex3f(0, -f, 0);
                     API.OpenGL32_glVertex3f(0, 0, fHalfWidth);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, fHalfWidth);
                     API.OpenGL32_glVertex3f(0, 0, -fLength);
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, -f, 0);
                     API.OpenGL32_glVertex3f(fHalfWidth, 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(fHalfWidth, 0, 0);
                     API.OpenGL32_glVertex3f(-fLength, 0, 0);
                     API.OpenGL32_glEnd();
@@ -380,7 +380,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     // One loop traces the head and then the rectangular tail, giving a single
                     // closed outline. The vertices must stay in perimeter order, or the edges will
                     // cross.
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, 0, f);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, 0, -f);
@@ -393,7 +393,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(0, 0, fWidth);
                     API.OpenGL32_glVertex3f(0, -f, 0);
@@ -404,7 +404,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, 0);
                     API.OpenGL32_glVertex3f(fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(0, -f, 0);
@@ -449,17 +449,17 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(f2, 0, f);
                     API.OpenGL32_glVertex3f(f2 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(f2, 0, -f);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     // The shaft runs from tip to tip, through both open heads.
                     API.OpenGL32_glVertex3f(f2 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(-(f2 + fWidth), 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     // The second head mirrors the first through the origin.
                     API.OpenGL32_glVertex3f(-f2, 0, f);
                     API.OpenGL32_glVertex3f(-(f2 + fWidth), 0, 0);
@@ -467,32 +467,32 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(0, f, f2);
                     API.OpenGL32_glVertex3f(0, 0, f2 + fWidth);
                     API.OpenGL32_glVertex3f(0, -f, f2);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, f2 + fWidth);
                     API.OpenGL32_glVertex3f(0, 0, -(f2 + fWidth));
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(0, f, -f2);
                     API.OpenGL32_glVertex3f(0, 0, -(f2 + fWidth));
                     API.OpenGL32_glVertex3f(0, -f, -f2);
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(f2, f, 0);
                     API.OpenGL32_glVertex3f(f2 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(f2, -f, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(f2 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(-(f2 + fWidth), 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_STRIP);
+                    API.OpenGL32_glBegin(API.GL_LINE_STRIP);
                     API.OpenGL32_glVertex3f(-f2, f, 0);
                     API.OpenGL32_glVertex3f(-(f2 + fWidth), 0, 0);
                     API.OpenGL32_glVertex3f(-f2, -f, 0);
@@ -528,50 +528,50 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(f2, 0, f);
                     API.OpenGL32_glVertex3f(f2 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(f2, 0, -f);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     // For closed heads, the shaft runs only between the two bases, so it stays out
                     // of both triangles.
                     API.OpenGL32_glVertex3f(f2, 0, 0);
                     API.OpenGL32_glVertex3f(-f2, 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(-f2, 0, f);
                     API.OpenGL32_glVertex3f(-(f2 + fWidth), 0, 0);
                     API.OpenGL32_glVertex3f(-f2, 0, -f);
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, f2);
                     API.OpenGL32_glVertex3f(0, 0, f2 + fWidth);
                     API.OpenGL32_glVertex3f(0, -f, f2);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, f2);
                     API.OpenGL32_glVertex3f(0, 0, -f2);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, -f2);
                     API.OpenGL32_glVertex3f(0, 0, -(f2 + fWidth));
                     API.OpenGL32_glVertex3f(0, -f, -f2);
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(f2, f, 0);
                     API.OpenGL32_glVertex3f(f2 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(f2, -f, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(f2, 0, 0);
                     API.OpenGL32_glVertex3f(-f2, 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(-f2, f, 0);
                     API.OpenGL32_glVertex3f(-(f2 + fWidth), 0, 0);
                     API.OpenGL32_glVertex3f(-f2, -f, 0);
@@ -611,18 +611,18 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(fHalfLength, 0, f);
                     API.OpenGL32_glVertex3f(fHalfLength + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(fHalfLength, 0, -f);
                     API.OpenGL32_glVertex3f(fHalfLength + fHalfWidth, 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     // The shaft joins the two notch vertices.
                     API.OpenGL32_glVertex3f(fHalfLength + fHalfWidth, 0, 0);
                     API.OpenGL32_glVertex3f(-(fHalfLength + fHalfWidth), 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(-fHalfLength, 0, f);
                     API.OpenGL32_glVertex3f(-(fHalfLength + fWidth), 0, 0);
                     API.OpenGL32_glVertex3f(-fHalfLength, 0, -f);
@@ -630,17 +630,17 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, fHalfLength);
                     API.OpenGL32_glVertex3f(0, 0, fHalfLength + fWidth);
                     API.OpenGL32_glVertex3f(0, -f, fHalfLength);
                     API.OpenGL32_glVertex3f(0, 0, fHalfLength + fHalfWidth);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(0, 0, fHalfLength + fHalfWidth);
                     API.OpenGL32_glVertex3f(0, 0, -(fHalfLength + fHalfWidth));
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, -fHalfLength);
                     API.OpenGL32_glVertex3f(0, 0, -(fHalfLength + fWidth));
                     API.OpenGL32_glVertex3f(0, -f, -fHalfLength);
@@ -648,17 +648,17 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(fHalfLength, f, 0);
                     API.OpenGL32_glVertex3f(fHalfLength + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(fHalfLength, -f, 0);
                     API.OpenGL32_glVertex3f(fHalfLength + fHalfWidth, 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINES);
+                    API.OpenGL32_glBegin(API.GL_LINES);
                     API.OpenGL32_glVertex3f(fHalfLength + fHalfWidth, 0, 0);
                     API.OpenGL32_glVertex3f(-(fHalfLength + fHalfWidth), 0, 0);
                     API.OpenGL32_glEnd();
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(-fHalfLength, f, 0);
                     API.OpenGL32_glVertex3f(-(fHalfLength + fWidth), 0, 0);
                     API.OpenGL32_glVertex3f(-fHalfLength, -f, 0);
@@ -701,7 +701,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                 case Common.EAxes.XZ:
                     // A single ten-vertex loop traces the right head, the lower shaft edge, the
                     // left head and the upper shaft edge, in perimeter order.
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(f3, 0, f);
                     API.OpenGL32_glVertex3f(f3 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(f3, 0, -f);
@@ -715,7 +715,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 case Common.EAxes.YZ:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(0, f, f3);
                     API.OpenGL32_glVertex3f(0, 0, f3 + fWidth);
                     API.OpenGL32_glVertex3f(0, -f, f3);
@@ -729,7 +729,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
                     API.OpenGL32_glEnd();
                     break;
                 default:
-                    API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+                    API.OpenGL32_glBegin(API.GL_LINE_LOOP);
                     API.OpenGL32_glVertex3f(f3, f, 0);
                     API.OpenGL32_glVertex3f(f3 + fWidth, 0, 0);
                     API.OpenGL32_glVertex3f(f3, -f, 0);

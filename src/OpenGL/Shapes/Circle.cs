@@ -41,7 +41,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             fY = 0;
             // The loop emits exactly iSegments vertices, and the line loop closes the last vertex
             // back to the first.
-            API.OpenGL32_glBegin(hmGlAccess.GL_LINE_LOOP);
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
             switch (eAxes)
             {
                 case Common.EAxes.XZ:
