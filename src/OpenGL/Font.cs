@@ -84,7 +84,7 @@ namespace QUAMERA.HMES.OpenGL
             API.OpenGL32_glPushAttrib(131072);
             // Byte 65 ('A') calls list base+33.
             API.OpenGL32_glListBase(iBitmapFontDisplayList - 32);
-            API.OpenGL32_glCallListsb(charArray.Length, 5121, charArray);
+            API.OpenGL32_glCallListsb(charArray.Length, API.GL_UNSIGNED_BYTE, charArray);
             API.OpenGL32_glPopAttrib();
 
 

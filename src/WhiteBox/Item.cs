@@ -353,7 +353,7 @@ namespace QUAMERA.HMES.WhiteBox
 
 					default:
 
-						API.glEnable(2896); //GL_LIGHTING
+						API.glEnable(API.GL_LIGHTING);
 
 						break;
 				} //switch
@@ -362,7 +362,7 @@ namespace QUAMERA.HMES.WhiteBox
 			// Point smoothing is enabled for this item only and disabled again after the shape is
 			// drawn.
 			if(m_nIsSmooth)
-			{ API.glEnable(2832); } //GL_POINT_SMOOTH
+			{ API.glEnable(API.GL_POINT_SMOOTH); }
 
 
 
@@ -555,12 +555,12 @@ namespace QUAMERA.HMES.WhiteBox
 
 
 			if(m_nIsSmooth)
-			{ API.glDisable(2832); } //GL_POINT_SMOOTH
+			{ API.glDisable(API.GL_POINT_SMOOTH); }
 
 			// Lighting is disabled whenever IsShaded is set, even for flat types that never
 			// enabled it. Disabling it in that case leaves it off, as before.
 			if(m_nIsShaded)
-			{ API.glDisable(2896); } //GL_LIGHTING
+			{ API.glDisable(API.GL_LIGHTING); }
 
 			if(m_fLineWidth != 1)
 			{ API.glLineWidth(1); } //if

@@ -381,7 +381,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 			}
 
 			// Bind the newly generated texture...
-			Texture.Bind(bitmap, m_iaTextureList[0], true, 33071);			// GL_CLAMP_TO_EDGE
+			Texture.Bind(bitmap, m_iaTextureList[0], true, API.GL_CLAMP_TO_EDGE);
 			bitmap.Dispose();
 			m_zTextureInfo = Texture.TextureInfo;
 		}

@@ -932,7 +932,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
             }
 
             // texture this bitmap
-            Texture.Bind(bitmapClone, m_iaTextureList[0], true, 33071); // GL_CLAMP_TO_EDGE
+            Texture.Bind(bitmapClone, m_iaTextureList[0], true, API.GL_CLAMP_TO_EDGE);
 
             // dispose of the bitmap clone
             bitmapClone.Dispose();
@@ -964,19 +964,19 @@ namespace QUAMERA.HMES.OpenGL.Scene
             }
 
             // enable this designer
-            API.OpenGL32_glEnable(3553); // GL_TEXTURE_2D
+            API.OpenGL32_glEnable(API.GL_TEXTURE_2D);
             // The texture is bound here rather than compiled into the display list. That is why
             // UpdateTextureList and UpdateTextureLayout take effect without rebuilding the list.
-            API.OpenGL32_glBindTexture(3553, m_iaTextureList[0]); // GL_TEXTURE_2D
+            API.OpenGL32_glBindTexture(API.GL_TEXTURE_2D, m_iaTextureList[0]);
 
             // call the display list
             API.OpenGL32_glCallList(m_iDisplayList);
 
             // disable this designer
-            API.OpenGL32_glBindTexture(3553, 0); // GL_TEXTURE_2D
+            API.OpenGL32_glBindTexture(API.GL_TEXTURE_2D, 0);
             // Texturing is unbound and disabled again so later scene objects are not drawn with
             // this image.
-            API.OpenGL32_glDisable(3553); // GL_TEXTURE_2D
+            API.OpenGL32_glDisable(API.GL_TEXTURE_2D);
 
             // restore settings
             API.OpenGL32_glPopMatrix();
@@ -1127,16 +1127,16 @@ namespace QUAMERA.HMES.OpenGL.Scene
             float faFront = -faHalfLength;
 
             // begin display list
-            API.OpenGL32_glNewList(iDisplayList, 4864); // GL_COMPILE
+            API.OpenGL32_glNewList(iDisplayList, API.GL_COMPILE);
 
             // enable blending
-            API.OpenGL32_glEnable(3042); // GL_BLEND
+            API.OpenGL32_glEnable(API.GL_BLEND);
 
             // set color
             API.OpenGL32_glColor4f(m_colorMeshColor, m_iMeshAlpha);
 
             // draw the mesh triangle strip (in strip order)
-            API.OpenGL32_glBegin(5); // GL_TRIANGLE_STRIP
+            API.OpenGL32_glBegin(API.GL_TRIANGLE_STRIP);
                 // The plane lies flat at y = 0, centred on the origin. With the default width
                 // 2621440, x runs from -1310720 to 1310720. s runs from 0 at the left to 1 at the
                 // right, and t from 1 at the front (negative z) to 0 at the back.
@@ -1163,7 +1163,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
             API.OpenGL32_glEnd();
 
             // disable blending
-            API.OpenGL32_glDisable(3042); // GL_BLEND
+            API.OpenGL32_glDisable(API.GL_BLEND);
 
             // end display list
             API.OpenGL32_glEndList();

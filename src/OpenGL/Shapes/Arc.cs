@@ -66,7 +66,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float xortho = xortho0;
             float yortho = yortho0;
             // Define the line strip.
-            API.OpenGL32_glBegin(3);
+            API.OpenGL32_glBegin(API.GL_LINE_STRIP);
 
             switch (eAxes)
             {

@@ -44,7 +44,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fWidthHalf = fWidth / 2.0f;
             float y = 0.0f;
 
-            API.OpenGL32_glBegin(2);    // GL_LINE_LOOP
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
             switch (eAxes)
             {
                 case Common.EAxes.XY:

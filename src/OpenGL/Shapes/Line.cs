@@ -16,7 +16,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fLengthHalf = fLength / 2.0f;
             // The centred line lies along Z for XZ and along Y for YZ, not along the first axis
             // named by the plane.
-            API.OpenGL32_glBegin(1);    // GL_LINES
+            API.OpenGL32_glBegin(API.GL_LINES);
             switch (eAxes)
             {
                 case Common.EAxes.XY:
@@ -43,7 +43,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             if (eAxes < Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if (eAxes > Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
 
-            API.OpenGL32_glBegin(1);    // GL_LINES
+            API.OpenGL32_glBegin(API.GL_LINES);
             switch (eAxes)
             {
                 case Common.EAxes.XY:
@@ -66,7 +66,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
         /// </summary>
         public void Draw(float fX1, float fY1, float fZ1, float fX2, float fY2, float fZ2)
         {
-            API.OpenGL32_glBegin(1);    // GL_LINES
+            API.OpenGL32_glBegin(API.GL_LINES);
             API.OpenGL32_glVertex3f(fX1, fY1, fZ1);
             API.OpenGL32_glVertex3f(fX2, fY2, fZ2);
             API.OpenGL32_glEnd();

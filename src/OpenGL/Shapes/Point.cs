@@ -11,7 +11,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             if (fSize < Common.SIZE_MINIMUM) fSize = Common.SIZE_MINIMUM;
             if (fSize > Common.SIZE_MAXIMUM) fSize = Common.SIZE_MAXIMUM;
             API.OpenGL32_glPointSize(fSize);
-            API.OpenGL32_glBegin(0);    // GL_POINTS
+            API.OpenGL32_glBegin(API.GL_POINTS);
             API.OpenGL32_glVertex3f(0.0f, 0.0f, 0.0f);
             API.OpenGL32_glEnd();
         }

@@ -20,7 +20,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fLengthHalf = fLength / 2.0f;
             // The vertices go around the loop in order so the closing edge returns to the first
             // corner; listing them in another order would produce crossing diagonals.
-            API.OpenGL32_glBegin(2);    // GL_LINE_LOOP
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
             switch (eAxes)
             {
                 case Common.EAxes.XY:

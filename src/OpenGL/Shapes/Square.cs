@@ -17,7 +17,7 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fSizeHalf = fSize / 2.0f;
             // Corners are listed in order around the square so that the loop closes on its edges;
             // any other order would cross it.
-            API.OpenGL32_glBegin(2);    // GL_LINE_LOOP
+            API.OpenGL32_glBegin(API.GL_LINE_LOOP);
             switch (eAxes)
             {
                 case Common.EAxes.XY:

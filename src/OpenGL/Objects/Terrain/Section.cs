@@ -265,12 +265,11 @@ internal class Section
     switch (Systemx.MeshBufferMode)
     {
       case Systemx.EMeshBufferMode.VBODynamic:
-        // 35048 and 35040 are the GL dynamic-draw and stream-draw usage hints; any other buffer
-        // mode leaves the usage at its previous value.
-        this.m_iVBOBufferUsage = 35048;
+        // Any other buffer mode leaves the usage at its previous value.
+        this.m_iVBOBufferUsage = API.GL_DYNAMIC_DRAW;
         break;
       case Systemx.EMeshBufferMode.VBOStream:
-        this.m_iVBOBufferUsage = 35040;
+        this.m_iVBOBufferUsage = API.GL_STREAM_DRAW;
         break;
     }
     if (Systemx.IsMeshBufferModeVBO())
@@ -412,15 +411,14 @@ internal class Section
             IntPtr elementAddress = Marshal.UnsafeAddrOfPinnedArrayElement<API.VertexAttributeVNTC>(this.m_eaVertexAttributes, 0);
             // Interleaved layout with a 36-byte stride: position at 0, normal at 12, texture
             // coordinates at 24 and four unsigned-byte colour components at 32.
-            API.OpenGL32_glVertexPointerip(3, 5126, 36, elementAddress);
+            API.OpenGL32_glVertexPointerip(3, API.GL_FLOAT, 36, elementAddress);
             IntPtr ptr = IntPtr.Add(elementAddress, 12);
-            API.OpenGL32_glNormalPointerip(5126, 36, ptr);
+            API.OpenGL32_glNormalPointerip(API.GL_FLOAT, 36, ptr);
             IntPtr pointer = IntPtr.Add(ptr, 12);
-            API.OpenGL32_glTexCoordPointerip(2, 5126, 36, pointer);
+            API.OpenGL32_glTexCoordPointerip(2, API.GL_FLOAT, 36, pointer);
             IntPtr pointerColor = IntPtr.Add(pointer, 8);
-            API.OpenGL32_glColorPointerip(4, 5121, 36, pointerColor);
-            // Mode 4 draws triangles and type 5123 reads the index list as unsigned 16-bit values.
-            API.OpenGL32_glDrawElementsus(4, this.m_iMeshIndexCount, 5123, this.m_usaMeshIndex);
+            API.OpenGL32_glColorPointerip(4, API.GL_UNSIGNED_BYTE, 36, pointerColor);
+            API.OpenGL32_glDrawElementsus(API.GL_TRIANGLES, this.m_iMeshIndexCount, API.GL_UNSIGNED_SHORT, this.m_usaMeshIndex);
             break;
           }
           catch
@@ -435,19 +433,18 @@ internal class Section
               gcHandle1.Free();
           }
         default:
-          // 34962 is the vertex array buffer target and 34963 the element buffer target; offsets
-          // here are byte offsets into the bound buffer instead of client pointers.
-          Extension.OpenGL32_glBindBuffer(34962, this.m_uiaVBOBufferObjects[1]);
-          API.OpenGL32_glVertexPointerVBO(3, 5126, 36, 0);
-          API.OpenGL32_glNormalPointerVBO(5126, 36, 12);
-          API.OpenGL32_glTexCoordPointerVBO(2, 5126, 36, 24);
-          API.OpenGL32_glColorPointerVBO(4, 5121, 36, 32 /*0x20*/);
-          Extension.OpenGL32_glBindBuffer(34963, this.m_uiaVBOBufferObjects[0]);
-          API.OpenGL32_glDrawElementsVBO(4, this.m_iMeshIndexCount, 5123, (IntPtr) 0);
+          // Offsets here are byte offsets into the bound buffer instead of client pointers.
+          Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[1]);
+          API.OpenGL32_glVertexPointerVBO(3, API.GL_FLOAT, 36, 0);
+          API.OpenGL32_glNormalPointerVBO(API.GL_FLOAT, 36, 12);
+          API.OpenGL32_glTexCoordPointerVBO(2, API.GL_FLOAT, 36, 24);
+          API.OpenGL32_glColorPointerVBO(4, API.GL_UNSIGNED_BYTE, 36, 32 /*0x20*/);
+          Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[0]);
+          API.OpenGL32_glDrawElementsVBO(API.GL_TRIANGLES, this.m_iMeshIndexCount, API.GL_UNSIGNED_SHORT, (IntPtr) 0);
           // Both targets are unbound afterwards so later client-array draws do not read from these
           // buffers.
-          Extension.OpenGL32_glBindBuffer(34962, 0U);
-          Extension.OpenGL32_glBindBuffer(34963, 0U);
+          Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, 0U);
+          Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, 0U);
           break;
       }
       this.m_nIsVisible = true;
@@ -719,12 +716,12 @@ internal class Section
   {
     if (!Systemx.IsMeshBufferModeVBO())
       return;
-    Extension.OpenGL32_glBindBuffer(34963, this.m_uiaVBOBufferObjects[0]);
-    // Indices are uploaded with the static-draw hint (35044) since they change only with the grid
+    Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[0]);
+    // Indices are uploaded with the static-draw hint since they change only with the grid
     // shape; vertex data uses the usage chosen in CreateSection.
-    Extension.OpenGL32_glBufferData(34963, this.m_iMeshIndexCount * 2, this.m_usaMeshIndex, 35044);
-    Extension.OpenGL32_glBindBuffer(34962, this.m_uiaVBOBufferObjects[1]);
-    Extension.OpenGL32_glBufferData(34962, this.m_iMeshVertexCount * 36, this.m_eaVertexAttributes, this.m_iVBOBufferUsage);
+    Extension.OpenGL32_glBufferData(API.GL_ELEMENT_ARRAY_BUFFER, this.m_iMeshIndexCount * 2, this.m_usaMeshIndex, API.GL_STATIC_DRAW);
+    Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[1]);
+    Extension.OpenGL32_glBufferData(API.GL_ARRAY_BUFFER, this.m_iMeshVertexCount * 36, this.m_eaVertexAttributes, this.m_iVBOBufferUsage);
   }
 
   /// <summary>
