@@ -612,7 +612,7 @@ internal class Section
 
   public void UpdateNormalArray()
   {
-    float num1 = 0.0f;
+    float fNormalX = 0.0f;
     float fNormalY = 0.0f;
     float fNormalZ = 0.0f;
     int iMeshIndexCount = this.m_iSectionWidth;
@@ -634,19 +634,13 @@ internal class Section
         float num10 = num7 * num3;
         float num11 = num8 * num3;
         float num12 = num9 * num3;
-        double num13 = (double) num10;
-        double num14 = (double) this.m_fVertexSpacingY;
-        float ufSpongeVectorY1 = (float) (num13 * num14);
-        double num15 = (double) num11;
-        double num16 = (double) this.m_fVertexSpacingY;
-        float ufSpongeVectorY2 = (float) (num15 * num16);
-        double num17 = (double) num12;
-        double num18 = (double) this.m_fVertexSpacingY;
-        float ufSpongeVectorY3 = (float) (num17 * num18);
+        float fVertexY = (float) ((double) num10 * (double) this.m_fVertexSpacingY);
+        float fNextRowY = (float) ((double) num11 * (double) this.m_fVertexSpacingY);
+        float fNextColumnY = (float) ((double) num12 * (double) this.m_fVertexSpacingY);
         // The three points are the vertex at the origin, the next row at the Z spacing and the
         // next column at the X spacing, each with its scaled height.
-        VectorMath.VectorNormal(0.0f, ufSpongeVectorY1, 0.0f, 0.0f, ufSpongeVectorY2, this.m_fVertexSpacingX, this.m_fVertexSpacingZ, ufSpongeVectorY3, 0.0f, ref num1, ref fNormalY, ref fNormalZ);
-        this.m_eaVertexAttributes[num2].fNormalX = num1;
+        VectorMath.VectorNormal(0.0f, fVertexY, 0.0f, 0.0f, fNextRowY, this.m_fVertexSpacingX, this.m_fVertexSpacingZ, fNextColumnY, 0.0f, ref fNormalX, ref fNormalY, ref fNormalZ);
+        this.m_eaVertexAttributes[num2].fNormalX = fNormalX;
         this.m_eaVertexAttributes[num2].fNormalY = fNormalY;
         this.m_eaVertexAttributes[num2].fNormalZ = fNormalZ;
         ++num2;
@@ -680,15 +674,13 @@ internal class Section
       {
         // Heights are centred on 50 before scaling, so a height of 50 always lies at Y = 0
         // whatever the scale.
-        float ufSpongeVectorY = (this.m_cDatamapSource.Array[this.m_iSectionYOffset + index2][this.m_iSectionXOffset + index3] - 50f) * fHeightScalar;
-        float ufSpongeVectorX1 = this.m_fWorldXPosition + (float) index3 * this.m_fVertexSpacingX;
-        double ufSpongeVectorY2 = (double) ufSpongeVectorY;
-        double vertexSpacingY = (double) this.m_fVertexSpacingY;
-        float ufSpongeVectorY3 = (float) (ufSpongeVectorY2 * vertexSpacingY);
-        float ufSpongeVectorZ = this.m_fWorldZPosition + (float) index2 * this.m_fVertexSpacingZ;
-        this.m_eaVertexAttributes[index1].fVertexX = ufSpongeVectorX1;
-        this.m_eaVertexAttributes[index1].fVertexY = ufSpongeVectorY3;
-        this.m_eaVertexAttributes[index1].fVertexZ = ufSpongeVectorZ;
+        float fHeight = (this.m_cDatamapSource.Array[this.m_iSectionYOffset + index2][this.m_iSectionXOffset + index3] - 50f) * fHeightScalar;
+        float fVertexX = this.m_fWorldXPosition + (float) index3 * this.m_fVertexSpacingX;
+        float fVertexY = (float) ((double) fHeight * (double) this.m_fVertexSpacingY);
+        float fVertexZ = this.m_fWorldZPosition + (float) index2 * this.m_fVertexSpacingZ;
+        this.m_eaVertexAttributes[index1].fVertexX = fVertexX;
+        this.m_eaVertexAttributes[index1].fVertexY = fVertexY;
+        this.m_eaVertexAttributes[index1].fVertexZ = fVertexZ;
         ++index1;
       }
     }
