@@ -1082,9 +1082,9 @@ namespace QUAMERA.HMES.MapperExplorer
         {
           // Zooming in one level maps tile t to (t + 1) * 2. For example, tile 5 becomes 12, then
           // 26. Clamping to GetMaximumTileNumber() - 3 below keeps the new origin inside the grid.
-          m_iTileX = (Int32)((m_iTileX + 1) * 2);
+          m_iTileX = (m_iTileX + 1) * 2;
 
-          m_iTileY = (Int32)((m_iTileY + 1) * 2);
+          m_iTileY = (m_iTileY + 1) * 2;
         }
       }
       else
@@ -1095,9 +1095,9 @@ namespace QUAMERA.HMES.MapperExplorer
         {
           // Zooming out one level maps tile t to (t + 1) / 2 with integer division. For example,
           // tile 5 becomes 3, then 2.
-          m_iTileX = (Int32)((m_iTileX + 1) / 2);
+          m_iTileX = (m_iTileX + 1) / 2;
 
-          m_iTileY = (Int32)((m_iTileY + 1) / 2);
+          m_iTileY = (m_iTileY + 1) / 2;
         }
       }
 
@@ -2412,7 +2412,7 @@ namespace QUAMERA.HMES.MapperExplorer
           // R, G and B with full alpha.
           uint c = (uint)(fSample * 2.55f);
 
-          uint color = (uint)0xFF000000 | (c << 16) | (c << 8) | (c);
+          uint color = 0xFF000000 | (c << 16) | (c << 8) | (c);
 
           backbufferPanelMain.BackBuffer.Array[iTargetRow * iTargetW + iTargetCol] = color;
         }

@@ -343,7 +343,7 @@ namespace QUAMERA.HMES.Material
 
 			int iIndex = m_iaMaterialTypeWriteTranslate[(int)m_eMaterialType];
 			// Stored in file order through the write translate table, not as the raw enum value.
-			binaryWriter.Write((int)iIndex);
+			binaryWriter.Write(iIndex);
 
 			// Colorset properties:
 			Binary.WriteBool(binaryWriter, colorset.IsAutoRange);
@@ -363,9 +363,9 @@ namespace QUAMERA.HMES.Material
 
 			// TextureMaterial properties:
 			Binary.WriteString(binaryWriter, m_zTextureDiffuseFilespec, 256);
-			binaryWriter.Write((uint)m_uiTextureVertexColor);
-			binaryWriter.Write((float)m_fTextureUTiling);
-			binaryWriter.Write((float)m_fTextureVTiling);
+			binaryWriter.Write(m_uiTextureVertexColor);
+			binaryWriter.Write(m_fTextureUTiling);
+			binaryWriter.Write(m_fTextureVTiling);
 
 			// Auto-Material properties:
 			binaryWriter.Write((int)AutoMaterial.SplatBlendMode);
@@ -385,8 +385,8 @@ namespace QUAMERA.HMES.Material
 
 			// Detail Texture properties:
 			Binary.WriteBool(binaryWriter, m_nDoUseDetailTexture);
-			binaryWriter.Write((float)m_fDetailTextureUTiling);
-			binaryWriter.Write((float)m_fDetailTextureVTiling);
+			binaryWriter.Write(m_fDetailTextureUTiling);
+			binaryWriter.Write(m_fDetailTextureVTiling);
 
 			// Padding keeps the block at FILE_BLOCK_SIZE_V2, the size the reader requires.
 			Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING_V2);
@@ -408,17 +408,17 @@ namespace QUAMERA.HMES.Material
 			{
 				if (i < iiCount)
 				{
-					binaryWriter.Write((int)listCustomColorset[i].StartIndex); // ... StartIndex
-					binaryWriter.Write((byte)listCustomColorset[i].FromRed); // ....... FromRGB
-					binaryWriter.Write((byte)listCustomColorset[i].FromGreen);
-					binaryWriter.Write((byte)listCustomColorset[i].FromBlue);
-					binaryWriter.Write((byte)listCustomColorset[i].ToRed); // ....... ToRGB
-					binaryWriter.Write((byte)listCustomColorset[i].ToGreen);
-					binaryWriter.Write((byte)listCustomColorset[i].ToBlue);
+					binaryWriter.Write(listCustomColorset[i].StartIndex); // ... StartIndex
+					binaryWriter.Write(listCustomColorset[i].FromRed); // ....... FromRGB
+					binaryWriter.Write(listCustomColorset[i].FromGreen);
+					binaryWriter.Write(listCustomColorset[i].FromBlue);
+					binaryWriter.Write(listCustomColorset[i].ToRed); // ....... ToRGB
+					binaryWriter.Write(listCustomColorset[i].ToGreen);
+					binaryWriter.Write(listCustomColorset[i].ToBlue);
 				}
 				else
 				{
-					binaryWriter.Write((int)-1); // ... StartIndex
+					binaryWriter.Write(-1); // ... StartIndex
 					binaryWriter.Write((byte)0); // ... FromRGB
 					binaryWriter.Write((byte)0);
 					binaryWriter.Write((byte)0);

@@ -523,8 +523,8 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 		// drawn at 1000 / 64 = 15. This edit does not re-sort the list, so an index that would
 		// place the node on or past one of its neighbours is refused, as in dragging.
 		int iNodePos = (int)this.spinEditStartIndex.Value / PANEL_SCALAR;
-		int iStartNodePos = (m_iSelectedNode == 1) ? 1 : (int)m_listColorset[m_iSelectedNode - 1].NodeIndex + 1;
-		int iEndNodePos = (m_iSelectedNode == m_listColorset.Count - 1) ? PANEL_WIDTH - 1 : (int)m_listColorset[m_iSelectedNode + 1].NodeIndex - 1;
+		int iStartNodePos = (m_iSelectedNode == 1) ? 1 : m_listColorset[m_iSelectedNode - 1].NodeIndex + 1;
+		int iEndNodePos = (m_iSelectedNode == m_listColorset.Count - 1) ? PANEL_WIDTH - 1 : m_listColorset[m_iSelectedNode + 1].NodeIndex - 1;
 		if (iNodePos < iStartNodePos || iNodePos > iEndNodePos)
 		{
 			this.ShowNodeProperties();
@@ -845,7 +845,7 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 			{
 				// Each neighbour's position is kept out of range by one pixel, so two nodes never
 				// share a NodeIndex and the list stays sorted without re-sorting.
-				iStartNodePos = (int)m_listColorset[m_iSelectedNode - 1].NodeIndex + 1;
+				iStartNodePos = m_listColorset[m_iSelectedNode - 1].NodeIndex + 1;
 			}
 
 			// If the selected node is the "end" node, the upper limit will be defined by the x size of the panel, else the NEXT node x position - 1.
@@ -857,7 +857,7 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				iEndNodePos = (int)m_listColorset[m_iSelectedNode + 1].NodeIndex - 1;
+				iEndNodePos = m_listColorset[m_iSelectedNode + 1].NodeIndex - 1;
 			}
 
 			// Store the new NodeIndex value for the node being changed and draw the new colorset and nodes.
@@ -940,7 +940,7 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 			{
 				nSelected = (iNodeCount == m_iSelectedNode ? true : false);
 				DrawNode(
-					(int)m_listColorset[iNodeCount].NodeIndex, // Screen location
+					m_listColorset[iNodeCount].NodeIndex, // Screen location
 					System.Drawing.Color.FromArgb(m_listColorset[iNodeCount - 1].ToRed, m_listColorset[iNodeCount - 1].ToGreen, m_listColorset[iNodeCount - 1].ToBlue), // Left chip color in node
 					System.Drawing.Color.FromArgb(m_listColorset[iNodeCount].FromRed, m_listColorset[iNodeCount].FromGreen, m_listColorset[iNodeCount].FromBlue), // Right chip color
 					nSelected, // Node selected

@@ -523,7 +523,7 @@ namespace QUAMERA.HMES.MeshToDatamap
             float vertexz_value = 0.0f;
             int iProgress = 0;
 
-            for (index_y = 0; index_y < (int)m_iLength; index_y++)
+            for (index_y = 0; index_y < m_iLength; index_y++)
             {
                 for (index_x = 0; index_x < m_iWidth; index_x++)
                 {
@@ -553,7 +553,7 @@ namespace QUAMERA.HMES.MeshToDatamap
                 // Progress is reported once per finished row and scaled by the row count. A null
                 // worker simply skips reporting.
                 if (m_oBackgroundWorker != null)
-                    m_oBackgroundWorker.ReportProgress(ProgressBarx.GetProgressValueFromLength(++iProgress, (int)m_iLength));
+                    m_oBackgroundWorker.ReportProgress(ProgressBarx.GetProgressValueFromLength(++iProgress, m_iLength));
             }
         }
     }

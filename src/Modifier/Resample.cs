@@ -544,7 +544,7 @@ namespace QUAMERA.HMES.Modifier
 						}
 
 						// Set target index value
-						fTargetArray[iTargetY][iTargetX] = (float)iTargetZ;
+						fTargetArray[iTargetY][iTargetX] = iTargetZ;
 					}
 
 					BackgroundWorkerProgress.Report.ReportProgress(iTargetY, m_cBackgroundWorker);

@@ -41,7 +41,7 @@ namespace QUAMERA.HMES.OpenGL
             // allocated.
             if (API.OpenGL32_wglUseFontBitmaps(hDC, 32, 96, iRegOldList) == 0)
             {
-                API.OpenGL32_glDeleteLists((int)iRegOldList, 96);
+                API.OpenGL32_glDeleteLists(iRegOldList, 96);
                 iRegOldList = 0;
             }
 
@@ -98,7 +98,7 @@ namespace QUAMERA.HMES.OpenGL
             if (iBitmapFontDisplayList != 0)
             {
                 // Frees the same 96 names that CreateBitmapFont reserved.
-                API.OpenGL32_glDeleteLists((int)iBitmapFontDisplayList, 96);
+                API.OpenGL32_glDeleteLists(iBitmapFontDisplayList, 96);
             }
         }
     }

@@ -2125,7 +2125,7 @@ namespace QUAMERA.HMES.TileCreator
 
 					case ETileSplitMode.TileSizes:
 						// Calculate and show tile columns
-						iColumnCount = (int)((m_iSourceFileWidth / m_iTileColumnSize));
+						iColumnCount = m_iSourceFileWidth / m_iTileColumnSize;
 						if (iColumnCount > 100)
 							iColumnCount = 100;
 
@@ -2143,7 +2143,7 @@ namespace QUAMERA.HMES.TileCreator
 
 
 						// Calculate and show tile rows
-						iRowCount = (int)((m_iSourceFileHeight / m_iTileRowSize));
+						iRowCount = m_iSourceFileHeight / m_iTileRowSize;
 						if (iRowCount > 100)
 							iRowCount = 100;
 

@@ -108,8 +108,8 @@ namespace QUAMERA.HMES.TileExCreator
     {
       System.Windows.Forms.Cursor.Current = Cursors.AppStarting;
       this.m_nDoBlockEvents = true;
-      XtraFormx.SetFixedDialogHelpProperties((XtraForm) this);
-      ComboBoxEditx.AddRange(this.comboBoxEditTileSplitMode, (object[]) xformTileExCreator.m_zaTileSplitModeList);
+      XtraFormx.SetFixedDialogHelpProperties(this);
+      ComboBoxEditx.AddRange(this.comboBoxEditTileSplitMode, xformTileExCreator.m_zaTileSplitModeList);
       ComboBoxEditx.DisableTextEditor(this.comboBoxEditTileSplitMode);
       this.comboBoxEditTileSplitMode.SelectedIndex = 0;
       // The size controls share the positions of the count controls, and the split mode shows one
@@ -143,9 +143,9 @@ namespace QUAMERA.HMES.TileExCreator
       SpinEditx.MaskNumericDecimal(this.spinEditOptimize);
       SpinEditx.MinimumMaximum(this.spinEditOptimize, 1M, 100M);
       this.spinEditOptimize.Value = 10M;
-      ComboBoxEditx.AddRange(this.comboBoxEditTileNaming, (object[]) xformTileExCreator.m_zaTileNamingTypeList);
+      ComboBoxEditx.AddRange(this.comboBoxEditTileNaming, xformTileExCreator.m_zaTileNamingTypeList);
       ComboBoxEditx.DisableTextEditor(this.comboBoxEditTileNaming);
-      ComboBoxEditx.AddRange(this.comboBoxEditTileStartingDigit, (object[]) xformTileExCreator.m_zaTileStartingDigitList);
+      ComboBoxEditx.AddRange(this.comboBoxEditTileStartingDigit, xformTileExCreator.m_zaTileStartingDigitList);
       ComboBoxEditx.DisableTextEditor(this.comboBoxEditTileStartingDigit);
       ButtonEditx.AddButtonDisk(this.buttonEditOutputFile);
       ButtonEditx.ButtonToolTip(this.buttonEditOutputFile, 0, Properties.Resources.z_ToolTip_FileSaveAs);
@@ -154,7 +154,7 @@ namespace QUAMERA.HMES.TileExCreator
       ButtonEditx.Readonly(this.buttonEditOutputFile);
       PictureEditx.DefaultProperties(this.pictureEditOutput);
       this.labelControlPerformance.Text = string.Empty;
-      TransitionManagerx.FadeProperties(this.m_transitionManager, (Control) this.labelControlPerformance);
+      TransitionManagerx.FadeProperties(this.m_transitionManager, this.labelControlPerformance);
       this.m_timerTransition.Tick += new EventHandler(this.TimerTransition_Tick);
       this.m_timerTransition.Interval = 2000;
       this.m_taskbarAssistant = Editor.xformMain.dlgTaskbarAssistant;
@@ -365,65 +365,65 @@ namespace QUAMERA.HMES.TileExCreator
     /// </summary>
     private void TimerTransition_Tick(object sender, EventArgs e)
     {
-      this.m_transitionManager.StartTransition((Control) this.labelControlPerformance);
+      this.m_transitionManager.StartTransition(this.labelControlPerformance);
       this.labelControlPerformance.ForeColor = this.m_colorFormBackColor;
       this.m_transitionManager.EndTransition();
       this.labelControlPerformance.Text = string.Empty;
       this.m_timerTransition.Stop();
     }
 
-    private void simpleButtonClose_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.simpleButtonClose, Properties.Resources.zForm_ContextHelp_ButtonClose, Cursor.Position);
+    private void simpleButtonClose_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.simpleButtonClose, Properties.Resources.zForm_ContextHelp_ButtonClose, Cursor.Position);
 
-    private void simpleButtonNew_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.simpleButtonNew, Properties.Resources.zForm_ContextHelp_ButtonNew, Cursor.Position);
+    private void simpleButtonNew_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.simpleButtonNew, Properties.Resources.zForm_ContextHelp_ButtonNew, Cursor.Position);
 
-    private void comboBoxEditTileSplitMode_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.comboBoxEditTileSplitMode, Properties.Resources.zFormTileCreator_ContextHelp_TileSplitMode, Cursor.Position);
+    private void comboBoxEditTileSplitMode_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.comboBoxEditTileSplitMode, Properties.Resources.zFormTileCreator_ContextHelp_TileSplitMode, Cursor.Position);
 
-    private void spinEditWidthTileCount_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.spinEditWidthTileCount, Properties.Resources.zFormTileCreator_ContextHelp_WidthTileCount, Cursor.Position);
+    private void spinEditWidthTileCount_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.spinEditWidthTileCount, Properties.Resources.zFormTileCreator_ContextHelp_WidthTileCount, Cursor.Position);
 
-    private void spinEditHeightTileCount_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.spinEditHeightTileCount, Properties.Resources.zFormTileCreator_ContextHelp_HeightTileCount, Cursor.Position);
+    private void spinEditHeightTileCount_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.spinEditHeightTileCount, Properties.Resources.zFormTileCreator_ContextHelp_HeightTileCount, Cursor.Position);
 
-    private void spinEditWidthTileSize_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.spinEditWidthTileSize, Properties.Resources.zFormTileCreator_ContextHelp_WidthTileSize, Cursor.Position);
+    private void spinEditWidthTileSize_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.spinEditWidthTileSize, Properties.Resources.zFormTileCreator_ContextHelp_WidthTileSize, Cursor.Position);
 
-    private void spinEditHeightTileSize_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.spinEditHeightTileSize, Properties.Resources.zFormTileCreator_ContextHelp_HeightTileSize, Cursor.Position);
+    private void spinEditHeightTileSize_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.spinEditHeightTileSize, Properties.Resources.zFormTileCreator_ContextHelp_HeightTileSize, Cursor.Position);
 
-    private void checkEditDatamapFlipHorizontal_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditDatamapFlipHorizontal, "Flip the Datamap horizontally.", Cursor.Position);
+    private void checkEditDatamapFlipHorizontal_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditDatamapFlipHorizontal, "Flip the Datamap horizontally.", Cursor.Position);
 
-    private void checkEditDatamapFlipVertical_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditDatamapFlipVertical, "Flip the Datamap vertically.", Cursor.Position);
+    private void checkEditDatamapFlipVertical_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditDatamapFlipVertical, "Flip the Datamap vertically.", Cursor.Position);
 
-    private void checkEditDatamapRotate90_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditDatamapRotate90, "Rotate the Datamap 90 degrees.", Cursor.Position);
+    private void checkEditDatamapRotate90_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditDatamapRotate90, "Rotate the Datamap 90 degrees.", Cursor.Position);
 
-    private void checkEditDatamapRotate270_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditDatamapRotate270, "Rotate the Datamap 270 degrees.", Cursor.Position);
+    private void checkEditDatamapRotate270_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditDatamapRotate270, "Rotate the Datamap 270 degrees.", Cursor.Position);
 
-    private void checkEditScaleByTerrainSpacing_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditScaleByTerrainSpacing, "Scale the Mesh Vertex XYZ by the Terrain Properties Spacing XYZ.", Cursor.Position);
+    private void checkEditScaleByTerrainSpacing_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditScaleByTerrainSpacing, "Scale the Mesh Vertex XYZ by the Terrain Properties Spacing XYZ.", Cursor.Position);
 
-    private void spinEditMeshVertexSpacing_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.spinEditMeshVertexSpacing, "Specify the Mesh Vertex Spacing.", Cursor.Position);
+    private void spinEditMeshVertexSpacing_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.spinEditMeshVertexSpacing, "Specify the Mesh Vertex Spacing.", Cursor.Position);
 
-    private void spinEditMeshZScale_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.spinEditMeshZScale, "Specify the Mesh Z Scale.", Cursor.Position);
+    private void spinEditMeshZScale_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.spinEditMeshZScale, "Specify the Mesh Z Scale.", Cursor.Position);
 
-    private void checkEditShareTileEdges_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditShareTileEdges, Properties.Resources.zFormTileCreator_ContextHelp_ShareTileEdges, Cursor.Position);
+    private void checkEditShareTileEdges_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditShareTileEdges, Properties.Resources.zFormTileCreator_ContextHelp_ShareTileEdges, Cursor.Position);
 
-    private void checkEditIncludeNonEqualDimensions_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditIncludeNonEqualDimensions, Properties.Resources.zFormTileCreator_ContextHelp_IncludeNonEqualDimensions, Cursor.Position);
+    private void checkEditIncludeNonEqualDimensions_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditIncludeNonEqualDimensions, Properties.Resources.zFormTileCreator_ContextHelp_IncludeNonEqualDimensions, Cursor.Position);
 
-    private void checkEditFlipTileY_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.checkEditFlipTileY, "Flip the Tiles on the Y axis.", Cursor.Position);
+    private void checkEditFlipTileY_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.checkEditFlipTileY, "Flip the Tiles on the Y axis.", Cursor.Position);
 
-    private void comboBoxEditTileNaming_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.comboBoxEditTileNaming, Properties.Resources.zFormTileCreator_ContextHelp_TileNaming, Cursor.Position);
+    private void comboBoxEditTileNaming_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.comboBoxEditTileNaming, Properties.Resources.zFormTileCreator_ContextHelp_TileNaming, Cursor.Position);
 
-    private void comboBoxEditTileStartingDigit_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.comboBoxEditTileStartingDigit, Properties.Resources.zFormTileCreator_ContextHelp_TileStartingDigit, Cursor.Position);
+    private void comboBoxEditTileStartingDigit_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.comboBoxEditTileStartingDigit, Properties.Resources.zFormTileCreator_ContextHelp_TileStartingDigit, Cursor.Position);
 
-    private void listBoxControlTileProperties_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.listBoxControlTileProperties, Properties.Resources.zFormTileCreator_ContextHelp_TileProperties, Cursor.Position);
+    private void listBoxControlTileProperties_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.listBoxControlTileProperties, Properties.Resources.zFormTileCreator_ContextHelp_TileProperties, Cursor.Position);
 
-    private void buttonEditOutputFile_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup((Control) this.buttonEditOutputFile, Properties.Resources.zFormTileCreator_ContextHelp_OutputFile, Cursor.Position);
+    private void buttonEditOutputFile_HelpRequested(object sender, HelpEventArgs hlpevent) => Help.ShowPopup(this.buttonEditOutputFile, Properties.Resources.zFormTileCreator_ContextHelp_OutputFile, Cursor.Position);
 
     private void DisableForm()
     {
       this.SetControlsEnabledState(false);
-      FormCloseButton.Disable((Form) this);
+      FormCloseButton.Disable(this);
     }
 
     private void EnableForm()
     {
       this.SetControlsEnabledState(true);
-      FormCloseButton.Enable((Form) this);
+      FormCloseButton.Enable(this);
       this.simpleButtonClose.Focus();
     }
 
@@ -473,12 +473,12 @@ namespace QUAMERA.HMES.TileExCreator
       this.m_iTileRowSize = 2;
       this.m_iTileTrimWasteRightEdge = 0;
       this.m_iTileTrimWasteBottomEdge = 0;
-      this.m_iaTileX = (int[]) null;
-      this.m_iaTileY = (int[]) null;
-      this.m_iaTileWidth = (int[]) null;
-      this.m_iaTileHeight = (int[]) null;
-      this.m_zaTileFileName = (string[]) null;
-      this.m_zOutputFilespec = (string) null;
+      this.m_iaTileX = null;
+      this.m_iaTileY = null;
+      this.m_iaTileWidth = null;
+      this.m_iaTileHeight = null;
+      this.m_zaTileFileName = null;
+      this.m_zOutputFilespec = null;
       this.spinEditWidthTileCount.Value = 1M;
       this.spinEditHeightTileCount.Value = 1M;
       this.spinEditWidthTileSize.Value = 2M;
@@ -557,7 +557,7 @@ namespace QUAMERA.HMES.TileExCreator
         // while the base bitmap is null.
         this.DatamapResampleForViewport();
         this.BitmapDrawTileRectangles();
-        this.pictureEditOutput.Image = (Image) this.m_bitmapPictureEdit;
+        this.pictureEditOutput.Image = this.m_bitmapPictureEdit;
       }
     }
 
@@ -580,7 +580,7 @@ namespace QUAMERA.HMES.TileExCreator
         return;
       Cursor.Current = Cursors.AppStarting;
       this.DisableForm();
-      SplashScreenManagerx.ShowWaitForm((Form) this, Properties.Resources.z_Progress_Saving);
+      SplashScreenManagerx.ShowWaitForm(this, Properties.Resources.z_Progress_Saving);
       TaskbarAssistantx.SetProgressMode(this.m_taskbarAssistant);
       this.m_stopWatch.Reset();
       this.m_stopWatch.Start();
@@ -610,19 +610,19 @@ namespace QUAMERA.HMES.TileExCreator
       {
         MessageBoxx.Exclamation(Properties.Resources.z_Error_DatamapAllocationFailure);
       }
-      else if (this.checkEditDatamapFlipHorizontal.Checked && !flipHorizontal.Execute(cDatamapWork, (BackgroundWorker) null))
+      else if (this.checkEditDatamapFlipHorizontal.Checked && !flipHorizontal.Execute(cDatamapWork, null))
       {
         MessageBoxx.Exclamation(Properties.Resources.z_Error_DatamapAllocationFailure);
       }
-      else if (this.checkEditDatamapFlipVertical.Checked && !flipVertical.Execute(cDatamapWork, (BackgroundWorker) null))
+      else if (this.checkEditDatamapFlipVertical.Checked && !flipVertical.Execute(cDatamapWork, null))
       {
         MessageBoxx.Exclamation(Properties.Resources.z_Error_DatamapAllocationFailure);
       }
-      else if (this.checkEditDatamapRotate90.Checked && !rotateClockwise.Execute(cDatamapWork, (BackgroundWorker) null))
+      else if (this.checkEditDatamapRotate90.Checked && !rotateClockwise.Execute(cDatamapWork, null))
       {
         MessageBoxx.Exclamation(Properties.Resources.z_Error_DatamapAllocationFailure);
       }
-      else if (this.checkEditDatamapRotate270.Checked && !rotateCounterclockwise.Execute(cDatamapWork, (BackgroundWorker) null))
+      else if (this.checkEditDatamapRotate270.Checked && !rotateCounterclockwise.Execute(cDatamapWork, null))
       {
         MessageBoxx.Exclamation(Properties.Resources.z_Error_DatamapAllocationFailure);
       }
@@ -683,7 +683,7 @@ namespace QUAMERA.HMES.TileExCreator
                   ExportYOriginOffset = yOriginOffset,
                   ExportVertexSpacing = iVertexSpacing,
                   ExportZScale = fZScale
-                }.SaveFile(outputFilespec, meshmap, (BackgroundWorker) null);
+                }.SaveFile(outputFilespec, meshmap, null);
               }
               else if (zExtension == ".fbx")
               {
@@ -702,7 +702,7 @@ namespace QUAMERA.HMES.TileExCreator
                   ExportYOriginOffset = yOriginOffset,
                   ExportVertexSpacing = iVertexSpacing,
                   ExportZScale = fZScale
-                }.SaveFile(outputFilespec, meshmap, (BackgroundWorker) null);
+                }.SaveFile(outputFilespec, meshmap, null);
               }
               else
               {
@@ -1135,7 +1135,7 @@ namespace QUAMERA.HMES.TileExCreator
             ++iIndex;
           // The "00" format pads to at least two digits, so tile 100 and above gets three or more
           // digits.
-          return "-" + string.Format("{0:00}", (object) iIndex);
+          return "-" + string.Format("{0:00}", iIndex);
         case xformTileExCreator.ETileNamingType.AlphaNumeric:
           if (nFlipYAxis)
             iRow = iNumberOfRows - 1 - iRow;
@@ -1177,8 +1177,8 @@ namespace QUAMERA.HMES.TileExCreator
             ++iColumn;
             ++iRow;
           }
-          zColumn = string.Format("{0:0}", (object) iColumn);
-          zRow = string.Format("{0:0}", (object) iRow);
+          zColumn = string.Format("{0:0}", iColumn);
+          zRow = string.Format("{0:0}", iRow);
           return "_X" + zColumn + "_Y" + zRow;
         case xformTileExCreator.ETileNamingType.X00Y00:
           if (nFlipYAxis)
@@ -1188,8 +1188,8 @@ namespace QUAMERA.HMES.TileExCreator
             ++iColumn;
             ++iRow;
           }
-          zColumn = string.Format("{0:00}", (object) iColumn);
-          zRow = string.Format("{0:00}", (object) iRow);
+          zColumn = string.Format("{0:00}", iColumn);
+          zRow = string.Format("{0:00}", iRow);
           return "_x" + zColumn + "_y" + zRow;
         default:
           if (nFlipYAxis)
@@ -1199,8 +1199,8 @@ namespace QUAMERA.HMES.TileExCreator
             ++iColumn;
             ++iRow;
           }
-          zColumn = string.Format("{0:00}", (object) iColumn);
-          zRow = string.Format("{0:00}", (object) iRow);
+          zColumn = string.Format("{0:00}", iColumn);
+          zRow = string.Format("{0:00}", iRow);
           return "_y" + zRow + "_x" + zColumn;
       }
     }
@@ -1219,9 +1219,9 @@ namespace QUAMERA.HMES.TileExCreator
       Dimensions.GetScaledDimensions(this.m_cDatamapSource.Width, this.m_cDatamapSource.Length, 512, 512, ref wide, ref high);
       Datamap cDatamapPreview = new Datamap(wide, high);
       cDatamapPreview.Allocate(wide, high);
-      new Resample().Execute(this.m_cDatamapSource, cDatamapPreview, Resample.EQuality.Normal, (BackgroundWorker) null);
+      new Resample().Execute(this.m_cDatamapSource, cDatamapPreview, Resample.EQuality.Normal, null);
       this.m_bitmapPictureEditBase = new Bitmap(wide, high, PixelFormat.Format32bppArgb);
-      cDatamapPreview.ToBitmap(this.m_bitmapPictureEditBase, (Colorset) null, false, true);
+      cDatamapPreview.ToBitmap(this.m_bitmapPictureEditBase, null, false, true);
     }
 
     /// <summary>
@@ -1243,8 +1243,8 @@ namespace QUAMERA.HMES.TileExCreator
       float fScaleY = (float) height / (float) this.m_iSourceHeight;
       // Detaches the image currently displayed before it is replaced by the new copy.
       PictureEditx.ClearImage(this.pictureEditOutput);
-      this.m_bitmapPictureEdit = new Bitmap((Image) this.m_bitmapPictureEditBase);
-      Graphics graphics = Graphics.FromImage((Image) this.m_bitmapPictureEdit);
+      this.m_bitmapPictureEdit = new Bitmap(this.m_bitmapPictureEditBase);
+      Graphics graphics = Graphics.FromImage(this.m_bitmapPictureEdit);
       try
       {
         Pen pen = new Pen(Settings.Colors.InterfaceColors.GetColor(InterfaceColors.Viewer.Selection));
@@ -1300,7 +1300,7 @@ namespace QUAMERA.HMES.TileExCreator
       {
         graphics?.Dispose();
       }
-      this.pictureEditOutput.Image = (Image) this.m_bitmapPictureEdit;
+      this.pictureEditOutput.Image = this.m_bitmapPictureEdit;
     }
 
     private void ShowTileInformation()
@@ -1320,18 +1320,18 @@ namespace QUAMERA.HMES.TileExCreator
     {
       if (this.m_iaTileX == null || this.m_iaTileY == null || this.m_iaTileWidth == null || this.m_iaTileHeight == null || this.m_zaTileFileName == null)
         return;
-      SplashScreenManagerx.ShowWaitForm((Form) this, Properties.Resources.zFormTileCreator_Wait_Calculating);
+      SplashScreenManagerx.ShowWaitForm(this, Properties.Resources.zFormTileCreator_Wait_Calculating);
       this.listBoxControlTileProperties.Items.Clear();
       this.listBoxControlTileProperties.BeginUpdate();
       for (int index = 0; index < this.m_iTileCountTotal; ++index)
       {
-        string zX = string.Format("{0:00000}", (object) this.m_iaTileX[index]);
-        string zY = string.Format("{0:00000}", (object) this.m_iaTileY[index]);
-        string zWidth = string.Format("{0:00000}", (object) this.m_iaTileWidth[index]);
-        string zHeight = string.Format("{0:00000}", (object) this.m_iaTileHeight[index]);
+        string zX = string.Format("{0:00000}", this.m_iaTileX[index]);
+        string zY = string.Format("{0:00000}", this.m_iaTileY[index]);
+        string zWidth = string.Format("{0:00000}", this.m_iaTileWidth[index]);
+        string zHeight = string.Format("{0:00000}", this.m_iaTileHeight[index]);
         string zTileFileName = this.m_zaTileFileName[index];
         string zItem = "X:" + zX + "  Y:" + zY + "   ·   W:" + zWidth + "  H:" + zHeight + "   ·   Name: " + zTileFileName;
-        this.listBoxControlTileProperties.Items.Add((object) zItem);
+        this.listBoxControlTileProperties.Items.Add(zItem);
       }
       this.listBoxControlTileProperties.EndUpdate();
       SplashScreenManagerx.CloseWaitForm();

@@ -86,7 +86,7 @@ namespace QUAMERA.HMES.Generator.Gradient
 				return;
 
 			// Gives the inclusive bottom-right corner, capped below to the last index.
-			Regionx.ConvertRectangleToCoordinate((int)iX,(int)iY,(int)iWidth,(int)iLength,out c,out d);
+			Regionx.ConvertRectangleToCoordinate(iX,iY,iWidth,iLength,out c,out d);
 
 			if(c > iMaxWidthIndex)
 				c = iMaxWidthIndex;

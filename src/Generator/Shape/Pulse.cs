@@ -110,7 +110,7 @@ namespace QUAMERA.HMES.Generator.Shape
 				iFrequency = 1;
 			}
 			// Period length in cells, e.g. width 1000 at frequency 5 gives 200.
-			int iCount				= (int)(iWidth / iFrequency);
+			int iCount				= iWidth / iFrequency;
 			float fDutyCycle		= iDutyCycle * 0.01f;
 			// High and low run lengths, e.g. 50% duty on 200 cells gives 100 each; truncation can
 			// shorten the period by one cell.
@@ -201,7 +201,7 @@ namespace QUAMERA.HMES.Generator.Shape
 			{
 				iFrequency = 1;
 			}
-			int iCount				= (int)(cDatamap.Width / iFrequency);
+			int iCount				= cDatamap.Width / iFrequency;
 			float fDutyCycle		= iDutyCycle * 0.01f;
 			int n1					= (int) (fDutyCycle * iCount);
 			int n0					= (int) ((1.0f - fDutyCycle) * iCount);

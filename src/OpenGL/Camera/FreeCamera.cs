@@ -266,33 +266,33 @@ namespace QUAMERA.HMES.OpenGL.Camera
 		{
 			QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_SIZE / 4);
 
-			binaryWriter.Write((float)this.m_fCameraTilt);
-			binaryWriter.Write((float)this.m_fCameraPan);
-			binaryWriter.Write((float)this.m_fAccumulatedPitchDegrees);
+			binaryWriter.Write(this.m_fCameraTilt);
+			binaryWriter.Write(this.m_fCameraPan);
+			binaryWriter.Write(this.m_fAccumulatedPitchDegrees);
 
-			binaryWriter.Write((float)this.m_vCameraPosition.X); 
-			binaryWriter.Write((float)this.m_vCameraPosition.Y); 
-			binaryWriter.Write((float)this.m_vCameraPosition.Z); 
+			binaryWriter.Write(this.m_vCameraPosition.X); 
+			binaryWriter.Write(this.m_vCameraPosition.Y); 
+			binaryWriter.Write(this.m_vCameraPosition.Z); 
 
-			binaryWriter.Write((float)this.m_vTargetPosition.X);
-			binaryWriter.Write((float)this.m_vTargetPosition.Y);
-			binaryWriter.Write((float)this.m_vTargetPosition.Z);
+			binaryWriter.Write(this.m_vTargetPosition.X);
+			binaryWriter.Write(this.m_vTargetPosition.Y);
+			binaryWriter.Write(this.m_vTargetPosition.Z);
 
-			binaryWriter.Write((float)this.m_vTargetVector.X);
-			binaryWriter.Write((float)this.m_vTargetVector.Y);
-			binaryWriter.Write((float)this.m_vTargetVector.Z);
+			binaryWriter.Write(this.m_vTargetVector.X);
+			binaryWriter.Write(this.m_vTargetVector.Y);
+			binaryWriter.Write(this.m_vTargetVector.Z);
 
-			binaryWriter.Write((float)this.m_vXAxis.X);
-			binaryWriter.Write((float)this.m_vXAxis.Y);
-			binaryWriter.Write((float)this.m_vXAxis.Z);
+			binaryWriter.Write(this.m_vXAxis.X);
+			binaryWriter.Write(this.m_vXAxis.Y);
+			binaryWriter.Write(this.m_vXAxis.Z);
 
-			binaryWriter.Write((float)this.m_vYAxis.X);
-			binaryWriter.Write((float)this.m_vYAxis.Y);
-			binaryWriter.Write((float)this.m_vYAxis.Z);
+			binaryWriter.Write(this.m_vYAxis.X);
+			binaryWriter.Write(this.m_vYAxis.Y);
+			binaryWriter.Write(this.m_vYAxis.Z);
 
-			binaryWriter.Write((float)this.m_vZAxis.X);
-			binaryWriter.Write((float)this.m_vZAxis.Y);
-			binaryWriter.Write((float)this.m_vZAxis.Z);
+			binaryWriter.Write(this.m_vZAxis.X);
+			binaryWriter.Write(this.m_vZAxis.Y);
+			binaryWriter.Write(this.m_vZAxis.Z);
 
 			QUAMERA.HMES.FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 		}

@@ -184,13 +184,13 @@ namespace QUAMERA.HMES.OpenGL.Camera
 		{
 			QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, FILE_BLOCK_NAME, FILE_BLOCK_SIZE / 2);
 
-			binaryWriter.Write((float)this.m_fCameraRadius);
-			binaryWriter.Write((float)this.m_fCameraYaw);
-			binaryWriter.Write((float)this.m_fCameraPitch);
+			binaryWriter.Write(this.m_fCameraRadius);
+			binaryWriter.Write(this.m_fCameraYaw);
+			binaryWriter.Write(this.m_fCameraPitch);
 
-			binaryWriter.Write((float)this.m_vCameraPosition.X);
-			binaryWriter.Write((float)this.m_vCameraPosition.Y);
-			binaryWriter.Write((float)this.m_vCameraPosition.Z);
+			binaryWriter.Write(this.m_vCameraPosition.X);
+			binaryWriter.Write(this.m_vCameraPosition.Y);
+			binaryWriter.Write(this.m_vCameraPosition.Z);
 
 			QUAMERA.HMES.FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 		}

@@ -46,8 +46,8 @@ namespace QUAMERA.HMES.OpenGL.Light
         /// as AmbientCustomColorSetColors.
         /// </summary>
         public static readonly int[] AmbientCustomColorSet ={
-            (int)0x040404, (int)0x080808, (int)0x0C0C0C, (int)0x101010, (int)0x141414, (int)0x181818, (int)0x1C1C1C, (int)0x202020,
-            (int)0x242424, (int)0x282828, (int)0x2C2C2C, (int)0x303030, (int)0x343434, (int)0x383838, (int)0x3C3C3C, (int)0x404040 };
+            0x040404, 0x080808, 0x0C0C0C, 0x101010, 0x141414, 0x181818, 0x1C1C1C, 0x202020,
+            0x242424, 0x282828, 0x2C2C2C, 0x303030, 0x343434, 0x383838, 0x3C3C3C, 0x404040 };
 
         //Colors specific to Diffuse.cs    Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif         Dif
         public static readonly System.Drawing.Color[] DiffuseCustomColorSetColors ={
@@ -57,16 +57,16 @@ namespace QUAMERA.HMES.OpenGL.Light
         /// Packed with blue in the high byte: 0xC0F8FF holds blue C0, green F8 and red FF.
         /// </summary>
         public static readonly int[] DiffuseCustomColorSet ={
-            (int)0xC0F8FF, (int)0xC8F8FF, (int)0xD0F8FF, (int)0xD8F8FF, (int)0xE0F8FF, (int)0xE8F8FF, (int)0xF0F8FF, (int)0xF8F8FF,
-            (int)0xC0FFFF, (int)0xC8FFFF, (int)0xD0FFFF, (int)0xD8FFFF, (int)0xE0FFFF, (int)0xE8FFFF, (int)0xF0FFFF, (int)0xF8FFFF };
+            0xC0F8FF, 0xC8F8FF, 0xD0F8FF, 0xD8F8FF, 0xE0F8FF, 0xE8F8FF, 0xF0F8FF, 0xF8F8FF,
+            0xC0FFFF, 0xC8FFFF, 0xD0FFFF, 0xD8FFFF, 0xE0FFFF, 0xE8FFFF, 0xF0FFFF, 0xF8FFFF };
 
         //Colors specific to Specular.cs   Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe         Spe
         public static readonly System.Drawing.Color[] SpecularCustomColorSetColors ={
             System.Drawing.Color.FromArgb(-16777216), System.Drawing.Color.FromArgb(-15724528), System.Drawing.Color.FromArgb(-14671840), System.Drawing.Color.FromArgb(-13619152), System.Drawing.Color.FromArgb(-12566464), System.Drawing.Color.FromArgb(-11513776), System.Drawing.Color.FromArgb(-10461088), System.Drawing.Color.FromArgb(-9408400),
             System.Drawing.Color.FromArgb(-8355712), System.Drawing.Color.FromArgb(-7303024), System.Drawing.Color.FromArgb(-6250336), System.Drawing.Color.FromArgb(-5197648), System.Drawing.Color.FromArgb(-4144960), System.Drawing.Color.FromArgb(-3092272), System.Drawing.Color.FromArgb(-2039584), System.Drawing.Color.FromArgb(-986896) };
         public static readonly int[] SpecularCustomColorSet ={
-            (int)0x000000, (int)0x101010, (int)0x202020, (int)0x303030, (int)0x404040, (int)0x505050, (int)0x606060, (int)0x707070,
-            (int)0x808080, (int)0x909090, (int)0xA0A0A0, (int)0xB0B0B0, (int)0xC0C0C0, (int)0xD0D0D0, (int)0xE0E0E0, (int)0xF0F0F0 };
+            0x000000, 0x101010, 0x202020, 0x303030, 0x404040, 0x505050, 0x606060, 0x707070,
+            0x808080, 0x909090, 0xA0A0A0, 0xB0B0B0, 0xC0C0C0, 0xD0D0D0, 0xE0E0E0, 0xF0F0F0 };
         #endregion
 
         #region constructors
@@ -528,13 +528,13 @@ namespace QUAMERA.HMES.OpenGL.Light
             Binary.WriteColor(binaryWriter, m_colorLightDiffuseColor);
             Binary.WriteColor(binaryWriter, m_colorLightSpecularColor);
 
-            binaryWriter.Write((float)m_fLightPositionX);
-            binaryWriter.Write((float)m_fLightPositionY);
-            binaryWriter.Write((float)m_fLightPositionZ);
-            binaryWriter.Write((float)m_fSpotlightConeAngle);
-            binaryWriter.Write((float)m_fSpotlightDirectionX);
-            binaryWriter.Write((float)m_fSpotlightDirectionY);
-            binaryWriter.Write((float)m_fSpotlightDirectionZ);
+            binaryWriter.Write(m_fLightPositionX);
+            binaryWriter.Write(m_fLightPositionY);
+            binaryWriter.Write(m_fLightPositionZ);
+            binaryWriter.Write(m_fSpotlightConeAngle);
+            binaryWriter.Write(m_fSpotlightDirectionX);
+            binaryWriter.Write(m_fSpotlightDirectionY);
+            binaryWriter.Write(m_fSpotlightDirectionZ);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
             return true;

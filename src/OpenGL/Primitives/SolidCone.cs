@@ -105,7 +105,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives {
 				fHeight = 1.0F;
 			}
 			if (fHeight > HEIGHT_MAXIMUM) {
-				fHeight = (float)HEIGHT_MAXIMUM;
+				fHeight = HEIGHT_MAXIMUM;
 			}
 			if (iSides < 3) {
 				iSides = 3;
@@ -222,7 +222,7 @@ namespace QUAMERA.HMES.OpenGL.Primitives {
 				fHeight = 1.0F;
 			}
 			if (fHeight > HEIGHT_MAXIMUM) {
-				fHeight = (float)HEIGHT_MAXIMUM;
+				fHeight = HEIGHT_MAXIMUM;
 			}
 			if (iSides < 3) {
 				iSides = 3;

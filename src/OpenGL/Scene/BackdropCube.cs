@@ -309,7 +309,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
         public void ValidateProperties()
         {
             // Validate Ranges //
-            m_iCubeSize = (int)Numberx.Clamp( m_iCubeSize, CUBE_SIZE_MINIMUM, CUBE_SIZE_MAXIMUM );
+            m_iCubeSize = Numberx.Clamp( m_iCubeSize, CUBE_SIZE_MINIMUM, CUBE_SIZE_MAXIMUM );
 
             // Validate Color(s) //
             m_colorCubeColor = Color.FromArgb(255, m_colorCubeColor);

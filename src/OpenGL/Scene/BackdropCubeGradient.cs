@@ -520,9 +520,9 @@ namespace QUAMERA.HMES.OpenGL.Scene
         public void ValidateProperties()
         {
             // Validate Ranges //
-            m_iCubeSize = (int)Numberx.Clamp( m_iCubeSize, CUBE_SIZE_MINIMUM, CUBE_SIZE_MAXIMUM );
+            m_iCubeSize = Numberx.Clamp( m_iCubeSize, CUBE_SIZE_MINIMUM, CUBE_SIZE_MAXIMUM );
             // Height shares the size range, 327680 to 20971520 (1024 to 65536 feet).
-            m_iCubeHeight = (int)Numberx.Clamp( m_iCubeHeight, CUBE_SIZE_MINIMUM, CUBE_SIZE_MAXIMUM );
+            m_iCubeHeight = Numberx.Clamp( m_iCubeHeight, CUBE_SIZE_MINIMUM, CUBE_SIZE_MAXIMUM );
 
             // Validate Color(s) //
             m_colorCubeTopColor = Color.FromArgb(255, m_colorCubeTopColor);
@@ -531,7 +531,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
             m_colorCubeBottomColor = Color.FromArgb(255, m_colorCubeBottomColor);
             // With 0 or 100 the gradient line would lie on the bottom or top edge, collapsing one
             // half of every side face.
-            m_iCubeGradientCenter = (int)Numberx.Clamp( m_iCubeGradientCenter, CUBE_GRADIENTCENTER_MINIMUM, CUBE_GRADIENTCENTER_MAXIMUM );
+            m_iCubeGradientCenter = Numberx.Clamp( m_iCubeGradientCenter, CUBE_GRADIENTCENTER_MINIMUM, CUBE_GRADIENTCENTER_MAXIMUM );
         }
 
         #endregion

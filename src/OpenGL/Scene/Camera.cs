@@ -946,7 +946,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 			// Write properties
 			binaryWriter.Write((int)m_eCameraMode);
 			// The cast keeps the stored width at four bytes, the same width ReadSingle consumes.
-			binaryWriter.Write((float)m_fEyeHeight);
+			binaryWriter.Write(m_fEyeHeight);
 			// Bookmarks are written inside this block rather than as their own block. ReadBlock
 			// expects them in this same position.
 			CameraBookmarks.WriteBlock(binaryWriter);

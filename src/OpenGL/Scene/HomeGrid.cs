@@ -343,13 +343,13 @@ namespace QUAMERA.HMES.OpenGL.Scene
 				FILE_BLOCK_NAME, FILE_BLOCK_VERSION);
 
 			// The write order must match ReadBlock exactly.
-			binaryWriter.Write((int)m_iMajorLinesInterval);
+			binaryWriter.Write(m_iMajorLinesInterval);
 
 			Binary.WriteBool(binaryWriter, m_nIsMultiDensity);
 
-			binaryWriter.Write((int)m_iSize);
+			binaryWriter.Write(m_iSize);
 
-			binaryWriter.Write((int)m_iSpacing);
+			binaryWriter.Write(m_iSpacing);
 
 			Binary.WriteBool(binaryWriter, m_nIsVisible);
 
@@ -376,7 +376,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 			if ((m_iSize * m_iSpacing) > MAXIMUM_PX)
 			{
 				// Integer division rounds down, for example 5242880 / 131072 = 40.
-				m_iSize = (int)(MAXIMUM_PX / m_iSpacing);
+				m_iSize = MAXIMUM_PX / m_iSpacing;
 			}
 		}
 

@@ -377,7 +377,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 				m_caGLTerrainSections[0].VertexSpacingX = m_fVertexSpacingXALOD;
 				m_caGLTerrainSections[0].VertexSpacingY = (float)TerrainProperties.SpacingH;
 				m_caGLTerrainSections[0].VertexSpacingZ = m_fVertexSpacingZALOD;
-				m_caGLTerrainSections[0].TerrainScaleY = (int)TerrainProperties.ScaleH;
+				m_caGLTerrainSections[0].TerrainScaleY = TerrainProperties.ScaleH;
 				m_caGLTerrainSections[0].TextureUStart = 0.0f;
 				m_caGLTerrainSections[0].TextureUInterval = fTextureUInterval;
 				m_caGLTerrainSections[0].TextureVStart = 0.0f;
@@ -426,7 +426,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 						m_caGLTerrainSections[iIndex].VertexSpacingX = m_fVertexSpacingXALOD;
 						m_caGLTerrainSections[iIndex].VertexSpacingY = (float)TerrainProperties.SpacingH;
 						m_caGLTerrainSections[iIndex].VertexSpacingZ = m_fVertexSpacingZALOD;
-						m_caGLTerrainSections[iIndex].TerrainScaleY = (int)TerrainProperties.ScaleH;
+						m_caGLTerrainSections[iIndex].TerrainScaleY = TerrainProperties.ScaleH;
 						// Texture coordinates continue across sections by starting each one at its
 						// sample offset times the per-sample interval, so tiling does not restart
 						// at section borders.
@@ -478,7 +478,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 						m_caGLTerrainSections[iIndex].VertexSpacingX = m_fVertexSpacingXALOD;
 						m_caGLTerrainSections[iIndex].VertexSpacingY = (float)TerrainProperties.SpacingH;
 						m_caGLTerrainSections[iIndex].VertexSpacingZ = m_fVertexSpacingZALOD;
-						m_caGLTerrainSections[iIndex].TerrainScaleY = (int)TerrainProperties.ScaleH;
+						m_caGLTerrainSections[iIndex].TerrainScaleY = TerrainProperties.ScaleH;
 						m_caGLTerrainSections[iIndex].TextureUStart = ((float)m_iWidthSections * 255 * fTextureUInterval);
 						m_caGLTerrainSections[iIndex].TextureUInterval = fTextureUInterval;
 						m_caGLTerrainSections[iIndex].TextureVStart = ((float)iHeight * 255 * fTextureVInterval);
@@ -523,7 +523,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 						m_caGLTerrainSections[iIndex].VertexSpacingX = m_fVertexSpacingXALOD;
 						m_caGLTerrainSections[iIndex].VertexSpacingY = (float)TerrainProperties.SpacingH;
 						m_caGLTerrainSections[iIndex].VertexSpacingZ = m_fVertexSpacingZALOD;
-						m_caGLTerrainSections[iIndex].TerrainScaleY = (int)TerrainProperties.ScaleH;
+						m_caGLTerrainSections[iIndex].TerrainScaleY = TerrainProperties.ScaleH;
 						m_caGLTerrainSections[iIndex].TextureUStart = ((float)iWidth * 255 * fTextureUInterval);
 						m_caGLTerrainSections[iIndex].TextureUInterval = fTextureUInterval;
 						m_caGLTerrainSections[iIndex].TextureVStart = ((float)m_iLengthSections * 255 * fTextureVInterval);
@@ -566,7 +566,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 					m_caGLTerrainSections[iIndex].VertexSpacingX = m_fVertexSpacingXALOD;
 					m_caGLTerrainSections[iIndex].VertexSpacingY = (float)TerrainProperties.SpacingH;
 					m_caGLTerrainSections[iIndex].VertexSpacingZ = m_fVertexSpacingZALOD;
-					m_caGLTerrainSections[iIndex].TerrainScaleY = (int)TerrainProperties.ScaleH;
+					m_caGLTerrainSections[iIndex].TerrainScaleY = TerrainProperties.ScaleH;
 					m_caGLTerrainSections[iIndex].TextureUStart = ((float)m_iWidthSections * 255 * fTextureUInterval);
 					m_caGLTerrainSections[iIndex].TextureUInterval = fTextureUInterval;
 					m_caGLTerrainSections[iIndex].TextureVStart = ((float)m_iLengthSections * 255 * fTextureVInterval);
@@ -734,7 +734,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 			binaryWriter.Write((float)TerrainProperties.SpacingX);
 			binaryWriter.Write((float)TerrainProperties.SpacingH);
 			binaryWriter.Write((float)TerrainProperties.SpacingY);
-			binaryWriter.Write((int)TerrainProperties.ScaleH);
+			binaryWriter.Write(TerrainProperties.ScaleH);
 			FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING_2);
 			FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
 			return true;
@@ -775,10 +775,10 @@ namespace QUAMERA.HMES.OpenGL.Scene
 			if (iSampleX2 >= iWidth) { return 0.0f; }
 			int iSampleZ2 = (iSampleZ + 1);
 			if (iSampleZ2 >= iLength) { return 0.0f; }
-			fA = (float)m_cTerrainDatamap.Array[iSampleZ][iSampleX];
-			fB = (float)m_cTerrainDatamap.Array[iSampleZ][iSampleX2];
-			fC = (float)m_cTerrainDatamap.Array[iSampleZ2][iSampleX];
-			fD = (float)m_cTerrainDatamap.Array[iSampleZ2][iSampleX2];
+			fA = m_cTerrainDatamap.Array[iSampleZ][iSampleX];
+			fB = m_cTerrainDatamap.Array[iSampleZ][iSampleX2];
+			fC = m_cTerrainDatamap.Array[iSampleZ2][iSampleX];
+			fD = m_cTerrainDatamap.Array[iSampleZ2][iSampleX2];
 			// Raw heights are shifted by 50 before scaling, then scaled by the height percentage
 			// and the height spacing. Example: a sample of 150 with ScaleH 200 and SpacingH 2
 			// gives (150 - 50) * 2.0 * 2 = 400.
@@ -915,7 +915,7 @@ namespace QUAMERA.HMES.OpenGL.Scene
 
 			/// <summary> Resample the source Datamap into the terrain Datamap </summary>
 			cResample = new Resample();
-			cResample.Execute(m_cSourceDatamap, m_cTerrainDatamap, Resample.EQuality.Normal, (BackgroundWorker)null);
+			cResample.Execute(m_cSourceDatamap, m_cTerrainDatamap, Resample.EQuality.Normal, null);
 
 			/// <summary> Adjust the VertexSpacing to account for
 			/// the amount of relative change in size from source to terrain. </summary>

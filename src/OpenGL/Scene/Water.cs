@@ -778,23 +778,23 @@ namespace QUAMERA.HMES.OpenGL.Scene
       // The field order must match WriteBlock exactly. Values are taken unchecked here and
       // range-clamped by ValidateProperties at the end.
       m_eWaterStyle = (EWaterStyle)(binaryReader.ReadInt32());
-      m_iMeshAlpha = (int)binaryReader.ReadInt32();
+      m_iMeshAlpha = binaryReader.ReadInt32();
       m_colorMeshColor = Binary.ReadColor(binaryReader);
-      m_iMeshWidth = (int)binaryReader.ReadInt32();
-      m_iMeshLength = (int)binaryReader.ReadInt32();
-      m_iMeshWidthSegments = (int)binaryReader.ReadInt32();
-      m_iMeshLengthSegments = (int)binaryReader.ReadInt32();
-      m_fMeshLocationY = (float)binaryReader.ReadSingle();
+      m_iMeshWidth = binaryReader.ReadInt32();
+      m_iMeshLength = binaryReader.ReadInt32();
+      m_iMeshWidthSegments = binaryReader.ReadInt32();
+      m_iMeshLengthSegments = binaryReader.ReadInt32();
+      m_fMeshLocationY = binaryReader.ReadSingle();
       // Each filespec occupies a fixed 256-byte field.
       m_zTextureDiffuseFilespec = Binary.ReadString(binaryReader, 256);
-      m_fTextureDiffuseTileU = (float)binaryReader.ReadSingle();
-      m_fTextureDiffuseTileV = (float)binaryReader.ReadSingle();
+      m_fTextureDiffuseTileU = binaryReader.ReadSingle();
+      m_fTextureDiffuseTileV = binaryReader.ReadSingle();
       m_zTextureNormalFilespec = Binary.ReadString(binaryReader, 256);
-      m_fTextureNormalTileU = (float)binaryReader.ReadSingle();
-      m_fTextureNormalTileV = (float)binaryReader.ReadSingle();
+      m_fTextureNormalTileU = binaryReader.ReadSingle();
+      m_fTextureNormalTileV = binaryReader.ReadSingle();
       m_zTextureSpecularFilespec = Binary.ReadString(binaryReader, 256);
-      m_fTextureSpecularTileU = (float)binaryReader.ReadSingle();
-      m_fTextureSpecularTileV = (float)binaryReader.ReadSingle();
+      m_fTextureSpecularTileU = binaryReader.ReadSingle();
+      m_fTextureSpecularTileV = binaryReader.ReadSingle();
       // Loading restores visibility, which Copy does not.
       m_nIsVisible = Binary.ReadBool(binaryReader);
 
@@ -830,22 +830,22 @@ namespace QUAMERA.HMES.OpenGL.Scene
       // and FILE_BLOCK_SIZE, because ReadBlock skips blocks whose size or version differs. The
       // three 256-byte strings account for 768 bytes.
       binaryWriter.Write((int)m_eWaterStyle);
-      binaryWriter.Write((int)m_iMeshAlpha);
+      binaryWriter.Write(m_iMeshAlpha);
       Binary.WriteColor(binaryWriter, m_colorMeshColor);
-      binaryWriter.Write((int)m_iMeshWidth);
-      binaryWriter.Write((int)m_iMeshLength);
-      binaryWriter.Write((int)m_iMeshWidthSegments);
-      binaryWriter.Write((int)m_iMeshLengthSegments);
-      binaryWriter.Write((float)m_fMeshLocationY);
+      binaryWriter.Write(m_iMeshWidth);
+      binaryWriter.Write(m_iMeshLength);
+      binaryWriter.Write(m_iMeshWidthSegments);
+      binaryWriter.Write(m_iMeshLengthSegments);
+      binaryWriter.Write(m_fMeshLocationY);
       Binary.WriteString(binaryWriter, m_zTextureDiffuseFilespec, 256);
-      binaryWriter.Write((float)m_fTextureDiffuseTileU);
-      binaryWriter.Write((float)m_fTextureDiffuseTileV);
+      binaryWriter.Write(m_fTextureDiffuseTileU);
+      binaryWriter.Write(m_fTextureDiffuseTileV);
       Binary.WriteString(binaryWriter, m_zTextureNormalFilespec, 256);
-      binaryWriter.Write((float)m_fTextureNormalTileU);
-      binaryWriter.Write((float)m_fTextureNormalTileV);
+      binaryWriter.Write(m_fTextureNormalTileU);
+      binaryWriter.Write(m_fTextureNormalTileV);
       Binary.WriteString(binaryWriter, m_zTextureSpecularFilespec, 256);
-      binaryWriter.Write((float)m_fTextureSpecularTileU);
-      binaryWriter.Write((float)m_fTextureSpecularTileV);
+      binaryWriter.Write(m_fTextureSpecularTileU);
+      binaryWriter.Write(m_fTextureSpecularTileV);
       Binary.WriteBool(binaryWriter, m_nIsVisible);
 
       // Dummy bytes so the end fields start on a 4-byte boundary.

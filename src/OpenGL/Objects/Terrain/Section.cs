@@ -293,7 +293,7 @@ internal class Section
 
   public void ReleaseSection()
   {
-    this.m_cDatamapSource = (Datamap) null;
+    this.m_cDatamapSource = null;
     this.m_nIsVisible = false;
     this.m_iSectionXOffset = 0;
     this.m_iSectionYOffset = 0;
@@ -319,8 +319,8 @@ internal class Section
     {
       Extension.OpenGL32_glDeleteBuffers(2, ref this.m_uiaVBOBufferObjects);
     }
-    this.m_usaMeshIndex = (ushort[]) null;
-    this.m_eaVertexAttributes = (API.VertexAttributeVNTC[]) null;
+    this.m_usaMeshIndex = null;
+    this.m_eaVertexAttributes = null;
     this.m_iMemoryUseTotal = 0;
     this.m_iMemoryUseIndex = 0;
     this.m_iMemoryUseVertex = 0;
@@ -405,7 +405,7 @@ internal class Section
         case Systemx.EMeshBufferMode.VA:
           // The vertex array is pinned so its address stays fixed while GL reads the client
           // pointers during the draw call.
-          GCHandle gcHandle1 = GCHandle.Alloc((object) this.m_eaVertexAttributes, GCHandleType.Pinned);
+          GCHandle gcHandle1 = GCHandle.Alloc(this.m_eaVertexAttributes, GCHandleType.Pinned);
           try
           {
             IntPtr elementAddress = Marshal.UnsafeAddrOfPinnedArrayElement<API.VertexAttributeVNTC>(this.m_eaVertexAttributes, 0);
