@@ -344,7 +344,7 @@ internal class Section
     // Heights are taken to lie in 0 to 100; the minimum starts at 100 and the maximum at 0 so the
     // first sample replaces both.
     float ufHeightMinValue = 100f;
-    float fHeightOffset = (float) ((double) this.m_iTerrainScaleY / 100.0);
+    float fHeightScalar = (float) ((double) this.m_iTerrainScaleY / 100.0);
     float ufHeightMaxValue = 0.0f;
     int iSectionArrayWidth = this.m_cDatamapSource.Width;
     for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
@@ -362,8 +362,8 @@ internal class Section
     // 100, times the Y spacing; height 80 with scale 200 and spacing 1 gives 60.
     float num5 = ufHeightMaxValue - 50f;
     float num6 = ufHeightMinValue - 50f;
-    num5 *= fHeightOffset;
-    num6 *= fHeightOffset;
+    num5 *= fHeightScalar;
+    num6 *= fHeightScalar;
     num5 *= this.m_fVertexSpacingY;
     num6 *= this.m_fVertexSpacingY;
     this.m_fCubeWidth = (float) (this.m_iSectionWidth - 1) * this.m_fVertexSpacingX;
@@ -482,8 +482,7 @@ internal class Section
               // A 0 to 100 height scales to a 0 to 255 grey with rounding; height 50 gives 128,
               // written as ABGR with full alpha.
               int num = (int) (this.m_cDatamapSource.Array[this.m_iSectionYOffset + index2][this.m_iSectionXOffset + index3] * 2.55f + 0.5f);
-              uint uint32 = (uint) ((long) num + ((long) num << 8) + ((long) num << 16 /*0x10*/) + 4278190080L /*0xFF000000*/);
-              this.m_eaVertexAttributes[index2 * this.m_iSectionWidth + index3].uiColorABGR = uint32;
+              this.m_eaVertexAttributes[index2 * this.m_iSectionWidth + index3].uiColorABGR = (uint) ((long) num + ((long) num << 8) + ((long) num << 16 /*0x10*/) + 4278190080L /*0xFF000000*/);
             }
           }
           break;
@@ -497,8 +496,7 @@ internal class Section
               for (int index5 = 0; index5 < this.m_iSectionWidth; ++index5)
               {
                 float ufValue = this.m_cDatamapSource.Array[this.m_iSectionYOffset + index4][this.m_iSectionXOffset + index5];
-                uint num = cColorset.ColorABGR(ufValue);
-                this.m_eaVertexAttributes[index4 * this.m_iSectionWidth + index5].uiColorABGR = num;
+                this.m_eaVertexAttributes[index4 * this.m_iSectionWidth + index5].uiColorABGR = cColorset.ColorABGR(ufValue);
               }
             }
             break;
@@ -510,8 +508,7 @@ internal class Section
             for (int index7 = 0; index7 < this.m_iSectionWidth; ++index7)
             {
               float ufValue = this.m_cDatamapSource.Array[this.m_iSectionYOffset + index6][this.m_iSectionXOffset + index7];
-              uint num = cColorset.ColorABGR(ufValue, low, autorangeColorsetScalar);
-              this.m_eaVertexAttributes[index6 * this.m_iSectionWidth + index7].uiColorABGR = num;
+              this.m_eaVertexAttributes[index6 * this.m_iSectionWidth + index7].uiColorABGR = cColorset.ColorABGR(ufValue, low, autorangeColorsetScalar);
             }
           }
           break;
@@ -532,8 +529,7 @@ internal class Section
               // Material colour arrays cover the whole datamap row-major, so the lookup uses the
               // full map width, not the section width.
               int num = (this.m_iSectionYOffset + index9) * width + (this.m_iSectionXOffset + index10);
-              uint num2 = abgrArray[num];
-              this.m_eaVertexAttributes[index9 * this.m_iSectionWidth + index10].uiColorABGR = num2;
+              this.m_eaVertexAttributes[index9 * this.m_iSectionWidth + index10].uiColorABGR = abgrArray[num];
             }
           }
           break;
@@ -550,8 +546,7 @@ internal class Section
             {
               uint[] abgrArray = QUAMERA.HMES.Material.Colormap.ABGRArray;
               int num = (this.m_iSectionYOffset + index12) * width + (this.m_iSectionXOffset + index13);
-              uint num3 = abgrArray[num];
-              this.m_eaVertexAttributes[index12 * this.m_iSectionWidth + index13].uiColorABGR = num3;
+              this.m_eaVertexAttributes[index12 * this.m_iSectionWidth + index13].uiColorABGR = abgrArray[num];
             }
           }
           break;
@@ -572,8 +567,7 @@ internal class Section
             {
               uint[] abgrArray = AutoMaterial.ABGRArray;
               int num = (this.m_iSectionYOffset + index16) * width + (this.m_iSectionXOffset + index17);
-              uint num4 = abgrArray[num];
-              this.m_eaVertexAttributes[index16 * this.m_iSectionWidth + index17].uiColorABGR = num4;
+              this.m_eaVertexAttributes[index16 * this.m_iSectionWidth + index17].uiColorABGR = abgrArray[num];
             }
           }
           break;
@@ -588,18 +582,18 @@ internal class Section
   public void UpdateIndexArray()
   {
     int num1 = 0;
-    int iMeshIndexCount = this.m_iSectionWidth;
-    int mSectionLength = this.m_iSectionLength;
+    int iSectionWidth = this.m_iSectionWidth;
+    int iSectionLength = this.m_iSectionLength;
     // Indices are written from the start each call, so the array must already be sized by
     // CreateSection for the current width and length.
-    for (int index1 = 0; index1 < mSectionLength - 1; ++index1)
+    for (int index1 = 0; index1 < iSectionLength - 1; ++index1)
     {
-      for (int index2 = 0; index2 < iMeshIndexCount - 1; ++index2)
+      for (int index2 = 0; index2 < iSectionWidth - 1; ++index2)
       {
-        int index3 = index1 * iMeshIndexCount + index2;
-        int index4 = (index1 + 1) * iMeshIndexCount + index2;
-        int index5 = index1 * iMeshIndexCount + index2 + 1;
-        int index6 = (index1 + 1) * iMeshIndexCount + index2 + 1;
+        int index3 = index1 * iSectionWidth + index2;
+        int index4 = (index1 + 1) * iSectionWidth + index2;
+        int index5 = index1 * iSectionWidth + index2 + 1;
+        int index6 = (index1 + 1) * iSectionWidth + index2 + 1;
         this.m_usaMeshIndex[num1++] = (ushort) index3;
         this.m_usaMeshIndex[num1++] = (ushort) index4;
         this.m_usaMeshIndex[num1++] = (ushort) index5;
@@ -615,13 +609,13 @@ internal class Section
     float fNormalX = 0.0f;
     float fNormalY = 0.0f;
     float fNormalZ = 0.0f;
-    int iMeshIndexCount = this.m_iSectionWidth;
-    int mSectionLength = this.m_iSectionLength;
+    int iSectionWidth = this.m_iSectionWidth;
+    int iSectionLength = this.m_iSectionLength;
     int num2 = 0;
     float num3 = (float) ((double) this.m_iTerrainScaleY / 100.0);
-    for (int index1 = 0; index1 < mSectionLength; ++index1)
+    for (int index1 = 0; index1 < iSectionLength; ++index1)
     {
-      for (int index2 = 0; index2 < iMeshIndexCount; ++index2)
+      for (int index2 = 0; index2 < iSectionWidth; ++index2)
       {
         // The normal at each vertex comes from its own height and the neighbours one step forward
         // in Y and in X, so the last row and column sample past the section edge through GetValue.
@@ -698,8 +692,7 @@ internal class Section
     {
       for (int iArrayXOffset = 0; iArrayXOffset < this.m_iSectionWidth; ++iArrayXOffset)
       {
-        uint num = Designer.DesignerOverlay.GetBlendPixel(width, length, this.m_iSectionXOffset + iArrayXOffset, this.m_iSectionYOffset + iArrayYOffset, this.m_eaVertexAttributes[iArrayYOffset * this.m_iSectionWidth + iArrayXOffset].uiColorABGR);
-        this.m_eaVertexAttributes[iArrayYOffset * this.m_iSectionWidth + iArrayXOffset].uiColorABGR = num;
+        this.m_eaVertexAttributes[iArrayYOffset * this.m_iSectionWidth + iArrayXOffset].uiColorABGR = Designer.DesignerOverlay.GetBlendPixel(width, length, this.m_iSectionXOffset + iArrayXOffset, this.m_iSectionYOffset + iArrayYOffset, this.m_eaVertexAttributes[iArrayYOffset * this.m_iSectionWidth + iArrayXOffset].uiColorABGR);
       }
     }
   }
@@ -722,19 +715,19 @@ internal class Section
   /// </summary>
   public void CopyColorArrayToBitmap(ref byte[] baBGRAArray)
   {
-    int index1 = this.m_cDatamapSource.Width;
+    int iDatamapWidth = this.m_cDatamapSource.Width;
     for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
     {
       for (int index3 = 0; index3 < this.m_iSectionWidth; ++index3)
       {
-        uint uint32 = this.m_eaVertexAttributes[index2 * this.m_iSectionWidth + index3].uiColorABGR;
-        int index4 = (this.m_iSectionYOffset + index2) * index1 + (this.m_iSectionXOffset + index3);
-        int index5 = index4 * 4;
-        baBGRAArray[index5] = Colorx.GetABGRComponentB(uint32);
-        baBGRAArray[index5 + 1] = Colorx.GetABGRComponentG(uint32);
-        baBGRAArray[index5 + 2] = Colorx.GetABGRComponentR(uint32);
+        uint uiColorABGR = this.m_eaVertexAttributes[index2 * this.m_iSectionWidth + index3].uiColorABGR;
+        int iPixelIndex = (this.m_iSectionYOffset + index2) * iDatamapWidth + (this.m_iSectionXOffset + index3);
+        int iByteIndex = iPixelIndex * 4;
+        baBGRAArray[iByteIndex] = Colorx.GetABGRComponentB(uiColorABGR);
+        baBGRAArray[iByteIndex + 1] = Colorx.GetABGRComponentG(uiColorABGR);
+        baBGRAArray[iByteIndex + 2] = Colorx.GetABGRComponentR(uiColorABGR);
         // Alpha is always written as 255, whatever alpha the vertex colour holds.
-        baBGRAArray[index5 + 3] = byte.MaxValue;
+        baBGRAArray[iByteIndex + 3] = byte.MaxValue;
       }
     }
   }
