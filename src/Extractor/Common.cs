@@ -48,23 +48,23 @@ internal static class Common {
     ) {
         float   fCell2XY = m_fCellLength;
         float   fCell2X2Y2 = fCell2XY * fCell2XY;
-        float   iSample1 = GetHeight( cDatamap, iX - 1, iY + 1 );
-        float   iSample2 = GetHeight( cDatamap, iX, iY + 1 );
-        float   iSample3 = GetHeight( cDatamap, iX + 1, iY + 1 );
-        float   iSample4 = GetHeight( cDatamap, iX - 1, iY );
-        float   iSample5 = GetHeight( cDatamap, iX, iY );
-        float   iSample6 = GetHeight( cDatamap, iX + 1, iY );
-        float   iSample7 = GetHeight( cDatamap, iX - 1, iY - 1 );
-        float   iSample8 = GetHeight( cDatamap, iX, iY - 1 );
-        float   iSample9 = GetHeight( cDatamap, iX + 1, iY - 1 );
+        float   fSample1 = GetHeight( cDatamap, iX - 1, iY + 1 );
+        float   fSample2 = GetHeight( cDatamap, iX, iY + 1 );
+        float   fSample3 = GetHeight( cDatamap, iX + 1, iY + 1 );
+        float   fSample4 = GetHeight( cDatamap, iX - 1, iY );
+        float   fSample5 = GetHeight( cDatamap, iX, iY );
+        float   fSample6 = GetHeight( cDatamap, iX + 1, iY );
+        float   fSample7 = GetHeight( cDatamap, iX - 1, iY - 1 );
+        float   fSample8 = GetHeight( cDatamap, iX, iY - 1 );
+        float   fSample9 = GetHeight( cDatamap, iX + 1, iY - 1 );
         // The first derivatives average three row or column differences over a span of two cells,
         // which gives the divisor 6 * cell. The second-derivative terms use the squared cell
         // length.
-        float   u1 = ( iSample3 + iSample6 + iSample9 - iSample1 - iSample4 - iSample7 ) / ( 6 * fCell2XY );
-        float   u2 = ( iSample1 + iSample2 + iSample3 - iSample7 - iSample8 - iSample9 ) / ( 6 * fCell2XY );
-        float   v1 = ( iSample1 + iSample3 + iSample4 + iSample6 + iSample7 + iSample9 - 2 * ( iSample2 + iSample5 + iSample8 ) ) / ( 3 * fCell2X2Y2 );
-        float   v2 = ( iSample1 + iSample2 + iSample3 + iSample7 + iSample8 + iSample9 - 2 * ( iSample4 + iSample5 + iSample6 ) ) / ( 3 * fCell2X2Y2 );
-        float   v3 = ( iSample3 + iSample7 - iSample1 - iSample9 ) / ( 4 * fCell2X2Y2 );
+        float   u1 = ( fSample3 + fSample6 + fSample9 - fSample1 - fSample4 - fSample7 ) / ( 6 * fCell2XY );
+        float   u2 = ( fSample1 + fSample2 + fSample3 - fSample7 - fSample8 - fSample9 ) / ( 6 * fCell2XY );
+        float   v1 = ( fSample1 + fSample3 + fSample4 + fSample6 + fSample7 + fSample9 - 2 * ( fSample2 + fSample5 + fSample8 ) ) / ( 3 * fCell2X2Y2 );
+        float   v2 = ( fSample1 + fSample2 + fSample3 + fSample7 + fSample8 + fSample9 - 2 * ( fSample4 + fSample5 + fSample6 ) ) / ( 3 * fCell2X2Y2 );
+        float   v3 = ( fSample3 + fSample7 - fSample1 - fSample9 ) / ( 4 * fCell2X2Y2 );
         
         ux = -u1;
         uy = -u2;

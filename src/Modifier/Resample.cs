@@ -260,7 +260,7 @@ namespace QUAMERA.HMES.Modifier
 		private	static	bool	Bilinear_S(Datamap cDatamapSource, Datamap cDatamapTarget, BackgroundWorker cBackgroundWorker)
 		{
 			int			iTargetX, iTargetY;			// Positions in target datamap
-			float		iTargetZ;					// Resampled target value
+			float		fTargetZ;					// Resampled target value
 
 			int			iSourceX1, iSourceY1;		// Positions in source datamap
 			int			iSourceX2, iSourceY2;		//	used for bilinear interpolation
@@ -328,20 +328,20 @@ namespace QUAMERA.HMES.Modifier
 					rX2  = dInverseX * qX1Y2 + dDX * qX2Y2;
 
 					// Linearly interpolate along Y-axis
-					iTargetZ = dInverseY * rX1 + dDY * rX2;
+					fTargetZ = dInverseY * rX1 + dDY * rX2;
 
 					// Clip
-					if (iTargetZ < 0)
+					if (fTargetZ < 0)
 					{
-						iTargetZ = 0;
+						fTargetZ = 0;
 					}
-					if (iTargetZ > 100)
+					if (fTargetZ > 100)
 					{
-						iTargetZ = 100;
+						fTargetZ = 100;
 					}
 
 					// Set target index value
-					fTargetArray[iTargetY][iTargetX] = iTargetZ;
+					fTargetArray[iTargetY][iTargetX] = fTargetZ;
 				}
 
 				BackgroundWorkerProgress.Report.ReportProgress(iTargetY, cBackgroundWorker);
@@ -465,7 +465,7 @@ namespace QUAMERA.HMES.Modifier
 			public void Execute()
 			{
 				int			iTargetX, iTargetY;			// Positions in target datamap
-				float		iTargetZ;					// Resampled target value
+				float		fTargetZ;					// Resampled target value
 
 				int			iSourceX1, iSourceY1;		// Positions in source datamap
 				int			iSourceX2, iSourceY2;		//	used for bilinear interpolation
@@ -531,20 +531,20 @@ namespace QUAMERA.HMES.Modifier
 						rX2  = dInverseX * qX1Y2 + dDX * qX2Y2;
 
 						// Linearly interpolate along Y-axis
-						iTargetZ = dInverseY * rX1 + dDY * rX2;
+						fTargetZ = dInverseY * rX1 + dDY * rX2;
 
 						// Clip
-						if (iTargetZ < 0)
+						if (fTargetZ < 0)
 						{
-							iTargetZ = 0;
+							fTargetZ = 0;
 						}
-						if (iTargetZ > 100)
+						if (fTargetZ > 100)
 						{
-							iTargetZ = 100;
+							fTargetZ = 100;
 						}
 
 						// Set target index value
-						fTargetArray[iTargetY][iTargetX] = iTargetZ;
+						fTargetArray[iTargetY][iTargetX] = fTargetZ;
 					}
 
 					BackgroundWorkerProgress.Report.ReportProgress(iTargetY, m_cBackgroundWorker);
