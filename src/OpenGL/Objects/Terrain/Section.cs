@@ -518,7 +518,7 @@ internal class Section
           if (Layer.ABGRArray == null)
           {
             for (int index8 = 0; index8 < this.m_iMeshVertexCount; ++index8)
-              this.m_eaVertexAttributes[index8].uiColorABGR = 4278190272U /*0xFF000100*/;
+              this.m_eaVertexAttributes[index8].uiColorABGR = 0xFF0000C0U;
             break;
           }
           for (int index9 = 0; index9 < this.m_iSectionLength; ++index9)
@@ -537,7 +537,7 @@ internal class Section
           if (QUAMERA.HMES.Material.Colormap.ABGRArray == null)
           {
             for (int index11 = 0; index11 < this.m_iMeshVertexCount; ++index11)
-              this.m_eaVertexAttributes[index11].uiColorABGR = 4278190272U /*0xFF000100*/;
+              this.m_eaVertexAttributes[index11].uiColorABGR = 0xFF0000C0U;
             break;
           }
           for (int index12 = 0; index12 < this.m_iSectionLength; ++index12)
@@ -558,7 +558,7 @@ internal class Section
           if (AutoMaterial.ABGRArray == null)
           {
             for (int index15 = 0; index15 < this.m_iMeshVertexCount; ++index15)
-              this.m_eaVertexAttributes[index15].uiColorABGR = 4278190272U /*0xFF000100*/;
+              this.m_eaVertexAttributes[index15].uiColorABGR = 0xFF0000C0U;
             break;
           }
           for (int index16 = 0; index16 < this.m_iSectionLength; ++index16)
