@@ -28,25 +28,25 @@ namespace QUAMERA.HMES.OpenGL.Shapes
 
             // Every input is clamped rather than rejected, so out-of-range values still draw a
             // valid shape.
-            if (fRadius < 1)
-                fRadius = 1;
-            if (fRadius > 10240)
-                fRadius = 10240;
+            if (fRadius < RADIUS_MINIMUM)
+                fRadius = RADIUS_MINIMUM;
+            if (fRadius > RADIUS_MAXIMUM)
+                fRadius = RADIUS_MAXIMUM;
 
-            if (fStartAngle < 0)
-                fStartAngle = 0;
-            if (fStartAngle > 360)
-                fStartAngle = 360;
+            if (fStartAngle < STARTANGLE_MINIMUM)
+                fStartAngle = STARTANGLE_MINIMUM;
+            if (fStartAngle > STARTANGLE_MAXIMUM)
+                fStartAngle = STARTANGLE_MAXIMUM;
 
-            if (fArcAngle < 1)
-                fArcAngle = 1;
-            if (fArcAngle > 360)
-                fArcAngle = 360;
+            if (fArcAngle < ARCANGLE_MINIMUM)
+                fArcAngle = ARCANGLE_MINIMUM;
+            if (fArcAngle > ARCANGLE_MAXIMUM)
+                fArcAngle = ARCANGLE_MAXIMUM;
 
-            if (iSegments < 4)
-                iSegments = 4;
-            if (iSegments > 1024)
-                iSegments = 1024;
+            if (iSegments < SEGMENTS_MINIMUM)
+                iSegments = SEGMENTS_MINIMUM;
+            if (iSegments > SEGMENTS_MAXIMUM)
+                iSegments = SEGMENTS_MAXIMUM;
 
             // Calculate start point.
             double fTheta = Mathx.DegreesToRadians(fStartAngle);

@@ -24,10 +24,10 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             // Each size is clamped to the range 1 to 10240, so zero, negative or huge input still
             // draws a visible, bounded shape. A NaN fails both comparisons and passes through
             // unchanged.
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
             // The head spans from +f to -f across the shaft, so its full extent equals fHeight.
             // For example, fHeight 8 gives corners at +4 and -4.
             f = fHeight / 2;
@@ -72,10 +72,10 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
             f = fHeight / 2;
             // A line loop joins the last corner back to the first, so the head becomes a closed
             // triangle whose base lies on the origin.
@@ -116,10 +116,10 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fHalfWidth;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
             f = fHeight / 2;
             // The fourth vertex sits halfway along the tip. It pulls the base inward into a notch,
             // which gives the delta outline. For example, fWidth 6 puts the notch at 3.
@@ -166,12 +166,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             // The shaft runs from the tip back to -fLength, so the whole arrow spans fWidth +
             // fLength along the pointing axis.
             f = fHeight / 2;
@@ -232,12 +232,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             switch (eAxes)
             {
@@ -296,12 +296,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fHalfWidth;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             fHalfWidth = fWidth / 2;
             switch (eAxes)
@@ -363,12 +363,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f2;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             // The tail is half as wide as the head: f2 is a quarter of fHeight, so the tail spans
             // ±fHeight/4 against the head's ±fHeight/2. For example, fHeight 8 gives a tail of ±2
@@ -435,12 +435,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f2;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             // The two heads sit back to back, centred on the origin. Each head's base lies at
             // ±fLength/2, and each tip lies at ±(fLength/2 + fWidth). For example, fLength 10 and
@@ -517,12 +517,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f2;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             f2 = fLength / 2;
             switch (eAxes)
@@ -597,12 +597,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fHalfWidth;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             // For example, fLength 10 and fWidth 4 put the bases at ±5, the notches at ±7 and the
             // tips at ±9.
@@ -685,12 +685,12 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float f3;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fWidth < 1) fWidth = 1;
-            if (fWidth > 10 * 1024) fWidth = 10 * 1024;
-            if (fHeight < 1) fHeight = 1;
-            if (fHeight > 10 * 1024) fHeight = 10 * 1024;
-            if (fLength < 1) fLength = 1;
-            if (fLength > 10 * 1024) fLength = 10 * 1024;
+            if (fWidth < Common.WIDTH_MINIMUM) fWidth = Common.WIDTH_MINIMUM;
+            if (fWidth > Common.WIDTH_MAXIMUM) fWidth = Common.WIDTH_MAXIMUM;
+            if (fHeight < Common.HEIGHT_MINIMUM) fHeight = Common.HEIGHT_MINIMUM;
+            if (fHeight > Common.HEIGHT_MAXIMUM) fHeight = Common.HEIGHT_MAXIMUM;
+            if (fLength < Common.LENGTH_MINIMUM) fLength = Common.LENGTH_MINIMUM;
+            if (fLength > Common.LENGTH_MAXIMUM) fLength = Common.LENGTH_MAXIMUM;
             f = fHeight / 2;
             f2 = fHeight / 4;
             // For the double outline, f3 is half of fLength and marks where each head's base sits.

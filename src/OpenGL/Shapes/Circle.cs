@@ -24,10 +24,10 @@ namespace QUAMERA.HMES.OpenGL.Shapes
             float fX, fY, fW;
             if ((int)eAxes < (int)Common.EAxes.XY) eAxes = Common.EAxes.XY;
             if ((int)eAxes > (int)Common.EAxes.YZ) eAxes = Common.EAxes.YZ;
-            if (fRadius < 1) fRadius = 1;
-            if (fRadius > 10 * 1024) fRadius = 10 * 1024;
-            if (iSegments < 4) iSegments = 4;
-            if (iSegments > 1024) iSegments = 1024;
+            if (fRadius < Common.RADIUS_MINIMUM) fRadius = Common.RADIUS_MINIMUM;
+            if (fRadius > Common.RADIUS_MAXIMUM) fRadius = Common.RADIUS_MAXIMUM;
+            if (iSegments < Common.SEGMENTS_MINIMUM) iSegments = Common.SEGMENTS_MINIMUM;
+            if (iSegments > Common.SEGMENTS_MAXIMUM) iSegments = Common.SEGMENTS_MAXIMUM;
             // The loop cannot draw with fewer than 4 segments or more than 1024, and the step
             // angle is 2π divided by the segment count. For example, 8 segments gives a step of
             // π/4.
