@@ -95,20 +95,20 @@ namespace QUAMERA.HMES.OpenGL.Primitives {
 			
 			// The radius is clamped to 10240, which is well below RADIUS_MAXIMUM. The height and
 			// side count use the class constants.
-			if (fRadius < 1.0F) {
-				fRadius = 1.0F;
+			if (fRadius < RADIUS_MINIMUM) {
+				fRadius = RADIUS_MINIMUM;
 			}
 			if (fRadius > 10240.0F) {
 				fRadius = 10240.0F;
 			}
-			if (fHeight < 1.0F) {
-				fHeight = 1.0F;
+			if (fHeight < HEIGHT_MINIMUM) {
+				fHeight = HEIGHT_MINIMUM;
 			}
 			if (fHeight > HEIGHT_MAXIMUM) {
 				fHeight = HEIGHT_MAXIMUM;
 			}
-			if (iSides < 3) {
-				iSides = 3;
+			if (iSides < SIDES_MINIMUM) {
+				iSides = SIDES_MINIMUM;
 			}
 			if (iSides > SIDES_MAXIMUM) {
 				iSides = SIDES_MAXIMUM;
@@ -206,26 +206,26 @@ namespace QUAMERA.HMES.OpenGL.Primitives {
 			float fY;
 			int iFaceNumber;
 			
-			if (fBaseRadius < 1.0F) {
-				fBaseRadius = 1.0F;
+			if (fBaseRadius < RADIUS_MINIMUM) {
+				fBaseRadius = RADIUS_MINIMUM;
 			}
 			if (fBaseRadius > 10240.0F) {
 				fBaseRadius = 10240.0F;
 			}
-			if (fTopRadius < 1.0F) {
-				fTopRadius = 1.0F;
+			if (fTopRadius < RADIUS_MINIMUM) {
+				fTopRadius = RADIUS_MINIMUM;
 			}
 			if (fTopRadius > 10240.0F) {
 				fTopRadius = 10240.0F;
 			}
-			if (fHeight < 1.0F) {
-				fHeight = 1.0F;
+			if (fHeight < HEIGHT_MINIMUM) {
+				fHeight = HEIGHT_MINIMUM;
 			}
 			if (fHeight > HEIGHT_MAXIMUM) {
 				fHeight = HEIGHT_MAXIMUM;
 			}
-			if (iSides < 3) {
-				iSides = 3;
+			if (iSides < SIDES_MINIMUM) {
+				iSides = SIDES_MINIMUM;
 			}
 			if (iSides > SIDES_MAXIMUM) {
 				iSides = SIDES_MAXIMUM;

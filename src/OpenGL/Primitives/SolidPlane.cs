@@ -74,18 +74,18 @@ namespace QUAMERA.HMES.OpenGL.Primitives
         /// </summary>
         public void Draw(float fWidth, float fLength, bool nIsTwoSided)
         {
-            if (fWidth < 1.0f)
+            if (fWidth < SIZE_MINIMUM)
             {
-                fWidth = 1.0f;
+                fWidth = SIZE_MINIMUM;
             }
             if (fWidth > SIZE_MAXIMUM)
             {
                 fWidth = SIZE_MAXIMUM;
             }
 
-            if (fLength < 1.0f)
+            if (fLength < SIZE_MINIMUM)
             {
-                fLength = 1.0f;
+                fLength = SIZE_MINIMUM;
             }
             if (fLength > SIZE_MAXIMUM)
             {

@@ -72,27 +72,27 @@ namespace QUAMERA.HMES.OpenGL.Primitives
         /// </summary>
         public void Draw(float fWidth, float fHeight, float fLength)
         {
-            if (fWidth < 1.0f)
+            if (fWidth < SIZE_MINIMUM)
             {
-                fWidth = 1.0f;
+                fWidth = SIZE_MINIMUM;
             }
             if (fWidth > SIZE_MAXIMUM)
             {
                 fWidth = SIZE_MAXIMUM;
             }
 
-            if (fHeight < 1.0f)
+            if (fHeight < SIZE_MINIMUM)
             {
-                fHeight = 1.0f;
+                fHeight = SIZE_MINIMUM;
             }
             if (fHeight > SIZE_MAXIMUM)
             {
                 fHeight = SIZE_MAXIMUM;
             }
 
-            if (fLength < 1.0f)
+            if (fLength < SIZE_MINIMUM)
             {
-                fLength = 1.0f;
+                fLength = SIZE_MINIMUM;
             }
             if (fLength > SIZE_MAXIMUM)
             {

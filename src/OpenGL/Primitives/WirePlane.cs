@@ -77,44 +77,44 @@ namespace QUAMERA.HMES.OpenGL.Primitives
         {
             // Sizes are clamped to 1..1048576 and segment counts to 4..1024 before anything is
             // divided by them.
-            if (fWidth < 1.0f)
+            if (fWidth < Common.WIDTH_MINIMUM)
             {
-                fWidth = 1.0f;
+                fWidth = Common.WIDTH_MINIMUM;
             }
 
-            if (fWidth > 1048576.0f)
+            if (fWidth > Common.WIDTH_MAXIMUM)
             {
-                fWidth = 1048576.0f;
+                fWidth = Common.WIDTH_MAXIMUM;
             }
 
-            if (fLength < 1.0f)
+            if (fLength < Common.LENGTH_MINIMUM)
             {
-                fLength = 1.0f;
+                fLength = Common.LENGTH_MINIMUM;
             }
 
-            if (fLength > 1048576.0f)
+            if (fLength > Common.LENGTH_MAXIMUM)
             {
-                fLength = 1048576.0f;
+                fLength = Common.LENGTH_MAXIMUM;
             }
 
-            if (iWidthSegments < 4)
+            if (iWidthSegments < Common.WIDTHSEGMENTS_MINIMUM)
             {
-                iWidthSegments = 4;
+                iWidthSegments = Common.WIDTHSEGMENTS_MINIMUM;
             }
 
-            if (iWidthSegments > 1024)
+            if (iWidthSegments > Common.WIDTHSEGMENTS_MAXIMUM)
             {
-                iWidthSegments = 1024;
+                iWidthSegments = Common.WIDTHSEGMENTS_MAXIMUM;
             }
 
-            if (iLengthSegments < 4)
+            if (iLengthSegments < Common.LENGTHSEGMENTS_MINIMUM)
             {
-                iLengthSegments = 4;
+                iLengthSegments = Common.LENGTHSEGMENTS_MINIMUM;
             }
 
-            if (iLengthSegments > 1024)
+            if (iLengthSegments > Common.LENGTHSEGMENTS_MAXIMUM)
             {
-                iLengthSegments = 1024;
+                iLengthSegments = Common.LENGTHSEGMENTS_MAXIMUM;
             }
 
             // With width 10 and 4 segments, fWS is 2.5 and the lines sit at x = -5, -2.5, 0, 2.5

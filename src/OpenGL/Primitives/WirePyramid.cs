@@ -78,34 +78,34 @@ namespace QUAMERA.HMES.OpenGL.Primitives
         {
             // Each dimension is clamped to 1..1048576, so a zero or negative size still gives a
             // visible shape.
-            if (fWidth < 1.0f)
+            if (fWidth < Common.WIDTH_MINIMUM)
             {
-                fWidth = 1.0f;
+                fWidth = Common.WIDTH_MINIMUM;
             }
 
-            if (fWidth > 1048576.0f)
+            if (fWidth > Common.WIDTH_MAXIMUM)
             {
-                fWidth = 1048576.0f;
+                fWidth = Common.WIDTH_MAXIMUM;
             }
 
-            if (fHeight < 1.0f)
+            if (fHeight < Common.HEIGHT_MINIMUM)
             {
-                fHeight = 1.0f;
+                fHeight = Common.HEIGHT_MINIMUM;
             }
 
-            if (fHeight > 1048576.0f)
+            if (fHeight > Common.HEIGHT_MAXIMUM)
             {
-                fHeight = 1048576.0f;
+                fHeight = Common.HEIGHT_MAXIMUM;
             }
 
-            if (fLength < 1.0f)
+            if (fLength < Common.LENGTH_MINIMUM)
             {
-                fLength = 1.0f;
+                fLength = Common.LENGTH_MINIMUM;
             }
 
-            if (fLength > 1048576.0f)
+            if (fLength > Common.LENGTH_MAXIMUM)
             {
-                fLength = 1048576.0f;
+                fLength = Common.LENGTH_MAXIMUM;
             }
 
             float fW2 = fWidth / 2.0f;
