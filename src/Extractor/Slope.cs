@@ -82,21 +82,21 @@ namespace QUAMERA.HMES.Extractor
 
             // Angles are clamped to 0..90 and passed to Numberx.NumericalOrder. The band tests
             // below need fSlopeMinimum to be no greater than fSlopeMaximum.
-            if (fSlopeMinimum < 0)
+            if (fSlopeMinimum < SLOPE_MINIMUM_MINIMUM)
             {
-                fSlopeMinimum = 0;
+                fSlopeMinimum = SLOPE_MINIMUM_MINIMUM;
             }
-            if (fSlopeMinimum > 90)
+            if (fSlopeMinimum > SLOPE_MINIMUM_MAXIMUM)
             {
-                fSlopeMinimum = 90;
+                fSlopeMinimum = SLOPE_MINIMUM_MAXIMUM;
             }
-            if (fSlopeMaximum < 0)
+            if (fSlopeMaximum < SLOPE_MAXIMUM_MINIMUM)
             {
-                fSlopeMaximum = 0;
+                fSlopeMaximum = SLOPE_MAXIMUM_MINIMUM;
             }
-            if (fSlopeMaximum > 90)
+            if (fSlopeMaximum > SLOPE_MAXIMUM_MAXIMUM)
             {
-                fSlopeMaximum = 90;
+                fSlopeMaximum = SLOPE_MAXIMUM_MAXIMUM;
             }
             Numberx.NumericalOrder(ref fSlopeMinimum, ref fSlopeMaximum);
 
@@ -340,21 +340,21 @@ namespace QUAMERA.HMES.Extractor
                 return false;
             }
 
-            if (fSlopeMinimum < 0)
+            if (fSlopeMinimum < SLOPE_MINIMUM_MINIMUM)
             {
-                fSlopeMinimum = 0;
+                fSlopeMinimum = SLOPE_MINIMUM_MINIMUM;
             }
-            if (fSlopeMinimum > 90)
+            if (fSlopeMinimum > SLOPE_MINIMUM_MAXIMUM)
             {
-                fSlopeMinimum = 90;
+                fSlopeMinimum = SLOPE_MINIMUM_MAXIMUM;
             }
-            if (fSlopeMaximum < 0)
+            if (fSlopeMaximum < SLOPE_MAXIMUM_MINIMUM)
             {
-                fSlopeMaximum = 0;
+                fSlopeMaximum = SLOPE_MAXIMUM_MINIMUM;
             }
-            if (fSlopeMaximum > 90)
+            if (fSlopeMaximum > SLOPE_MAXIMUM_MAXIMUM)
             {
-                fSlopeMaximum = 90;
+                fSlopeMaximum = SLOPE_MAXIMUM_MAXIMUM;
             }
             Numberx.NumericalOrder(ref fSlopeMinimum, ref fSlopeMaximum);
 

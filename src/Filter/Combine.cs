@@ -280,10 +280,10 @@ namespace QUAMERA.HMES.Filter {
 			// clamped to 0..100 before any method scales it.
 			if((int)eCombineType>COMBINETYPE_COUNT)
 				eCombineType						= ECombineType.Mask;
-			if(fCombineAmount<0)
-				fCombineAmount						= 0;
-			if(fCombineAmount>100)
-				fCombineAmount						= 100;
+			if(fCombineAmount<COMBINE_AMOUNT_MINIMUM)
+				fCombineAmount						= COMBINE_AMOUNT_MINIMUM;
+			if(fCombineAmount>COMBINE_AMOUNT_MAXIMUM)
+				fCombineAmount						= COMBINE_AMOUNT_MAXIMUM;
 
 			// Return values are discarded here, so a size mismatch leaves the output array as it
 			// was, with no signal to the caller.
@@ -1169,10 +1169,10 @@ namespace QUAMERA.HMES.Filter {
 			// through ref.
 			if((int)eCombineType>COMBINETYPE_COUNT)
 				eCombineType			= ECombineType.Mask;
-			if(fCombineAmount<0)
-				fCombineAmount			= 0;
-			if(fCombineAmount>100)
-				fCombineAmount			= 100;
+			if(fCombineAmount<COMBINE_AMOUNT_MINIMUM)
+				fCombineAmount			= COMBINE_AMOUNT_MINIMUM;
+			if(fCombineAmount>COMBINE_AMOUNT_MAXIMUM)
+				fCombineAmount			= COMBINE_AMOUNT_MAXIMUM;
 		}
 
 
@@ -1440,10 +1440,10 @@ namespace QUAMERA.HMES.Filter {
 				eCombineType						= 0;
 			if((int)eCombineType>COMBINETYPE_COUNT)
 				eCombineType						= ECombineType.Mask;
-			if(fCombineAmount<0)
-				fCombineAmount						= 0;
-			if(fCombineAmount>100)
-				fCombineAmount						= 100;
+			if(fCombineAmount<COMBINE_AMOUNT_MINIMUM)
+				fCombineAmount						= COMBINE_AMOUNT_MINIMUM;
+			if(fCombineAmount>COMBINE_AMOUNT_MAXIMUM)
+				fCombineAmount						= COMBINE_AMOUNT_MAXIMUM;
 
 			// Return values are discarded, so a size mismatch leaves the output datamap as it was.
 			switch(eCombineType) {

@@ -1052,8 +1052,8 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 			{ return 0.0f; }
 
 			// The threshold is clamped to the range 0..SPACINGTHRESHOLD_MAXIMUM.
-			if (fSpacingThreshold < 0.0f)
-			{ fSpacingThreshold = 0.0f; }
+			if (fSpacingThreshold < SPACINGTHRESHOLD_MINIMUM)
+			{ fSpacingThreshold = SPACINGTHRESHOLD_MINIMUM; }
 			if (fSpacingThreshold > SPACINGTHRESHOLD_MAXIMUM)
 			{ fSpacingThreshold = SPACINGTHRESHOLD_MAXIMUM; }
 
@@ -1372,10 +1372,10 @@ if (cBackgroundWorker != null) cBackgroundWorker.ReportProgress(0, null);
 			if (iElementCount == 0)
 			{ return; }
 
-			if (iJitterThreshold < 0)
-			{ iJitterThreshold = 0; }
-			if (iJitterThreshold > 4)
-			{ iJitterThreshold = 4; }
+			if (iJitterThreshold < JITTERTHRESHOLD_MINIMUM)
+			{ iJitterThreshold = JITTERTHRESHOLD_MINIMUM; }
+			if (iJitterThreshold > JITTERTHRESHOLD_MAXIMUM)
+			{ iJitterThreshold = JITTERTHRESHOLD_MAXIMUM; }
 
 			for (int ix1 = 0; ix1 < iElementCount; ix1++)
 			{

@@ -41,10 +41,10 @@ namespace QUAMERA.HMES.Modifier
             // Validate the parameters
             if (Datamap.IsNullOrEmpty(cDatamap)) return false;
 
-            if (iSize < 1) iSize = 1;
+            if (iSize < SIZE_MINIMUM) iSize = SIZE_MINIMUM;
             if (iSize > SIZE_MAXIMUM) iSize = SIZE_MAXIMUM;
 
-            if (iStrength < 1) iStrength = 1;
+            if (iStrength < STRENGTH_MINIMUM) iStrength = STRENGTH_MINIMUM;
             if (iStrength > STRENGTH_MAXIMUM) iStrength = STRENGTH_MAXIMUM;
 
             // Local variables

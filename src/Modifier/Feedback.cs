@@ -48,8 +48,8 @@ namespace QUAMERA.HMES.Modifier
             // Out-of-range enum values are pulled to the nearest end rather than rejected.
             if ((Int32)eFeedbackType < 0) eFeedbackType = EFeedbackType.Add;
             if ((Int32)eFeedbackType > 3) eFeedbackType = EFeedbackType.Multiply;
-            if (fDepth < 0) fDepth = 0;
-            if (fDepth > 100) fDepth = 100;
+            if (fDepth < DEPTH_MINIMUM) fDepth = DEPTH_MINIMUM;
+            if (fDepth > DEPTH_MAXIMUM) fDepth = DEPTH_MAXIMUM;
             // Depth 0 leaves every cell unchanged, so it returns success without touching the map
             // or recalculating properties.
             if (fDepth == 0)

@@ -95,7 +95,7 @@ namespace QUAMERA.HMES.Modifier
             if ((Int32)eFillStyle < 0) eFillStyle = EFillStyle.Minimum;
             if ((Int32)eFillStyle > (Int32)EFillStyle.Void) eFillStyle = EFillStyle.Void;
 
-            if (fCustomFillValue < 0) fCustomFillValue = 0;
+            if (fCustomFillValue < CUSTOMFILLVALUE_MINIMUM) fCustomFillValue = CUSTOMFILLVALUE_MINIMUM;
             if (fCustomFillValue > FillRegion.CUSTOMFILLVALUE_MAXIMUM) fCustomFillValue = FillRegion.CUSTOMFILLVALUE_MAXIMUM;
 
             Int32 x, y, u, v;
@@ -132,7 +132,7 @@ namespace QUAMERA.HMES.Modifier
             if ((Int32)eFillStyle < 0) eFillStyle = EFillStyle.Minimum;
             if ((Int32)eFillStyle > (Int32)EFillStyle.Void) eFillStyle = EFillStyle.Void;
 
-            if (fCustomFillValue < 0) fCustomFillValue = 0;
+            if (fCustomFillValue < CUSTOMFILLVALUE_MINIMUM) fCustomFillValue = CUSTOMFILLVALUE_MINIMUM;
             if (fCustomFillValue > FillRegion.CUSTOMFILLVALUE_MAXIMUM) fCustomFillValue = FillRegion.CUSTOMFILLVALUE_MAXIMUM;
 
             switch (eFillStyle)

@@ -64,16 +64,16 @@ namespace QUAMERA.HMES.Modifier
 
             Int32 iEdgeMaximum = GetEdgeWidthMaximum(cDatamap);
 
-            if (iEdgeWidth < 1) iEdgeWidth = 1;
+            if (iEdgeWidth < EDGEWIDTH_MINIMUM) iEdgeWidth = EDGEWIDTH_MINIMUM;
             if (iEdgeWidth > iEdgeMaximum) iEdgeWidth = iEdgeMaximum;
 
-            if (iFeatherWidth < 0) iFeatherWidth = 0;
+            if (iFeatherWidth < FEATHERWIDTH_MINIMUM) iFeatherWidth = FEATHERWIDTH_MINIMUM;
             if (iFeatherWidth > FEATHERWIDTH_MAXIMUM) iFeatherWidth = FEATHERWIDTH_MAXIMUM;
 
             if ((Int32)eFillStyle < 0) eFillStyle = EFillStyle.Minimum;
             if ((Int32)eFillStyle > (Int32)EFillStyle.Custom) eFillStyle = EFillStyle.Custom;
 
-            if (fCustomFillValue < 0) fCustomFillValue = 0;
+            if (fCustomFillValue < CUSTOMFILLVALUE_MINIMUM) fCustomFillValue = CUSTOMFILLVALUE_MINIMUM;
             if (fCustomFillValue > FlattenEdges.CUSTOMFILLVALUE_MAXIMUM) fCustomFillValue = FlattenEdges.CUSTOMFILLVALUE_MAXIMUM;
 
             // The feather width is the percentage of the edge band that is blended instead of
@@ -217,7 +217,7 @@ namespace QUAMERA.HMES.Modifier
             if ((Int32)eFillStyle < 0) eFillStyle = EFillStyle.Minimum;
             if ((Int32)eFillStyle > (Int32)EFillStyle.Custom) eFillStyle = EFillStyle.Custom;
 
-            if (fCustomFillValue < 0) fCustomFillValue = 0;
+            if (fCustomFillValue < CUSTOMFILLVALUE_MINIMUM) fCustomFillValue = CUSTOMFILLVALUE_MINIMUM;
             if (fCustomFillValue > FlattenEdges.CUSTOMFILLVALUE_MAXIMUM) fCustomFillValue = FlattenEdges.CUSTOMFILLVALUE_MAXIMUM;
 
             switch (eFillStyle)

@@ -50,9 +50,9 @@ namespace QUAMERA.HMES.Modifier
                 return false;
             }
 
-            if (iWidthMultiplier < 1)
+            if (iWidthMultiplier < MULTIPLIER_MINIMUM)
             {
-                iWidthMultiplier = 1;
+                iWidthMultiplier = MULTIPLIER_MINIMUM;
             }
 
             if (iWidthMultiplier > MULTIPLIER_MAXIMUM)
@@ -60,9 +60,9 @@ namespace QUAMERA.HMES.Modifier
                 iWidthMultiplier = MULTIPLIER_MAXIMUM;
             }
 
-            if (iLengthMultiplier < 1)
+            if (iLengthMultiplier < MULTIPLIER_MINIMUM)
             {
-                iLengthMultiplier = 1;
+                iLengthMultiplier = MULTIPLIER_MINIMUM;
             }
 
             if (iLengthMultiplier > MULTIPLIER_MAXIMUM)
@@ -70,9 +70,9 @@ namespace QUAMERA.HMES.Modifier
                 iLengthMultiplier = MULTIPLIER_MAXIMUM;
             }
 
-            if (iVariance < 0)
+            if (iVariance < VARIANCE_MINIMUM)
             {
-                iVariance = 0;
+                iVariance = VARIANCE_MINIMUM;
             }
 
             if (iVariance > VARIANCE_MAXIMUM)

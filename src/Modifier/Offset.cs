@@ -88,10 +88,10 @@ namespace QUAMERA.HMES.Modifier
                 eFillStyle = EFillStyle.Minimum;
             if (eFillStyle > EFillStyle.Wrap)
                 eFillStyle = EFillStyle.Wrap;
-            if (fCustomFillValue < 0)
-                fCustomFillValue = 0;
-            if (fCustomFillValue > 100)
-                fCustomFillValue = 100;
+            if (fCustomFillValue < CUSTOMFILLVALUE_MINIMUM)
+                fCustomFillValue = CUSTOMFILLVALUE_MINIMUM;
+            if (fCustomFillValue > CUSTOMFILLVALUE_MAXIMUM)
+                fCustomFillValue = CUSTOMFILLVALUE_MAXIMUM;
 
             if ((iXOffset == 0) && (iYOffset == 0))
                 return false;

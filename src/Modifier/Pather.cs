@@ -93,12 +93,12 @@ namespace QUAMERA.HMES.Modifier
             iLength = cDatamap.Length;
             fArray = cDatamap.Array;
 
-            if (iPathTopOffset < 0)
-                iPathTopOffset = 0;
+            if (iPathTopOffset < TOPOFFSET_MINIMUM)
+                iPathTopOffset = TOPOFFSET_MINIMUM;
             if (iPathTopOffset >= iLength)
                 iPathTopOffset = (iLength - 1);
-            if (iPathLeftOffset < 0)
-                iPathLeftOffset = 0;
+            if (iPathLeftOffset < LEFTOFFSET_MINIMUM)
+                iPathLeftOffset = LEFTOFFSET_MINIMUM;
             if (iPathLeftOffset >= iWidth)
                 iPathLeftOffset = (iWidth - 1);
             if (iPathWidth < 0)

@@ -66,14 +66,14 @@ namespace QUAMERA.HMES.Modifier
                 eCompressionType = ECompressionType.Linear;
             if (eCompressionType > ECompressionType.Curve2)
                 eCompressionType = ECompressionType.Curve2;
-            if (fLevel < 0)
-                fLevel = 0;
-            if (fLevel > 100)
-                fLevel = 100;
-            if (iRatio < 0)
-                iRatio = 0;
-            if (iRatio > 100)
-                iRatio = 100;
+            if (fLevel < LEVEL_MINIMUM)
+                fLevel = LEVEL_MINIMUM;
+            if (fLevel > LEVEL_MAXIMUM)
+                fLevel = LEVEL_MAXIMUM;
+            if (iRatio < RATIO_MINIMUM)
+                iRatio = RATIO_MINIMUM;
+            if (iRatio > RATIO_MAXIMUM)
+                iRatio = RATIO_MAXIMUM;
 
             // fLevel is compared with Range, so it is treated as a height above Low.
             if (fLevel >= cDatamap.Range)

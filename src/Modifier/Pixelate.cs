@@ -53,12 +53,12 @@ namespace QUAMERA.HMES.Modifier
                 return false;
             // Sizes are clamped to 1 up to the map size; 1 by 1 returns early because every block
             // would be a single cell.
-            if (iXSize < 1)
-                iXSize = 1;
+            if (iXSize < SIZE_MINIMUM)
+                iXSize = SIZE_MINIMUM;
             if (iXSize > cDatamap.Width)
                 iXSize = cDatamap.Width;
-            if (iYSize < 1)
-                iYSize = 1;
+            if (iYSize < SIZE_MINIMUM)
+                iYSize = SIZE_MINIMUM;
             if (iYSize > cDatamap.Length)
                 iYSize = cDatamap.Length;
             if (eFillStyle < EFillStyle.Low)

@@ -70,12 +70,12 @@ namespace QUAMERA.HMES.Modifier
                 eCurveStyle = ECurveStyle.RadialInvert;
             }
 
-            if (fCurveStrength < 0) { fCurveStrength = 0; }
-            if (fCurveStrength > 100) { fCurveStrength = 100; }
+            if (fCurveStrength < CURVESTRENGTH_MINIMUM) { fCurveStrength = CURVESTRENGTH_MINIMUM; }
+            if (fCurveStrength > CURVESTRENGTH_MAXIMUM) { fCurveStrength = CURVESTRENGTH_MAXIMUM; }
             if (fGaussianSigma < GAUSSIANSIGMA_MINIMUM) { fGaussianSigma = GAUSSIANSIGMA_MINIMUM; }
             if (fGaussianSigma > GAUSSIANSIGMA_MAXIMUM) { fGaussianSigma = GAUSSIANSIGMA_MAXIMUM; }
-            if (fLevel          < 0) { fLevel          = 0; }
-            if (fLevel          > 100) { fLevel          = 100; }
+            if (fLevel          < LEVEL_MINIMUM) { fLevel          = LEVEL_MINIMUM; }
+            if (fLevel          > LEVEL_MAXIMUM) { fLevel          = LEVEL_MAXIMUM; }
 
             // A zero strength leaves the map untouched and reports success without touching
             // IsClipping.

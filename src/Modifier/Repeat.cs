@@ -23,9 +23,9 @@ namespace QUAMERA.HMES.Modifier
 
             if (Datamap.IsNullOrEmpty(cDatamap)) { return false; }
 
-            if (iRepeatX < 1)          { iRepeatX = 1; }
+            if (iRepeatX < REPEAT_MINIMUM)          { iRepeatX = REPEAT_MINIMUM; }
             if (iRepeatX > REPEAT_MAXIMUM) { iRepeatX = REPEAT_MAXIMUM; }
-            if (iRepeatY < 1)          { iRepeatY = 1; }
+            if (iRepeatY < REPEAT_MINIMUM)          { iRepeatY = REPEAT_MINIMUM; }
             if (iRepeatY > REPEAT_MAXIMUM) { iRepeatY = REPEAT_MAXIMUM; }
 
             int iWidth  = cDatamap.Width;
@@ -70,9 +70,9 @@ namespace QUAMERA.HMES.Modifier
 
             if (Datamap.IsNullOrEmpty(cDatamapSource)) { return false; }
 
-            if (iRepeatX < 1)          { iRepeatX = 1; }
+            if (iRepeatX < REPEAT_MINIMUM)          { iRepeatX = REPEAT_MINIMUM; }
             if (iRepeatX > REPEAT_MAXIMUM) { iRepeatX = REPEAT_MAXIMUM; }
-            if (iRepeatY < 1)          { iRepeatY = 1; }
+            if (iRepeatY < REPEAT_MINIMUM)          { iRepeatY = REPEAT_MINIMUM; }
             if (iRepeatY > REPEAT_MAXIMUM) { iRepeatY = REPEAT_MAXIMUM; }
 
             int iWidth  = cDatamapSource.Width;

@@ -25,7 +25,7 @@ namespace QUAMERA.HMES.Modifier
             if (fFind > REPLACE_MAXIMUM) { fFind = REPLACE_MAXIMUM; }
             if (fVariance < 0)               { fVariance = 0; }
             if (fVariance > REPLACE_MAXIMUM) { fVariance = REPLACE_MAXIMUM; }
-            if (fReplace < 0)               { fReplace = 0; }
+            if (fReplace < REPLACE_MINIMUM)               { fReplace = REPLACE_MINIMUM; }
             if (fReplace > REPLACE_MAXIMUM) { fReplace = REPLACE_MAXIMUM; }
 
             int    x, y;

@@ -26,9 +26,9 @@ namespace QUAMERA.HMES.Modifier
 				return (false);
 			}
 
-			if (iSmearX < 0)
+			if (iSmearX < SMEARX_MINIMUM)
 			{
-				iSmearX = 0;
+				iSmearX = SMEARX_MINIMUM;
 			}
 
 			// The column is clamped into 0 through Width - 1, so every row read stays inside the

@@ -77,9 +77,9 @@ namespace QUAMERA.HMES.Modifier
             //
             // don't allow negative blendwidth
             //
-            if (iHBlendWidth < 0)
+            if (iHBlendWidth < WIDTH_MINIMUM)
             {
-                iHBlendWidth = 0;
+                iHBlendWidth = WIDTH_MINIMUM;
             }
 
             //
@@ -111,9 +111,9 @@ namespace QUAMERA.HMES.Modifier
             //
             // don't allow negative blendwidth
             //
-            if (iVBlendWidth < 0)
+            if (iVBlendWidth < WIDTH_MINIMUM)
             {
-                iVBlendWidth = 0;
+                iVBlendWidth = WIDTH_MINIMUM;
             }
 
             //

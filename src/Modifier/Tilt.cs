@@ -46,9 +46,9 @@ namespace QUAMERA.HMES.Modifier
             }
 
 
-            if (fTiltDegrees < 0.0f)
+            if (fTiltDegrees < TILT_DEGREES_MINIMUM)
             {
-                fTiltDegrees = 0.0f;
+                fTiltDegrees = TILT_DEGREES_MINIMUM;
             }
 
 
@@ -58,9 +58,9 @@ namespace QUAMERA.HMES.Modifier
             }
 
 
-            if (fTiltAngle < 0.0f)
+            if (fTiltAngle < TILT_ANGLE_MINIMUM)
             {
-                fTiltAngle = 0.0f;
+                fTiltAngle = TILT_ANGLE_MINIMUM;
             }
 
 

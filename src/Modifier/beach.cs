@@ -59,35 +59,35 @@ namespace QUAMERA.HMES.Modifier
 
 
 
-            if (fBeachBottom < 0)
-                fBeachBottom = 0;
-            if (fBeachBottom > 100)
-                fBeachBottom = 100;
+            if (fBeachBottom < BEACHBOTTOM_MINIMUM)
+                fBeachBottom = BEACHBOTTOM_MINIMUM;
+            if (fBeachBottom > BEACHBOTTOM_MAXIMUM)
+                fBeachBottom = BEACHBOTTOM_MAXIMUM;
 
-            if (fBeachTop < 0)
-                fBeachTop = 0;
-            if (fBeachTop > 100)
-                fBeachTop = 100;
+            if (fBeachTop < BEACHTOP_MINIMUM)
+                fBeachTop = BEACHTOP_MINIMUM;
+            if (fBeachTop > BEACHTOP_MAXIMUM)
+                fBeachTop = BEACHTOP_MAXIMUM;
 
-            if (iBeachFeather < 0)
-                iBeachFeather = 0;
-            if (iBeachFeather > 100)
-                iBeachFeather = 100;
+            if (iBeachFeather < BEACHFEATHER_MINIMUM)
+                iBeachFeather = BEACHFEATHER_MINIMUM;
+            if (iBeachFeather > BEACHFEATHER_MAXIMUM)
+                iBeachFeather = BEACHFEATHER_MAXIMUM;
 
             if (fBeachOffset < BEACHOFFSET_MINIMUM)
                 fBeachOffset = BEACHOFFSET_MINIMUM;
             if (fBeachOffset > BEACHOFFSET_MAXIMUM)
                 fBeachOffset = BEACHOFFSET_MAXIMUM;
 
-            if (iBeachSmoothSize < 1)
-                iBeachSmoothSize = 1;
+            if (iBeachSmoothSize < BEACHSMOOTHSIZE_MINIMUM)
+                iBeachSmoothSize = BEACHSMOOTHSIZE_MINIMUM;
             if (iBeachSmoothSize > BEACHSMOOTHSIZE_MAXIMUM)
                 iBeachSmoothSize = BEACHSMOOTHSIZE_MAXIMUM;
 
-            if (iBeachSmoothStrength < 0)
-                iBeachSmoothStrength = 0;
-            if (iBeachSmoothStrength > 100)
-                iBeachSmoothStrength = 100;
+            if (iBeachSmoothStrength < BEACHSMOOTHSTRENGTH_MINIMUM)
+                iBeachSmoothStrength = BEACHSMOOTHSTRENGTH_MINIMUM;
+            if (iBeachSmoothStrength > BEACHSMOOTHSTRENGTH_MAXIMUM)
+                iBeachSmoothStrength = BEACHSMOOTHSTRENGTH_MAXIMUM;
 
 
 

@@ -69,20 +69,20 @@ namespace QUAMERA.HMES.Modifier
             if (fBiasCenter > 100)
                 fBiasCenter = 100;
 
-            if (iBiasCurveLower < 0)
-                iBiasCurveLower = 0;
-            if (iBiasCurveLower > 200)
-                iBiasCurveLower = 200;
+            if (iBiasCurveLower < BIASCURVE_MINIMUM)
+                iBiasCurveLower = BIASCURVE_MINIMUM;
+            if (iBiasCurveLower > BIASCURVE_MAXIMUM)
+                iBiasCurveLower = BIASCURVE_MAXIMUM;
 
-            if (iBiasCurveUpper < 0)
-                iBiasCurveUpper = 0;
-            if (iBiasCurveUpper > 200)
-                iBiasCurveUpper = 200;
+            if (iBiasCurveUpper < BIASCURVE_MINIMUM)
+                iBiasCurveUpper = BIASCURVE_MINIMUM;
+            if (iBiasCurveUpper > BIASCURVE_MAXIMUM)
+                iBiasCurveUpper = BIASCURVE_MAXIMUM;
 
-            if (iGain < 0)
-                iGain = 0;
-            if (iGain > 200)
-                iGain = 200;
+            if (iGain < GAIN_MINIMUM)
+                iGain = GAIN_MINIMUM;
+            if (iGain > GAIN_MAXIMUM)
+                iGain = GAIN_MAXIMUM;
 
             // Because the level is held to 0..100, it can only raise heights.
             if (fLevel < 0)

@@ -903,8 +903,8 @@ m_iTileY = (int)((m_iTileY + 0.5) / 2);
 m_iZoomLevel = iZoom;
 
 // Clamp after the zoom is updated, because the upper limit depends on the new zoom level.
-if (m_iTileX < 0) m_iTileX = 0;
-if (m_iTileY < 0) m_iTileY = 0;
+if (m_iTileX < TILE_MINIMUM) m_iTileX = TILE_MINIMUM;
+if (m_iTileY < TILE_MINIMUM) m_iTileY = TILE_MINIMUM;
 
 int iMaximum = GetMaximumTileNumber() - 2;
 
@@ -1000,7 +1000,7 @@ double dLatitude = (double)spinEditLatitude.Value;
 int iTileY = CalculateLatitudeToTileY(dLatitude, m_iZoomLevel);
 
 // Clamped to the last valid origin at the current zoom.
-if (iTileY < 0) iTileY = 0;
+if (iTileY < TILE_MINIMUM) iTileY = TILE_MINIMUM;
 if (iTileY > GetMaximumTileNumber() - 3) iTileY = GetMaximumTileNumber() - 3;
 
 m_iTileY = iTileY;
@@ -1028,7 +1028,7 @@ double dLongitude = (double)spinEditLongitude.Value;
 // Same conversion for longitude. The typed value is kept, and only the tile column follows.
 int iTileX = CalculateLongitudeToTileX(dLongitude, m_iZoomLevel);
 
-if (iTileX < 0) iTileX = 0;
+if (iTileX < TILE_MINIMUM) iTileX = TILE_MINIMUM;
 if (iTileX > GetMaximumTileNumber() - 3) iTileX = GetMaximumTileNumber() - 3;
 
 m_iTileX = iTileX;

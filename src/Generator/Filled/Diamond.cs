@@ -43,12 +43,12 @@ namespace QUAMERA.HMES.Generator.Filled
 
 
             // Validate fDiamondValue
-            if (fDiamondValue < 0.0f) fDiamondValue = 0.0f;
-            if (fDiamondValue > 100.0f) fDiamondValue = 100.0f;
+            if (fDiamondValue < DIAMONDVALUE_MINIMUM) fDiamondValue = DIAMONDVALUE_MINIMUM;
+            if (fDiamondValue > DIAMONDVALUE_MAXIMUM) fDiamondValue = DIAMONDVALUE_MAXIMUM;
 
             // Validate fOutsideValue
-            if (fOutsideValue < 0.0f) fOutsideValue = 0.0f;
-            if (fOutsideValue > 100.0f) fOutsideValue = 100.0f;
+            if (fOutsideValue < OUTSIDEVALUE_MINIMUM) fOutsideValue = OUTSIDEVALUE_MINIMUM;
+            if (fOutsideValue > OUTSIDEVALUE_MAXIMUM) fOutsideValue = OUTSIDEVALUE_MAXIMUM;
 
             //-----------------------------------------------
 

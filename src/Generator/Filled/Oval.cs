@@ -41,12 +41,12 @@ namespace QUAMERA.HMES.Generator.Filled
             if (iLength > cDatamap.Length) iLength = cDatamap.Length;
 
             // Validate fOvalValue
-            if (fOvalValue < 0.0f) fOvalValue = 0.0f;
-            if (fOvalValue > 100.0f) fOvalValue = 100.0f;
+            if (fOvalValue < OVALVALUE_MINIMUM) fOvalValue = OVALVALUE_MINIMUM;
+            if (fOvalValue > OVALVALUE_MAXIMUM) fOvalValue = OVALVALUE_MAXIMUM;
 
             // Validate fOutsideValue
-            if (fOutsideValue < 0.0f) fOutsideValue = 0.0f;
-            if (fOutsideValue > 100.0f) fOutsideValue = 100.0f;
+            if (fOutsideValue < OUTSIDEVALUE_MINIMUM) fOutsideValue = OUTSIDEVALUE_MINIMUM;
+            if (fOutsideValue > OUTSIDEVALUE_MAXIMUM) fOutsideValue = OUTSIDEVALUE_MAXIMUM;
 
 
             //-----------------------------------------------

@@ -35,8 +35,8 @@ namespace QUAMERA.HMES.Generator.Gradient
 			if(iBorderWidth == 0)
 				return;
 
-			if(iEdgePad < 0)
-				iEdgePad = 0;
+			if(iEdgePad < EDGEPAD_MINIMUM)
+				iEdgePad = EDGEPAD_MINIMUM;
 
 			// Keeps the rings within half the remaining size so opposite sides meet rather than
 			// cross.
@@ -46,14 +46,14 @@ namespace QUAMERA.HMES.Generator.Gradient
 			if(iBorderWidth > ((iLength-2*iEdgePad)/2))
 				iBorderWidth = (iLength-2*iEdgePad)/2;
 
-			if(fStartValue < 0.0f)
-				fStartValue = 0.0f;
+			if(fStartValue < VALUE_MINIMUM)
+				fStartValue = VALUE_MINIMUM;
 
 			if(fStartValue > VALUE_MAXIMUM)
 				fStartValue = VALUE_MAXIMUM;
 
-			if(fEndValue < 0.0f)
-				fEndValue = 0.0f;
+			if(fEndValue < VALUE_MINIMUM)
+				fEndValue = VALUE_MINIMUM;
 
 			if(fEndValue > VALUE_MAXIMUM)
 				fEndValue = VALUE_MAXIMUM;

@@ -84,20 +84,20 @@ namespace QUAMERA.HMES.Generator.Gradient
 			if(iLength > iMaxLength)
 				iLength = iMaxLength;
 
-			if(fStartValue < 0.0f)
-				fStartValue = 0.0f;
+			if(fStartValue < VALUE_MINIMUM)
+				fStartValue = VALUE_MINIMUM;
 
 			if(fStartValue > VALUE_MAXIMUM)
 				fStartValue = VALUE_MAXIMUM;
 
-			if(fEndValue < 0.0f)
-				fEndValue = 0.0f;
+			if(fEndValue < VALUE_MINIMUM)
+				fEndValue = VALUE_MINIMUM;
 
 			if(fEndValue > VALUE_MAXIMUM)
 				fEndValue = VALUE_MAXIMUM;
 
-			if(fFillValue < 0.0f)
-				fFillValue = 0.0f;
+			if(fFillValue < VALUE_MINIMUM)
+				fFillValue = VALUE_MINIMUM;
 
 			if(fFillValue > VALUE_MAXIMUM)
 				fFillValue = VALUE_MAXIMUM;

@@ -59,20 +59,20 @@ namespace QUAMERA.HMES.Generator.Gradient
 			if(fSigma > SIGMA_MAXIMUM)
 				fSigma = SIGMA_MAXIMUM;
 
-			if(fCenterValue < 0.0f)
-				fCenterValue = 0.0f;
+			if(fCenterValue < VALUE_MINIMUM)
+				fCenterValue = VALUE_MINIMUM;
 
 			if(fCenterValue > VALUE_MAXIMUM)
 				fCenterValue = VALUE_MAXIMUM;
 
-			if(fEdgeValue < 0.0f)
-				fEdgeValue = 0.0f;
+			if(fEdgeValue < VALUE_MINIMUM)
+				fEdgeValue = VALUE_MINIMUM;
 
 			if(fEdgeValue > VALUE_MAXIMUM)
 				fEdgeValue = VALUE_MAXIMUM;
 
-			if(fFillValue < 0.0f)
-				fFillValue = 0.0f;
+			if(fFillValue < VALUE_MINIMUM)
+				fFillValue = VALUE_MINIMUM;
 
 			if(fFillValue > VALUE_MAXIMUM)
 				fFillValue = VALUE_MAXIMUM;

@@ -45,25 +45,25 @@ namespace QUAMERA.HMES.Generator.Pattern
 			{
 				iBrickCountY = COUNT_MAXIMUM;
 			}
-			if (iLineThickness < 1)
+			if (iLineThickness < LINE_THICKNESS_MINIMUM)
 			{
-				iLineThickness = 1;
+				iLineThickness = LINE_THICKNESS_MINIMUM;
 			}
 			if (iLineThickness > LINE_THICKNESS_MAXIMUM)
 			{
 				iLineThickness = LINE_THICKNESS_MAXIMUM;
 			}
-			if (fBrickColor < 0.0f)
+			if (fBrickColor < COLOR_MINIMUM)
 			{
-				fBrickColor = 0.0f;
+				fBrickColor = COLOR_MINIMUM;
 			}
 			if (fBrickColor > COLOR_MAXIMUM)
 			{
 				fBrickColor = COLOR_MAXIMUM;
 			}
-			if (fLineColor < 0.0f)
+			if (fLineColor < COLOR_MINIMUM)
 			{
-				fLineColor = 0.0f;
+				fLineColor = COLOR_MINIMUM;
 			}
 			if (fLineColor > COLOR_MAXIMUM)
 			{

@@ -32,17 +32,17 @@ namespace QUAMERA.HMES.Generator.Pattern
 			if(iCheckerCountY > COUNT_MAXIMUM)
 				iCheckerCountY = COUNT_MAXIMUM;
 
-			if(fColor1 < 0.0f)
-				fColor1 = 0.0f;
+			if(fColor1 < COLOR_MINIMUM)
+				fColor1 = COLOR_MINIMUM;
 
-			if(fColor1 > 100.0f)
-				fColor1 = 100.0f;
+			if(fColor1 > COLOR_MAXIMUM)
+				fColor1 = COLOR_MAXIMUM;
 
-			if(fColor2 < 0.0f)
-				fColor2 = 0.0f;
+			if(fColor2 < COLOR_MINIMUM)
+				fColor2 = COLOR_MINIMUM;
 
-			if(fColor2 > 100.0f)
-				fColor2 = 100.0f;
+			if(fColor2 > COLOR_MAXIMUM)
+				fColor2 = COLOR_MAXIMUM;
 
 			int a,b,c,d;
 			double e,f,g,h;

@@ -23,26 +23,26 @@ namespace QUAMERA.HMES.Generator.Pattern
 			if(Datamap.IsNullOrEmpty(cDatamap))
 				return;
 
-			if(iStripeCount < 1)
-				iStripeCount = 1;
+			if(iStripeCount < COUNT_MINIMUM)
+				iStripeCount = COUNT_MINIMUM;
 
-			if(iStripeCount > 100)
-				iStripeCount = 100;
+			if(iStripeCount > COUNT_MAXIMUM)
+				iStripeCount = COUNT_MAXIMUM;
 
-			if(iStripeWidth < 1)
-				iStripeWidth = 1;
+			if(iStripeWidth < WIDTH_MINIMUM)
+				iStripeWidth = WIDTH_MINIMUM;
 
-			if(iStripeWidth > 100)
-				iStripeWidth = 100;
+			if(iStripeWidth > WIDTH_MAXIMUM)
+				iStripeWidth = WIDTH_MAXIMUM;
 
-			if(fStripeColor < 0.0f)
-				fStripeColor = 0.0f;
+			if(fStripeColor < COLOR_MINIMUM)
+				fStripeColor = COLOR_MINIMUM;
 
 			if(fStripeColor > COLOR_MAXIMUM)
 				fStripeColor = COLOR_MAXIMUM;
 
-			if(fBackColor < 0.0f)
-				fBackColor = 0.0f;
+			if(fBackColor < COLOR_MINIMUM)
+				fBackColor = COLOR_MINIMUM;
 
 			if(fBackColor > COLOR_MAXIMUM)
 				fBackColor = COLOR_MAXIMUM;

@@ -26,17 +26,17 @@ namespace QUAMERA.HMES.Generator.Texture
 			}
 
 			// Counts are clamped to 1..100, so zero never reaches the divisions below.
-			if (iTileCountX < 1)
+			if (iTileCountX < TILE_COUNT_MINIMUM)
 			{
-				iTileCountX = 1;
+				iTileCountX = TILE_COUNT_MINIMUM;
 			}
 			if (iTileCountX > TILE_COUNT_MAXIMUM)
 			{
 				iTileCountX = TILE_COUNT_MAXIMUM;
 			}
-			if (iTileCountY < 1)
+			if (iTileCountY < TILE_COUNT_MINIMUM)
 			{
-				iTileCountY = 1;
+				iTileCountY = TILE_COUNT_MINIMUM;
 			}
 			if (iTileCountY > TILE_COUNT_MAXIMUM)
 			{

@@ -47,9 +47,9 @@ namespace QUAMERA.HMES.OpenGL.Primitives
         /// </summary>
         public void Draw(float fRadius, int iSegments, bool nIsTwoSided)
         {
-            if (fRadius < 1.0F)
+            if (fRadius < RADIUS_MINIMUM)
             {
-                fRadius = 1.0F;
+                fRadius = RADIUS_MINIMUM;
             }
             if (fRadius > 10240.0F)
             {
