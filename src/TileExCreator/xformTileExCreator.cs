@@ -123,26 +123,26 @@ namespace QUAMERA.HMES.TileExCreator
       this.labelControlHeightTileSize.Visible = false;
       this.spinEditHeightTileSize.Visible = false;
       SpinEditx.MaskNumericDecimal(this.spinEditWidthTileCount);
-      SpinEditx.MinimumMaximum(this.spinEditWidthTileCount, 1M, 1000M);
-      this.spinEditWidthTileCount.Value = 1M;
+      SpinEditx.MinimumMaximum(this.spinEditWidthTileCount, TILE_COUNT_MINIMUM, TILE_COUNT_MAXIMUM);
+      this.spinEditWidthTileCount.Value = TILE_COUNT_DEFAULT;
       SpinEditx.MaskNumericDecimal(this.spinEditHeightTileCount);
-      SpinEditx.MinimumMaximum(this.spinEditHeightTileCount, 1M, 1000M);
-      this.spinEditHeightTileCount.Value = 1M;
+      SpinEditx.MinimumMaximum(this.spinEditHeightTileCount, TILE_COUNT_MINIMUM, TILE_COUNT_MAXIMUM);
+      this.spinEditHeightTileCount.Value = TILE_COUNT_DEFAULT;
       SpinEditx.MaskNumericDecimal(this.spinEditWidthTileSize);
-      SpinEditx.MinimumMaximum(this.spinEditWidthTileSize, 2M, 2M);
-      this.spinEditWidthTileSize.Value = 2M;
+      SpinEditx.MinimumMaximum(this.spinEditWidthTileSize, TILE_SIZE_MINIMUM, TILE_SIZE_MINIMUM);
+      this.spinEditWidthTileSize.Value = TILE_SIZE_DEFAULT;
       SpinEditx.MaskNumericDecimal(this.spinEditHeightTileSize);
-      SpinEditx.MinimumMaximum(this.spinEditHeightTileSize, 2M, 2M);
-      this.spinEditHeightTileSize.Value = 2M;
+      SpinEditx.MinimumMaximum(this.spinEditHeightTileSize, TILE_SIZE_MINIMUM, TILE_SIZE_MINIMUM);
+      this.spinEditHeightTileSize.Value = TILE_SIZE_DEFAULT;
       SpinEditx.MaskNumericDecimal(this.spinEditMeshVertexSpacing);
-      SpinEditx.MinimumMaximum(this.spinEditMeshVertexSpacing, 1M, 10000M);
-      this.spinEditMeshVertexSpacing.Value = 100M;
+      SpinEditx.MinimumMaximum(this.spinEditMeshVertexSpacing, MESHVERTEXSPACING_MINIMUM, MESHVERTEXSPACING_MAXIMUM);
+      this.spinEditMeshVertexSpacing.Value = MESHVERTEXSPACING_DEFAULT;
       SpinEditx.MaskNumericFixedDecimalPlaces(this.spinEditMeshZScale, 2);
       SpinEditx.MinimumMaximum(this.spinEditMeshZScale, new Decimal(1, 0, 0, false, (byte) 2), 250000M);
       this.spinEditMeshZScale.Value = 100M;
       SpinEditx.MaskNumericDecimal(this.spinEditOptimize);
-      SpinEditx.MinimumMaximum(this.spinEditOptimize, 1M, 100M);
-      this.spinEditOptimize.Value = 10M;
+      SpinEditx.MinimumMaximum(this.spinEditOptimize, MESHOPTIMIZEPERCENT_MINIMUM, MESHOPTIMIZEPERCENT_MAXIMUM);
+      this.spinEditOptimize.Value = MESHOPTIMIZEPERCENT_DEFAULT;
       ComboBoxEditx.AddRange(this.comboBoxEditTileNaming, xformTileExCreator.m_zaTileNamingTypeList);
       ComboBoxEditx.DisableTextEditor(this.comboBoxEditTileNaming);
       ComboBoxEditx.AddRange(this.comboBoxEditTileStartingDigit, xformTileExCreator.m_zaTileStartingDigitList);
@@ -479,19 +479,19 @@ namespace QUAMERA.HMES.TileExCreator
       this.m_iaTileHeight = null;
       this.m_zaTileFileName = null;
       this.m_zOutputFilespec = null;
-      this.spinEditWidthTileCount.Value = 1M;
-      this.spinEditHeightTileCount.Value = 1M;
-      this.spinEditWidthTileSize.Value = 2M;
-      this.spinEditHeightTileSize.Value = 2M;
+      this.spinEditWidthTileCount.Value = TILE_COUNT_DEFAULT;
+      this.spinEditHeightTileCount.Value = TILE_COUNT_DEFAULT;
+      this.spinEditWidthTileSize.Value = TILE_SIZE_DEFAULT;
+      this.spinEditHeightTileSize.Value = TILE_SIZE_DEFAULT;
       this.checkEditDatamapFlipHorizontal.Checked = false;
       this.checkEditDatamapFlipVertical.Checked = false;
       this.checkEditDatamapRotate90.Checked = false;
       this.checkEditDatamapRotate270.Checked = false;
       this.checkEditScaleByTerrainSpacing.Checked = false;
-      this.spinEditMeshVertexSpacing.Value = 100M;
+      this.spinEditMeshVertexSpacing.Value = MESHVERTEXSPACING_DEFAULT;
       this.spinEditMeshZScale.Value = 100M;
       this.checkEditOptimize.Checked = false;
-      this.spinEditOptimize.Value = 10M;
+      this.spinEditOptimize.Value = MESHOPTIMIZEPERCENT_DEFAULT;
       this.checkEditShareTileEdges.Checked = false;
       this.checkEditIncludeNonEqualDimensions.Checked = false;
       this.checkEditFlipTileY.Checked = false;
@@ -530,12 +530,12 @@ namespace QUAMERA.HMES.TileExCreator
       {
         width = TerrainStack.Stack.Items[0].Datamap.Width;
         length = TerrainStack.Stack.Items[0].Datamap.Length;
-        if (width < 16)
+        if (width < SOURCE_IMAGE_RESOLUTION_MINIMUM)
         {
           MessageBoxx.Exclamation("The TileEx Creator requires a Datamap of at least 16x16 pixels.");
           this.Close();
         }
-        if (length < 16)
+        if (length < SOURCE_IMAGE_RESOLUTION_MINIMUM)
         {
           MessageBoxx.Exclamation("The TileEx Creator requires a Datamap of at least 16x16 pixels.");
           this.Close();
@@ -545,10 +545,10 @@ namespace QUAMERA.HMES.TileExCreator
         this.m_iSourceHeight = length;
         this.labelControlSourceDimensionsValue.Text = Stringx.FormatDimensionsSpaced(width, length);
         this.m_iTileColumnSize = this.m_iSourceWidth;
-        SpinEditx.MinimumMaximum(this.spinEditWidthTileSize, 2M, (Decimal) this.m_iSourceWidth);
+        SpinEditx.MinimumMaximum(this.spinEditWidthTileSize, TILE_SIZE_MINIMUM, (Decimal) this.m_iSourceWidth);
         this.spinEditWidthTileSize.Value = (Decimal) this.m_iSourceWidth;
         this.m_iTileRowSize = this.m_iSourceHeight;
-        SpinEditx.MinimumMaximum(this.spinEditHeightTileSize, 2M, (Decimal) this.m_iSourceHeight);
+        SpinEditx.MinimumMaximum(this.spinEditHeightTileSize, TILE_SIZE_MINIMUM, (Decimal) this.m_iSourceHeight);
         this.spinEditHeightTileSize.Value = (Decimal) this.m_iSourceHeight;
         this.CalculateTileProperties();
         this.ShowTileInformation();
@@ -768,7 +768,7 @@ namespace QUAMERA.HMES.TileExCreator
         case xformTileExCreator.ETileSplitMode.TileCounts:
           // A count outside 1..1000 leaves the arrays and the total from the previous call
           // unchanged, so the list and the save still describe the last valid grid.
-          if (this.m_iTileNumberOfColumns < 1 || this.m_iTileNumberOfColumns > 1000 || this.m_iTileNumberOfRows < 1 || this.m_iTileNumberOfRows > 1000)
+          if (this.m_iTileNumberOfColumns < TILE_COUNT_MINIMUM || this.m_iTileNumberOfColumns > TILE_COUNT_MAXIMUM || this.m_iTileNumberOfRows < TILE_COUNT_MINIMUM || this.m_iTileNumberOfRows > TILE_COUNT_MAXIMUM)
             break;
           this.m_iTileCountTotal = this.m_iTileNumberOfColumns * this.m_iTileNumberOfRows;
           this.m_iaTileX = new int[this.m_iTileCountTotal];
@@ -960,11 +960,11 @@ namespace QUAMERA.HMES.TileExCreator
         // at 1000. The size spins start at the full source size, so the first result is 1 x 1.
         default:
           iColumnCount = this.m_iSourceWidth / this.m_iTileColumnSize;
-          if (iColumnCount > 1000)
-            iColumnCount = 1000;
+          if (iColumnCount > TILE_COUNT_MAXIMUM)
+            iColumnCount = TILE_COUNT_MAXIMUM;
           iRowCount = this.m_iSourceHeight / this.m_iTileRowSize;
-          if (iRowCount > 1000)
-            iRowCount = 1000;
+          if (iRowCount > TILE_COUNT_MAXIMUM)
+            iRowCount = TILE_COUNT_MAXIMUM;
           this.m_iTileCountTotal = iColumnCount * iRowCount;
           this.m_iaTileX = new int[this.m_iTileCountTotal];
           this.m_iaTileY = new int[this.m_iTileCountTotal];
@@ -1216,7 +1216,7 @@ namespace QUAMERA.HMES.TileExCreator
       int high = 0;
       if (Datamap.IsNullOrEmpty(this.m_cDatamapSource))
         return;
-      Dimensions.GetScaledDimensions(this.m_cDatamapSource.Width, this.m_cDatamapSource.Length, 512, 512, ref wide, ref high);
+      Dimensions.GetScaledDimensions(this.m_cDatamapSource.Width, this.m_cDatamapSource.Length, PREVIEW_DIMENSION, PREVIEW_DIMENSION, ref wide, ref high);
       Datamap cDatamapPreview = new Datamap(wide, high);
       cDatamapPreview.Allocate(wide, high);
       new Resample().Execute(this.m_cDatamapSource, cDatamapPreview, Resample.EQuality.Normal, null);
@@ -1337,7 +1337,7 @@ namespace QUAMERA.HMES.TileExCreator
       SplashScreenManagerx.CloseWaitForm();
       // The warning applies only to AlphaNumeric naming (index 1) when either count exceeds 52. It
       // checks the count-mode fields even in tile-size mode.
-      if (this.comboBoxEditTileNaming.SelectedIndex != 1 || this.m_iTileNumberOfColumns <= 52 && this.m_iTileNumberOfRows <= 52)
+      if (this.comboBoxEditTileNaming.SelectedIndex != 1 || this.m_iTileNumberOfColumns <= TILE_COUNT_MAXIMUM_ALPHANUM && this.m_iTileNumberOfRows <= TILE_COUNT_MAXIMUM_ALPHANUM)
         return;
       MessageBoxx.Information(Properties.Resources.zFormTileCreator_Msg_AlphaNum);
     }
