@@ -276,8 +276,8 @@ internal class Section
     {
       // Two buffer names are generated: slot 0 holds indices and slot 1 holds the interleaved
       // vertex data, matching VBO_IDX_INDEX and VBO_IDX_VNTC.
-      this.m_uiaVBOBufferObjects = new uint[2];
-      Extension.OpenGL32_glGenBuffers(2, this.m_uiaVBOBufferObjects);
+      this.m_uiaVBOBufferObjects = new uint[VBO_COUNT];
+      Extension.OpenGL32_glGenBuffers(VBO_COUNT, this.m_uiaVBOBufferObjects);
     }
     // Memory figures are per-vertex byte sizes: 2 per index, 12 each for position and normal, 8
     // for texture coordinates and 4 for colour, adding to the 36-byte vertex stride used when
@@ -317,7 +317,7 @@ internal class Section
     // between create and release decides whether the names are freed.
     if (Systemx.IsMeshBufferModeVBO())
     {
-      Extension.OpenGL32_glDeleteBuffers(2, ref this.m_uiaVBOBufferObjects);
+      Extension.OpenGL32_glDeleteBuffers(VBO_COUNT, ref this.m_uiaVBOBufferObjects);
     }
     this.m_usaMeshIndex = null;
     this.m_eaVertexAttributes = null;
@@ -434,12 +434,12 @@ internal class Section
           }
         default:
           // Offsets here are byte offsets into the bound buffer instead of client pointers.
-          Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[1]);
+          Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[VBO_IDX_VNTC]);
           API.OpenGL32_glVertexPointerVBO(3, API.GL_FLOAT, 36, 0);
           API.OpenGL32_glNormalPointerVBO(API.GL_FLOAT, 36, 12);
           API.OpenGL32_glTexCoordPointerVBO(2, API.GL_FLOAT, 36, 24);
           API.OpenGL32_glColorPointerVBO(4, API.GL_UNSIGNED_BYTE, 36, 32 /*0x20*/);
-          Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[0]);
+          Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[VBO_IDX_INDEX]);
           API.OpenGL32_glDrawElementsVBO(API.GL_TRIANGLES, this.m_iMeshIndexCount, API.GL_UNSIGNED_SHORT, (IntPtr) 0);
           // Both targets are unbound afterwards so later client-array draws do not read from these
           // buffers.
@@ -701,11 +701,11 @@ internal class Section
   {
     if (!Systemx.IsMeshBufferModeVBO())
       return;
-    Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[0]);
+    Extension.OpenGL32_glBindBuffer(API.GL_ELEMENT_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[VBO_IDX_INDEX]);
     // Indices are uploaded with the static-draw hint since they change only with the grid
     // shape; vertex data uses the usage chosen in CreateSection.
     Extension.OpenGL32_glBufferData(API.GL_ELEMENT_ARRAY_BUFFER, this.m_iMeshIndexCount * 2, this.m_usaMeshIndex, API.GL_STATIC_DRAW);
-    Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[1]);
+    Extension.OpenGL32_glBindBuffer(API.GL_ARRAY_BUFFER, this.m_uiaVBOBufferObjects[VBO_IDX_VNTC]);
     Extension.OpenGL32_glBufferData(API.GL_ARRAY_BUFFER, this.m_iMeshVertexCount * 36, this.m_eaVertexAttributes, this.m_iVBOBufferUsage);
   }
 
