@@ -126,8 +126,8 @@ namespace QUAMERA.HMES.Modifier
 					// The order is brightness shift, then contrast about the midpoint 50, then
 					// intensity scale. Changing the order changes the result.
 					v += b;
-					if (v < 0)
-						v = 0;
+					if (v < MIN)
+						v = MIN;
 					if (v > MAX)
 						v = MAX;
 	                v /= MAX;
@@ -137,13 +137,13 @@ namespace QUAMERA.HMES.Modifier
 	                v *= c;
 	                v += 0.5f;
 	                v *= MAX ;
-					if (v < 0)
-						v = 0;
+					if (v < MIN)
+						v = MIN;
 					if (v > MAX)
 						v = MAX;
 					v *= i;
-					if (v < 0)
-						v = 0;
+					if (v < MIN)
+						v = MIN;
 					if (v > MAX)
 						v = MAX;
                     ad[y][x] = v;
@@ -281,8 +281,8 @@ namespace QUAMERA.HMES.Modifier
 						// give the same terrain.
 						v = ad[y][x];
 						v += m_fBrightness;
-						if (v < 0)
-							v = 0;
+						if (v < MIN)
+							v = MIN;
 						if (v > MAX)
 							v = MAX;
 						v	/= MAX;
@@ -290,13 +290,13 @@ namespace QUAMERA.HMES.Modifier
 						v   *= m_fContrast;
 						v	+= 0.5f;
 						v	*= MAX;
-						if (v < 0)
-							v = 0;
+						if (v < MIN)
+							v = MIN;
 						if (v > MAX)
 							v = MAX;
 						v *= m_fIntensity;
-						if (v < 0)
-							v = 0;
+						if (v < MIN)
+							v = MIN;
 						if (v > MAX)
 							v = MAX;
 						ad[y][x] = v;

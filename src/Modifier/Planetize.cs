@@ -159,8 +159,8 @@ namespace QUAMERA.HMES.Modifier
                     fZ = fZ + fLevel;
                     // Heights are kept within 0..100; any clamp is recorded so the caller can warn
                     // that detail was lost.
-                    if (fZ < 0) { fZ = 0; m_nIsClipping = true; }
-                    if (fZ > 100) { fZ = 100; m_nIsClipping = true; }
+                    if (fZ < MIN) { fZ = MIN; m_nIsClipping = true; }
+                    if (fZ > MAX) { fZ = MAX; m_nIsClipping = true; }
                     arrayz[y][x] = fZ;
                 }
                 BackgroundWorkerProgress.Report.ReportProgress(y, cBackgroundWorker);
@@ -244,8 +244,8 @@ namespace QUAMERA.HMES.Modifier
                     z = z - fLow;
                     z = z + tempz[y][x];
                     z = z + m_fLevel;
-                    if (z < 0) { z = 0; m_nIsClipping = true; }
-                    if (z > 100) { z = 100; m_nIsClipping = true; }
+                    if (z < MIN) { z = MIN; m_nIsClipping = true; }
+                    if (z > MAX) { z = MAX; m_nIsClipping = true; }
                     arrayz[y][x] = z;
                 }
                 // Progress counts from 0 within the strip; only the worker given a

@@ -104,11 +104,11 @@ namespace QUAMERA.HMES.Modifier
 
                     // Every result is held to the 0..100 height range. For example, with Multiply
                     // by 3, a height of 40 becomes 120 and is stored as 100.
-                    if (!(fValue >= 0))
-                        fValue = 0;
+                    if (!(fValue >= MIN))
+                        fValue = MIN;
 
-                    if (fValue > 100)
-                        fValue = 100;
+                    if (fValue > MAX)
+                        fValue = MAX;
 
                     faMap[y][x] = fValue;
                 }
@@ -272,11 +272,11 @@ namespace QUAMERA.HMES.Modifier
 
                         // Same 0..100 clamp as the single-thread path, so both paths give
                         // identical results.
-                        if (!(fValue >= 0))
-                            fValue = 0;
+                        if (!(fValue >= MIN))
+                            fValue = MIN;
 
-                        if (fValue > 100)
-                            fValue = 100;
+                        if (fValue > MAX)
+                            fValue = MAX;
 
                         faMap[y][x] = fValue;
                     }
