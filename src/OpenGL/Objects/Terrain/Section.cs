@@ -347,35 +347,35 @@ internal class Section
     float fHeightScalar = (float) ((double) this.m_iTerrainScaleY / 100.0);
     float ufHeightMaxValue = 0.0f;
     int iSectionArrayWidth = this.m_cDatamapSource.Width;
-    for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
+    for (int iY = 0; iY < this.m_iSectionLength; ++iY)
     {
-      for (int index3 = 0; index3 < this.m_iSectionWidth; ++index3)
+      for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
       {
-        float num = this.m_cDatamapSource.Array[this.m_iSectionYOffset + index2][this.m_iSectionXOffset + index3];
-        if ((double) num < (double) ufHeightMinValue)
-          ufHeightMinValue = num;
-        if ((double) num > (double) ufHeightMaxValue)
-          ufHeightMaxValue = num;
+        float ufHeight = this.m_cDatamapSource.Array[this.m_iSectionYOffset + iY][this.m_iSectionXOffset + iX];
+        if ((double) ufHeight < (double) ufHeightMinValue)
+          ufHeightMinValue = ufHeight;
+        if ((double) ufHeight > (double) ufHeightMaxValue)
+          ufHeightMaxValue = ufHeight;
       }
     }
     // Bounds use the same transform as UpdateVertexArray: height minus 50, times TerrainScaleY /
     // 100, times the Y spacing; height 80 with scale 200 and spacing 1 gives 60.
-    float num5 = ufHeightMaxValue - 50f;
-    float num6 = ufHeightMinValue - 50f;
-    num5 *= fHeightScalar;
-    num6 *= fHeightScalar;
-    num5 *= this.m_fVertexSpacingY;
-    num6 *= this.m_fVertexSpacingY;
+    float fHeightMax = ufHeightMaxValue - 50f;
+    float fHeightMin = ufHeightMinValue - 50f;
+    fHeightMax *= fHeightScalar;
+    fHeightMin *= fHeightScalar;
+    fHeightMax *= this.m_fVertexSpacingY;
+    fHeightMin *= this.m_fVertexSpacingY;
     this.m_fCubeWidth = (float) (this.m_iSectionWidth - 1) * this.m_fVertexSpacingX;
     this.m_fCubeLength = (float) (this.m_iSectionLength - 1) * this.m_fVertexSpacingZ;
-    this.m_fCubeHeight = num5 - num6;
+    this.m_fCubeHeight = fHeightMax - fHeightMin;
     // A flat section would give a zero-height cube, so the height falls back to 1 to keep the
     // drawn box visible.
     if ((double) this.m_fCubeHeight == 0.0)
       this.m_fCubeHeight = 1f;
     this.m_fCubeCenterX = this.m_fWorldXPosition + this.m_fCubeWidth / 2f;
     this.m_fCubeCenterZ = this.m_fWorldZPosition + this.m_fCubeLength / 2f;
-    this.m_fCubeCenterY = (num5 - num6) / 2f + num6;
+    this.m_fCubeCenterY = (fHeightMax - fHeightMin) / 2f + fHeightMin;
     this.m_fSphereCenterX = this.m_fCubeCenterX;
     this.m_fSphereCenterY = this.m_fCubeCenterY;
     this.m_fSphereCenterZ = this.m_fCubeCenterZ;
@@ -463,9 +463,9 @@ internal class Section
     {
       // Debug colouring picks one of 16 colours from the section offsets divided by 255, two bits
       // from X and two from Y, so neighbouring sections in a 4 x 4 pattern differ.
-      int num1 = this.m_iSectionXOffset / (int) byte.MaxValue & 3;
-      int num2 = this.m_iSectionYOffset / (int) byte.MaxValue & 3;
-      uint abgr = this.m_uiaDebugColors[(num1 | num2 << 2) & 15 /*0x0F*/];
+      int iDebugX = this.m_iSectionXOffset / (int) byte.MaxValue & 3;
+      int iDebugY = this.m_iSectionYOffset / (int) byte.MaxValue & 3;
+      uint abgr = this.m_uiaDebugColors[(iDebugX | iDebugY << 2) & 15 /*0x0F*/];
       for (int index = 0; index < this.m_iMeshVertexCount; ++index)
         this.m_eaVertexAttributes[index].uiColorABGR = abgr;
     }
@@ -475,14 +475,14 @@ internal class Section
       switch (Common.MaterialType)
       {
         case Common.EMaterialType.Grayscale:
-          for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
+          for (int iY = 0; iY < this.m_iSectionLength; ++iY)
           {
-            for (int index3 = 0; index3 < this.m_iSectionWidth; ++index3)
+            for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
             {
               // A 0 to 100 height scales to a 0 to 255 grey with rounding; height 50 gives 128,
               // written as ABGR with full alpha.
-              int num = (int) (this.m_cDatamapSource.Array[this.m_iSectionYOffset + index2][this.m_iSectionXOffset + index3] * 2.55f + 0.5f);
-              this.m_eaVertexAttributes[index2 * this.m_iSectionWidth + index3].uiColorABGR = (uint) ((long) num + ((long) num << 8) + ((long) num << 16 /*0x10*/) + 4278190080L /*0xFF000000*/);
+              int iGray = (int) (this.m_cDatamapSource.Array[this.m_iSectionYOffset + iY][this.m_iSectionXOffset + iX] * 2.55f + 0.5f);
+              this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR = (uint) ((long) iGray + ((long) iGray << 8) + ((long) iGray << 16 /*0x10*/) + 4278190080L /*0xFF000000*/);
             }
           }
           break;
@@ -491,24 +491,24 @@ internal class Section
           // scalar are passed so colours span the map's actual height range.
           if (!cColorset.IsAutoRange)
           {
-            for (int index4 = 0; index4 < this.m_iSectionLength; ++index4)
+            for (int iY = 0; iY < this.m_iSectionLength; ++iY)
             {
-              for (int index5 = 0; index5 < this.m_iSectionWidth; ++index5)
+              for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
               {
-                float ufValue = this.m_cDatamapSource.Array[this.m_iSectionYOffset + index4][this.m_iSectionXOffset + index5];
-                this.m_eaVertexAttributes[index4 * this.m_iSectionWidth + index5].uiColorABGR = cColorset.ColorABGR(ufValue);
+                float ufValue = this.m_cDatamapSource.Array[this.m_iSectionYOffset + iY][this.m_iSectionXOffset + iX];
+                this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR = cColorset.ColorABGR(ufValue);
               }
             }
             break;
           }
           float autorangeColorsetScalar = this.m_cDatamapSource.AutorangeColorsetScalar;
           float low = this.m_cDatamapSource.Low;
-          for (int index6 = 0; index6 < this.m_iSectionLength; ++index6)
+          for (int iY = 0; iY < this.m_iSectionLength; ++iY)
           {
-            for (int index7 = 0; index7 < this.m_iSectionWidth; ++index7)
+            for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
             {
-              float ufValue = this.m_cDatamapSource.Array[this.m_iSectionYOffset + index6][this.m_iSectionXOffset + index7];
-              this.m_eaVertexAttributes[index6 * this.m_iSectionWidth + index7].uiColorABGR = cColorset.ColorABGR(ufValue, low, autorangeColorsetScalar);
+              float ufValue = this.m_cDatamapSource.Array[this.m_iSectionYOffset + iY][this.m_iSectionXOffset + iX];
+              this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR = cColorset.ColorABGR(ufValue, low, autorangeColorsetScalar);
             }
           }
           break;
@@ -517,57 +517,57 @@ internal class Section
           // reading the missing array.
           if (Layer.ABGRArray == null)
           {
-            for (int index8 = 0; index8 < this.m_iMeshVertexCount; ++index8)
-              this.m_eaVertexAttributes[index8].uiColorABGR = 0xFF0000C0U;
+            for (int iVertex = 0; iVertex < this.m_iMeshVertexCount; ++iVertex)
+              this.m_eaVertexAttributes[iVertex].uiColorABGR = 0xFF0000C0U;
             break;
           }
-          for (int index9 = 0; index9 < this.m_iSectionLength; ++index9)
+          for (int iY = 0; iY < this.m_iSectionLength; ++iY)
           {
-            for (int index10 = 0; index10 < this.m_iSectionWidth; ++index10)
+            for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
             {
               uint[] abgrArray = Layer.ABGRArray;
               // Material colour arrays cover the whole datamap row-major, so the lookup uses the
               // full map width, not the section width.
-              int num = (this.m_iSectionYOffset + index9) * width + (this.m_iSectionXOffset + index10);
-              this.m_eaVertexAttributes[index9 * this.m_iSectionWidth + index10].uiColorABGR = abgrArray[num];
+              int iMapIndex = (this.m_iSectionYOffset + iY) * width + (this.m_iSectionXOffset + iX);
+              this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR = abgrArray[iMapIndex];
             }
           }
           break;
         case Common.EMaterialType.Colormap:
           if (QUAMERA.HMES.Material.Colormap.ABGRArray == null)
           {
-            for (int index11 = 0; index11 < this.m_iMeshVertexCount; ++index11)
-              this.m_eaVertexAttributes[index11].uiColorABGR = 0xFF0000C0U;
+            for (int iVertex = 0; iVertex < this.m_iMeshVertexCount; ++iVertex)
+              this.m_eaVertexAttributes[iVertex].uiColorABGR = 0xFF0000C0U;
             break;
           }
-          for (int index12 = 0; index12 < this.m_iSectionLength; ++index12)
+          for (int iY = 0; iY < this.m_iSectionLength; ++iY)
           {
-            for (int index13 = 0; index13 < this.m_iSectionWidth; ++index13)
+            for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
             {
               uint[] abgrArray = QUAMERA.HMES.Material.Colormap.ABGRArray;
-              int num = (this.m_iSectionYOffset + index12) * width + (this.m_iSectionXOffset + index13);
-              this.m_eaVertexAttributes[index12 * this.m_iSectionWidth + index13].uiColorABGR = abgrArray[num];
+              int iMapIndex = (this.m_iSectionYOffset + iY) * width + (this.m_iSectionXOffset + iX);
+              this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR = abgrArray[iMapIndex];
             }
           }
           break;
         case Common.EMaterialType.Texture:
-          for (int index14 = 0; index14 < this.m_iMeshVertexCount; ++index14)
-            this.m_eaVertexAttributes[index14].uiColorABGR = Common.TextureVertexColor;
+          for (int iVertex = 0; iVertex < this.m_iMeshVertexCount; ++iVertex)
+            this.m_eaVertexAttributes[iVertex].uiColorABGR = Common.TextureVertexColor;
           break;
         case Common.EMaterialType.AutoMaterial:
           if (AutoMaterial.ABGRArray == null)
           {
-            for (int index15 = 0; index15 < this.m_iMeshVertexCount; ++index15)
-              this.m_eaVertexAttributes[index15].uiColorABGR = 0xFF0000C0U;
+            for (int iVertex = 0; iVertex < this.m_iMeshVertexCount; ++iVertex)
+              this.m_eaVertexAttributes[iVertex].uiColorABGR = 0xFF0000C0U;
             break;
           }
-          for (int index16 = 0; index16 < this.m_iSectionLength; ++index16)
+          for (int iY = 0; iY < this.m_iSectionLength; ++iY)
           {
-            for (int index17 = 0; index17 < this.m_iSectionWidth; ++index17)
+            for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
             {
               uint[] abgrArray = AutoMaterial.ABGRArray;
-              int num = (this.m_iSectionYOffset + index16) * width + (this.m_iSectionXOffset + index17);
-              this.m_eaVertexAttributes[index16 * this.m_iSectionWidth + index17].uiColorABGR = abgrArray[num];
+              int iMapIndex = (this.m_iSectionYOffset + iY) * width + (this.m_iSectionXOffset + iX);
+              this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR = abgrArray[iMapIndex];
             }
           }
           break;
@@ -581,25 +581,25 @@ internal class Section
   /// </summary>
   public void UpdateIndexArray()
   {
-    int num1 = 0;
+    int iIndex = 0;
     int iSectionWidth = this.m_iSectionWidth;
     int iSectionLength = this.m_iSectionLength;
     // Indices are written from the start each call, so the array must already be sized by
     // CreateSection for the current width and length.
-    for (int index1 = 0; index1 < iSectionLength - 1; ++index1)
+    for (int iY = 0; iY < iSectionLength - 1; ++iY)
     {
-      for (int index2 = 0; index2 < iSectionWidth - 1; ++index2)
+      for (int iX = 0; iX < iSectionWidth - 1; ++iX)
       {
-        int index3 = index1 * iSectionWidth + index2;
-        int index4 = (index1 + 1) * iSectionWidth + index2;
-        int index5 = index1 * iSectionWidth + index2 + 1;
-        int index6 = (index1 + 1) * iSectionWidth + index2 + 1;
-        this.m_usaMeshIndex[num1++] = (ushort) index3;
-        this.m_usaMeshIndex[num1++] = (ushort) index4;
-        this.m_usaMeshIndex[num1++] = (ushort) index5;
-        this.m_usaMeshIndex[num1++] = (ushort) index5;
-        this.m_usaMeshIndex[num1++] = (ushort) index4;
-        this.m_usaMeshIndex[num1++] = (ushort) index6;
+        int iTopLeft = iY * iSectionWidth + iX;
+        int iBottomLeft = (iY + 1) * iSectionWidth + iX;
+        int iTopRight = iY * iSectionWidth + iX + 1;
+        int iBottomRight = (iY + 1) * iSectionWidth + iX + 1;
+        this.m_usaMeshIndex[iIndex++] = (ushort) iTopLeft;
+        this.m_usaMeshIndex[iIndex++] = (ushort) iBottomLeft;
+        this.m_usaMeshIndex[iIndex++] = (ushort) iTopRight;
+        this.m_usaMeshIndex[iIndex++] = (ushort) iTopRight;
+        this.m_usaMeshIndex[iIndex++] = (ushort) iBottomLeft;
+        this.m_usaMeshIndex[iIndex++] = (ushort) iBottomRight;
       }
     }
   }
@@ -611,71 +611,71 @@ internal class Section
     float fNormalZ = 0.0f;
     int iSectionWidth = this.m_iSectionWidth;
     int iSectionLength = this.m_iSectionLength;
-    int num2 = 0;
-    float num3 = (float) ((double) this.m_iTerrainScaleY / 100.0);
-    for (int index1 = 0; index1 < iSectionLength; ++index1)
+    int iVertex = 0;
+    float fHeightScalar = (float) ((double) this.m_iTerrainScaleY / 100.0);
+    for (int iY = 0; iY < iSectionLength; ++iY)
     {
-      for (int index2 = 0; index2 < iSectionWidth; ++index2)
+      for (int iX = 0; iX < iSectionWidth; ++iX)
       {
         // The normal at each vertex comes from its own height and the neighbours one step forward
         // in Y and in X, so the last row and column sample past the section edge through GetValue.
-        float num4 = (float) this.m_cDatamapSource.GetValue(this.m_iSectionXOffset + index2, this.m_iSectionYOffset + index1);
-        float num5 = (float) this.m_cDatamapSource.GetValue(this.m_iSectionXOffset + index2, this.m_iSectionYOffset + index1 + 1);
-        float num6 = (float) this.m_cDatamapSource.GetValue(this.m_iSectionXOffset + index2 + 1, this.m_iSectionYOffset + index1);
-        float num7 = num4 - 50f;
-        float num8 = num5 - 50f;
-        float num9 = num6 - 50f;
-        float num10 = num7 * num3;
-        float num11 = num8 * num3;
-        float num12 = num9 * num3;
-        float fVertexY = (float) ((double) num10 * (double) this.m_fVertexSpacingY);
-        float fNextRowY = (float) ((double) num11 * (double) this.m_fVertexSpacingY);
-        float fNextColumnY = (float) ((double) num12 * (double) this.m_fVertexSpacingY);
+        float fHeight = (float) this.m_cDatamapSource.GetValue(this.m_iSectionXOffset + iX, this.m_iSectionYOffset + iY);
+        float fNextRowHeight = (float) this.m_cDatamapSource.GetValue(this.m_iSectionXOffset + iX, this.m_iSectionYOffset + iY + 1);
+        float fNextColumnHeight = (float) this.m_cDatamapSource.GetValue(this.m_iSectionXOffset + iX + 1, this.m_iSectionYOffset + iY);
+        float fCentredHeight = fHeight - 50f;
+        float fCentredNextRowHeight = fNextRowHeight - 50f;
+        float fCentredNextColumnHeight = fNextColumnHeight - 50f;
+        float fScaledHeight = fCentredHeight * fHeightScalar;
+        float fScaledNextRowHeight = fCentredNextRowHeight * fHeightScalar;
+        float fScaledNextColumnHeight = fCentredNextColumnHeight * fHeightScalar;
+        float fVertexY = (float) ((double) fScaledHeight * (double) this.m_fVertexSpacingY);
+        float fNextRowY = (float) ((double) fScaledNextRowHeight * (double) this.m_fVertexSpacingY);
+        float fNextColumnY = (float) ((double) fScaledNextColumnHeight * (double) this.m_fVertexSpacingY);
         // The three points are the vertex at the origin, the next row at the Z spacing and the
         // next column at the X spacing, each with its scaled height.
         VectorMath.VectorNormal(0.0f, fVertexY, 0.0f, 0.0f, fNextRowY, this.m_fVertexSpacingX, this.m_fVertexSpacingZ, fNextColumnY, 0.0f, ref fNormalX, ref fNormalY, ref fNormalZ);
-        this.m_eaVertexAttributes[num2].fNormalX = fNormalX;
-        this.m_eaVertexAttributes[num2].fNormalY = fNormalY;
-        this.m_eaVertexAttributes[num2].fNormalZ = fNormalZ;
-        ++num2;
+        this.m_eaVertexAttributes[iVertex].fNormalX = fNormalX;
+        this.m_eaVertexAttributes[iVertex].fNormalY = fNormalY;
+        this.m_eaVertexAttributes[iVertex].fNormalZ = fNormalZ;
+        ++iVertex;
       }
     }
   }
 
   public void UpdateTexCoordArray()
   {
-    int index1 = 0;
-    for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
+    int iVertex = 0;
+    for (int iY = 0; iY < this.m_iSectionLength; ++iY)
     {
-      for (int index3 = 0; index3 < this.m_iSectionWidth; ++index3)
+      for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
       {
         // Texture coordinates step linearly from the given start; with U start 0.5 and interval
         // 0.01, column 10 gets U = 0.6.
-        this.m_eaVertexAttributes[index1].fTexCoordU = this.m_fTextureUStart + (float) index3 * this.m_fTextureUInterval;
-        this.m_eaVertexAttributes[index1].fTexCoordV = this.m_fTextureVStart + (float) index2 * this.m_fTextureVInterval;
-        ++index1;
+        this.m_eaVertexAttributes[iVertex].fTexCoordU = this.m_fTextureUStart + (float) iX * this.m_fTextureUInterval;
+        this.m_eaVertexAttributes[iVertex].fTexCoordV = this.m_fTextureVStart + (float) iY * this.m_fTextureVInterval;
+        ++iVertex;
       }
     }
   }
 
   public void UpdateVertexArray()
   {
-    int index1 = 0;
+    int iVertex = 0;
     float fHeightScalar = (float) ((double) this.m_iTerrainScaleY / 100.0);
-    for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
+    for (int iY = 0; iY < this.m_iSectionLength; ++iY)
     {
-      for (int index3 = 0; index3 < this.m_iSectionWidth; ++index3)
+      for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
       {
         // Heights are centred on 50 before scaling, so a height of 50 always lies at Y = 0
         // whatever the scale.
-        float fHeight = (this.m_cDatamapSource.Array[this.m_iSectionYOffset + index2][this.m_iSectionXOffset + index3] - 50f) * fHeightScalar;
-        float fVertexX = this.m_fWorldXPosition + (float) index3 * this.m_fVertexSpacingX;
+        float fHeight = (this.m_cDatamapSource.Array[this.m_iSectionYOffset + iY][this.m_iSectionXOffset + iX] - 50f) * fHeightScalar;
+        float fVertexX = this.m_fWorldXPosition + (float) iX * this.m_fVertexSpacingX;
         float fVertexY = (float) ((double) fHeight * (double) this.m_fVertexSpacingY);
-        float fVertexZ = this.m_fWorldZPosition + (float) index2 * this.m_fVertexSpacingZ;
-        this.m_eaVertexAttributes[index1].fVertexX = fVertexX;
-        this.m_eaVertexAttributes[index1].fVertexY = fVertexY;
-        this.m_eaVertexAttributes[index1].fVertexZ = fVertexZ;
-        ++index1;
+        float fVertexZ = this.m_fWorldZPosition + (float) iY * this.m_fVertexSpacingZ;
+        this.m_eaVertexAttributes[iVertex].fVertexX = fVertexX;
+        this.m_eaVertexAttributes[iVertex].fVertexY = fVertexY;
+        this.m_eaVertexAttributes[iVertex].fVertexZ = fVertexZ;
+        ++iVertex;
       }
     }
   }
@@ -716,12 +716,12 @@ internal class Section
   public void CopyColorArrayToBitmap(ref byte[] baBGRAArray)
   {
     int iDatamapWidth = this.m_cDatamapSource.Width;
-    for (int index2 = 0; index2 < this.m_iSectionLength; ++index2)
+    for (int iY = 0; iY < this.m_iSectionLength; ++iY)
     {
-      for (int index3 = 0; index3 < this.m_iSectionWidth; ++index3)
+      for (int iX = 0; iX < this.m_iSectionWidth; ++iX)
       {
-        uint uiColorABGR = this.m_eaVertexAttributes[index2 * this.m_iSectionWidth + index3].uiColorABGR;
-        int iPixelIndex = (this.m_iSectionYOffset + index2) * iDatamapWidth + (this.m_iSectionXOffset + index3);
+        uint uiColorABGR = this.m_eaVertexAttributes[iY * this.m_iSectionWidth + iX].uiColorABGR;
+        int iPixelIndex = (this.m_iSectionYOffset + iY) * iDatamapWidth + (this.m_iSectionXOffset + iX);
         int iByteIndex = iPixelIndex * 4;
         baBGRAArray[iByteIndex] = Colorx.GetABGRComponentB(uiColorABGR);
         baBGRAArray[iByteIndex + 1] = Colorx.GetABGRComponentG(uiColorABGR);
