@@ -1253,9 +1253,9 @@ using System.Linq; namespace QUAMERA.HMES
         /// <summary>
         /// Returns whether the key and value can be retrieved from a string, which is a delimited by spaces.
         /// </summary>
-        public static bool SplitValuePair(this string zString, out double iValue1, out double iValue2) {
-            iValue1 = 0d;       
-            iValue2 = 0d;
+        public static bool SplitValuePair(this string zString, out double dValue1, out double dValue2) {
+            dValue1 = 0d;       
+            dValue2 = 0d;
 
             //Get the Pair.
             var aPair = zString.Trim().Split((char[])null, 2, System.StringSplitOptions.RemoveEmptyEntries);
@@ -1264,10 +1264,10 @@ using System.Linq; namespace QUAMERA.HMES
             }//End if
 
             //Write Value 1.
-            bool bParse1 = double.TryParse(aPair[0].Trim(), out iValue1);
+            bool bParse1 = double.TryParse(aPair[0].Trim(), out dValue1);
 
             //Write Value 2.
-            bool bParse2 = double.TryParse(aPair[1].Trim(), out iValue2);
+            bool bParse2 = double.TryParse(aPair[1].Trim(), out dValue2);
 
             //See if we parsed successfully.
             if (bParse1 == false) { return false; }

@@ -44,18 +44,18 @@ namespace QUAMERA.HMES.LibFBX {
             // This is the last smoothing entry that still takes a comma.
             int iSmoothingElements = iPolyCount - 1;
 
-            float iSpacingX, iSpacingY, fScaleH, fSpacingH;
+            float fSpacingX, fSpacingY, fScaleH, fSpacingH;
             // Without terrain spacing, X and Y use the caller's vertex spacing. Height is scaled
             // by fZScale/100, and fScaleH stays 1 so it has no effect.
             if (!nDoScaleByTerrainSpacing) {
-                iSpacingX = iVertexSpacing;
-                iSpacingY = iVertexSpacing;
+                fSpacingX = iVertexSpacing;
+                fSpacingY = iVertexSpacing;
                 fSpacingH = fZScale * 0.01f;
                 fScaleH = 1;
             } else {
                 // With terrain spacing, all scale factors come from TerrainProperties. ScaleH is
                 // taken as a percentage.
-                iSpacingX = TerrainProperties.SpacingX; iSpacingY = TerrainProperties.SpacingY; fSpacingH = TerrainProperties.SpacingH; fScaleH = TerrainProperties.ScaleH / 100.0f;
+                fSpacingX = TerrainProperties.SpacingX; fSpacingY = TerrainProperties.SpacingY; fSpacingH = TerrainProperties.SpacingH; fScaleH = TerrainProperties.ScaleH / 100.0f;
             }
 
             //Vertex position and index
@@ -100,7 +100,7 @@ namespace QUAMERA.HMES.LibFBX {
                     // ToString here uses the invariant culture. The values are separated by commas,
                     // so the output always writes a dot as the decimal
                     // separator.
-                    streamWriter.Write("" + (iCol * iSpacingX).ToString(CultureInfo.InvariantCulture) + "," + (iRow * iSpacingY).ToString(CultureInfo.InvariantCulture) + "," + fPosH.ToString(CultureInfo.InvariantCulture) + ",");
+                    streamWriter.Write("" + (iCol * fSpacingX).ToString(CultureInfo.InvariantCulture) + "," + (iRow * fSpacingY).ToString(CultureInfo.InvariantCulture) + "," + fPosH.ToString(CultureInfo.InvariantCulture) + ",");
                     iCol++;
                 }
                 iRow++;

@@ -905,7 +905,7 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 
 		// Creates a colorset preview on the top part of the color panel.
 		// The preview color is taken from the current colorset at each index step.
-		int dPanelX = 0;
+		int iPanelX = 0;
 		int iScalar = PANEL_SCALAR; // 64
 
 		using (System.Drawing.Pen colorpen = new System.Drawing.Pen(System.Drawing.Color.Black))
@@ -914,11 +914,11 @@ internal class xformColorsetCreator : DevExpress.XtraEditors.XtraForm
 			{
 				// Each panel pixel samples the index at X * 64. Pixel 0 samples index 0 and pixel
 				// 1023 samples 65472, so the last 63 indices are never drawn.
-				colorpen.Color = m_cColorset.Color(dPanelX);
+				colorpen.Color = m_cColorset.Color(iPanelX);
 				// The strip is drawn from Y 0 to 31, which is the value of MAXNODECOUNT. The
 				// constant is used here as a height, not as a count.
 				e.Graphics.DrawLine(colorpen, iColorStripX, 0, iColorStripX, iMaxNodeCount);
-				dPanelX += iScalar;
+				iPanelX += iScalar;
 			}
 		}
 

@@ -453,12 +453,12 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_nDoBlockEvents = true;
 
-            int zSmoothSize = trackBarControlSmoothSize.Value;
+            int iSmoothSize = trackBarControlSmoothSize.Value;
             // The track bar range 0 to 9 is used directly as the combo index and as the
             // ESmoothSize value, so the list, the range and the enum must stay in the same order
             // and length.
-            m_cAltitudeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)zSmoothSize;
-            comboBoxEditSmoothSize.SelectedIndex = zSmoothSize;
+            m_cAltitudeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)iSmoothSize;
+            comboBoxEditSmoothSize.SelectedIndex = iSmoothSize;
 
             RealtimePreview();
 
@@ -470,9 +470,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_nDoBlockEvents = true;
 
-            int zSmoothSize = comboBoxEditSmoothSize.SelectedIndex;
-            m_cAltitudeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)zSmoothSize;
-            trackBarControlSmoothSize.Value = zSmoothSize;
+            int iSmoothSize = comboBoxEditSmoothSize.SelectedIndex;
+            m_cAltitudeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)iSmoothSize;
+            trackBarControlSmoothSize.Value = iSmoothSize;
 
             RealtimePreview();
 
@@ -485,9 +485,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_nDoBlockEvents = true;
 
-            int zSmoothStrength = trackBarControlSmoothStrength.Value;
-            m_cAltitudeDeviceLocal.SmoothStrength = zSmoothStrength;
-            spinEditSmoothStrength.Value = zSmoothStrength;
+            int iSmoothStrength = trackBarControlSmoothStrength.Value;
+            m_cAltitudeDeviceLocal.SmoothStrength = iSmoothStrength;
+            spinEditSmoothStrength.Value = iSmoothStrength;
 
             RealtimePreview();
 
@@ -501,9 +501,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // The decimal is truncated to int, so a typed 42.7 becomes strength 42 and moves the
             // track bar to 42.
-            int zSmoothStrength = (int)spinEditSmoothStrength.Value;
-            m_cAltitudeDeviceLocal.SmoothStrength = zSmoothStrength;
-            trackBarControlSmoothStrength.Value = zSmoothStrength;
+            int iSmoothStrength = (int)spinEditSmoothStrength.Value;
+            m_cAltitudeDeviceLocal.SmoothStrength = iSmoothStrength;
+            trackBarControlSmoothStrength.Value = iSmoothStrength;
 
             RealtimePreview();
 

@@ -432,9 +432,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_nDoBlockEvents = true;
 
-            int zSelectedIndex = trackBarControlSmoothSize.Value;
-            m_cSlopeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)zSelectedIndex;
-            comboBoxEditSmoothSize.SelectedIndex = zSelectedIndex;
+            int iSelectedIndex = trackBarControlSmoothSize.Value;
+            m_cSlopeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)iSelectedIndex;
+            comboBoxEditSmoothSize.SelectedIndex = iSelectedIndex;
             RealtimePreview();
 
             m_nDoBlockEvents = false;
@@ -446,9 +446,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_nDoBlockEvents = true;
 
-            int zSelectedIndex = comboBoxEditSmoothSize.SelectedIndex;
-            m_cSlopeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)zSelectedIndex;
-            trackBarControlSmoothSize.Value = zSelectedIndex;
+            int iSelectedIndex = comboBoxEditSmoothSize.SelectedIndex;
+            m_cSlopeDeviceLocal.SmoothSize = (Smooth.ESmoothSize)iSelectedIndex;
+            trackBarControlSmoothSize.Value = iSelectedIndex;
             RealtimePreview();
 
             m_nDoBlockEvents = false;
@@ -460,9 +460,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_nDoBlockEvents = true;
 
-            int zSelectedIndex = trackBarControlSmoothStrength.Value;
-            m_cSlopeDeviceLocal.SmoothStrength = zSelectedIndex;
-            spinEditSmoothStrength.Value = zSelectedIndex;
+            int iSelectedIndex = trackBarControlSmoothStrength.Value;
+            m_cSlopeDeviceLocal.SmoothStrength = iSelectedIndex;
+            spinEditSmoothStrength.Value = iSelectedIndex;
             RealtimePreview();
 
             m_nDoBlockEvents = false;
@@ -476,9 +476,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             // The cast to int drops any fraction of the spin value, because the device stores
             // strength as a whole number from 0 to 100.
-            int zSelectedIndex = (int)spinEditSmoothStrength.Value;
-            m_cSlopeDeviceLocal.SmoothStrength = zSelectedIndex;
-            trackBarControlSmoothStrength.Value = zSelectedIndex;
+            int iSelectedIndex = (int)spinEditSmoothStrength.Value;
+            m_cSlopeDeviceLocal.SmoothStrength = iSelectedIndex;
+            trackBarControlSmoothStrength.Value = iSelectedIndex;
             RealtimePreview();
 
             m_nDoBlockEvents = false;

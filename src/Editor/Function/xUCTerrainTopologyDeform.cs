@@ -793,19 +793,19 @@ namespace QUAMERA.HMES.Editor.Function
         {
             // The region is read from the spin edits in cell units. The clipboard is sized exactly
             // Width x Length.
-            int iCopyLeft  = (int)spinEditLeft.Value;
-            int iCopyTop = (int)spinEditTop.Value;
-            int iCopyWidth = (int)spinEditWidth.Value;
-            int iCopyLength = (int)spinEditLength.Value;
+            int fCopyLeft  = (int)spinEditLeft.Value;
+            int fCopyTop = (int)spinEditTop.Value;
+            int fCopyWidth = (int)spinEditWidth.Value;
+            int fCopyLength = (int)spinEditLength.Value;
 
-            if (!m_cDatamapClipboard.Allocate(iCopyWidth, iCopyLength))
+            if (!m_cDatamapClipboard.Allocate(fCopyWidth, fCopyLength))
             {
                 return;
             }
 
             // The region goes to offset 0,0 in the clipboard. If the allocation or the copy fails,
             // the clipboard keeps whatever it already held.
-            if (!TerrainStack.Stack.Items[0].Datamap.CopyRegion(iCopyLeft, iCopyTop, iCopyWidth, iCopyLength, 0x0000, 0x0000, m_cDatamapClipboard))
+            if (!TerrainStack.Stack.Items[0].Datamap.CopyRegion(fCopyLeft, fCopyTop, fCopyWidth, fCopyLength, 0x0000, 0x0000, m_cDatamapClipboard))
             {
                 return;
             }
@@ -1304,20 +1304,20 @@ namespace QUAMERA.HMES.Editor.Function
 
             // The copy rectangle is given in cell indices from the corner, but the selection cube
             // is placed relative to the terrain centre.
-            float iCopyLeft = Convert.ToSingle(spinEditLeft.Value);
-            float iCopyTop = Convert.ToSingle(spinEditTop.Value);
+            float fCopyLeft = Convert.ToSingle(spinEditLeft.Value);
+            float fCopyTop = Convert.ToSingle(spinEditTop.Value);
             float fNodeCountCenterW = (float)TerrainStack.Stack.Items[0].Datamap.Width / 2f;
             float fNodeCountCenterL = (float)TerrainStack.Stack.Items[0].Datamap.Length / 2f;
-            float iCopyWidth = Convert.ToSingle(spinEditWidth.Value);
-            float iCopyLength = Convert.ToSingle(spinEditLength.Value);
-            float fHalfW = iCopyWidth / 2f;
-            float fHalfL = iCopyLength / 2f;
+            float fCopyWidth = Convert.ToSingle(spinEditWidth.Value);
+            float fCopyLength = Convert.ToSingle(spinEditLength.Value);
+            float fHalfW = fCopyWidth / 2f;
+            float fHalfL = fCopyLength / 2f;
 
             // For example, a width of 256 puts the centre at 128. Left 10 with width 20 then gives
             // 10 - 10 - (128 - 20) = -108.
-            Topology.SelectionCubeX = iCopyLeft - fHalfW - (fNodeCountCenterW - iCopyWidth);
+            Topology.SelectionCubeX = fCopyLeft - fHalfW - (fNodeCountCenterW - fCopyWidth);
             Topology.SelectionCubeY = 0.0f;
-            Topology.SelectionCubeZ = iCopyTop - fHalfL - (fNodeCountCenterL - iCopyLength);
+            Topology.SelectionCubeZ = fCopyTop - fHalfL - (fNodeCountCenterL - fCopyLength);
 
             Topology.SelectionCubeWidth = Convert.ToSingle(spinEditWidth.Value);
             Topology.SelectionCubeLength = Convert.ToSingle(spinEditLength.Value);

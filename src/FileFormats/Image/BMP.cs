@@ -221,8 +221,8 @@ namespace QUAMERA.HMES.FileFormats.Image
 		/// <returns></returns>
 		public override bool GetProperties(string zFilespec)
 		{
-			bool iResult = false;
-			bool iGrayscale = false;
+			bool nResult = false;
+			bool nGrayscale = false;
 
 			int i;
 
@@ -329,7 +329,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 							//It is, so read the palette and test each quad entry for "gray-ness"
 							byte[] bMap = cReader.ReadBytes(1024);
 
-							iGrayscale = true;
+							nGrayscale = true;
 
 							for (i = 0; i < 1024; i += 4)
 							{
@@ -340,14 +340,14 @@ namespace QUAMERA.HMES.FileFormats.Image
 									}
 									else
 									{
-										iGrayscale = false;
+										nGrayscale = false;
 
 										break;
 									}
 								}
 								else
 								{
-									iGrayscale = false;
+									nGrayscale = false;
 
 									break;
 								}
@@ -384,7 +384,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 								break;
 
 							case 8:
-								if (iGrayscale == true)
+								if (nGrayscale == true)
 								{
 									m_eColorFormat = EBMPColorFormat.Grayscale8;
 								}
@@ -472,7 +472,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 							m_iStride = (int)Stride.Win16;
 						}
 
-						iResult = true;
+						nResult = true;
 					}
 				}
 				else if (cBIH.biSize == SIZEOF_BCH)
@@ -501,7 +501,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 							//It is, so read the palette and test each triple entry for "gray-ness"
 							byte[] bMap = cReader.ReadBytes(768);
 
-							iGrayscale = true;
+							nGrayscale = true;
 
 							for (i = 0; i + 2 < bMap.Length; i += 3)
 							{
@@ -512,14 +512,14 @@ namespace QUAMERA.HMES.FileFormats.Image
 									}
 									else
 									{
-										iGrayscale = false;
+										nGrayscale = false;
 
 										break;
 									}
 								}
 								else
 								{
-									iGrayscale = false;
+									nGrayscale = false;
 
 									break;
 								}
@@ -538,7 +538,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 								break;
 
 							case 8:
-								if (iGrayscale == true)
+								if (nGrayscale == true)
 								{
 									m_eColorFormat = EBMPColorFormat.Grayscale8;
 								}
@@ -574,7 +574,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 							m_iStride = (int)Stride.Win16;
 						}
 
-						iResult = true;
+						nResult = true;
 					}
 				}
 				else
@@ -583,7 +583,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 					return false;
 				}
 
-				return iResult;
+				return nResult;
 			}
 			catch (Exception ex)
 			{

@@ -247,43 +247,43 @@ namespace QUAMERA.HMES.Generator.Filled
 
             int a, b;
             double c, d, e, f, g;
-            int fMaximumX, fMaximumY;
+            int iMaximumX, iMaximumY;
 
             float[][] cArray;
 
-            fMaximumX = cDatamap.Width - 1; fMaximumY = cDatamap.Length - 1;
+            iMaximumX = cDatamap.Width - 1; iMaximumY = cDatamap.Length - 1;
 
             // Coordinates are clamped onto the map, so a triangle partly off the map is squashed
             // against the edge rather than clipped.
             if (iX0 < 0)
                 iX0 = 0;
-            else if (iX0 > fMaximumX)
-                iX0 = fMaximumX;
+            else if (iX0 > iMaximumX)
+                iX0 = iMaximumX;
 
             if (iY0 < 0)
                 iY0 = 0;
-            else if (iY0 > fMaximumY)
-                iY0 = fMaximumY;
+            else if (iY0 > iMaximumY)
+                iY0 = iMaximumY;
 
             if (iX1 < 0)
                 iX1 = 0;
-            else if (iX1 > fMaximumX)
-                iX1 = fMaximumX;
+            else if (iX1 > iMaximumX)
+                iX1 = iMaximumX;
 
             if (iY1 < 0)
                 iY1 = 0;
-            else if (iY1 > fMaximumY)
-                iY1 = fMaximumY;
+            else if (iY1 > iMaximumY)
+                iY1 = iMaximumY;
 
             if (iX2 < 0)
                 iX2 = 0;
-            else if (iX2 > fMaximumX)
-                iX2 = fMaximumX;
+            else if (iX2 > iMaximumX)
+                iX2 = iMaximumX;
 
             if (iY2 < 0)
                 iY2 = 0;
-            else if (iY2 > fMaximumY)
-                iY2 = fMaximumY;
+            else if (iY2 > iMaximumY)
+                iY2 = iMaximumY;
 
             if (fTriangleValue < TRIANGLEVALUE_MINIMUM)
                 fTriangleValue = TRIANGLEVALUE_MINIMUM;
@@ -296,7 +296,7 @@ namespace QUAMERA.HMES.Generator.Filled
                 fOutsideValue = OUTSIDEVALUE_MAXIMUM;
 
             // From here the bounds are the width and length themselves, used as exclusive limits.
-            fMaximumX = cDatamap.Width; fMaximumY = cDatamap.Length;
+            iMaximumX = cDatamap.Width; iMaximumY = cDatamap.Length;
             cArray = cDatamap.Array;
 
             // The outside fill comes first so the triangle overwrites it.
@@ -333,17 +333,17 @@ namespace QUAMERA.HMES.Generator.Filled
             g = iX0 + d;
 
             // Rows are capped at the last row of the map.
-            for (b = iY0; b <= (iY2 > fMaximumY - 1 ? fMaximumY - 1 : iY2); b++)
+            for (b = iY0; b <= (iY2 > iMaximumY - 1 ? iMaximumY - 1 : iY2); b++)
             {
                 if (b >= 0)
                 {
                     // Two loops fill from f toward g in either direction, since g may lie left or
                     // right of f.
                     a = f > 0 ? Convert.ToInt32(f) : 0;
-                    for (; a <= (g < fMaximumX ? g : fMaximumX - 1); a++)
+                    for (; a <= (g < iMaximumX ? g : iMaximumX - 1); a++)
                         cArray[b][a] = fTriangleValue;
 
-                    a = f < fMaximumX ? Convert.ToInt32(f) : fMaximumX - 1;
+                    a = f < iMaximumX ? Convert.ToInt32(f) : iMaximumX - 1;
                     for (; a >= (g > 0 ? g : 0); a--)
                         cArray[b][a] = fTriangleValue;
                 }
