@@ -2398,6 +2398,13 @@ namespace QUAMERA.HMES
         
         private static bool poly_IsALessThanB(int aX, int aY, int bX, int bY, int centerX, int centerY)
         {
+            // Equal corners count as in order, so the sort leaves a repeated corner in place.
+            if (aX == bX && aY == bY)
+            {
+                return true;
+            }
+
+
             // Points on the right half (x at or past the centre) come before points on the left
             // half. This gives a fixed starting direction for the angular order.
             if (aX - centerX >= 0 && bX - centerX < 0)
@@ -2456,8 +2463,7 @@ namespace QUAMERA.HMES
             distB = (bX - centerX) * (bX - centerX) + (bY - centerY) * (bY - centerY);
 
 
-            // Two points on the same ray from the centre are ordered farther first. Equal points
-            // return false, so duplicate corners keep the outer sort swapping them.
+            // Two points on the same ray from the centre are ordered farther first.
             return distA > distB;
         }  //End Function Poly_IsALessThanB
         
