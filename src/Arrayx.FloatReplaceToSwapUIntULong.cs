@@ -94,10 +94,9 @@ namespace QUAMERA.HMES
          // 100 give a scalar of 5, and -5 maps to 0 while 15 maps to 100.
          fScalar = fMaximum / (fArrayHigh - fArrayLow);
          // A non-positive scalar, such as one from a reversed low and high, leaves the array
-         // untouched. A scalar of 1 means the shift alone would be needed, and that is skipped
-         // too.
+         // untouched. A scalar of 1 with a low of zero needs no shift, and that is skipped too.
          if (fScalar <= 0.0f) return true;
-         if (fScalar == 1.0f) return true;
+         if (fScalar == 1.0f && fArrayLow == 0.0f) return true;
          if (fArrayLow < 0.0f) nNegative = true; else nNegative = false;
          float fArrayLowAbs = Math.Abs(fArrayLow);
          for (int i = 0; i < length; i++)

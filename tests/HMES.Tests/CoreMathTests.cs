@@ -163,6 +163,10 @@ namespace HMES.Tests
             Assert.Equal(2.5f, Mathx.NormalizeScalar(20f, 60f, 0f, 100f));
             // A flat map gives 0 rather than infinity, so (value - low) * scalar stays 0.
             Assert.Equal(0f, Mathx.NormalizeScalar(30f, 30f, 0f, 100f));
+            // Low -50, high 50 onto 0..100 has a scalar of 1 but still shifts -50 to 0.
+            float[] faSpan = { -50f, 0f, 50f };
+            Assert.True(Arrayx.ScaleUnsign(faSpan, -50f, 50f, 100f));
+            Assert.Equal(new[] { 0f, 50f, 100f }, faSpan);
             Assert.Equal(255.0, Mathx.NormalizeTo8bitScalar(0, 1));
             Assert.Equal(0f, Mathx.DivideSafe(1f, 0f));
             Assert.Equal(0f, Mathx.SqrtSafe(-0.0001f));
