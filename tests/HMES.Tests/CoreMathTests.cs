@@ -182,6 +182,18 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void OvalsSpanTheirWidthAndLength()
+        {
+            // Width 12 and length 4 around (10, 10): radii 6 and 2.
+            Datamap cDatamap = new Datamap(20, 20);
+            new QUAMERA.HMES.Generator.Filled.Oval().Execute(cDatamap, 10, 10, 12, 4, 80f, 0f);
+            Assert.Equal(80f, cDatamap.Array[10][15]);
+            Assert.Equal(80f, cDatamap.Array[11][10]);
+            Assert.Equal(0f, cDatamap.Array[13][10]);
+            Assert.Equal(0f, cDatamap.Array[10][16]);
+        }
+
+        [Fact]
         public void StandardDeviationsHoldSquaresPastTheIntRange()
         {
             // Mean 16383; 65535 - 16383 = 49152, whose square passes Int32.MaxValue.

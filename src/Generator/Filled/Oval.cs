@@ -56,7 +56,25 @@ namespace QUAMERA.HMES.Generator.Filled
 
             // The outside fill is always on here, so every cell outside the shape gets the outside
             // value.
-            m_cCircle.Execute(cDatamap, iX, iY, iRadiusX, fOvalValue, true, fOutsideValue);
+            cDatamap.Fill(fOutsideValue);
+
+            // Cells strictly inside the ellipse of radii iRadiusX and iRadiusY around iX, iY get
+            // the oval value, as the circle does for one radius.
+            float[][] data = cDatamap.Array;
+            long lLimit = (long)iRadiusX * iRadiusX * iRadiusY * iRadiusY;
+            for (int y = -iRadiusY; y <= iRadiusY; y++)
+            {
+                for (int x = -iRadiusX; x <= iRadiusX; x++)
+                {
+                    if ((long)x * x * iRadiusY * iRadiusY + (long)y * y * iRadiusX * iRadiusX < lLimit)
+                    {
+                        int bX = iX + x, bY = iY + y;
+                        if ((0 <= bX) && (0 <= bY) && (bX <= iMaximumX) && (bY <= iMaximumY))
+                            data[bY][bX] = fOvalValue;
+                    }
+                }
+            }
+            cDatamap.CalculateProperties();
         }
 
 
