@@ -499,8 +499,7 @@ namespace QUAMERA.HMES.Filter
 
         /// <summary>
         /// Returns the code, 1 to 8, of the neighbour with the steepest fall per unit distance. It
-        /// returns 0 only when no neighbour lies in range. On flat or uphill ground it still
-        /// returns the least rising neighbour.
+        /// returns 0 when no neighbour in range lies lower, as in a pit or on a flat patch.
         /// </summary>
         public static int GetLowestSlope( float[] faHeightmapArray, int iWidth, int iLength, int iX, int iY )
         {
@@ -523,7 +522,7 @@ namespace QUAMERA.HMES.Filter
             fOrigin = faHeightmapArray[iSourceY];
     
             iLowestSlope = 0;
-            fLowestValue = float.MaxValue;
+            fLowestValue = 0.0f;
             for( iSlope = 1 ; iSlope < NCOUNT ; iSlope++ )
             {
                 iSourceY = (iY + yo[iSlope]) * iWidth + (iX + xo[iSlope]);
@@ -572,7 +571,7 @@ namespace QUAMERA.HMES.Filter
             fOrigin = faHeightmapArray[iY][iX];
     
             iLowestSlope = 0;
-            fLowestValue = float.MaxValue;
+            fLowestValue = 0.0f;
             for( iSlope = 1 ; iSlope < NCOUNT ; iSlope++ )
             {
                 iSourceX = iX + xo[iSlope];

@@ -706,6 +706,28 @@ namespace HMES.Tests
             finally { Thread.CurrentThread.CurrentCulture = cCulture; }
         }
 
+        /// <summary>
+        /// A basin whose floor is two cells of equal height: the floor cells drain nowhere, and
+        /// each gathers itself and the five rim cells that fall into it.
+        /// </summary>
+        [Fact]
+        public void DrainageAreasOfAFlatFlooredPitGatherTheRim()
+        {
+            const int iWidth = 4, iLength = 3;
+            float[] faHeights = Enumerable.Repeat(10.0f, iWidth * iLength).ToArray();
+            faHeights[5] = faHeights[6] = 0.0f;
+            byte[] baSlopes = new byte[faHeights.Length], baFlags = new byte[faHeights.Length], baAreas = new byte[faHeights.Length];
+
+            QUAMERA.HMES.Filter.Neighbor8.FindSlopes(faHeights, baSlopes, iWidth, iLength);
+            QUAMERA.HMES.Filter.Neighbor8.FindUpflows(faHeights, baFlags, baSlopes, iWidth, iLength);
+            QUAMERA.HMES.Filter.Neighbor8.FindUphillAreas(faHeights, baFlags, baSlopes, baAreas, iWidth, iLength);
+
+            Assert.Equal(new byte[] { 0, 0 }, new[] { baSlopes[5], baSlopes[6] });
+            Assert.Equal(new byte[] { 1, 1, 1, 1, 1, 6, 6, 1, 1, 1, 1, 1 }, baAreas);
+            float[][] faJagged = { faHeights.Take(4).ToArray(), faHeights.Skip(4).Take(4).ToArray(), faHeights.Skip(8).ToArray() };
+            Assert.Equal(0, QUAMERA.HMES.Filter.Neighbor8.GetLowestSlope(faJagged, iWidth, iLength, 1, 1));
+        }
+
         private static T PasteBack<T>(T cDevice) where T : BDevice, new()
         {
             BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
