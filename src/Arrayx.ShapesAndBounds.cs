@@ -1155,7 +1155,7 @@ namespace QUAMERA.HMES
 			//* Fill the array.
 			GradientFillVertical(faArrayRotated, iInflatedWidth, iInflatedLength, 0, 0, iInflatedWidth, iInflatedLength, fStartValue, fEndValue, 0.0f, false);
 			//* Rotate the float array.
-			Filter.Rotate.Bilinear(faArrayRotated, iInflatedWidth, iInflatedLength, fDegrees, true, Filter.Rotate.EFillStyle.Custom, 100.0f, null);
+			Filter.Rotate.Bilinear(ref faArrayRotated, iInflatedWidth, iInflatedLength, fDegrees, true, Filter.Rotate.EFillStyle.Custom, 100.0f, null);
 
 			//*** Copy the float array.
 

@@ -34,7 +34,7 @@ namespace QUAMERA.HMES.Filter
         public const int FILLSTYLE_COUNT = 14;
 
         // Bilinear interpolation.
-        public static bool Bilinear(float[] faArray, int iArrayWidth, int ArrayLength, float fAngle, bool nMaintainSize, EFillStyle eFillStyle, float fCustomFillValue, BackgroundWorker cBackgroundWorker)
+        public static bool Bilinear(ref float[] faArray, int iArrayWidth, int ArrayLength, float fAngle, bool nMaintainSize, EFillStyle eFillStyle, float fCustomFillValue, BackgroundWorker cBackgroundWorker)
         {
             int iArrayWidth_X, iArrayWidth_Y, iOffsetX_X, iOffsetX_Y, iOffsetY_X, iOffsetY_Y, iColumnCount, iRowCount, X, Y;
             int iX, iY, nXm1, nXp1, nYm1, nYp1;
@@ -169,7 +169,7 @@ namespace QUAMERA.HMES.Filter
             }
 
             // The return is false if either allocation or the copy fails.
-            return TransferRotateArrayToSourceArray(faArray, iArrayWidth, ArrayLength, faRotateArray, iColumnCount, iRowCount, nMaintainSize);
+            return TransferRotateArrayToSourceArray(ref faArray, iArrayWidth, ArrayLength, faRotateArray, iColumnCount, iRowCount, nMaintainSize);
         }
 
         private static void GetCosineSineFactors(float fAngle, out float fCosine, out float fSine)
@@ -182,7 +182,7 @@ namespace QUAMERA.HMES.Filter
             fSine = (float)Math.Sin(dRadians);
         }
 
-        private static bool TransferRotateArrayToSourceArray(float[] faSourceArray, int iSourceArrayWidth, int iSourceArrayLength, float[] faRotateArray, int iRotateArrayWidth, int iRotateArrayLength, bool nMaintainSourceSize)
+        private static bool TransferRotateArrayToSourceArray(ref float[] faSourceArray, int iSourceArrayWidth, int iSourceArrayLength, float[] faRotateArray, int iRotateArrayWidth, int iRotateArrayLength, bool nMaintainSourceSize)
         {
             int iSourceOffsetX, iSourceOffsetY, X, Y;
 

@@ -728,6 +728,19 @@ namespace HMES.Tests
             Assert.Equal(0, QUAMERA.HMES.Filter.Neighbor8.GetLowestSlope(faJagged, iWidth, iLength, 1, 1));
         }
 
+        /// <summary>
+        /// Without keeping the source size, the caller's array becomes the whole turned grid.
+        /// </summary>
+        [Fact]
+        public void BilinearRotateHandsBackTheTurnedGrid()
+        {
+            float[] faArray = Enumerable.Range(0, 16).Select(i => (float)i).ToArray();
+            Arrayx.GetRotatedArrayDimensions(4, 4, 45.0, out int iWidth, out int iLength);
+
+            Assert.True(QUAMERA.HMES.Filter.Rotate.Bilinear(ref faArray, 4, 4, 45.0f, false, QUAMERA.HMES.Filter.Rotate.EFillStyle.Custom, 50.0f, null));
+            Assert.Equal(iWidth * iLength, faArray.Length);
+        }
+
         private static T PasteBack<T>(T cDevice) where T : BDevice, new()
         {
             BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
