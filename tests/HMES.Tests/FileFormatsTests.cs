@@ -330,5 +330,28 @@ namespace HMES.Tests
             Assert.True(cReader.LoadFile(zFilespec, cLoaded, null));
             AssertSame(cSource, cLoaded, 0.0f);
         }
+
+        /// <summary>
+        /// The image formats' bitmap overload hands the loaded bitmap to the caller's variable.
+        /// </summary>
+        [Fact]
+        public void ImageBitmapLoadReachesTheCaller()
+        {
+            using (System.Drawing.Bitmap cSource = new System.Drawing.Bitmap(5, 3))
+            {
+                string zBmp = File("a.bmp"), zGif = File("a.gif"), zJpg = File("a.jpg"), zPng = File("a.png");
+                Assert.True(new BMP().SaveFile(zBmp, cSource, null) && new GIF().SaveFile(zGif, cSource, null));
+                Assert.True(new JPG().SaveFile(zJpg, cSource, null) && new PNG().SaveFile(zPng, cSource, null));
+
+                System.Drawing.Bitmap cBmp = null, cGif = null, cJpg = null, cPng = null;
+                Assert.True(new BMP().LoadFile(zBmp, ref cBmp, null) && new GIF().LoadFile(zGif, ref cGif, null));
+                Assert.True(new JPG().LoadFile(zJpg, ref cJpg, null) && new PNG().LoadFile(zPng, ref cPng, null));
+                foreach (System.Drawing.Bitmap cLoaded in new[] { cBmp, cGif, cJpg, cPng })
+                {
+                    Assert.Equal(cSource.Size, cLoaded.Size);
+                    cLoaded.Dispose();
+                }
+            }
+        }
     }
 }

@@ -909,7 +909,7 @@ namespace QUAMERA.HMES.FileFormats.Image
 		/// <param name="cBitmap">Bitmap</param>
 		/// <param name="cBackgroundWorker">Background Worker</param>
 		/// <returns></returns>
-		public bool LoadFile(string zFilespec, Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
+		public bool LoadFile(string zFilespec, ref Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
 		{
 			if (string.IsNullOrEmpty(zFilespec) == true) return false;
 

@@ -351,15 +351,13 @@ namespace QUAMERA.HMES.FileFormats.Image
             }
         }
 
-        public bool LoadFile(string zFilespec, Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
+        public bool LoadFile(string zFilespec, ref Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
         {
             if (string.IsNullOrEmpty(zFilespec))
             {
                 return false;
             }
 
-            // Passing the bitmap by ref does not reach the caller: any replacement bitmap is lost
-            // once this method returns.
             return Bitmapx.LoadBitmapAs32bpp(zFilespec, ref cBitmap);
         }
 

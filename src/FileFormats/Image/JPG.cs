@@ -400,7 +400,7 @@ namespace QUAMERA.HMES.FileFormats.Image
         /// <summary>
         /// Bitmap overload: the file is always loaded as 32 bpp, whichever engine is selected.
         /// </summary>
-        public bool LoadFile(string zFilespec, Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
+        public bool LoadFile(string zFilespec, ref Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
         {
             if (string.IsNullOrEmpty(zFilespec))
                 return false;

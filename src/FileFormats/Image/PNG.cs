@@ -761,7 +761,7 @@ namespace QUAMERA.HMES.FileFormats.Image
         /// The bitmap is always loaded as 32 bits per pixel, whatever the bit depth stored in the
         /// file.
         /// </summary>
-        public bool LoadFile(string zFilespec, System.Drawing.Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
+        public bool LoadFile(string zFilespec, ref System.Drawing.Bitmap cBitmap, BackgroundWorker cBackgroundWorker)
         {
             // Return if filespec is null or empty.
             if (string.IsNullOrEmpty(zFilespec))
