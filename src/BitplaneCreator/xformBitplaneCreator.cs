@@ -995,7 +995,7 @@ namespace QUAMERA.HMES.BitplaneCreator
 		/// <summary>
 		/// SetControlsEnabledState enables every control. The two settings combos are then put back
 		/// to their mode-dependent state from the saved flags, so a lock from the format or mode
-		/// rule survives each operation.
+		/// rule survives each operation. The Rotate buttons are put back from their masks' sizes.
 		/// </summary>
 		private void EnableForm()
 		{
@@ -1004,6 +1004,12 @@ namespace QUAMERA.HMES.BitplaneCreator
 			// Restore settings that may be disabled
 			comboBoxEditSettingsFormat.Enabled = m_nSettingsFormatEnabled;
 			comboBoxEditSettingsMode.Enabled = m_nSettingsModeEnabled;
+
+			// Rotate stays off for a non-square mask, as its load turned it off.
+			simpleButtonMask1Rotate90.Enabled = (m_bitmapMask1 == null) || (m_bitmapMask1.Width == m_bitmapMask1.Height);
+			simpleButtonMask2Rotate90.Enabled = (m_bitmapMask2 == null) || (m_bitmapMask2.Width == m_bitmapMask2.Height);
+			simpleButtonMask3Rotate90.Enabled = (m_bitmapMask3 == null) || (m_bitmapMask3.Width == m_bitmapMask3.Height);
+			simpleButtonMask4Rotate90.Enabled = (m_bitmapMask4 == null) || (m_bitmapMask4.Width == m_bitmapMask4.Height);
 
 			// Enable close button
 			QUAMERA.HMES.WinForms.FormCloseButton.Enable(this);

@@ -1,8 +1,14 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
+using QUAMERA.HMES.BitplaneCreator;
 using QUAMERA.HMES.ImportTile;
 
 using Xunit;
@@ -11,7 +17,7 @@ namespace HMES.Tests
 {
     /// <summary>
     /// The tile importer's grid: the layout chosen decides which tiles are used, and the swaps
-    /// move tiles only among those.
+    /// move tiles only among those. The Bitplane Creator's masks.
     /// </summary>
     public class ToolWindowsTests
     {
@@ -48,6 +54,36 @@ namespace HMES.Tests
             {
                 for (int i = 0; i < Persist.ITEM_COUNT; i++) Persist.TileItems[i].Clear();
                 Persist.TileLayout = (int)ETileLayout.TwoByTwo;
+            }
+        }
+
+        [Fact]
+        public void BitplaneCreatorKeepsRotateOffForANonSquareMask()
+        {
+            string zFilespec = Path.Combine(Path.GetTempPath(), "HMES.ToolWindowsTests." + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap cBitmap = new Bitmap(8, 4, PixelFormat.Format32bppArgb)) cBitmap.Save(zFilespec, ImageFormat.Png);
+            try
+            {
+                using (xformBitplaneCreator cForm = new xformBitplaneCreator())
+                {
+                    cForm.Show();
+                    Application.DoEvents();
+                    Control cFile = cForm.Controls.Find("buttonEditMask1File", true).Single();
+                    // The mask is dropped on its picture, which loads it on the form's worker.
+                    typeof(xformBitplaneCreator).GetMethod("pictureEditMask1_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(cForm, new object[] { null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { zFilespec }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    for (int i = 0; i < 500 && !cFile.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+
+                    Assert.True(cFile.Enabled, "the load did not end");
+                    Assert.Equal(zFilespec, cFile.Text);
+                    Assert.False(cForm.Controls.Find("simpleButtonMask1Rotate90", true).Single().Enabled);
+                    Assert.True(cForm.Controls.Find("simpleButtonMask1FlipHorizontal", true).Single().Enabled);
+                    cForm.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(zFilespec);
             }
         }
     }
