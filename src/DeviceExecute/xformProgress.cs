@@ -157,9 +157,9 @@ namespace QUAMERA.HMES.DeviceExecute
 
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Execute runs even when Prepare fails, and the result is false if either step fails.
+            // Execute runs only when Prepare succeeds, and the result is false if either step fails.
             Boolean bPrepareOK = m_cDevice.Prepare();
-            Boolean bExecuteOK = m_cDevice.Execute(m_backgroundWorker);
+            Boolean bExecuteOK = bPrepareOK && m_cDevice.Execute(m_backgroundWorker);
 
             if ((bPrepareOK == false) || (bExecuteOK == false))
             {

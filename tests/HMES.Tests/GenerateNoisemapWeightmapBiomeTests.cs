@@ -316,5 +316,30 @@ namespace HMES.Tests
                 QUAMERA.HMES.Material.Layer.Default();
             }
         }
+
+        // A brush whose file is gone fails its Prepare: the progress dialog reports the error and
+        // closes with Abort without running the device.
+        [Fact]
+        public void AFailedPrepareIsReportedAndTheDeviceIsNotExecuted()
+        {
+            DeviceManager cDeviceManager = new DeviceManager();
+            var cBrush = cDeviceManager.ModifierBrushDevice;
+            cBrush.BrushSource = QUAMERA.HMES.Modifier.Brush.EBrushSource.ExternalFile;
+            cBrush.BrushFilespec = Path.Combine(m_zFolder, "gone.png");
+            cBrush.Datamap = Hill();
+            string zShown = string.Empty;
+            using (xformProgress cxProgress = new xformProgress())
+            using (Timer cTimer = new Timer { Interval = 100 })
+            {
+                cxProgress.dlgDevice = cBrush;
+                cxProgress.dlgDeviceManager = cDeviceManager;
+                cxProgress.dlgDeviceManagerDeviceType = DeviceManager.EDeviceType.ModifierBrush;
+                cTimer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != cxProgress).ToList()) { zShown += f.Text + ";"; f.Close(); } };
+                cTimer.Start();
+                Assert.Equal(DialogResult.Abort, cxProgress.ShowDialog());
+            }
+            Assert.NotEqual(string.Empty, zShown);
+            Assert.Equal(0, cBrush.ExecuteTimeInTicks);
+        }
     }
 }
