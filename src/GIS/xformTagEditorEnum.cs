@@ -79,8 +79,9 @@ namespace QUAMERA.HMES.GIS
             labelControlTagName.Text = m_zTagName;
 
             // Items are added in array order, so a combo index equals the array index. The list
-            // must be set before the form loads.
+            // must be set before the form loads. The caller's index is the starting selection.
             QUAMERA.HMES.DevExpressx.ComboBoxEditx.AddRange(comboBoxEditTagValue, m_zaTagEnumList);
+            QUAMERA.HMES.DevExpressx.ComboBoxEditx.SelectIndex(comboBoxEditTagValue, m_iTagValue);
         }
 
 

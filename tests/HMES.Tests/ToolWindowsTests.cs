@@ -17,7 +17,7 @@ namespace HMES.Tests
 {
     /// <summary>
     /// The tile importer's grid: the layout chosen decides which tiles are used, and the swaps
-    /// move tiles only among those. The Bitplane Creator's masks.
+    /// move tiles only among those. The Bitplane Creator's masks and the GIS enum tag editor.
     /// </summary>
     public class ToolWindowsTests
     {
@@ -84,6 +84,23 @@ namespace HMES.Tests
             finally
             {
                 File.Delete(zFilespec);
+            }
+        }
+
+        [Fact]
+        public void GisEnumTagEditorStartsAtTheCallersValueSoOKKeepsIt()
+        {
+            using (QUAMERA.HMES.GIS.xformTagEditorEnum cForm = new QUAMERA.HMES.GIS.xformTagEditorEnum())
+            {
+                cForm.dlgTagName = "CoordRefSystem";
+                cForm.dlgTagEnumList = QUAMERA.HMES.GIS.Common.CoordRefSystemList;
+                cForm.dlgTagValue = (int)QUAMERA.HMES.GIS.Common.ECoordRefSystem.Meters;
+                cForm.Show();
+                Application.DoEvents();
+                ((SimpleButton)cForm.Controls.Find("simpleButtonOK", true).Single()).PerformClick();
+
+                Assert.Equal(DialogResult.OK, cForm.DialogResult);
+                Assert.Equal((int)QUAMERA.HMES.GIS.Common.ECoordRefSystem.Meters, cForm.dlgTagValue);
             }
         }
     }
