@@ -587,6 +587,7 @@ namespace QUAMERA.HMES.Editor.Function
                         // cast straight to ECoordRefSystem, which matches how RefreshProperties
                         // looks the name up.
                         formxformTagEditorEnum.dlgTagEnumList = Common.CoordRefSystemList;
+                        formxformTagEditorEnum.dlgTagValue = (int)Common.CoordRefSystem;
                         if (formxformTagEditorEnum.ShowDialog() == DialogResult.OK)
                         {
                             Common.CoordRefSystem = (ECoordRefSystem)formxformTagEditorEnum.dlgTagValue;
