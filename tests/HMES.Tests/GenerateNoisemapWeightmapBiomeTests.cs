@@ -220,6 +220,25 @@ namespace HMES.Tests
             }
         }
 
+        // The shape (distance method) makes the distances that First and the difference types
+        // read; only the flat types, which take the nearest cell's value, ignore it.
+        [Fact]
+        public void VoronoiShapeIsOpenForTheTypesThatReadTheDistances()
+        {
+            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var cForm = new QUAMERA.HMES.Devices.Generators.Noisemap.xformNoisemapVoronoi())
+            {
+                var cDevice = (QUAMERA.HMES.Devices.Generators.Noisemap.VoronoiDevice)cForm.GetType().GetField("m_cDeviceGeneratorNoisemapLocal", eFlags).GetValue(cForm);
+                Control cShape = cForm.Controls.Find("comboBoxEditGeneratorShape", true).Single();
+                foreach (var eType in new[] { QUAMERA.HMES.Noise.Generator.Voronoi.EVoronoiType.First, QUAMERA.HMES.Noise.Generator.Voronoi.EVoronoiType.Difference41, QUAMERA.HMES.Noise.Generator.Voronoi.EVoronoiType.Flat1 })
+                {
+                    cDevice.Noisemap.NoiseGenerator.VoronoiType = eType;
+                    cForm.GetType().GetMethod("SetStateShape", eFlags).Invoke(cForm, null);
+                    Assert.True(cShape.Enabled == (eType != QUAMERA.HMES.Noise.Generator.Voronoi.EVoronoiType.Flat1), eType.ToString());
+                }
+            }
+        }
+
         [Theory]
         [InlineData("ExtractorAltitudeDevice")]
         [InlineData("ExtractorConcavityDevice")]

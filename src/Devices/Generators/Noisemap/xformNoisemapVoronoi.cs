@@ -1253,12 +1253,12 @@ namespace QUAMERA.HMES.Devices.Generators.Noisemap
 		{
 			switch (m_cDeviceGeneratorNoisemapLocal.Noisemap.NoiseGenerator.VoronoiType)
 			{
-			case EVoronoiType.First:
-			case EVoronoiType.Second:
-			case EVoronoiType.Third:
-			case EVoronoiType.Fourth:
-			case EVoronoiType.Difference21:
-			case EVoronoiType.Difference41:
+			case EVoronoiType.Flat1:
+			case EVoronoiType.Flat2:
+			case EVoronoiType.Flat3:
+			case EVoronoiType.Flat4:
+			case EVoronoiType.Flat5:
+			case EVoronoiType.Flat6:
 				comboBoxEditGeneratorShape.Enabled = false;
 				break;
 			default:
