@@ -752,6 +752,34 @@ namespace HMES.Tests
             return cPasted;
         }
 
+        // The dialog's High and Low show the range of the preview it has built: an exponent of 2
+        // keeps the ramp of 10 to 45.5, and a multiplier of 2 then takes its top to 10 + 2 * 35.5.
+        [Fact]
+        public void ExponentDialogShowsTheHighOfTheBuiltPreview()
+        {
+            QUAMERA.HMES.Material.Colorset.Initialize();
+            ExponentDevice cDevice = new ExponentDevice { Datamap = NewDatamap((x, y) => Ramp(x % W, y % L), 512, 512), Exponent = 2000, Multiplier = 100 };
+            using (xformModifierExponent cForm = new xformModifierExponent { dlgExponentDevice = cDevice })
+            {
+                Control cOK = cForm.Controls.Find("simpleButtonOK", true).Single(), cHigh = cForm.Controls.Find("labelControlHigh", true).Single();
+                // A change starts a build, which disables OK until it is done.
+                void WaitForBuild()
+                {
+                    DateTime dtStarted = DateTime.Now.AddSeconds(2), dtEnd = DateTime.Now.AddSeconds(20);
+                    while (cOK.Enabled && DateTime.Now < dtStarted) Application.DoEvents();
+                    while (!cOK.Enabled && DateTime.Now < dtEnd) Application.DoEvents();
+                    Assert.True(cOK.Enabled);
+                }
+                cForm.Show();
+                WaitForBuild();
+                Assert.Equal(QUAMERA.HMES.Settings.Preferences.AccuracyDecimalPlacesFormatValue(45.5f), cHigh.Text);
+                cForm.Controls.Find("spinEditMultiplier", true).OfType<DevExpress.XtraEditors.SpinEdit>().Single().Value = 200m;
+                WaitForBuild();
+                Assert.Equal(QUAMERA.HMES.Settings.Preferences.AccuracyDecimalPlacesFormatValue(81.0f), cHigh.Text);
+                cForm.Close();
+            }
+        }
+
         private static DialogResult ShowAndPressOK(Form cForm)
         {
             using (cForm)

@@ -353,9 +353,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
       }
       else
         this.m_nIsBackgroundWorkerRunPending = true;
-      // This runs before the worker finishes, so the labels can show the high and low of the
-      // previous run until the next request.
-      this.ShowHighLow();
     }
 
     /// <summary>
@@ -394,6 +391,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
       this.xucPreviewOpenGLMain.SetEstimatedTimeToBuild(milliseconds);
       this.xucPreviewOpenGLMain.AltitudePanel.IsClipping = this.m_cBasicMathDeviceLocal.IsClipping;
       this.xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
+      this.ShowHighLow();
       this.simpleButtonOK.Enabled = true;
       this.simpleButtonCancel.Enabled = true;
       QUAMERA.HMES.WinForms.FormCloseButton.Enable(this, true);

@@ -588,8 +588,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 m_backgroundWorker.RunWorkerAsync();
             }
             else { m_nIsBackgroundWorkerRunPending = true; }
-
-            ShowHighLow();
         }
 
         /// <summary>
@@ -636,6 +634,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             xucPreviewOpenGLMain.SetEstimatedTimeToBuild(nEstimatedTime);
             xucPreviewOpenGLMain.AltitudePanel.IsClipping = m_cBiasGainLevelDevice.IsClipping;
             xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
+            ShowHighLow();
 
             simpleButtonOK.Enabled = true;
             simpleButtonCancel.Enabled = true;

@@ -393,9 +393,6 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			{
 				m_nIsBackgroundWorkerRunPending = true;
 			}
-			// This runs before the worker has finished, so the labels can still show the high and
-			// low of the previous build until the next call.
-			ShowHighLow();
 		}
 
 		private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -437,6 +434,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
 			// last run.
 			xucPreviewOpenGLMain.AltitudePanel.IsClipping = m_cExponentDeviceLocal.IsClipping;
 			xucPreviewOpenGLMain.ShowModifiedAltitudeRange();
+			ShowHighLow();
 			simpleButtonOK.Enabled = true;
 			simpleButtonCancel.Enabled = true;
 			FormCloseButton.Enable(this, true);
