@@ -7,12 +7,14 @@ using System.Threading;
 
 using QUAMERA.HMES;
 using QUAMERA.HMES.Devices;
+using QUAMERA.HMES.Devices.Control;
 using QUAMERA.HMES.Devices.Weightmap;
 
 using Xunit;
 
 using SplatCommon = QUAMERA.HMES.Splatmap.Common;
 using SplatDatamapx = QUAMERA.HMES.Splatmap.Datamapx;
+using Modifiers = QUAMERA.HMES.Devices.Modifiers;
 
 namespace HMES.Tests
 {
@@ -138,6 +140,28 @@ namespace HMES.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = cCulture;
+            }
+        }
+
+        private static string Copy(BDevice cDevice) =>
+            (string)typeof(BDevice).GetMethod("CreatePropertiesString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cDevice, null);
+
+        private static bool Paste(BDevice cDevice, string zProperties) =>
+            (bool)typeof(BDevice).GetMethod("ParsePropertiesString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cDevice, new object[] { zProperties });
+
+        [Fact]
+        public void PastingAnotherDevicesSettingsLeavesAControlDeviceItsIdentifierAndGroup()
+        {
+            // Settings texts with as many fields: add noise and new datamap 7, threshold and copy datamap 8.
+            foreach (var (cDevice, cOther) in new (BDevice, BDevice)[] {
+                (new NewDatamapDevice(), new Modifiers.AddNoiseDevice()), (new CopyDatamapDevice(), new Modifiers.ThresholdDevice()) })
+            {
+                var eIdentifier = cDevice.Identifier;
+                var eGroup = cDevice.Group;
+
+                Assert.False(Paste(cDevice, Copy(cOther)));
+                Assert.Equal(eIdentifier, cDevice.Identifier);
+                Assert.Equal(eGroup, cDevice.Group);
             }
         }
 

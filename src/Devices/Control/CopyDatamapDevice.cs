@@ -370,19 +370,11 @@ namespace QUAMERA.HMES.Devices.Control
                     throw new FormatException();
                 }
 
-                if (Enumx.ParseIntString<EBlockIdentifier>(zToken[iIndex++], out EBlockIdentifier results))
-                {
-                    m_eDeviceIdentifier = results;
-                }
-                else
+                if (!Enumx.ParseIntString<EBlockIdentifier>(zToken[iIndex++], out EBlockIdentifier results))
                 {
                     throw new FormatException();
                 }
-                if (Enumx.ParseIntString<EDeviceGroup>(zToken[iIndex++], out EDeviceGroup results1))
-                {
-                    m_eDeviceGroup = results1;
-                }
-                else
+                if (!Enumx.ParseIntString<EDeviceGroup>(zToken[iIndex++], out EDeviceGroup results1))
                 {
                     throw new FormatException();
                 }
@@ -392,6 +384,8 @@ namespace QUAMERA.HMES.Devices.Control
                 {
                     throw new FormatException();
                 }
+                m_eDeviceIdentifier = results;
+                m_eDeviceGroup = results1;
                 m_zDeviceName = zToken[iIndex++];
                 // Name and comment are cut to 32 characters, the same length the binary block uses
                 // for these two strings.

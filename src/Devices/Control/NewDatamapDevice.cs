@@ -246,30 +246,25 @@ namespace QUAMERA.HMES.Devices.Control
 					throw new FormatException();
 				}
 
-				if (Enumx.ParseIntString(azItems[iIndex++], out HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eDeviceIdentifier))
-				{
-					m_eDeviceIdentifier = eDeviceIdentifier;
-				}
-				else
+				if (!Enumx.ParseIntString(azItems[iIndex++], out HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eDeviceIdentifier))
 				{
 					throw new FormatException();
 				}
 
-				if (Enumx.ParseIntString(azItems[iIndex++], out EDeviceGroup eDeviceGroup))
-				{
-					m_eDeviceGroup = eDeviceGroup;
-				}
-				else
+				if (!Enumx.ParseIntString(azItems[iIndex++], out EDeviceGroup eDeviceGroup))
 				{
 					throw new FormatException();
 				}
 
 				// The title is compared, not loaded, so a string from another device type fails
-				// here.
+				// here, before the identifier and group are taken.
 				if (!string.Equals(azItems[iIndex++], m_zDeviceTitle))
 				{
 					throw new FormatException();
 				}
+
+				m_eDeviceIdentifier = eDeviceIdentifier;
+				m_eDeviceGroup = eDeviceGroup;
 
 				string zDeviceName = azItems[iIndex++];
 				// Truncates to 32 characters so the name fits its fixed field in the file block;
