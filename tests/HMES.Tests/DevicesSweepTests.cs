@@ -165,6 +165,13 @@ namespace HMES.Tests
             }
         }
 
+        [Fact]
+        public void BasicMathSettingsAreNotTakenForAddNoise()
+        {
+            Assert.False(Paste(new Modifiers.AddNoiseDevice(), Copy(new Modifiers.BasicMathDevice { BasicMathValue = 5.0f })));
+            Assert.False(Paste(new Modifiers.BasicMathDevice(), Copy(new Modifiers.AddNoiseDevice())));
+        }
+
         [Theory]
         [InlineData((int)SplatCommon.ESplatRGBAMode.RGBA, 40.0f)]
         [InlineData((int)SplatCommon.ESplatRGBAMode.RGBAK, 5.0f)]

@@ -52,13 +52,16 @@ namespace QUAMERA.HMES.Devices.Modifiers
         public BasicMathDevice()
             : base()
         {
-            m_eDeviceType = EDeviceType.ModifierAddNoise;
-            m_eDeviceIdentifier = EBlockIdentifier.DeviceModifierAddNoise;
+            m_eDeviceType = EDeviceType.ModifierBasicMath;
+            // Basic math has no block identifier or title resource of its own: it keeps the base
+            // device identifier and is titled by its status text, so no other device takes its
+            // settings text.
+            m_eDeviceIdentifier = EBlockIdentifier.Device;
             m_eDeviceGroup = EDeviceGroup.Modifier;
             //
-            m_zDeviceTitle = Resources.zDevices_Modifiers_AddNoiseDevice_Title;
-            m_zDeviceName = Resources.zDevices_Modifiers_AddNoiseDevice_Name;
-            m_zDeviceComment = Resources.zDevices_Modifiers_AddNoiseDevice_Title;
+            m_zDeviceTitle = Resources.z_DeviceManager_Status_Modifier_BasicMath;
+            m_zDeviceName = Resources.z_DeviceManager_Status_Modifier_BasicMath;
+            m_zDeviceComment = Resources.z_DeviceManager_Status_Modifier_BasicMath;
             //
             m_lFileBlockSizeInBytes = FILE_BLOCK_SIZE;
             //
