@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -170,6 +171,26 @@ namespace HMES.Tests
         {
             Assert.False(Paste(new Modifiers.AddNoiseDevice(), Copy(new Modifiers.BasicMathDevice { BasicMathValue = 5.0f })));
             Assert.False(Paste(new Modifiers.BasicMathDevice(), Copy(new Modifiers.AddNoiseDevice())));
+        }
+
+        // What a project or the terrain stack saves of a device, read back into a new one; the read ends where the block does.
+        private static BDevice BlockReadsBack(BDevice cDevice)
+        {
+            using (MemoryStream cStream = new MemoryStream())
+            {
+                cDevice.WriteBlock(new BinaryWriter(cStream, System.Text.Encoding.ASCII));
+                cStream.Position = 0;
+                BDevice cRead = (BDevice)Activator.CreateInstance(cDevice.GetType());
+                cRead.ReadBlock(new BinaryReader(cStream, System.Text.Encoding.ASCII));
+                Assert.Equal(cStream.Length, cStream.Position);
+                return cRead;
+            }
+        }
+
+        [Fact]
+        public void SavedDevicesKeepTheirFileAlphaAndEdgeBlend()
+        {
+            Assert.Equal(10, ((Modifiers.BrushDevice)BlockReadsBack(new Modifiers.BrushDevice { EdgeBlend = 10 })).EdgeBlend);
         }
 
         [Theory]

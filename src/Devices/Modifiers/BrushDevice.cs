@@ -16,9 +16,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
         private const string FILE_BLOCK_NAME = "DevicesModifiersBrushDevice";
         private const uint FILE_BLOCK_VERSION = 0x01000000;
-        private const long FILE_BLOCK_SIZE = 432;
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 304;
-        private const int FILE_BLOCK_PADDING = 0;
+        private const long FILE_BLOCK_SIZE = 448;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 308;
+        private const int FILE_BLOCK_PADDING = 12;
         private const int PROPERTIES_COUNT = 13;
 
         #endregion
@@ -286,8 +286,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             m_fScaleY = binaryReader.ReadSingle();
             m_fScaleZ = binaryReader.ReadSingle();
             m_fRotationZ = binaryReader.ReadSingle();
-            // FILE_BLOCK_PADDING is 0, so this reads no bytes. It keeps the layout symmetric with
-            // WritePadding.
+            m_iEdgeBlend = binaryReader.ReadInt32();
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
             if (FileFormats.Hmes.Common.ReadDataBlockEndFields(binaryReader) == false)
@@ -323,6 +322,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
             binaryWriter.Write(m_fScaleY);
             binaryWriter.Write(m_fScaleZ);
             binaryWriter.Write(m_fRotationZ);
+            binaryWriter.Write(m_iEdgeBlend);
             FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             FileFormats.Hmes.Common.WriteDataBlockEndFields(binaryWriter);
         }
