@@ -27,9 +27,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// Block size and the field layout in ReadBlock and WriteBlock must change together; a
         /// mismatch makes ReadBlock skip the block and keep current settings.
         /// </summary>
-        private const long FILE_BLOCK_SIZE = 416;
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 288;
-        private const int FILE_BLOCK_PADDING = 0;
+        private const long FILE_BLOCK_SIZE = 432;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 292;
+        private const int FILE_BLOCK_PADDING = 12;
 
         /// <summary>
         /// Counts the device settings in the properties string; five identity fields precede them,
@@ -87,8 +87,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         public string Filespec { get => m_zFilespec; set => m_zFilespec = value; }
 
         /// <summary>
-        /// File alpha is not included in the binary block, so after ReadBlock it keeps its value
-        /// from Default or an earlier edit.
+        /// Sets every setting to its default.
         /// </summary>
         public override void Default()
         {
@@ -195,6 +194,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_iSmoothStrength = binaryReader.ReadInt32();
             m_eFileFormat = (EMaskFormat)binaryReader.ReadInt32();
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (EColorComponent)binaryReader.ReadInt32();
 
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
@@ -223,6 +223,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((int)m_eFileFormat);
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((int)m_eFileAlpha);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 

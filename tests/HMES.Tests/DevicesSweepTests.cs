@@ -15,6 +15,7 @@ using Xunit;
 
 using SplatCommon = QUAMERA.HMES.Splatmap.Common;
 using SplatDatamapx = QUAMERA.HMES.Splatmap.Datamapx;
+using EColorComponent = QUAMERA.HMES.ColorComponents.EColorComponent;
 using Modifiers = QUAMERA.HMES.Devices.Modifiers;
 
 namespace HMES.Tests
@@ -190,6 +191,12 @@ namespace HMES.Tests
         [Fact]
         public void SavedDevicesKeepTheirFileAlphaAndEdgeBlend()
         {
+            BDevice[] acDevice = { new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(),
+                                   new DirectionDevice(), new FlowlineDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(),
+                                   new SlopeDevice(), new SteepDevice(), new UphillDevice() };
+            foreach (BDevice cDevice in acDevice) cDevice.GetType().GetProperty("FileAlpha").SetValue(cDevice, EColorComponent.WhiteToAlpha);
+
+            Assert.Empty(acDevice.Where(c => !EColorComponent.WhiteToAlpha.Equals(c.GetType().GetProperty("FileAlpha").GetValue(BlockReadsBack(c)))).Select(c => c.GetType().Name));
             Assert.Equal(10, ((Modifiers.BrushDevice)BlockReadsBack(new Modifiers.BrushDevice { EdgeBlend = 10 })).EdgeBlend);
         }
 

@@ -35,13 +35,12 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// Declared total size of the block on disk; it must stay in step with the fields
         /// WriteBlock writes, or reads go out of alignment.
         /// </summary>
-        private const long FILE_BLOCK_SIZE = 416;
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 288;
+        private const long FILE_BLOCK_SIZE = 432;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 292;
         /// <summary>
-        /// Zero padding bytes are written and read, so the property fields fill the block's payload
-        /// exactly.
+        /// Padding bytes written and read after the property fields to fill the block's payload.
         /// </summary>
-        private const int FILE_BLOCK_PADDING = 0;
+        private const int FILE_BLOCK_PADDING = 12;
 
         // Device properties
         private const int PROPERTIES_COUNT = 10;
@@ -55,8 +54,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private Smooth.ESmoothSize m_eSmoothSize;
         private int m_iSmoothStrength;
         /// <summary>
-        /// File format and alpha are persisted in the properties string, but the binary block holds
-        /// the format only; alpha is neither written nor read there.
+        /// File format and alpha are persisted in the properties string and in the binary block.
         /// </summary>
         private QUAMERA.HMES.FileFormats.Common.EMaskFormat m_eFileFormat;
         private ColorComponents.EColorComponent m_eFileAlpha;
@@ -303,10 +301,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_nDoSmoothBypass = Binary.ReadBool(binaryReader);
             m_eSmoothSize = (Smooth.ESmoothSize)binaryReader.ReadInt32();
             m_iSmoothStrength = binaryReader.ReadInt32();
-            // File alpha is not in the binary layout, so a loaded block keeps whatever alpha the
-            // device already had.
             m_eFileFormat = (QUAMERA.HMES.FileFormats.Common.EMaskFormat)binaryReader.ReadInt32();
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (ColorComponents.EColorComponent)binaryReader.ReadInt32();
 
             // Read padding bytes for this file block
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -349,6 +346,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((int)m_eFileFormat);
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((int)m_eFileAlpha);
 
             // Write padding bytes for this file block
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

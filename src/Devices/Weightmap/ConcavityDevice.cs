@@ -37,12 +37,12 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// come to 64 bytes. Seven Int32 values come to 28, one of them being the file format. The
         /// two bools and the 256-byte filespec make up the rest.
         /// </summary>
-        private const Int64 FILE_BLOCK_PROPERTIES_LENGTH = 296;       // bytes
+        private const Int64 FILE_BLOCK_PROPERTIES_LENGTH = 300;       // bytes
         /// <summary>
         /// The padding is written and skipped on read so that the block keeps its fixed size.
         /// Shrink it when adding fields so the size stays the same.
         /// </summary>
-        private const Int32 FILE_BLOCK_PADDING = 8;                   // bytes
+        private const Int32 FILE_BLOCK_PADDING = 4;                   // bytes
 
         /// <summary>
         /// This counts the serialized device properties. The properties string also carries five
@@ -317,8 +317,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// Reads the fields in exactly the order WriteBlock writes them. A failed start or
-        /// name/version check returns at once, leaving all properties unchanged. The file alpha is
-        /// not stored in the block, so it keeps its current value after a read.
+        /// name/version check returns at once, leaving all properties unchanged.
         /// </summary>
         public override void ReadBlock(BinaryReader binaryReader)
         {
@@ -357,6 +356,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_eFileFormat = (EMaskFormat)binaryReader.ReadInt32();
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (ColorComponents.EColorComponent)binaryReader.ReadInt32();
             
             // Read any remaining padding bytes
             _ = binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -402,6 +402,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             // Strings are written into fixed widths of 32 and 256 bytes. The filespec therefore
             // has to fit in 256 bytes.
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((Int32)m_eFileAlpha);
 
             // Write any padding bytes
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);

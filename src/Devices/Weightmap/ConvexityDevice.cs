@@ -23,15 +23,16 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		private const uint FILE_BLOCK_VERSION = 0x01000000;
 		/// <summary>
 		/// The fixed block size must match the sum of the fields that WriteBlock writes, including
-		/// the 32-character name and comment, the 256-character filespec and the 8 padding bytes.
+		/// the 32-character name and comment, the 256-character filespec, the file alpha and the 4
+		/// padding bytes.
 		/// </summary>
 		private const long FILE_BLOCK_SIZE = 432;
-		private const long FILE_BLOCK_PROPERTIES_LENGTH = 296;
+		private const long FILE_BLOCK_PROPERTIES_LENGTH = 300;
 		/// <summary>
-		/// Written after the filespec and skipped on read with ReadBytes(8); both sides must change
+		/// Written after the file alpha and skipped on read with ReadBytes(4); both sides must change
 		/// together.
 		/// </summary>
-		private const int FILE_BLOCK_PADDING = 8;
+		private const int FILE_BLOCK_PADDING = 4;
 		/// <summary>
 		/// The properties string holds these 12 settings plus 5 leading fields (identifier, group,
 		/// title, name and comment), so 17 comma-separated parts in all.
@@ -282,12 +283,11 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			m_nDoSmoothBypass = FileIO.Binary.ReadBool( binaryReader );
 			m_eSmoothSize = (ESmoothSize)binaryReader.ReadInt32();
 			m_iSmoothStrength = binaryReader.ReadInt32();
-			// FileAlpha is not read here, and WriteBlock does not write it, so a loaded device
-			// keeps its earlier or default alpha.
 			m_eFileFormat  = (EMaskFormat)binaryReader.ReadInt32();
 			m_zFilespec	   = FileIO.Binary.ReadString( binaryReader, 256 );
-			// Skips the padding bytes that WriteBlock writes after the filespec.
-			binaryReader.ReadBytes( 8 );
+			m_eFileAlpha   = (EColorComponent)binaryReader.ReadInt32();
+			// Skips the padding bytes that WriteBlock writes after the file alpha.
+			binaryReader.ReadBytes( 4 );
 
 			// Are we on the correct data block end boundary?
 			if( !Common.ReadDataBlockEndFields( binaryReader ) )
@@ -319,6 +319,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			binaryWriter.Write( m_iSmoothStrength );
 			binaryWriter.Write( (int)m_eFileFormat );
 			FileIO.Binary.WriteString( binaryWriter, m_zFilespec, 256 );
+			binaryWriter.Write( (int)m_eFileAlpha );
 			FileIO.Binary.WritePadding( binaryWriter, FILE_BLOCK_PADDING ); 
 
 			Common.WriteDataBlockEndFields( binaryWriter );

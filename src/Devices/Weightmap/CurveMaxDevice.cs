@@ -29,8 +29,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// read.
         /// </summary>
         private const Int64 FILE_BLOCK_SIZE = 432;
-        private const Int64 FILE_BLOCK_PROPERTIES_LENGTH = 296;
-        private const Int32 FILE_BLOCK_PADDING = 8;
+        private const Int64 FILE_BLOCK_PROPERTIES_LENGTH = 300;
+        private const Int32 FILE_BLOCK_PADDING = 4;
         private const Int32 PROPERTIES_COUNT = 11;
 
         private Int32 m_iCellSize;
@@ -364,6 +364,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             // Field order and widths must match WriteBlock exactly. The name and comment take 32
             // characters each and the filespec 256, so longer values do not survive a save.
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (EColorComponent)binaryReader.ReadInt32();
 
             // Skip the padding WriteBlock emits so the end-marker check reads from the right
             // position.
@@ -396,6 +397,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((Int32) m_eFileFormat);
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((Int32) m_eFileAlpha);
             // The padding must match FILE_BLOCK_PADDING read back in ReadBlock.
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 

@@ -26,8 +26,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private const uint FILE_BLOCK_VERSION = 0x0100_0000; // 1.0.0
         private const long FILE_BLOCK_SIZE = 432L;
 
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 296L;
-        private const int FILE_BLOCK_PADDING = 8;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 300L;
+        private const int FILE_BLOCK_PADDING = 4;
 
         private const int PROPERTIES_COUNT = 12;
 
@@ -291,6 +291,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             m_eFileFormat = (EMaskFormat)binaryReader.ReadInt32();
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (ColorComponents.EColorComponent)binaryReader.ReadInt32();
 
             // Skips the reserved bytes written by WritePadding so the end fields line up.
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -327,6 +328,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             binaryWriter.Write((int)m_eFileFormat);
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((int)m_eFileAlpha);
 
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);

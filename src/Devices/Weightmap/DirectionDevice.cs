@@ -26,8 +26,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
     /// </summary>
     private const uint FILE_BLOCK_VERSION = 0x01000000;
     private const long FILE_BLOCK_SIZE = 432;
-    private const long FILE_BLOCK_PROPERTIES_LENGTH = 292;
-    private const int FILE_BLOCK_PADDING = 12;
+    private const long FILE_BLOCK_PROPERTIES_LENGTH = 296;
+    private const int FILE_BLOCK_PADDING = 8;
 
     //====================================================
     // Properties
@@ -280,8 +280,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
       m_iSmoothStrength = binaryReader.ReadInt32();
 
       m_eFileFormat = (FileFormats.Common.EMaskFormat)binaryReader.ReadInt32();
-      // File alpha is not stored in the block, so it keeps whatever value it had before the read.
       m_zFilespec = FileIO.Binary.ReadString(binaryReader, 256);
+      m_eFileAlpha = (ColorComponents.EColorComponent)binaryReader.ReadInt32();
       // Padding keeps the block at its fixed FILE_BLOCK_SIZE; growing the properties means
       // shrinking this and keeping the size constant consistent.
       binaryReader.ReadBytes(FILE_BLOCK_PADDING);
@@ -314,6 +314,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
       binaryWriter.Write((int)m_eFileFormat);
       FileIO.Binary.WriteString(binaryWriter, m_zFilespec, 256);
+      binaryWriter.Write((int)m_eFileAlpha);
       FileIO.Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
       Common.WriteDataBlockEndFields(binaryWriter);

@@ -54,7 +54,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// Trailing padding keeps the written block at FILE_BLOCK_SIZE; it shrinks by the size of
         /// any field added to the data section.
         /// </summary>
-        private const int FILE_BLOCK_PADDING = 12;
+        private const int FILE_BLOCK_PADDING = 8;
         /// <summary>
         /// Count of settings fields; the properties string has 16 entries because it also carries
         /// identifier, group, title, name and comment.
@@ -78,9 +78,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private int m_iSmoothStrength;
         private EMaskFormat m_eFileFormat;
         /// <summary>
-        /// FileAlpha is copied and carried in the properties string but is never read from or
-        /// written to the binary block, so it comes back from a workspace file with whatever value
-        /// it held before ReadBlock.
+        /// FileAlpha is copied, carried in the properties string and written to the binary block
+        /// after the filespec.
         /// </summary>
         private ColorComponents.EColorComponent m_eFileAlpha;
         private string m_zFilespec;
@@ -528,6 +527,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             // A fixed 256-byte field, so a stored path cannot be longer than 256 bytes.
             m_zFilespec = Binary.ReadString(binaryReader,
                                         256 );
+            m_eFileAlpha = ( ColorComponents.EColorComponent )binaryReader.ReadInt32();
 
             //----------------------------------------------------------------
 
@@ -598,6 +598,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             Binary.WriteString(binaryWriter,
                                m_zFilespec,
                                256);
+            binaryWriter.Write((int)m_eFileAlpha);
 
             //----------------------------------------------------------------
 
@@ -636,7 +637,6 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_eSmoothSize = cSource.SmoothSize;
             m_iSmoothStrength = cSource.SmoothStrength;
             m_eFileFormat = cSource.FileFormat;
-            // Copy brings FileAlpha across even though the binary block does not store it.
             m_eFileAlpha = cSource.FileAlpha;
             m_zFilespec = cSource.Filespec;
         }

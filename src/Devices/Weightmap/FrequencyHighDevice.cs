@@ -30,8 +30,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// the device keeps its current values.
         /// </summary>
         private const uint FILE_BLOCK_VERSION = 0x01000000;
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 284;
-        private const int FILE_BLOCK_PADDING = 4;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 288;
+        private const int FILE_BLOCK_PADDING = 0;
         /// <summary>
         /// Must match the total size of the block, since reading skips any block whose size field
         /// differs.
@@ -211,10 +211,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_nDoSmoothBypass = Binary.ReadBool(binaryReader);
             m_eSmoothSize = (Smooth.ESmoothSize)binaryReader.ReadInt32();
             m_iSmoothStrength = binaryReader.ReadInt32();
-            // The alpha component is not part of the binary block, so it keeps its current value
-            // after a read.
             m_eFileFormat = (EMaskFormat)binaryReader.ReadInt32();
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (EColorComponent)binaryReader.ReadInt32();
             // Consumes the padding so the reader ends where the end fields start.
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
@@ -245,6 +244,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             // The filespec is stored in a fixed 256-byte field; the name and comment each take 32
             // bytes.
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((int)m_eFileAlpha);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
 
             Common.WriteDataBlockEndFields(binaryWriter);

@@ -170,8 +170,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			m_iSmoothStrength = cBinaryReader.ReadInt32();
 			m_eFileFormat = (EMaskFormat)cBinaryReader.ReadInt32();
 			m_zFilespec = Binary.ReadString(cBinaryReader, 256);
-			// Consumes the 4 padding bytes written by WritePadding so the end fields line up.
-			cBinaryReader.ReadBytes(4);
+			// The alpha takes the 4 bytes that blocks written before it held as zero padding, which
+			// read back as the default grayscale.
+			m_eFileAlpha = (EColorComponent)cBinaryReader.ReadInt32();
 			if (!FileFormats.Hmes.Common.ReadDataBlockEndFields(cBinaryReader))
 				DataLog.Write(DataLog.EEventLevel.Debug, DataLog.EEventID.Debug_FileBlock,
 					MethodBase.GetCurrentMethod(), Resources.zFileFormat_TSworld_EventLog_FileBlockError);
@@ -196,9 +197,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 			cBinaryWriter.Write(m_iSmoothStrength);
 			cBinaryWriter.Write((Int32)m_eFileFormat);
 			Binary.WriteString(cBinaryWriter, m_zFilespec, 256);
-			// Padding keeps the block at the size FILE_BLOCK_SIZE declares; the reader skips the
-			// same 4 bytes.
-			Binary.WritePadding(cBinaryWriter, 4);
+			cBinaryWriter.Write((Int32)m_eFileAlpha);
 
 			FileFormats.Hmes.Common.WriteDataBlockEndFields(cBinaryWriter);
 		}
@@ -453,8 +452,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		private const String FILE_BLOCK_NAME = "DevicesExtractorsFrequencyLowDevice";
 		private const UInt32 FILE_BLOCK_VERSION = 16777216U;
 		private const Int64 FILE_BLOCK_SIZE = 416;
-		private const Int64 FILE_BLOCK_PROPERTIES_LENGTH = 284;
-		private const Int32 FILE_BLOCK_PADDING = 4;
+		private const Int64 FILE_BLOCK_PROPERTIES_LENGTH = 288;
+		private const Int32 FILE_BLOCK_PADDING = 0;
 
 		private const Int32 PROPERTIES_COUNT = 8;
 

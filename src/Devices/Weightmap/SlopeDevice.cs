@@ -26,8 +26,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         private const uint FILE_BLOCK_VERSION = 0x01000000;                                         //File block version is always 4 bytes.
         /// <summary>
         /// Binary block layout: 44 header bytes, 64 for name and comment, 20 for three floats and
-        /// two ints, and 288 for the remaining fields, 416 bytes in total. WriteBlock and ReadBlock
-        /// must keep to this sum or block-size validation will skip the block.
+        /// two ints, 288 for the remaining fields, 4 for the file alpha and 12 of padding, 432 bytes
+        /// in total. WriteBlock and ReadBlock must keep to this sum or block-size validation will
+        /// skip the block.
         /// </summary>
         private const long FILE_BLOCK_SIZE =
                                                              32 +                                   //File block name.
@@ -41,14 +42,15 @@ namespace QUAMERA.HMES.Devices.Weightmap
                                                          4 +
                                                          4 +
                                      288 +
-                                       0;                                            //File block padding.
+                                                         4 +                                   //File alpha.
+                                      12;                                            //File block padding.
         /// <summary>
-        /// Nine properties of at most 32 characters each gives 288, the same figure as the tail of
+        /// Nine properties of at most 32 characters each gives 288, the same figure as the 288 in
         /// FILE_BLOCK_SIZE.
         /// </summary>
         private const long FILE_BLOCK_PROPERTIES_LENGTH =
                                                            9 * 32;                                         //Each property can be maximum of 32 characters.
-        private const int FILE_BLOCK_PADDING = 0;
+        private const int FILE_BLOCK_PADDING = 12;
         private const int PROPERTIES_COUNT = 9;
 
         #endregion
@@ -263,8 +265,6 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cSB.Append(Enumx.ToIntToString(m_eFileFormat));
 
                 cSB.Append(",");
-                // The alpha component is stored here in the text form, but the binary block does
-                // not write it.
                 cSB.Append(Enumx.ToIntToString(m_eFileAlpha));
 
                 cSB.Append(",");
@@ -452,9 +452,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_eSmoothSize = (Smooth.ESmoothSize)binaryReader.ReadInt32();
             m_iSmoothStrength = binaryReader.ReadInt32();
             m_eFileFormat = (EMaskFormat)binaryReader.ReadInt32();            
-            // The filespec takes 256 bytes. m_eFileAlpha is not part of the block, so it keeps
-            // whatever value it had before loading.
+            // The filespec takes 256 bytes.
             m_zFilespec = HMES.FileIO.Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (ColorComponents.EColorComponent)binaryReader.ReadInt32();
 
             //Everything else.
             //Other.
@@ -496,6 +496,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((Int32)m_eFileFormat);            
             QUAMERA.HMES.FileIO.Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((Int32)m_eFileAlpha);
             
             //Everything else.
             //Other.

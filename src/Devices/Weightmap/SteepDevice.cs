@@ -30,14 +30,14 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// Total serialized block length; ReadDataBlockStartFields is passed this size, so it must
         /// change together with the field list in ReadBlock and WriteBlock.
         /// </summary>
-        private const long FILE_BLOCK_SIZE = 416;
+        private const long FILE_BLOCK_SIZE = 432;
         // Block Properties
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 288;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 292;
         /// <summary>
         /// Zero padding keeps the block size fixed; adding a field means reducing this by the
         /// field's byte count or raising the block size and version.
         /// </summary>
-        private const int FILE_BLOCK_PADDING = 0;
+        private const int FILE_BLOCK_PADDING = 12;
 
         /// <summary>
         /// Counts only the device-specific settings; ParsePropertiesString adds 5 for identifier,
@@ -407,10 +407,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_nDoSmoothBypass = Binary.ReadBool(binaryReader);
             m_eSmoothSize = (Smooth.ESmoothSize)binaryReader.ReadInt32();
             m_iSmoothStrength = binaryReader.ReadInt32();
-            // The alpha component is not part of the block, so m_eFileAlpha keeps its current
-            // value after a read.
             m_eFileFormat = (EMaskFormat)binaryReader.ReadInt32();
             m_zFilespec = Binary.ReadString(binaryReader, 256);
+            m_eFileAlpha = (ColorComponents.EColorComponent)binaryReader.ReadInt32();
             binaryReader.ReadBytes(FILE_BLOCK_PADDING);
 
             // A bad end marker is only logged; values already read are kept and still clamped
@@ -429,7 +428,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// Writes the fields in the order ReadBlock expects. FileAlpha is not stored in the block.
+        /// Writes the fields in the order ReadBlock expects.
         /// </summary>
         public override void WriteBlock(BinaryWriter binaryWriter)
         {
@@ -446,6 +445,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             binaryWriter.Write(m_iSmoothStrength);
             binaryWriter.Write((Int32)m_eFileFormat);
             Binary.WriteString(binaryWriter, m_zFilespec, 256);
+            binaryWriter.Write((Int32)m_eFileAlpha);
             Binary.WritePadding(binaryWriter, FILE_BLOCK_PADDING);
             Common.WriteDataBlockEndFields(binaryWriter);
         }
