@@ -119,7 +119,7 @@ namespace HMES.Tests
         {
             BDevice[] acDevice = { new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(),
                                    new DirectionDevice(), new FlowlineDevice(), new FlowmapDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(),
-                                   new SlopeDevice(), new SteepDevice(), new UphillDevice() };
+                                   new SlopeDevice(), new SteepDevice(), new UphillDevice(), new FlowmapDevice() };
 
             Assert.Empty(acDevice.Where(c => !PropertiesStringReadsBack(c)).Select(c => c.GetType().Name));
         }
@@ -193,7 +193,7 @@ namespace HMES.Tests
         {
             BDevice[] acDevice = { new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(),
                                    new DirectionDevice(), new FlowlineDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(),
-                                   new SlopeDevice(), new SteepDevice(), new UphillDevice() };
+                                   new SlopeDevice(), new SteepDevice(), new UphillDevice(), new FlowmapDevice() };
             foreach (BDevice cDevice in acDevice) cDevice.GetType().GetProperty("FileAlpha").SetValue(cDevice, EColorComponent.WhiteToAlpha);
 
             Assert.Empty(acDevice.Where(c => !EColorComponent.WhiteToAlpha.Equals(c.GetType().GetProperty("FileAlpha").GetValue(BlockReadsBack(c)))).Select(c => c.GetType().Name));

@@ -73,8 +73,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         /// adjusting the padding or this size to match.
         /// </summary>
         private const long FILE_BLOCK_SIZE = 432;
-        private const long FILE_BLOCK_PROPERTIES_LENGTH = 292;
-        private const int FILE_BLOCK_PADDING = 12;
+        private const long FILE_BLOCK_PROPERTIES_LENGTH = 296;
+        private const int FILE_BLOCK_PADDING = 8;
         /// <summary>
         /// ParsePropertiesString expects this count plus the 5 leading identity fields.
         /// </summary>
@@ -308,6 +308,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             m_iSmoothStrength = cBinaryReader.ReadInt32();
             m_eFileFormat = (FileFormats.Common.EMaskFormat)cBinaryReader.ReadInt32();
             m_zFilespec = FileIO.Binary.ReadString(cBinaryReader, 256);
+            m_eFileAlpha = (ColorComponents.EColorComponent)cBinaryReader.ReadInt32();
 
             //
             // Read padding.
@@ -358,6 +359,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             cBinaryWriter.Write(m_iSmoothStrength);
             cBinaryWriter.Write((int)m_eFileFormat);
             FileIO.Binary.WriteString(cBinaryWriter, m_zFilespec, 256);
+            cBinaryWriter.Write((int)m_eFileAlpha);
 
             //
             // Write padding.
