@@ -107,19 +107,16 @@ namespace HMES.Tests
         }
 
         // What the dialogs' Copy button writes (BDevice.ToClipboard), read back as Paste does; a refused string resets every setting.
-        private static bool PropertiesStringReadsBack(BDevice cDevice)
-        {
-            const BindingFlags eFlags = BindingFlags.Instance | BindingFlags.NonPublic;
-            object zProperties = cDevice.GetType().GetMethod("CreatePropertiesString", eFlags).Invoke(cDevice, null);
-            return (bool)cDevice.GetType().GetMethod("ParsePropertiesString", eFlags).Invoke(cDevice, new[] { zProperties });
-        }
+        private static bool PropertiesStringReadsBack(BDevice cDevice) => Paste(cDevice, Copy(cDevice));
+
+        private static BDevice[] WeightmapDevices() => new BDevice[] {
+            new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(), new DirectionDevice(), new FlowlineDevice(),
+            new FlowmapDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(), new SlopeDevice(), new SteepDevice(), new UphillDevice() };
 
         [Fact]
         public void EveryWeightmapDeviceReadsBackTheSettingsItCopies()
         {
-            BDevice[] acDevice = { new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(),
-                                   new DirectionDevice(), new FlowlineDevice(), new FlowmapDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(),
-                                   new SlopeDevice(), new SteepDevice(), new UphillDevice(), new FlowmapDevice() };
+            BDevice[] acDevice = WeightmapDevices();
 
             Assert.Empty(acDevice.Where(c => !PropertiesStringReadsBack(c)).Select(c => c.GetType().Name));
         }
@@ -191,9 +188,7 @@ namespace HMES.Tests
         [Fact]
         public void SavedDevicesKeepTheirFileAlphaAndEdgeBlend()
         {
-            BDevice[] acDevice = { new AltitudeDevice(), new ConcavityDevice(), new ConvexityDevice(), new CurveMaxDevice(), new CurveMinDevice(),
-                                   new DirectionDevice(), new FlowlineDevice(), new FrequencyHighDevice(), new FrequencyLowDevice(),
-                                   new SlopeDevice(), new SteepDevice(), new UphillDevice(), new FlowmapDevice() };
+            BDevice[] acDevice = WeightmapDevices();
             foreach (BDevice cDevice in acDevice) cDevice.GetType().GetProperty("FileAlpha").SetValue(cDevice, EColorComponent.WhiteToAlpha);
 
             Assert.Empty(acDevice.Where(c => !EColorComponent.WhiteToAlpha.Equals(c.GetType().GetProperty("FileAlpha").GetValue(BlockReadsBack(c)))).Select(c => c.GetType().Name));
