@@ -318,7 +318,9 @@ namespace QUAMERA.HMES.BitplaneCreator
 				return;
 			}
 
+			m_nDoBlockEvents = true;
 			ResetForm();
+			m_nDoBlockEvents = false;
 			m_eBitmapFileFormat = (EBitmapFileFormat)comboBoxEditSettingsFormat.SelectedIndex;
 
 			// 24-bit has no alpha, so mode is forced to individual masks and the alpha group and A
@@ -353,7 +355,9 @@ namespace QUAMERA.HMES.BitplaneCreator
 				return;
 			}
 
+			m_nDoBlockEvents = true;
 			ResetForm();
+			m_nDoBlockEvents = false;
 			m_eBitmapFileMode = (EBitmapFileMode)comboBoxEditSettingsMode.SelectedIndex;
 
 			if (m_eBitmapFileMode == EBitmapFileMode.IndividualMasks)

@@ -88,6 +88,40 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void BitplaneCreatorFormatChangeInTheAViewStartsNoViewRun()
+        {
+            string zFilespec = Path.Combine(Path.GetTempPath(), "HMES.ToolWindowsTests." + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap cBitmap = new Bitmap(4, 4, PixelFormat.Format32bppArgb)) cBitmap.Save(zFilespec, ImageFormat.Png);
+            try
+            {
+                using (xformBitplaneCreator cForm = new xformBitplaneCreator())
+                {
+                    cForm.Show();
+                    Application.DoEvents();
+                    Control cFile = cForm.Controls.Find("buttonEditMask1File", true).Single();
+                    typeof(xformBitplaneCreator).GetMethod("pictureEditMask1_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(cForm, new object[] { null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { zFilespec }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    for (int i = 0; i < 500 && !cFile.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    ((CheckButton)cForm.Controls.Find("checkButtonOutputViewA", true).Single()).Checked = true;
+                    for (int i = 0; i < 500 && !cFile.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Assert.True(cFile.Enabled, "the A view did not end");
+
+                    // The change empties the form and puts the view back to RGB; no view run may start on the output it drops.
+                    ((ComboBoxEdit)cForm.Controls.Find("comboBoxEditSettingsFormat", true).Single()).SelectedIndex = 0;
+
+                    Assert.True(cFile.Enabled, "a view run started on the dropped output");
+                    Assert.True(((CheckButton)cForm.Controls.Find("checkButtonOutputViewRGB", true).Single()).Checked);
+                    Assert.Equal(string.Empty, cFile.Text);
+                    cForm.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(zFilespec);
+            }
+        }
+
+        [Fact]
         public void GisEnumTagEditorStartsAtTheCallersValueSoOKKeepsIt()
         {
             using (QUAMERA.HMES.GIS.xformTagEditorEnum cForm = new QUAMERA.HMES.GIS.xformTagEditorEnum())
