@@ -2256,6 +2256,9 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_bitmapSave = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput.Width, m_bitmapOutput.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			if (m_bitmapSave == null)
 			{
+				ProgressPanelHide();
+				EnableForm();
+				Cursor.Current = Cursors.Default;
 				QUAMERA.HMES.DevExpressx.MessageBoxx.Exclamation(Properties.Resources.zFormMaskCreator_Msg_SaveBitmapFailure);
 				return;
 			}
