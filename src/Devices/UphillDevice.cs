@@ -277,8 +277,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// Order here must match ParsePropertiesString. A comma in the name or comment is written
-        /// as a semicolon; one inside the filespec adds a split part, so parsing rejects the
-        /// string.
+        /// as a semicolon; the filespec goes last and is taken as the remainder field, so a comma
+        /// inside it stays in it.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -332,7 +332,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             {
                 int i = 0;
 
-                string[] azSplitProperties = zProperties.Split(',');
+                string[] azSplitProperties = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
 
                 // Example: 10 settings plus 5 identity fields give 15 parts; any other count is
                 // rejected.

@@ -122,6 +122,30 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void NamesAndPathsWithACommaReadBackFromTheSettingsText()
+        {
+            // Every device whose settings text carries a file path, folder or file name, and the shapes and gradients of the
+            // finds on names; each gets a name, a comment and paths with a comma, as a user or a file dialog may give them.
+            BDevice[] acDevice = WeightmapDevices().Concat(new BDevice[] {
+                new QUAMERA.HMES.Devices.Biome.BeachIslandDevice(), new QUAMERA.HMES.Devices.Biome.BeachMountainDevice(), new QUAMERA.HMES.Devices.Biome.MeadowMountainDevice(),
+                new QUAMERA.HMES.Devices.File.DatamapLoadDevice(), new QUAMERA.HMES.Devices.File.DatamapSaveDevice(), new Modifiers.BeachDevice(), new Modifiers.BlendDevice(),
+                new Modifiers.BrushDevice(), new Modifiers.CombineDevice(), new Modifiers.DisplaceDevice(), new Modifiers.ErosionDuneDevice(), new Modifiers.ErosionHydraulicDevice(),
+                new Modifiers.ErosionRainDevice(), new Modifiers.ErosionSlopeDevice(), new Modifiers.ErosionThermalDevice(), new Modifiers.ShaperDevice(),
+                new QUAMERA.HMES.Devices.Generators.Filled.CircleDevice(), new QUAMERA.HMES.Devices.Generators.Gradient.GaussianDevice(), new QUAMERA.HMES.Devices.Generators.Gradient.RadialDevice() }).ToArray();
+            Func<BDevice, PropertyInfo[]> fPaths = c => c.GetType().GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite &&
+                (p.Name.EndsWith("Filespec") || p.Name.EndsWith("Folder") || p.Name.EndsWith("FileName"))).ToArray();
+            foreach (BDevice cDevice in acDevice)
+            {
+                cDevice.Name = "Hills, west";
+                cDevice.Comment = "Dry, windy";
+                foreach (PropertyInfo cPath in fPaths(cDevice)) cPath.SetValue(cDevice, @"C:\Maps, old\" + cPath.Name);
+            }
+
+            Assert.Empty(acDevice.Where(c => !PropertiesStringReadsBack(c) || c.Name != "Hills; west" ||
+                fPaths(c).Any(p => (string)p.GetValue(c) != @"C:\Maps, old\" + p.Name)).Select(c => c.GetType().Name));
+        }
+
+        [Fact]
         public void FractionalSettingsReadBackUnderADecimalCommaLocale()
         {
             CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;

@@ -428,7 +428,7 @@ namespace QUAMERA.HMES.Devices.Biome
 				cData.Append(",");
 				cData.Append(m_fFlatFalloff.ToString("G9", CultureInfo.InvariantCulture));
 				cData.Append(",");
-				cData.Append(m_zFilespec);
+				cData.Append(m_zFilespec?.Replace(',', '|'));
 				cData.Append(",");
 				cData.Append(m_nDoSave16bit.ToString());
 
@@ -450,8 +450,7 @@ namespace QUAMERA.HMES.Devices.Biome
 				string[] zPropertyFields = zProperties.Split(',');
 
 				// The expected count is 17: identifier, group, title, name and comment, then the
-				// 12 settings. A comma inside the filespec adds fields, so such a string is
-				// rejected here.
+				// 12 settings. A comma in the filespec is written as '|', so it adds no field.
 				if (zPropertyFields.Length != (PROPERTIES_COUNT + 5)) throw new FormatException();
 
 				// Identifier
@@ -572,9 +571,9 @@ namespace QUAMERA.HMES.Devices.Biome
 					throw new FormatException();
 				}
 
-				// The filespec is taken as-is, and an empty field yields an empty string rather
-				// than null.
-				m_zFilespec = zPropertyFields[nField++];
+				// The filespec takes back its commas from '|', and an empty field yields an empty
+				// string rather than null.
+				m_zFilespec = zPropertyFields[nField++].Replace('|', ',');
 
 				if (bool.TryParse(zPropertyFields[nField++], out bool nValue))
 				{

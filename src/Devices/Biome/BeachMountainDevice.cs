@@ -490,7 +490,7 @@ namespace QUAMERA.HMES.Devices.Biome
         zProperties.Append(","); 
         zProperties.Append(m_fFlatFalloff.ToString("G9", CultureInfo.InvariantCulture));
         zProperties.Append(","); 
-        zProperties.Append(m_zFilespec);
+        zProperties.Append(m_zFilespec?.Replace(',', '|'));
         zProperties.Append(","); 
         // bool.ToString gives "True" or "False", which bool.TryParse accepts.
         zProperties.Append(m_nDoSave16bit.ToString());
@@ -603,9 +603,9 @@ namespace QUAMERA.HMES.Devices.Biome
         else
           throw new FormatException();
 
-        // Taken as it stands, with no length limit, while the binary block stores it in a 256-wide
-        // field.
-        m_zFilespec = zFields[nIndex++];
+        // Taken with each '|' back as a comma, with no length limit, while the binary block stores
+        // it in a 256-wide field.
+        m_zFilespec = zFields[nIndex++].Replace('|', ',');
 
         if (bool.TryParse(zFields[nIndex++], out bool nValue))
             m_nDoSave16bit = nValue;

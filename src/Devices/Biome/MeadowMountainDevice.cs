@@ -542,9 +542,9 @@ namespace QUAMERA.HMES.Devices.Biome
                 cString.Append(",");
                 cString.Append(m_fFlatFalloff.ToString("G9", CultureInfo.InvariantCulture));                  // Flat falloff
                 cString.Append(",");
-                // The filespec goes in unescaped, so a comma inside it changes the token count
-                // that ParsePropertiesString checks.
-                cString.Append(m_zFilespec);                                                                  // Filespec
+                // A comma in the filespec is written as '|', which no Windows path holds, so the
+                // token count that ParsePropertiesString checks stays the same.
+                cString.Append(m_zFilespec?.Replace(',', '|'));                                               // Filespec
                 cString.Append(",");
                 cString.Append(m_nDoSave16bit.ToString());                                                    // Save as 16 bit PNG flag
 
@@ -661,9 +661,9 @@ namespace QUAMERA.HMES.Devices.Biome
                 else
                     throw new FormatException();
 
-                // The filespec is taken as given with no trimming or checks; an empty token yields
-                // an empty path rather than null.
-                m_zFilespec = zToken[iCount++];                                     // 15 - Filespec
+                // The filespec takes back its commas from '|', with no trimming or checks; an empty
+                // token yields an empty path rather than null.
+                m_zFilespec = zToken[iCount++].Replace('|', ',');                   // 15 - Filespec
 
                 if (bool.TryParse(zToken[iCount++], out bool nTemp))                // 16 - Save as 16 bit PNG flag
                     m_nDoSave16bit = nTemp;

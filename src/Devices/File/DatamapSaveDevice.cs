@@ -473,9 +473,9 @@ namespace QUAMERA.HMES.Devices.File
                 zBuffer.Append(",");
                 zBuffer.Append(m_zDeviceComment.Replace(',', ';'));
                 zBuffer.Append(",");
-                // A comma inside the filespec adds an extra field, and that string then fails to
-                // parse back.
-                zBuffer.Append(m_zFilespec);
+                // A comma in the filespec is written as '|', which no Windows path holds, and is
+                // turned back on parse.
+                zBuffer.Append(m_zFilespec?.Replace(',', '|'));
                 zBuffer.Append(",");
                 zBuffer.Append(m_nIsEnabled.ToString());
 
@@ -527,7 +527,7 @@ namespace QUAMERA.HMES.Devices.File
                 m_zDeviceComment = Stringx.Left(pzProperties[nNdx++], DEVICE_COMMENT_LENGTH);
 
                 // Parse parameters
-                m_zFilespec = pzProperties[nNdx++];
+                m_zFilespec = pzProperties[nNdx++].Replace('|', ',');
 
                 if (bool.TryParse(pzProperties[nNdx++], out nIsEnabled))
                 {

@@ -340,11 +340,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
             try
             {
                 int nIndex = 0;
-                string[] zValues = zProperties.Split(',');
+                string[] zValues = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
                 // The five header fields (identifier, group, title, name, comment) come before the
-                // nine settings, so exactly 14 comma-separated parts are expected. The split has
-                // no escaping. A comma inside the mask filespec gives more parts, so the string is
-                // rejected.
+                // nine settings, so exactly 14 comma-separated parts are expected. The split stops
+                // at 14, so a comma inside the mask filespec, the last part, stays in it.
                 if (zValues.Length != PROPERTIES_COUNT + 5)
                 {
                     throw new FormatException();

@@ -807,7 +807,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 sbProperties.Append(m_fBlendConstantValue.ToString("G9", CultureInfo.InvariantCulture));
                 sbProperties.Append(",");
                 // A null path is written as an empty field.
-                sbProperties.Append(m_zBlendFilespec);
+                sbProperties.Append(m_zBlendFilespec?.Replace(',', '|'));
                 sbProperties.Append(",");
                 sbProperties.Append(Convert.ToString(m_iBlendTerrainStackIndex));
                 sbProperties.Append(",");
@@ -820,7 +820,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 // Writes True or False, which Boolean.TryParse accepts.
                 sbProperties.Append(Convert.ToString(m_nDoInvertAlpha));
                 sbProperties.Append(",");
-                sbProperties.Append(m_zAlphaFilespec);
+                sbProperties.Append(m_zAlphaFilespec?.Replace(',', '|'));
                 sbProperties.Append(",");
                 sbProperties.Append(Convert.ToString(m_iAlphaTerrainStackIndex));
                 sbProperties.Append(",");
@@ -917,7 +917,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                m_zBlendFilespec                                = Stringx.Left(zPropertiesStringArray[iPropertyIndex++], 256);
+                m_zBlendFilespec                                = Stringx.Left(zPropertiesStringArray[iPropertyIndex++].Replace('|', ','), 256);
 
                 int iTemp;
                 if (Int32.TryParse(zPropertiesStringArray[iPropertyIndex++], out iTemp) == true)
@@ -970,7 +970,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                     throw new FormatException();
                 }
 
-                m_zAlphaFilespec                                = Stringx.Left(zPropertiesStringArray[iPropertyIndex++], 256);
+                m_zAlphaFilespec                                = Stringx.Left(zPropertiesStringArray[iPropertyIndex++].Replace('|', ','), 256);
 
                 if (Int32.TryParse(zPropertiesStringArray[iPropertyIndex++], out iTemp) == true)
                 {

@@ -485,7 +485,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 result.Append(",");
                 result.Append(Enumx.ToIntToString(m_eBrushSource));
                 result.Append(",");
-                result.Append(m_zBrushFilespec);
+                result.Append(m_zBrushFilespec?.Replace(',', '|'));
                 result.Append(",");
                 result.Append(Convert.ToString(m_iTerrainStackIndex));
                 result.Append(",");
@@ -579,7 +579,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 }
                 // The filespec is cut to 256 characters, the width reserved for it in the binary
                 // block.
-                m_zBrushFilespec = Stringx.Left(zSplit[iPropertyIndex++], 256);
+                m_zBrushFilespec = Stringx.Left(zSplit[iPropertyIndex++].Replace('|', ','), 256);
                 if (int.TryParse(zSplit[iPropertyIndex++], out var iTerrainStackIndex) == true)
                 {
                     m_iTerrainStackIndex = iTerrainStackIndex;

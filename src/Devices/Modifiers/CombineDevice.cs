@@ -920,7 +920,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 // A null file name appends nothing and leaves an empty field. Parsing reads it
                 // back as an empty string.
-                zBuilder.Append(m_zCombineFilespec);
+                zBuilder.Append(m_zCombineFilespec?.Replace(',', '|'));
                 zBuilder.Append(",");
                 zBuilder.Append(Convert.ToString(m_iCombineTerrainStackIndex));
                 zBuilder.Append(",");
@@ -930,7 +930,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zBuilder.Append(",");
                 zBuilder.Append(m_eMaskSource.ToIntToString());
                 zBuilder.Append(",");
-                zBuilder.Append(m_zMaskFilespec);
+                zBuilder.Append(m_zMaskFilespec?.Replace(',', '|'));
                 zBuilder.Append(",");
                 zBuilder.Append(Convert.ToString(m_iMaskTerrainStackIndex));
                 zBuilder.Append(",");
@@ -1018,7 +1018,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 else
                     throw new FormatException();
 
-                m_zCombineFilespec = zParseArray[iIndex++].Left(256);
+                m_zCombineFilespec = zParseArray[iIndex++].Replace('|', ',').Left(256);
 
                 if (int.TryParse(zParseArray[iIndex++], out iParse) == true)
                     m_iCombineTerrainStackIndex = iParse;
@@ -1040,7 +1040,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 else
                     throw new FormatException();
 
-                m_zMaskFilespec = zParseArray[iIndex++].Left(256);
+                m_zMaskFilespec = zParseArray[iIndex++].Replace('|', ',').Left(256);
 
                 if (int.TryParse(zParseArray[iIndex++], out iParse) == true)
                     m_iMaskTerrainStackIndex = iParse;

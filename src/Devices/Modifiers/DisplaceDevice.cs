@@ -750,9 +750,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
             tProperties.Append(",");
             // A null filespec is appended as nothing, so it round-trips as an empty string rather
             // than as null.
-            tProperties.Append(m_zXFilespec);
+            tProperties.Append(m_zXFilespec?.Replace(',', '|'));
             tProperties.Append(",");
-            tProperties.Append(m_zYFilespec);
+            tProperties.Append(m_zYFilespec?.Replace(',', '|'));
             tProperties.Append(",");
             tProperties.Append(Convert.ToString(m_iXNoisemapSeed));
             tProperties.Append(",");
@@ -794,8 +794,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
          {  // Try
             int iIndex = 0;
 
-            // Splitting on commas means a filespec that itself contains a comma yields too many
-            // items, and the whole string is rejected by the length check below.
+            // A comma in a filespec is written as '|', so splitting on commas keeps the item count
+            // that the length check below expects.
             string[] tProperties = zProperties.Split(',');
 
             // The text form holds five leading fields (identifier, group, title, name, comment)
@@ -905,8 +905,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 
                // Filespecs are cut to 256 characters to match the fixed width they get in the file
                // block.
-               m_zXFilespec = tProperties[iIndex++].Left(256);
-               m_zYFilespec = tProperties[iIndex++].Left(256);
+               m_zXFilespec = tProperties[iIndex++].Replace('|', ',').Left(256);
+               m_zYFilespec = tProperties[iIndex++].Replace('|', ',').Left(256);
 
                if (int.TryParse(tProperties[iIndex++], out iXOffset) == true)
                {  // Valid

@@ -704,8 +704,8 @@ namespace QUAMERA.HMES.Devices.Modifiers
 		/// <summary>
 		/// Field order must match ParsePropertiesString: five header fields followed by the 17
 		/// settings. Values are joined with commas; a comma in the name or comment is written as a
-		/// semicolon, but one inside a folder or file name would shift every later field when
-		/// parsed. Any exception yields an empty string.
+		/// semicolon, and one inside a folder or file name as '|', which parse turns back into a
+		/// comma. Any exception yields an empty string.
 		/// </summary>
 		protected override string CreatePropertiesString()
 		{
@@ -754,13 +754,13 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cStringBuilder.Append(",");
 				cStringBuilder.Append(Enumx.ToIntToString(m_eMaskFormat));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zMaskFolder);
+				cStringBuilder.Append(m_zMaskFolder?.Replace(',', '|'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zSedimentMaskFileName);
+				cStringBuilder.Append(m_zSedimentMaskFileName?.Replace(',', '|'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zWaterMaskFileName);
+				cStringBuilder.Append(m_zWaterMaskFileName?.Replace(',', '|'));
 				cStringBuilder.Append(",");
-				cStringBuilder.Append(m_zVelocityMaskFileName);
+				cStringBuilder.Append(m_zVelocityMaskFileName?.Replace(',', '|'));
 
 				return cStringBuilder.ToString();
 			}
@@ -850,10 +850,10 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					throw new FormatException();
 				}
 
-				m_zMaskFolder = Stringx.Left(zValues[iValuesPosition++], 256);
-				m_zSedimentMaskFileName = Stringx.Left(zValues[iValuesPosition++], 64);
-				m_zWaterMaskFileName = Stringx.Left(zValues[iValuesPosition++], 64);
-				m_zVelocityMaskFileName = Stringx.Left(zValues[iValuesPosition++], 64);
+				m_zMaskFolder = Stringx.Left(zValues[iValuesPosition++].Replace('|', ','), 256);
+				m_zSedimentMaskFileName = Stringx.Left(zValues[iValuesPosition++].Replace('|', ','), 64);
+				m_zWaterMaskFileName = Stringx.Left(zValues[iValuesPosition++].Replace('|', ','), 64);
+				m_zVelocityMaskFileName = Stringx.Left(zValues[iValuesPosition++].Replace('|', ','), 64);
 
 				// Numeric values are parsed without range checks, so they are clamped here.
 				ValidateProperties();

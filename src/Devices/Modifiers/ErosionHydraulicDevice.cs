@@ -854,9 +854,9 @@ internal class ErosionHydraulicDevice : BModifierDevice
 
     /// <summary>
     /// Builds the comma-separated form read by ParsePropertiesString: five identity fields followed
-    /// by the 16 settings. A comma in the name or comment is written as a semicolon; the folder
-    /// and file names are written unescaped, and a comma inside one changes the field count, so
-    /// the string no longer parses. Any exception gives an empty string.
+    /// by the 16 settings. A comma in the name or comment is written as a semicolon; one in the
+    /// folder or a file name as '|', which parse turns back into a comma. Any exception gives an
+    /// empty string.
     /// </summary>
     protected override string CreatePropertiesString()
     {
@@ -901,11 +901,11 @@ internal class ErosionHydraulicDevice : BModifierDevice
             cStringBuilder.Append(",");
             cStringBuilder.Append(Enumx.ToIntToString(m_eMaskFormat));
             cStringBuilder.Append(",");
-            cStringBuilder.Append(m_zMasksFolder);
+            cStringBuilder.Append(m_zMasksFolder?.Replace(',', '|'));
             cStringBuilder.Append(",");
-            cStringBuilder.Append(m_zDepositMaskFileName);
+            cStringBuilder.Append(m_zDepositMaskFileName?.Replace(',', '|'));
             cStringBuilder.Append(",");
-            cStringBuilder.Append(m_zWaterMaskFileName);
+            cStringBuilder.Append(m_zWaterMaskFileName?.Replace(',', '|'));
 
             return cStringBuilder.ToString();
         }
@@ -933,8 +933,8 @@ internal class ErosionHydraulicDevice : BModifierDevice
             ErosionHydraulic.ERainType eRainType;
             EMaskFormat eMaskFormat;
 
-            // Split does no unescaping. For example, a folder value of "C:\a,b" becomes two
-            // fields, giving 22 in total, so the string is rejected.
+            // A comma in the folder or a file name comes as '|', so a folder value of "C:\a,b"
+            // stays one field and is turned back below.
             string[] azProperties = zProperties.Split(',');
 
             if (azProperties.Length != PROPERTIES_COUNT + 5)
@@ -1095,9 +1095,9 @@ internal class ErosionHydraulicDevice : BModifierDevice
                 throw new FormatException();
             }
 
-            m_zMasksFolder = Stringx.Left(azProperties[iIndex++], 256);
-            m_zDepositMaskFileName = Stringx.Left(azProperties[iIndex++], 64);
-            m_zWaterMaskFileName = Stringx.Left(azProperties[iIndex++], 64);
+            m_zMasksFolder = Stringx.Left(azProperties[iIndex++].Replace('|', ','), 256);
+            m_zDepositMaskFileName = Stringx.Left(azProperties[iIndex++].Replace('|', ','), 64);
+            m_zWaterMaskFileName = Stringx.Left(azProperties[iIndex++].Replace('|', ','), 64);
             ValidateProperties();
             return true;
         }

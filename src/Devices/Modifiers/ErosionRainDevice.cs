@@ -915,12 +915,11 @@ namespace QUAMERA.HMES.Devices.Modifiers
 				cPropertiesString.Append(Convert.ToString(m_nDoAutoExposureMasks)); cPropertiesString.Append(",");
 				cPropertiesString.Append(Convert.ToString(m_nDoSmoothMasks)); cPropertiesString.Append(",");
 				cPropertiesString.Append(Enumx.ToIntToString(m_eMaskFormat)); cPropertiesString.Append(",");
-				// A comma in the name or comment is written as a semicolon. The folder and file
-				// name are written without escaping, so a comma in them adds fields, and parsing
-				// then fails the count check.
-				cPropertiesString.Append(m_zMaskFolder); cPropertiesString.Append(",");
-				cPropertiesString.Append(m_zErosionMaskFileName); cPropertiesString.Append(",");
-				cPropertiesString.Append(m_zSedimentMaskFileName);
+				// A comma in the name or comment is written as a semicolon. One in the folder or a
+				// file name is written as '|', which parse turns back into a comma.
+				cPropertiesString.Append(m_zMaskFolder?.Replace(',', '|')); cPropertiesString.Append(",");
+				cPropertiesString.Append(m_zErosionMaskFileName?.Replace(',', '|')); cPropertiesString.Append(",");
+				cPropertiesString.Append(m_zSedimentMaskFileName?.Replace(',', '|'));
 	
 				return cPropertiesString.ToString();
 			}
@@ -1139,9 +1138,9 @@ namespace QUAMERA.HMES.Devices.Modifiers
 					throw new FormatException();
 				}
 				
-				m_zMaskFolder = Stringx.Left(cArray[iIndex++], 256);
-				m_zErosionMaskFileName = Stringx.Left(cArray[iIndex++], 64);
-				m_zSedimentMaskFileName = Stringx.Left(cArray[iIndex++], 64);
+				m_zMaskFolder = Stringx.Left(cArray[iIndex++].Replace('|', ','), 256);
+				m_zErosionMaskFileName = Stringx.Left(cArray[iIndex++].Replace('|', ','), 64);
+				m_zSedimentMaskFileName = Stringx.Left(cArray[iIndex++].Replace('|', ','), 64);
 				
 				// Parsed values are only type-checked above. They are clamped into range here.
 				ValidateProperties();

@@ -722,9 +722,9 @@ internal class ErosionSlopeDevice : BModifierDevice
             zProperties.Append(",");
             zProperties.Append(((int)m_eMaskFormat).ToString());
             zProperties.Append(",");
-            zProperties.Append(m_zMasksFolder);
+            zProperties.Append(m_zMasksFolder?.Replace(',', '|'));
             zProperties.Append(",");
-            zProperties.Append(m_zFlowMaskFileName);
+            zProperties.Append(m_zFlowMaskFileName?.Replace(',', '|'));
 
             return zProperties.ToString();
         }
@@ -883,8 +883,8 @@ internal class ErosionSlopeDevice : BModifierDevice
                 throw new FormatException();
             }
 
-            m_zMasksFolder = Stringx.Left(pszParts[iIndex++], 256);
-            m_zFlowMaskFileName = Stringx.Left(pszParts[iIndex++], 64);
+            m_zMasksFolder = Stringx.Left(pszParts[iIndex++].Replace('|', ','), 256);
+            m_zFlowMaskFileName = Stringx.Left(pszParts[iIndex++].Replace('|', ','), 64);
 
             ValidateProperties();
 

@@ -479,9 +479,9 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 				zBuilder.Append(',');
 				zBuilder.Append(Enumx.ToIntToString(m_eMaskFormat));
 				zBuilder.Append(',');
-				zBuilder.Append(m_zMasksFolder);
+				zBuilder.Append(m_zMasksFolder?.Replace(',', '|'));
 				zBuilder.Append(',');
-				zBuilder.Append(m_zDepositMaskFileName);
+				zBuilder.Append(m_zDepositMaskFileName?.Replace(',', '|'));
 
 				return zBuilder.ToString();
 			} catch {
@@ -495,8 +495,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 			try {
 				string[] zProps = zProperties.Split(',');
 				// The string must have exactly 5 header parts plus PROPERTIES_COUNT settings,
-				// which is 16 parts. A comma inside the folder or file name changes the count,
-				// and the whole parse then fails.
+				// which is 16 parts. A comma in the folder or file name comes as '|', so it
+				// leaves the count as it is.
 				if (zProps.Length != 5 + PROPERTIES_COUNT) {
 					throw new FormatException();
 				}
@@ -581,8 +581,8 @@ namespace QUAMERA.HMES.Devices.Modifiers {
 				} else {
 					throw new FormatException();
 				}
-				m_zMasksFolder					= zProps[iPart++].Left(256);
-				m_zDepositMaskFileName			= zProps[iPart++].Left(64);
+				m_zMasksFolder					= zProps[iPart++].Replace('|', ',').Left(256);
+				m_zDepositMaskFileName			= zProps[iPart++].Replace('|', ',').Left(64);
 
 				ValidateProperties();
 

@@ -587,7 +587,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 zProperties.Append(",");
                 zProperties.Append(Enumx.ToIntToString(m_eShaperSource));
                 zProperties.Append(",");
-                zProperties.Append(Convert.ToString(m_zShapeFilespec));
+                zProperties.Append(Convert.ToString(m_zShapeFilespec?.Replace(',', '|')));
                 zProperties.Append(",");
                 zProperties.Append(Convert.ToString(m_iShapeTerrainStackIndex));
                 zProperties.Append(",");
@@ -645,7 +645,7 @@ namespace QUAMERA.HMES.Devices.Modifiers
                 // Parse the device settings
                 if (Enumx.ParseIntString<Shaper.EShaperSource>(zValue[i++], out Shaper.EShaperSource zEShaperSource) == false) throw (new System.FormatException());
                 m_eShaperSource = zEShaperSource;
-                m_zShapeFilespec = Stringx.Left(zValue[i++], 256);
+                m_zShapeFilespec = Stringx.Left(zValue[i++].Replace('|', ','), 256);
                 if (int.TryParse(zValue[i++], out int iShapeTerrainStackIndex) == false) throw (new System.FormatException());
                 m_iShapeTerrainStackIndex = iShapeTerrainStackIndex;
                 if (long.TryParse(zValue[i++], out long lShapeTerrainStackGUID) == false) throw (new System.FormatException());

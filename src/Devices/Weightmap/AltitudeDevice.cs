@@ -447,8 +447,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 builder.Append(",");
                 builder.Append(Enumx.ToIntToString(m_eFileAlpha));
                 builder.Append(",");
-                // Filespec is appended unescaped; a comma in the path adds a field and makes
-                // parsing fail the count check.
+                // Filespec is appended unescaped as the last field, which parsing takes as the
+                // remainder, so a comma in the path stays in it.
                 builder.Append(m_zFilespec);
 
                 // Return the result
@@ -471,7 +471,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 int idx = 0;
 
                 // Split the device properties string and test the property count
-                string[] aProperties = zProperties.Split(',');
+                string[] aProperties = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
                 // Five device fields plus ten extractor properties make 15 fields; any other
                 // count is rejected.
                 if (aProperties.Length != PROPERTIES_COUNT + 5)

@@ -461,8 +461,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// The field order must match ParsePropertiesString exactly. A comma in the name or comment
-        /// is written as a semicolon; one inside the filespec makes the field count come out wrong
-        /// when the string is parsed again.
+        /// is written as a semicolon; one inside the filespec stays, as the filespec goes last and
+        /// is taken as the remainder field when the string is parsed again.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -532,9 +532,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 string[] zPropertyString;
                 
                 // Split properties into an array of strings (comma delimited)
-                zPropertyString = zProperties.Split(',');
-                // Example: 12 properties plus 5 header fields means exactly 17 parts. A filespec
-                // containing a comma produces 18 and is rejected.
+                zPropertyString = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
+                // Example: 12 properties plus 5 header fields means exactly 17 parts. The split
+                // stops at 17, so a comma in the filespec, the last part, stays in it.
                 if (zPropertyString.Length != (PROPERTIES_COUNT + 5))
                 {
                     // Invalid properties

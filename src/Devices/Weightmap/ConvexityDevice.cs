@@ -371,8 +371,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
 		
 		/// <summary>
 		/// The field order must match ParsePropertiesString. A comma in the name or comment is
-		/// written as a semicolon; a filespec that holds a comma makes the string fail to parse
-		/// later.
+		/// written as a semicolon; the filespec goes last and is taken as the remainder field, so a
+		/// comma in it stays.
 		/// </summary>
 		protected override string CreatePropertiesString()
 		{
@@ -440,7 +440,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 				EMaskFormat eFileFormat;
 				EColorComponent eFileAlpha;
 
-				zaString = zProperties.Split( ',' );
+				zaString = zProperties.Split( new[] { ',' }, PROPERTIES_COUNT + 5 );
 				// Example: 12 settings + 5 leading fields = 17 parts; any other count is rejected.
 				if( zaString.Length != PROPERTIES_COUNT + 5 )
 				{

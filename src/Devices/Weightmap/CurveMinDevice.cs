@@ -445,7 +445,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
             {
                 int i = 0;
 
-                string[] aProperties = zProperties.Split(',');
+                string[] aProperties = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
                 // Any failed parse or mismatch throws into the catch below, which resets every
                 // setting to defaults rather than keeping a half-applied set.
                 if (aProperties.Length != PROPERTIES_COUNT + 5) { throw new FormatException(); }

@@ -446,7 +446,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
         int iValue;
         float fValue;
 
-        string[] zFields = zProperties.Split(',');
+        string[] zFields = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
         // Five header fields (identifier, group, title, name, comment) precede the eleven properties,
         // giving 16 comma-separated fields.
         if (zFields.Length != PROPERTIES_COUNT + 5)
@@ -566,8 +566,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
         {
           throw new FormatException();
         }
-        // The filespec is the last field and is split on commas, so a path containing a comma
-        // changes the field count and fails the parse.
+        // The filespec is the last field and the split stops before it, so a comma in the path
+        // stays in it.
         m_zFilespec = zFields[iField++];
 
         ValidateProperties();

@@ -724,8 +724,8 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 cPropertiesString.Append(Enumx.ToIntToString(m_eFileAlpha));
                 cPropertiesString.Append(",");
                 // Name and comment are written with a semicolon for each comma; the filespec is
-                // appended raw, so a comma inside it changes the field count, and the parse then
-                // fails.
+                // appended raw as the last field, which the parse takes as the remainder, so a comma
+                // inside it stays.
                 cPropertiesString.Append(m_zFilespec);
             }
             catch
@@ -747,7 +747,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
             try
             {
-                string[] zProperty = zProperties.Split(',');
+                string[] zProperty = zProperties.Split(new[] { ',' }, 16);
 
                 // Exactly 16 fields are required; an empty, short or long string is rejected and
                 // all settings reset to defaults.

@@ -464,9 +464,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
             {
                 int iIndex = 0;
 
-                // Fields are split on every comma, so a comma inside the filespec shifts the fields
-                // and makes the count check fail.
-                string[] zVector = zProperties.Split(',');
+                // The split stops at the field count, so a comma inside the filespec, the last
+                // field, stays in it.
+                string[] zVector = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
                 if (zVector.Length != (PROPERTIES_COUNT + 5)) throw new FormatException();
 
                 if (Enumx.ParseIntString(zVector[iIndex++], out FileFormats.Hmes.TSworld.EBlockIdentifier eIdentifier))

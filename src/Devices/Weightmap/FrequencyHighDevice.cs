@@ -284,9 +284,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// Fields are comma-joined; a comma in the name or comment is written as a semicolon, but
-        /// one inside the filespec adds a split part and makes ParsePropertiesString reject the
-        /// string.
+        /// Fields are comma-joined; a comma in the name or comment is written as a semicolon, and
+        /// one inside the filespec stays, as ParsePropertiesString takes that last field as the
+        /// remainder.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -339,7 +339,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 bool nBoolean;
                 int iInteger;
 
-                string[] azProperties = zProperties.Split(',');
+                string[] azProperties = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
 
                 // Example: 9 settings plus 5 header fields gives 14 parts; any other count is
                 // rejected.
@@ -455,8 +455,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                     throw new FormatException();
                 }
 
-                // The filespec is the last field, so a comma in it raises the count check above
-                // instead of reaching this line.
+                // The filespec is the last field and the remainder of the split, commas and all.
                 m_zFilespec = azProperties[iIndex++];
 
                 this.ValidateProperties();

@@ -220,8 +220,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
 
         /// <summary>
         /// Writes 15 fields in the order ParsePropertiesString reads them. A comma in the name or
-        /// comment is written as a semicolon; one in the title or filespec would change the field
-        /// count and break parsing. Any exception yields an empty string.
+        /// comment is written as a semicolon; one in the filespec stays, as that last field is
+        /// taken as the remainder, while one in the title would change the field count and break
+        /// parsing. Any exception yields an empty string.
         /// </summary>
         protected override string CreatePropertiesString()
         {
@@ -293,7 +294,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 #region PARSE PROPERTY STRINGS
 
                 int i = 0;
-                string[] azStrings = zProperties.Split(',');
+                string[] azStrings = zProperties.Split(new[] { ',' }, 15);
                 if (azStrings.Length != 15) throw new FormatException();
 
                 if (Enumx.ParseIntString(azStrings[i++], out QUAMERA.HMES.FileFormats.Hmes.TSworld.EBlockIdentifier eDeviceIdentifier))

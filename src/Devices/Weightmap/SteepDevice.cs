@@ -503,9 +503,9 @@ namespace QUAMERA.HMES.Devices.Weightmap
         }
 
         /// <summary>
-        /// Comma-separated; a comma in the name or comment is written as a semicolon, but a
-        /// filespec containing a comma changes the field count, and parsing then rejects the
-        /// string. Field order must match ParsePropertiesString.
+        /// Comma-separated; a comma in the name or comment is written as a semicolon, and one in
+        /// the filespec stays, as parsing takes that last field as the remainder. Field order must
+        /// match ParsePropertiesString.
         /// </summary>
         protected override String CreatePropertiesString()
         {
@@ -571,7 +571,7 @@ namespace QUAMERA.HMES.Devices.Weightmap
                 EMaskFormat eFileFormat;
                 ColorComponents.EColorComponent eFileAlpha;
 
-                String[] zProperty = zProperties.Split(',');
+                String[] zProperty = zProperties.Split(new[] { ',' }, PROPERTIES_COUNT + 5);
                 // Exactly 15 fields are required, for example
                 // "id,group,title,name,comment,0,0,0,False,False,0,0,0,0," for an empty filespec.
                 if (zProperty.Length != PROPERTIES_COUNT + 5)
