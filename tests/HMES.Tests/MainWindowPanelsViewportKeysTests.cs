@@ -328,6 +328,18 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void OmniSpotResetPutsTheLightsBackToTheirDefaults()
+        {
+            // A light as a loaded project leaves it; the Omni Spot sheet's reset button.
+            QUAMERA.HMES.OpenGL.Light.OmniSpot cLight = Viewport.Lights.OmniSpotLight(2);
+            m_cMain.Run(() => { cLight.LightDiffuseColor = Color.Red; cLight.LightPositionX = 100.0f; return m_cMain.Find<CheckBox>("checkButtonLightsOmniSpot").Checked = true; });
+            Control cSheet = m_cMain.Find<Control>("checkedListBoxControlLights").Parent;
+            m_cMain.Run(() => { ToolButton(cSheet, QUAMERA.HMES.Properties.Resources.z_ToolTip_ResetToDefaultSettings).PerformClick(); return true; });
+            Assert.Equal(QUAMERA.HMES.OpenGL.Light.OmniSpot.COLOR_DIFFUSE_DEFAULT.ToArgb(), cLight.LightDiffuseColor.ToArgb());
+            Assert.Equal(QUAMERA.HMES.OpenGL.Light.OmniSpot.POSITIONX_DEFAULT, cLight.LightPositionX);
+        }
+
+        [Fact]
         public void TopologyCutCanBeUndone()
         {
             NewProject();

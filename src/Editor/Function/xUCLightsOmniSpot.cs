@@ -123,6 +123,12 @@ namespace QUAMERA.HMES.Editor.Function
         }
         private void toolbarButtonSettingsReset_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            // Reset and apply every omni and spot light
+            for (int i = OmniSpot.LIGHTNUMBER_MINIMUM; i <= OmniSpot.LIGHTNUMBER_MAXIMUM; i++)
+            {
+                m_cLights.OmniSpotLight(i).Default();
+                m_cLights.OmniSpotLight(i).UpdateLight();
+            }
             // Update Controls
             SetControlsToClassValues();
             // Reset follows the same order as load: controls first, then the notification.
