@@ -91,6 +91,22 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void TifExportDialogKeepsTheCompressionOfAMapThatFits()
+        {
+            // The stored compression when the dialog opens, and the user's choice when the colour format changes.
+            TIF cTIF = new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB, ExportLIBCompression = QUAMERA.HMES.LibTIF.Image.ETifCompression.LZW };
+            using (xformExportTIF f = new xformExportTIF(cTIF, File("map.tif"), MakeDatamap(9, 7)))
+            {
+                f.Show();
+                System.Windows.Forms.ComboBox cCompress = (System.Windows.Forms.ComboBox)f.Controls.Find("comboBoxEditCompress", true)[0];
+                Assert.Equal((int)QUAMERA.HMES.LibTIF.Image.ETifCompression.LZW, cCompress.SelectedIndex);
+                ((System.Windows.Forms.ComboBox)f.Controls.Find("comboBoxEditColorFormat", true)[0]).SelectedIndex = (int)TIF.EExportLIBColorFormat.Float32;
+                Assert.Equal((int)QUAMERA.HMES.LibTIF.Image.ETifCompression.LZW, cCompress.SelectedIndex);
+                Assert.True(cCompress.Enabled);
+            }
+        }
+
+        [Fact]
         public void XmlAndObjRoundTripThroughTheirClasses()
         {
             Datamap cSource = MakeDatamap(6, 5);

@@ -250,10 +250,8 @@ namespace QUAMERA.HMES.FileFormats.Image
 				// That exceeds the 1,568,000,000 limit, so compression is locked. At 20000 × 20000
 				// × 2 the product is 800,000,000, so compression stays selectable.
 				if ((long)m_cDatamap.Width * (long)m_cDatamap.Length * lBytesPerPixel <= lMaximumBytes) {
-					// Both outcomes reset compression to index 0. Because this runs after the
-					// compression combo is filled, the stored ExportLIBCompression shown at load
-					// is replaced whenever validation runs.
-					comboBoxEditCompress.SelectedIndex = 0;
+					// A map that fits keeps the compression shown, the stored ExportLIBCompression
+					// at load or the user's choice after a format change.
 					comboBoxEditCompress.Enabled = true;
 				} else {
 					comboBoxEditCompress.SelectedIndex = 0;
