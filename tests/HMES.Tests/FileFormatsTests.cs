@@ -331,6 +331,23 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void CancelledSavesReturnFalseAndLeaveNoFile()
+        {
+            // The worker is cancelled before the save starts, so each writer stops after its first row.
+            using (System.ComponentModel.BackgroundWorker cWorker = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true })
+            {
+                cWorker.CancelAsync();
+                Datamap cSource = MakeDatamap(9, 7);
+                foreach (BFileFormat cFormat in new BFileFormat[] { new QUAMERA.HMES.FileFormats.Heightmap.TXT(), new PNM { Format = PNM.EPnmFormat.P3 }, new TER(), new ASC_GRD(), new VP4 { ExportSize = VP4.EVP4Size.Custom } })
+                {
+                    string zFilespec = File("cancelled." + cFormat.GetType().Name);
+                    Assert.False(cFormat.SaveFile(zFilespec, cSource, null, cWorker), cFormat.GetType().Name);
+                    Assert.False(System.IO.File.Exists(zFilespec), cFormat.GetType().Name);
+                }
+            }
+        }
+
+        [Fact]
         public void TerrainOfVersion0100SavesAHeaderItsReaderAccepts()
         {
             // A version 0100 terrain has no comment and no thumbnail in its header.

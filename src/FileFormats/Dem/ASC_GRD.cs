@@ -412,7 +412,9 @@ namespace QUAMERA.HMES.FileFormats.Dem
 						BackgroundWorkerx.ReportProgress(cBackgroundWorker, iY, cDatamap.Length, Resources.zFileLoadSave_SavingData);
 						if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
 						{
-							break;
+							cStreamWriter.Close();
+							File.Delete(zFilespec);
+							return false;
 						}
 					}
 				}

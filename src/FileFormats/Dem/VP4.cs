@@ -844,7 +844,9 @@ namespace QUAMERA.HMES.FileFormats.Dem
 
                             if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
                             {
-                                break;
+                                cWriter.Close();
+                                File.Delete(zFilespec);
+                                return false;
                             }
                         }
                     }

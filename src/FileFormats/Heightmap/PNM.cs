@@ -2012,10 +2012,14 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                   streamWriter.Write(" ");
               }
             }
-            // Progress is reported once per row. Cancelling leaves a truncated file behind.
+            // Progress is reported once per row. Cancelling deletes the part-written file.
             BackgroundWorkerx.ReportProgress(cBackgroundWorker, iRow, iHt);
             if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
-              break;
+            {
+              streamWriter.Close();
+              File.Delete(zFilespec);
+              return false;
+            }
           }
           streamWriter.Flush();
         }

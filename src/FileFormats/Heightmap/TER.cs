@@ -720,12 +720,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                         // Report progress.
                         BackgroundWorkerx.ReportProgress(cBackgroundWorker, iY - iPixelY, iLength);
 
-                        // Abort if cancelling background worker. The file will be retained containing the data up to the cancelation point.
+                        // Abort if cancelling background worker. The part-written file is deleted.
                         if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
                         {
-                            // After a cancel, the loop exits but the padding and the EOF chunk are
-                            // still written, so the shorter file still ends with its EOF chunk.
-                            break;
+                            cBinaryWriter.Close();
+                            System.IO.File.Delete(zFilespec);
+                            return false;
                         }
                     }
 

@@ -1031,11 +1031,13 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 						// only when every row is written.
 						iProgressCurrent++;
 						BackgroundWorkerx.ReportProgress(cBackgroundWorker, iProgressCurrent, iHeight);
-						// Cancelling stops after the current row. The file then keeps the rows
-						// already written, and the method still logs success and returns true.
+						// Cancelling stops after the current row, deletes the part-written file
+						// and returns false.
 						if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
 						{
-							break;
+							streamWriter.Close();
+							File.Delete(zFilespec);
+							return false;
 						}
 					}
 
