@@ -761,15 +761,15 @@ namespace QUAMERA.HMES.Filter {
 			for(N=0; N<nLength; N++) {
 				float						fA									= faArrayInA[N];
 				float						fB									= faArrayInB[N];
-				// A zero A or a zero raw B passes A through unchanged, and the % operation is
-				// skipped for that cell.
+				fB									*= fCombineAmount;
+				// A zero A or a zero weighted B (a zero amount too) passes A through unchanged,
+				// and the % operation is skipped for that cell.
 				if(fA==0.0f)
 					faArrayOut[N]						= fA;
 				else
 				if(fB==0.0f)
 					faArrayOut[N]						= fA;
 				else {
-					fB									*= fCombineAmount;
 					// With A = 70, B = 60 and amount 50: fB = 30, so 70 % 30 = 10. Float % keeps
 					// the sign of A.
 					fA									%= fB;
@@ -2091,15 +2091,15 @@ namespace QUAMERA.HMES.Filter {
 				for(X=0; X<nWidth; X++) {
 					fA									= faArrayInA[Y][X];
 					fB									= faArrayInB[Y][X];
-					// Zero cells in A or in the raw B are copied from A and never marked as
-					// clipped.
+					fB									*= fCombineAmount;
+					// Zero cells in A or in the weighted B (all of B at a zero amount) are copied
+					// from A and never marked as clipped.
 					if(fA==0.0f)
 						faArrayOut[Y][X]					= fA;
 					else
 					if(fB==0.0f)
 						faArrayOut[Y][X]					= fA;
 					else {
-						fB									*= fCombineAmount;
 						fA									%= fB;
 						if(fA<0.0f) {
 							fA									= 0.0f;

@@ -289,6 +289,17 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void CombineAtTheDefaultAmountLeavesNoNaN()
+        {
+            // Modulus by B weighted with an amount of 0 is skipped, as for a zero B: A stays.
+            Datamap cDatamap = Run(new CombineDevice { CombineType = QUAMERA.HMES.Filter.Combine.ECombineType.Modulus });
+            Assert.Equal(Ramp(4, 4), cDatamap.Array[4][4]);
+            float[] faOut = new float[1];
+            Assert.True(QUAMERA.HMES.Filter.Combine.Modulus(new[] { 70.0f }, new[] { 60.0f }, 0.0f, faOut, null));
+            Assert.Equal(70.0f, faOut[0]);
+        }
+
+        [Fact]
         public void BiasGainLevelWithMoreGainSteepensTheSlope()
         {
             BiasGainLevelDevice cDevice = new BiasGainLevelDevice();
