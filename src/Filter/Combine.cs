@@ -405,7 +405,8 @@ namespace QUAMERA.HMES.Filter {
 				fB									*= fCombineAmount;
 				// A is divided by the weighted B. With A = 50, B = 100 and amount 50: 50 / 50 = 1.
 				fA									/= fB;
-				if(fA<0.0f)
+				// Written so that the NaN of 0 / 0 (zero A, zero weighted B) is held to 0 too.
+				if(!(fA>=0.0f))
 					fA									= 0.0f;
 				if(fA>100.0f)
 					fA									= 100.0f;
@@ -441,7 +442,8 @@ namespace QUAMERA.HMES.Filter {
 				fB									*= fCombineAmount;
 				fA									/= fB;
 				fA									/= fMultipler;
-				if(fA<0.0f)
+				// Written so that the NaN of 0 / 0 (zero A, zero weighted B) is held to 0 too.
+				if(!(fA>=0.0f))
 					fA									= 0.0f;
 				if(fA>100.0f)
 					fA									= 100.0f;
@@ -1579,7 +1581,8 @@ namespace QUAMERA.HMES.Filter {
 					fB									= faArrayInB[Y][X];
 					fB									*= fCombineAmount;
 					fA									/= fB;
-					if(fA<0.0f) {
+					// Written so that the NaN of 0 / 0 (zero A, zero weighted B) is held to 0 too.
+					if(!(fA>=0.0f)) {
 						fA									= 0.0f;
 						m_nIsClipping						= true;
 					}
@@ -1629,7 +1632,8 @@ namespace QUAMERA.HMES.Filter {
 					fB									*= fCombineAmount;
 					fA									/= fB;
 					fA									/= fMultipler;
-					if(fA<0.0f) {
+					// Written so that the NaN of 0 / 0 (zero A, zero weighted B) is held to 0 too.
+					if(!(fA>=0.0f)) {
 						fA									= 0.0f;
 						m_nIsClipping						= true;
 					}

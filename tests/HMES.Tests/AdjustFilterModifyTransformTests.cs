@@ -297,6 +297,14 @@ namespace HMES.Tests
             float[] faOut = new float[1];
             Assert.True(QUAMERA.HMES.Filter.Combine.Modulus(new[] { 70.0f }, new[] { 60.0f }, 0.0f, faOut, null));
             Assert.Equal(70.0f, faOut[0]);
+
+            // Div and Divide give 0 / 0 on a zero height, held to the floor like any other fall.
+            foreach (var eType in new[] { QUAMERA.HMES.Filter.Combine.ECombineType.Div, QUAMERA.HMES.Filter.Combine.ECombineType.Divide })
+            {
+                cDatamap = Run(new CombineDevice { CombineType = eType }, NewDatamap((x, y) => x * 5.0f));
+                Assert.Equal(0.0f, cDatamap.Array[3][0]);
+                Assert.Equal(100.0f, cDatamap.Array[3][1]);
+            }
         }
 
         [Fact]
