@@ -745,6 +745,8 @@ namespace HMES.Tests
             Assert.Equal(new byte[] { 1, 1, 1, 1, 1, 6, 6, 1, 1, 1, 1, 1 }, baAreas);
             float[][] faJagged = { faHeights.Take(4).ToArray(), faHeights.Skip(4).Take(4).ToArray(), faHeights.Skip(8).ToArray() };
             Assert.Equal(0, QUAMERA.HMES.Filter.Neighbor8.GetLowestSlope(faJagged, iWidth, iLength, 1, 1));
+            // The last cell of a row has no east neighbour: the low first cell of the next row is no drain.
+            Assert.Equal(0, QUAMERA.HMES.Filter.Neighbor8.GetLowestSlope(new[] { 5.0f, 5.0f, 5.0f, 0.0f, 5.0f, 5.0f }, 3, 2, 2, 0));
         }
 
         /// <summary>
