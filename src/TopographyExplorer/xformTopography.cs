@@ -2371,21 +2371,21 @@ int iPartialVertY = 0;
 switch (m_eDownloadSection)
 {
 case EDownloadSection.TopRight3x3:
-// .................... we need to move the starting X position by half the width of the tiles requried at the max zoom to max zoom - 1, i.e.,
-// .................... this moves the coordinate by 0.5 sub tile
-if (m_iZoomMaximum - m_iZoomLevel > 0) iPartialHorzX = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel) * 1.5);
+// .................... we need to move the starting X position by one view tile, i.e., half of the 2^(max zoom - zoom + 1)
+// .................... tiles at the max zoom that two view tiles span; at the max zoom itself this is 1 tile
+if (m_iZoomMaximum - m_iZoomLevel >= 0) iPartialHorzX = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
 break;
 
 case EDownloadSection.BottomLeft3x3:
 // Same offset as for the right-hand sections, applied to the start row instead.
-if (m_iZoomMaximum - m_iZoomLevel > 0) iPartialVertY = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel) * 1.5);
+if (m_iZoomMaximum - m_iZoomLevel >= 0) iPartialVertY = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
 break;
 
 case EDownloadSection.BottomRight3x3:
-if (m_iZoomMaximum - m_iZoomLevel > 0)
+if (m_iZoomMaximum - m_iZoomLevel >= 0)
 {
-iPartialHorzX = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel) * 1.5);
-iPartialVertY = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel) * 1.5);
+iPartialHorzX = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
+iPartialVertY = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
 }
 break;
 }
