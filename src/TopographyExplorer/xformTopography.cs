@@ -332,10 +332,11 @@ m_cImage33 = new Image(TILESIZE, TILESIZE);
 m_cImageResample = new Image(BACKBUFFER_TILESIZE, BACKBUFFER_TILESIZE);
 
 // Favourites are loaded before the list is filled. The tile source is selected while events are
-// still blocked, so no fetch happens during Load.
+// still blocked, so no fetch happens during Load; its zoom limit is therefore set here.
 MapperExplorer.Common.FavoritesLoad();
 DevExpressx.ComboBoxEditx.AddRange(comboBoxEditFavorites, MapperExplorer.Common.FavoritesDescriptionList);
 DevExpressx.ComboBoxEditx.SelectIndex(comboBoxEditTileSource, (int)Common.TileServer);
+if (Common.TileServer == Common.ETileServer.ArcGisNatGeo || Common.TileServer == Common.ETileServer.StravaHeatmap) m_iZoomMaximum = ZOOM_MAXIMUM_NATGEOSTRAVA;
 
 // Restore the last position saved on close.
 m_iZoomLevel = Common.ZoomLevel;
