@@ -452,8 +452,8 @@ namespace QUAMERA.HMES
 
 
       /// <summary>
-      /// Converts a one dimensional array of ushort to byte keeping the
-      /// low byte of each value.
+      /// Converts a one dimensional array of ushort to byte clamping
+      /// each value at 255.
       /// </summary>
       /// <param name="usaSourceArray">The input array in ushort</param>
       /// <param name="baDestinationArray">The output array in byte</param>
@@ -469,9 +469,8 @@ namespace QUAMERA.HMES
 
          for( int j = 0; j < i; j++ ) 
          {
-            // Only the low 8 bits are kept, so values wrap rather than saturate. Example: 300
-            // becomes 44 and 256 becomes 0.
-            baDestinationArray[j] = (byte)( usaSourceArray[j] & 0xFF );
+            // Values saturate rather than wrap. Example: 300 and 256 both become 255.
+            baDestinationArray[j] = (byte)( usaSourceArray[j] > 255 ? 255 : usaSourceArray[j] );
          }
          return true;
       }

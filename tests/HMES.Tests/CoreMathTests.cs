@@ -206,6 +206,14 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void UShortClampConversionStopsAtTheByteTop()
+        {
+            byte[] baBytes = new byte[4];
+            Assert.True(Arrayx.ConvertClamp(new ushort[] { 0, 200, 256, 300 }, baBytes));
+            Assert.Equal(new byte[] { 0, 200, 255, 255 }, baBytes);
+        }
+
+        [Fact]
         public void RandomNumbersIncludeBothBounds()
         {
             // Devices cast GetNumber(0, n - 1) to an enum of n values, so the maximum must be
