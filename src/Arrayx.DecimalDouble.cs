@@ -2210,7 +2210,10 @@ namespace QUAMERA.HMES
 
 
 
-
+            if (nFillOutside)
+            {
+                Fill(faArray, fOutsideValue);
+            }
 
             // Scanlines run from the highest to the lowest corner, inclusive.
             for (iY = iTopY; iY <= iBottomY; iY++)

@@ -194,6 +194,17 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void PolygonFillsOutsideWhenAsked()
+        {
+            Datamap cDatamap = new Datamap(10, 10);
+            cDatamap.Fill(50f);
+            new QUAMERA.HMES.Generator.Filled.Polygon().Execute(cDatamap, 2, 2, 7, 2, 7, 7, 2, 7, 80f, true, 10f);
+            Assert.Equal(80f, cDatamap.Array[4][4]);
+            Assert.Equal(10f, cDatamap.Array[0][0]);
+            Assert.Equal(10f, cDatamap.Array[9][9]);
+        }
+
+        [Fact]
         public void StandardDeviationsHoldSquaresPastTheIntRange()
         {
             // Mean 16383; 65535 - 16383 = 49152, whose square passes Int32.MaxValue.

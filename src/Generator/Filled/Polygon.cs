@@ -73,6 +73,9 @@ namespace QUAMERA.HMES.Generator.Filled
             Y[2] = iY2;
             Y[3] = iY3;
 
+            if (nFillOutside)
+                cDatamap.Fill(fOutsideValue);
+
             // Each row is tested against all four edges; an edge counts when the row lies above
             // its lower end and at or below its upper end, so a shared vertex is counted only
             // once.
