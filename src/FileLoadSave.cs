@@ -1144,8 +1144,8 @@ namespace QUAMERA.HMES
             }               
             iDataRowIndex = FileLayout.OrientationNextIndex(iDataRowIndex, eOrientation);
             BackgroundWorkerx.ReportProgress(cBackgroundWorker, iRowIndex, iLength, Resources.zFileLoadSave_SavingData);
-            // Cancellation is checked only after a full row is written. A cancelled save therefore
-            // leaves a truncated file holding whole rows.
+            // Cancellation is checked only after a full row is written. The writer that called
+            // this then returns false and keeps no part-written file.
             if(BackgroundWorkerx.CancellationPending(cBackgroundWorker)) 
             {
                break;

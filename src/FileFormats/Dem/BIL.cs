@@ -792,6 +792,12 @@ namespace QUAMERA.HMES.FileFormats.Dem
                         Binary.WritePadding(cBinaryWriter, m_lFileOffset);
                     }
                     cDatamap.SaveBinaryFile(cBinaryWriter, m_eExportByteOrder, ConvertDataTypeEnumToFileLayoutDataType(m_eExportDataType), m_eExportFileScale, FileLayout.EOrientation.LeftRightTopBottom, cBackgroundWorker);
+                    if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+                    {
+                        cBinaryWriter.Close();
+                        File.Delete(zFilespec);
+                        return false;
+                    }
                     cBinaryWriter.Flush();
                 }
                 DataLog.Write(

@@ -624,6 +624,12 @@ namespace QUAMERA.HMES.FileFormats.Dem
                                                 m_eExportFileScale,
                                                 FileLayout.EOrientation.RightLeftBottomTop,
                                                 cBackgroundWorker);
+                    if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+                    {
+                        cBinaryWriter.Close();
+                        File.Delete(zFilespec);
+                        return false;
+                    }
 
                     // Manually release related resources to BinaryWriter
                     cBinaryWriter.Flush();

@@ -539,6 +539,12 @@ namespace QUAMERA.HMES.FileFormats.Dem
                     cFileStream = null;
 
                     cDatamap.SaveBinaryFile(cFileWriter, m_eExportByteOrder, FileLayout.EDataType.Single, m_eExportFileScale, FileLayout.EOrientation.LeftRightTopBottom, cBackgroundWorker);
+                    if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true)
+                    {
+                        cFileWriter.Close();
+                        File.Delete(zFilespec);
+                        return false;
+                    }
                     cFileWriter.Flush();
                 }
 

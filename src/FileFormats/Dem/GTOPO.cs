@@ -876,6 +876,12 @@ namespace QUAMERA.HMES.FileFormats.Dem
                                         m_eExportFileScale,
                                         FileLayout.EOrientation.LeftRightTopBottom,
                                         cBackgroundWorker );
+                if ( BackgroundWorkerx.CancellationPending( cBackgroundWorker ) )
+                    {
+                    cBinaryWriter.Close( );
+                    File.Delete( zFilespec );
+                    return false;
+                    }
 
                 //
                 // Flush out all written bytes.

@@ -416,6 +416,12 @@ namespace QUAMERA.HMES.FileFormats.Dem
 
      // Save the file
      cDatamap.SaveBinaryFile(cBinaryWriter, FileLayout.EByteOrder.Motorola, FileLayout.EDataType.Short, m_eExportFileScale, FileLayout.EOrientation.LeftRightTopBottom, cBackgroundWorker);
+     if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+     {
+      cBinaryWriter.Close();
+      File.Delete(zFilespec);
+      return (false);
+     }
      cBinaryWriter.Flush();
     }
 

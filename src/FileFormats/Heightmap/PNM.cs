@@ -1833,6 +1833,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
             70,
             m_eEOLDelimiter,
             cBackgroundWorker);
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            streamWriter.Close();
+            File.Delete(zFilespec);
+            return false;
+          }
           streamWriter.Flush();
         }
         EventLog.DataLog.Write(EventLog.DataLog.EEventLevel.Information,
@@ -1900,6 +1906,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                 m_eEOLDelimiter,
                 cBackgroundWorker);
               break;
+          }
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            streamWriter.Close();
+            File.Delete(zFilespec);
+            return false;
           }
           streamWriter.Flush();
         }
@@ -2096,6 +2108,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                 cBackgroundWorker);
               break;
           }
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            binaryWriter.Close();
+            File.Delete(zFilespec);
+            return false;
+          }
           binaryWriter.Flush();
         }
         switch (m_eExportDataType)
@@ -2177,6 +2195,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                 FileLayout.EOrientation.LeftRightTopBottom,
                 cBackgroundWorker);
               break;
+          }
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            binaryWriter.Close();
+            File.Delete(zFilespec);
+            return false;
           }
           binaryWriter.Flush();
         }
@@ -2270,6 +2294,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                 cBackgroundWorker);
               break;
           }
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            binaryWriter.Close();
+            File.Delete(zFilespec);
+            return false;
+          }
           binaryWriter.Flush();
         }
         switch (m_eExportDataType)
@@ -2359,6 +2389,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
                 cBackgroundWorker);
               break;
           }
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            binaryWriter.Close();
+            File.Delete(zFilespec);
+            return false;
+          }
           binaryWriter.Flush();
         }
         switch (m_eExportDataType)
@@ -2422,6 +2458,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
             FileScale.Common.EFileScale.Normal,
             FileLayout.EOrientation.LeftRightTopBottom,
             cBackgroundWorker);
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            binaryWriter.Close();
+            File.Delete(zFilespec);
+            return false;
+          }
           binaryWriter.Flush();
         }
         EventLog.DataLog.Write(EventLog.DataLog.EEventLevel.Information,
@@ -2475,6 +2517,12 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
             m_eExportColorSource,
             FileLayout.EOrientation.LeftRightTopBottom,
             cBackgroundWorker);
+          if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+          {
+            binaryWriter.Close();
+            File.Delete(zFilespec);
+            return false;
+          }
           binaryWriter.Flush();
         }
         EventLog.DataLog.Write(EventLog.DataLog.EEventLevel.Information,

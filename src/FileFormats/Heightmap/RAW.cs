@@ -561,6 +561,10 @@ namespace QUAMERA.HMES.FileFormats.Heightmap
 					using (BinaryWriter cPlaneWriter = new BinaryWriter(cMemoryStream, Encoding.ASCII))
 					{
 						cDatamap.SaveBinaryFile(cPlaneWriter, m_eExportByteOrder, m_eExportDataType, m_eExportFileScale, FileLayout.EOrientation.LeftRightTopBottom, cBackgroundWorker);
+						if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+						{
+							return false;
+						}
 						cPlaneWriter.Flush();
 						baPlane = cMemoryStream.ToArray();
 					}
