@@ -16,7 +16,7 @@ namespace QUAMERA.HMES.LibTIF
         /// Writes the heightmap as one 32-bit IEEE float sample per pixel, one scanline per row,
         /// top row first. It returns false on an empty path, an empty map, a failed buffer
         /// allocation, a file that cannot be opened or a failed scanline write. A cancelled save
-        /// still returns true, with only the rows written so far.
+        /// deletes the part-written file and returns false.
         /// </summary>
         public static bool WriteF32(string zFilespec, Datamap cDatamap, Image.ETifCompression eTifCompression, EFileScale eFileScale, BackgroundWorker cBackgroundWorker) {
             //
@@ -166,12 +166,13 @@ namespace QUAMERA.HMES.LibTIF
             //
             Tiff.SetTagExtender(m_parentExtender);
             //
+            if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true) { System.IO.File.Delete(zFilespec); return false; }
             return true;
         }
 
         /// <summary>
         /// Same layout as WriteF32, but with 64-bit IEEE samples of 8 bytes each. The same return
-        /// rules apply, and a cancelled save still returns true.
+        /// rules apply, and a cancelled save deletes the file and returns false.
         /// </summary>
         public static bool WriteF64(string zFilespec, Datamap cDatamap, Image.ETifCompression eTifCompression, EFileScale eFileScale, BackgroundWorker cBackgroundWorker) {
             //
@@ -317,6 +318,7 @@ namespace QUAMERA.HMES.LibTIF
             //
             Tiff.SetTagExtender(m_parentExtender);
             //
+            if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true) { System.IO.File.Delete(zFilespec); return false; }
             return true;
         }
 
@@ -473,12 +475,13 @@ namespace QUAMERA.HMES.LibTIF
             //
             Tiff.SetTagExtender(m_parentExtender);
             //
+            if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true) { System.IO.File.Delete(zFilespec); return false; }
             return true;
         }
 
         /// <summary>
         /// Writes 16-bit unsigned samples from the heightmap with no signed shift. The return rules
-        /// match the other writers, and a cancelled save still returns true.
+        /// match the other writers, and a cancelled save deletes the file and returns false.
         /// </summary>
         public static bool WriteG16U(string zFilespec, Datamap cDatamap, Image.ETifCompression eTifCompression, EFileScale eFileScale, BackgroundWorker cBackgroundWorker) {
             //
@@ -624,6 +627,7 @@ namespace QUAMERA.HMES.LibTIF
             //
             Tiff.SetTagExtender(m_parentExtender);
             //
+            if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true) { System.IO.File.Delete(zFilespec); return false; }
             return true;
         }
 
@@ -752,7 +756,7 @@ namespace QUAMERA.HMES.LibTIF
 
         /// <summary>
         /// Writes 32-bit signed samples. The value is built as an unsigned 32-bit number and then
-        /// shifted by 2^31 into the signed range. A cancelled save still returns true.
+        /// shifted by 2^31 into the signed range. A cancelled save deletes the file and returns false.
         /// </summary>
         public static bool WriteG32S(string zFilespec, Datamap cDatamap, Image.ETifCompression eTifCompression, EFileScale eFileScale, BackgroundWorker cBackgroundWorker) {
             //
@@ -906,6 +910,7 @@ namespace QUAMERA.HMES.LibTIF
             //
             Tiff.SetTagExtender(m_parentExtender);
             //
+            if (BackgroundWorkerx.CancellationPending(cBackgroundWorker) == true) { System.IO.File.Delete(zFilespec); return false; }
             return true;
         }
         #endregion

@@ -143,7 +143,7 @@ namespace QUAMERA.HMES.LibTIF
 					// the height.
 					Report.ReportProgress(i, cBackgroundWorker);
 					// Cancellation stops the loop after the row just written. The method then
-					// still returns true, and the file holds only the rows written so far.
+					// deletes the part-written file and returns false.
 					if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
 						break;
 				}
@@ -151,6 +151,11 @@ namespace QUAMERA.HMES.LibTIF
 
 			// Puts back the extender that was active before this call.
 			Tiff.SetTagExtender(m_parentExtender);
+			if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+			{
+				System.IO.File.Delete(zFilespec);
+				return false;
+			}
 			return true;
 		}
 
@@ -396,6 +401,11 @@ namespace QUAMERA.HMES.LibTIF
 			}
 
 			Tiff.SetTagExtender(m_parentExtender);
+			if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+			{
+				System.IO.File.Delete(zFilespec);
+				return false;
+			}
 			return true;
 		}
 
@@ -533,6 +543,11 @@ namespace QUAMERA.HMES.LibTIF
 			}
 
 			Tiff.SetTagExtender(m_parentExtender);
+			if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+			{
+				System.IO.File.Delete(zFilespec);
+				return false;
+			}
 			return true;
 		}
 
@@ -738,6 +753,11 @@ namespace QUAMERA.HMES.LibTIF
 			}
 
 			Tiff.SetTagExtender(m_parentExtender);
+			if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+			{
+				System.IO.File.Delete(zFilespec);
+				return false;
+			}
 			return true;
 		}
 	}

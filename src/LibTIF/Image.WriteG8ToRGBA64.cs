@@ -227,6 +227,11 @@ internal static partial class Image
                 }
             }
         }
+        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+        {
+            System.IO.File.Delete(zFilespec);
+            return false;
+        }
         return true;
     }
 
@@ -425,6 +430,11 @@ internal static partial class Image
                     break;
                 }
             }
+        }
+        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+        {
+            System.IO.File.Delete(zFilespec);
+            return false;
         }
         return true;
     }
@@ -630,6 +640,11 @@ internal static partial class Image
                 }
             }
         }
+        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+        {
+            System.IO.File.Delete(zFilespec);
+            return false;
+        }
         return true;
     }
 
@@ -828,6 +843,11 @@ internal static partial class Image
                     break;
                 }
             }
+        }
+        if (BackgroundWorkerx.CancellationPending(cBackgroundWorker))
+        {
+            System.IO.File.Delete(zFilespec);
+            return false;
         }
         return true;
     }

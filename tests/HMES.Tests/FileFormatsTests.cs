@@ -338,11 +338,13 @@ namespace HMES.Tests
             {
                 cWorker.CancelAsync();
                 Datamap cSource = MakeDatamap(9, 7);
-                foreach (BFileFormat cFormat in new BFileFormat[] { new QUAMERA.HMES.FileFormats.Heightmap.TXT(), new PNM { Format = PNM.EPnmFormat.P3 }, new TER(), new ASC_GRD(), new VP4 { ExportSize = VP4.EVP4Size.Custom },
+                foreach (BFileFormat cFormat in System.Linq.Enumerable.Concat(new BFileFormat[] { new QUAMERA.HMES.FileFormats.Heightmap.TXT(), new PNM { Format = PNM.EPnmFormat.P3 }, new TER(), new ASC_GRD(), new VP4 { ExportSize = VP4.EVP4Size.Custom },
                     new RAW(), new BT(), new HGT(), new BIL(), new FLT(), new GTOPO(), new PNM { Format = PNM.EPnmFormat.P1 }, new PNM { Format = PNM.EPnmFormat.P2 }, new PNM { Format = PNM.EPnmFormat.P5 },
-                    new PNM { Format = PNM.EPnmFormat.P6 }, new PNM { Format = PNM.EPnmFormat.P7G }, new PNM { Format = PNM.EPnmFormat.P7RGB }, new PNM { Format = PNM.EPnmFormat.Pf }, new PNM { Format = PNM.EPnmFormat.PF } })
+                    new PNM { Format = PNM.EPnmFormat.P6 }, new PNM { Format = PNM.EPnmFormat.P7G }, new PNM { Format = PNM.EPnmFormat.P7RGB }, new PNM { Format = PNM.EPnmFormat.Pf }, new PNM { Format = PNM.EPnmFormat.PF } },
+                    // Every LibTIF color format, through the TIF export as the program calls it.
+                    System.Linq.Enumerable.Select((TIF.EExportLIBColorFormat[])Enum.GetValues(typeof(TIF.EExportLIBColorFormat)), e => new TIF { ImageAPIToUse = BFileFormatImage.EImageAPI.LIB, ExportLIBColorFormat = e })))
                 {
-                    string zName = cFormat.GetType().Name + (cFormat as PNM)?.Format;
+                    string zName = cFormat.GetType().Name + (cFormat as PNM)?.Format + (cFormat as TIF)?.ExportLIBColorFormat;
                     string zFilespec = File("cancelled." + zName);
                     Assert.False(cFormat.SaveFile(zFilespec, cSource, null, cWorker), zName);
                     Assert.False(System.IO.File.Exists(zFilespec), zName);
