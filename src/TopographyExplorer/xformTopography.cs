@@ -2372,21 +2372,21 @@ int iPartialVertY = 0;
 switch (m_eDownloadSection)
 {
 case EDownloadSection.TopRight3x3:
-// .................... we need to move the starting X position by one view tile, i.e., half of the 2^(max zoom - zoom + 1)
-// .................... tiles at the max zoom that two view tiles span; at the max zoom itself this is 1 tile
-if (m_iZoomMaximum - m_iZoomLevel >= 0) iPartialHorzX = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
+// .................... we need to move the starting X position by one view tile, i.e., the 2^(max zoom - zoom) tiles
+// .................... at the max zoom that one view tile spans; at the max zoom itself this is 1 tile
+if (m_iZoomMaximum - m_iZoomLevel >= 0) iPartialHorzX = (int)Math.Pow(2, m_iZoomMaximum - m_iZoomLevel);
 break;
 
 case EDownloadSection.BottomLeft3x3:
 // Same offset as for the right-hand sections, applied to the start row instead.
-if (m_iZoomMaximum - m_iZoomLevel >= 0) iPartialVertY = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
+if (m_iZoomMaximum - m_iZoomLevel >= 0) iPartialVertY = (int)Math.Pow(2, m_iZoomMaximum - m_iZoomLevel);
 break;
 
 case EDownloadSection.BottomRight3x3:
 if (m_iZoomMaximum - m_iZoomLevel >= 0)
 {
-iPartialHorzX = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
-iPartialVertY = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel + 1) * 0.5);
+iPartialHorzX = (int)Math.Pow(2, m_iZoomMaximum - m_iZoomLevel);
+iPartialVertY = (int)Math.Pow(2, m_iZoomMaximum - m_iZoomLevel);
 }
 break;
 }
