@@ -742,8 +742,8 @@ namespace QUAMERA.HMES
       #endregion
       #region CLASS TNormalizeFloat
       /// <summary>
-      /// Maps the range starting at Low onto 0..Maximum: (value - Low) * Scalar, capped at Maximum.
-      /// With Low 10, Scalar 0.01 and Maximum 1, a value of 60 becomes 0.5.
+      /// Maps the range starting at Low onto Minimum..Maximum: (value - Low) * Scalar + Minimum,
+      /// capped at Maximum. With Low 10, Scalar 0.01, Minimum 0 and Maximum 1, a value of 60 becomes 0.5.
       /// </summary>
       private class TNormalizeFloat
       {
@@ -751,6 +751,7 @@ namespace QUAMERA.HMES
          private Thread m_oThread;
          private float[] m_faArray;
          private float m_fLow;
+         private float m_fMinimum;
          private float m_fMaximum;
          private float m_fScalar;
          private int m_iStripLineStart;
@@ -761,6 +762,7 @@ namespace QUAMERA.HMES
          public Thread Thread { get { return m_oThread; } }
          public float[] Array { set { m_faArray = value; } }
          public float Low { set { m_fLow = value; } }
+         public float Minimum { set { m_fMinimum = value; } }
          public float Maximum { set { m_fMaximum = value; } }
          public float Scalar { set { m_fScalar = value; } }
          public int StripLineStart { set { m_iStripLineStart = value; } }
@@ -783,7 +785,8 @@ namespace QUAMERA.HMES
                fValue = m_faArray[i];
                fValue -= m_fLow;
                fValue *= m_fScalar;
-               // Only the top is capped; a value below Low gives a negative result, which is kept.
+               fValue += m_fMinimum;
+               // Only the top is capped; a value below Low gives a result below Minimum, which is kept.
                if (fValue > m_fMaximum) fValue = m_fMaximum;
                m_faArray[i] = fValue;
             }
@@ -801,6 +804,7 @@ namespace QUAMERA.HMES
          private Thread m_oThread;
          private float[] m_faArray;
          private float m_fLow;
+         private float m_fMinimum;
          private float m_fMaximum;
          private float m_fScalar;
          private int m_iStripLineStart;
@@ -811,6 +815,7 @@ namespace QUAMERA.HMES
          public Thread Thread { get { return m_oThread; } }
          public float[] Array { set { m_faArray = value; } }
          public float Low { set { m_fLow = value; } }
+         public float Minimum { set { m_fMinimum = value; } }
          public float Maximum { set { m_fMaximum = value; } }
          public float Scalar { set { m_fScalar = value; } }
          public int StripLineStart { set { m_iStripLineStart = value; } }
@@ -828,6 +833,7 @@ namespace QUAMERA.HMES
          public void Execute()
          {
             System.Numerics.Vector<float> l_vLow = new System.Numerics.Vector<float>(m_fLow);
+            System.Numerics.Vector<float> l_vMin = new System.Numerics.Vector<float>(m_fMinimum);
             System.Numerics.Vector<float> l_vMax = new System.Numerics.Vector<float>(m_fMaximum);
             System.Numerics.Vector<float> l_vScalar = new System.Numerics.Vector<float>(m_fScalar);
             System.Numerics.Vector<float> l_vValue;
@@ -840,6 +846,7 @@ namespace QUAMERA.HMES
                l_vValue = new System.Numerics.Vector<float>(m_faArray, i);
                l_vValue = System.Numerics.Vector.Subtract(l_vValue, l_vLow);
                l_vValue = System.Numerics.Vector.Multiply(l_vValue, l_vScalar);
+               l_vValue = System.Numerics.Vector.Add(l_vValue, l_vMin);
                l_vValue = System.Numerics.Vector.Min(l_vValue, l_vMax);
                l_vValue.CopyTo(m_faArray, i);
                i += l_iStep;

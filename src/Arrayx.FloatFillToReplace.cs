@@ -1268,9 +1268,10 @@ namespace QUAMERA.HMES
       for (int i = 0; i < iLen; i++)
       {
         fValue = faArray[i];
-        // Each sample is shifted so that fLow maps to 0 before scaling.
+        // Each sample is shifted so that fLow maps to 0 before scaling, then moved up to fMinimum.
         fValue -= fLow;
         fValue *= fScalar;
+        fValue += fMinimum;
         // Only the top is clamped, to absorb float rounding just above fMaximum. No lower clamp is
         // applied.
         if (fValue > fMaximum) fValue = fMaximum;
@@ -1299,6 +1300,7 @@ namespace QUAMERA.HMES
         ta[i] = new();
         ta[i].Array = faArray;
         ta[i].Low = fLow;
+        ta[i].Minimum = fMinimum;
         ta[i].Maximum = fMaximum;
         ta[i].Scalar = fScalar;
         ta[i].StripLineStart = Scaling.ArrayThreadStripLineStart(i);
@@ -1327,6 +1329,7 @@ namespace QUAMERA.HMES
         ta[i] = new();
         ta[i].Array = faArray;
         ta[i].Low = fLow;
+        ta[i].Minimum = fMinimum;
         ta[i].Maximum = fMaximum;
         ta[i].Scalar = fScalar;
         ta[i].StripLineStart = Scaling.ArrayThreadStripLineStart(i);
@@ -1346,6 +1349,7 @@ namespace QUAMERA.HMES
       float fScalar = Mathx.NormalizeScalar(fLow, fHigh, fMinimum, fMaximum);
 
       Vector<float> vLow = new Vector<float>(fLow);
+      Vector<float> vMin = new Vector<float>(fMinimum);
       Vector<float> vMax = new Vector<float>(fMaximum);
       Vector<float> vScalar = new Vector<float>(fScalar);
 
@@ -1358,13 +1362,14 @@ namespace QUAMERA.HMES
         Vector<float> v = new Vector<float>(faArray, i);
         v = Vector.Subtract(v, vLow);
         v = Vector.Multiply(v, vScalar);
+        v = Vector.Add(v, vMin);
         // Vector.Min applies the same upper clamp as the scalar loop, lane by lane.
         v = Vector.Min(v, vMax);
         v.CopyTo(faArray, i);
       }
       for (; i < iLen; i++)
       {
-        float fValue = (faArray[i] - fLow) * fScalar;
+        float fValue = (faArray[i] - fLow) * fScalar + fMinimum;
         if (fValue > fMaximum) fValue = fMaximum;
         faArray[i] = fValue;
       }

@@ -167,6 +167,12 @@ namespace HMES.Tests
             float[] faSpan = { -50f, 0f, 50f };
             Assert.True(Arrayx.ScaleUnsign(faSpan, -50f, 50f, 100f));
             Assert.Equal(new[] { 0f, 50f, 100f }, faSpan);
+            // Normalize onto 20..30 starts at the target minimum, on the plain and the threaded path.
+            float[] faSmall = { 0f, 5f, 10f }, faLarge = new float[65536];
+            faLarge[1] = 10f;
+            Assert.True(Arrayx.Normalize(faSmall, 20f, 30f) && Arrayx.Normalize(faLarge, 20f, 30f));
+            Assert.Equal(new[] { 20f, 25f, 30f }, faSmall);
+            Assert.Equal(new[] { 20f, 30f, 20f }, new[] { faLarge[0], faLarge[1], faLarge[65535] });
             Assert.Equal(255.0, Mathx.NormalizeTo8bitScalar(0, 1));
             Assert.Equal(0f, Mathx.DivideSafe(1f, 0f));
             Assert.Equal(0f, Mathx.SqrtSafe(-0.0001f));
