@@ -270,7 +270,7 @@ namespace HMES.Tests
         }
 
         [Fact]
-        public void FltHeaderDecimalPointsReadTheSameUnderACommaCulture()
+        public void DemHeaderDecimalPointsReadAndWriteTheSameUnderACommaCulture()
         {
             // The .hdr of a FLT written elsewhere: a decimal point is no group separator.
             string zFilespec = File("map.flt");
@@ -283,6 +283,15 @@ namespace HMES.Tests
                 Assert.True(new FLT().GetProperties(zFilespec));
                 Assert.Equal(-9999.5f, QUAMERA.HMES.GIS.Common.VoidValue);
                 Assert.Equal(0.5, QUAMERA.HMES.GIS.Common.XResolution);
+                // The DEM writers' header and world files write those values with points too.
+                foreach (BFileFormat cFormat in new BFileFormat[] { new BIL { ExportDoWriteHeader = true }, new FLT { ExportDoWriteHeader = true }, new GTOPO { ExportDoWriteHeader = true }, new HGT { ExportDoWriteHeader = true } })
+                {
+                    string zName = cFormat.GetType().Name, zSaved = File(zName + "." + zName.ToLowerInvariant());
+                    Assert.True(cFormat.SaveFile(zSaved, MakeDatamap(4, 3), null, null));
+                    string zText = string.Concat(System.Linq.Enumerable.Select(Directory.GetFiles(Path.GetDirectoryName(zSaved), zName + ".*"), z => z == zSaved ? "" : System.IO.File.ReadAllText(z)));
+                    Assert.Contains("-9999.5", zText);
+                    Assert.DoesNotContain(",5", zText);
+                }
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 namespace QUAMERA.HMES.FileFormats.Dem
 {
     using System.ComponentModel;
@@ -943,15 +944,15 @@ namespace QUAMERA.HMES.FileFormats.Dem
                             cStreamWriter.WriteLine("SAMPLETYPE   UNSIGNEDSINGLE");
                             break;
                     }
-                    // The numbers are formatted with the current culture. With a comma decimal
-                    // separator, the fractional values below are written with commas.
+                    // The numbers are written with the invariant culture, so the decimal separator
+                    // is always a point.
                     cStreamWriter.WriteLine("SKIPBYTES    " + Convert.ToString(lFileOffset));
-                    cStreamWriter.WriteLine("ULXMAP       " + Convert.ToString(GIS.Common.Longitude));
-                    cStreamWriter.WriteLine("ULYMAP       " + Convert.ToString(GIS.Common.Latitude));
-                    cStreamWriter.WriteLine("XDIM         " + Convert.ToString(GIS.Common.XResolution));
-                    cStreamWriter.WriteLine("YDIM         " + Convert.ToString(GIS.Common.YResolution));
+                    cStreamWriter.WriteLine("ULXMAP       " + Convert.ToString(GIS.Common.Longitude, CultureInfo.InvariantCulture));
+                    cStreamWriter.WriteLine("ULYMAP       " + Convert.ToString(GIS.Common.Latitude, CultureInfo.InvariantCulture));
+                    cStreamWriter.WriteLine("XDIM         " + Convert.ToString(GIS.Common.XResolution, CultureInfo.InvariantCulture));
+                    cStreamWriter.WriteLine("YDIM         " + Convert.ToString(GIS.Common.YResolution, CultureInfo.InvariantCulture));
                     // The value written is the shared GIS void value, not this instance's field.
-                    cStreamWriter.WriteLine("NODATA       " + Convert.ToString(GIS.Common.VoidValue));
+                    cStreamWriter.WriteLine("NODATA       " + Convert.ToString(GIS.Common.VoidValue, CultureInfo.InvariantCulture));
                     cStreamWriter.Flush();
                 }
                 DataLog.Write(
@@ -1057,12 +1058,12 @@ namespace QUAMERA.HMES.FileFormats.Dem
                     // size, then the longitude and latitude of the upper left corner.
                     dYResolution = GIS.Common.YResolution;
                     dYResolution = -dYResolution;
-                    cStreamWriter.WriteLine(GIS.Common.XResolution.ToString());
+                    cStreamWriter.WriteLine(GIS.Common.XResolution.ToString(CultureInfo.InvariantCulture));
                     cStreamWriter.WriteLine("0.0000000000000");
                     cStreamWriter.WriteLine("0.0000000000000");
-                    cStreamWriter.WriteLine(dYResolution.ToString());
-                    cStreamWriter.WriteLine(GIS.Common.Longitude.ToString());
-                    cStreamWriter.WriteLine(GIS.Common.Latitude.ToString());
+                    cStreamWriter.WriteLine(dYResolution.ToString(CultureInfo.InvariantCulture));
+                    cStreamWriter.WriteLine(GIS.Common.Longitude.ToString(CultureInfo.InvariantCulture));
+                    cStreamWriter.WriteLine(GIS.Common.Latitude.ToString(CultureInfo.InvariantCulture));
                     cStreamWriter.Flush();
                 }
             }

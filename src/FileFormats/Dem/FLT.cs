@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.IO;
 
@@ -607,13 +608,13 @@ namespace QUAMERA.HMES.FileFormats.Dem
                     }
                     // Origin is always written as corner keys even when it was imported from
                     // center keys, so a center-referenced file round-trips as corners.
-                    cFileWriter.WriteLine("xllcorner    " + Convert.ToString(GIS.Common.Longitude));
-                    cFileWriter.WriteLine("yllcorner    " + Convert.ToString(GIS.Common.Latitude));
+                    cFileWriter.WriteLine("xllcorner    " + Convert.ToString(GIS.Common.Longitude, CultureInfo.InvariantCulture));
+                    cFileWriter.WriteLine("yllcorner    " + Convert.ToString(GIS.Common.Latitude, CultureInfo.InvariantCulture));
                     // Only the X resolution is written; a differing Y resolution is not kept.
-                    cFileWriter.WriteLine("cellsize     " + Convert.ToString(GIS.Common.XResolution));
+                    cFileWriter.WriteLine("cellsize     " + Convert.ToString(GIS.Common.XResolution, CultureInfo.InvariantCulture));
                     // Written under the NODATA key, which GetProperties reads back as the void
                     // value.
-                    cFileWriter.WriteLine("nodata       " + Convert.ToString(GIS.Common.VoidValue));
+                    cFileWriter.WriteLine("nodata       " + Convert.ToString(GIS.Common.VoidValue, CultureInfo.InvariantCulture));
 
                     cFileWriter.Flush();
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -1035,15 +1036,15 @@ namespace QUAMERA.HMES.FileFormats.Dem
                 cStreamWriter.WriteLine( "SKIPBYTES    " + Convert.ToString( lFileOffset ) );
 
                 // Writes the longitude/latitude values
-                cStreamWriter.WriteLine( "ULXMAP       " + Convert.ToString(  GIS.Common.Longitude ) );
-                cStreamWriter.WriteLine( "ULYMAP       " + Convert.ToString(  GIS.Common.Latitude ) );
+                cStreamWriter.WriteLine( "ULXMAP       " + Convert.ToString(  GIS.Common.Longitude, CultureInfo.InvariantCulture ) );
+                cStreamWriter.WriteLine( "ULYMAP       " + Convert.ToString(  GIS.Common.Latitude, CultureInfo.InvariantCulture ) );
 
                 // Writes the unit resolution values
-                cStreamWriter.WriteLine( "XDIM         " + Convert.ToString(  GIS.Common.XResolution ) );
-                cStreamWriter.WriteLine( "YDIM         " + Convert.ToString(  GIS.Common.YResolution ) );
+                cStreamWriter.WriteLine( "XDIM         " + Convert.ToString(  GIS.Common.XResolution, CultureInfo.InvariantCulture ) );
+                cStreamWriter.WriteLine( "YDIM         " + Convert.ToString(  GIS.Common.YResolution, CultureInfo.InvariantCulture ) );
 
                 // Writes void data value
-                cStreamWriter.WriteLine( "NODATA       " + Convert.ToString(  GIS.Common.VoidValue ) );
+                cStreamWriter.WriteLine( "NODATA       " + Convert.ToString(  GIS.Common.VoidValue, CultureInfo.InvariantCulture ) );
 
                 cStreamWriter.Flush();
 

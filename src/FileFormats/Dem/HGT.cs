@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Reflection;
 using System.IO;
@@ -474,10 +475,10 @@ namespace QUAMERA.HMES.FileFormats.Dem
      cStreamWriter.WriteLine("DataType      SignedInt");
      cStreamWriter.WriteLine("ByteOrder     Motorola");
      cStreamWriter.WriteLine("SkipBytes     0");
-     cStreamWriter.WriteLine("Resolution    " + Convert.ToString(dResolution));
+     cStreamWriter.WriteLine("Resolution    " + Convert.ToString(dResolution, CultureInfo.InvariantCulture));
      // NoData is taken from the shared settings rather than from this instance, so it reflects
      // whatever value was last stored there.
-     cStreamWriter.WriteLine("NoData        " + Convert.ToString(GIS.Common.VoidValue));
+     cStreamWriter.WriteLine("NoData        " + Convert.ToString(GIS.Common.VoidValue, CultureInfo.InvariantCulture));
      cStreamWriter.Flush();
     }
 
