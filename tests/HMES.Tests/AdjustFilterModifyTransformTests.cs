@@ -747,6 +747,10 @@ namespace HMES.Tests
             Assert.Equal(0, QUAMERA.HMES.Filter.Neighbor8.GetLowestSlope(faJagged, iWidth, iLength, 1, 1));
             // The last cell of a row has no east neighbour: the low first cell of the next row is no drain.
             Assert.Equal(0, QUAMERA.HMES.Filter.Neighbor8.GetLowestSlope(new[] { 5.0f, 5.0f, 5.0f, 0.0f, 5.0f, 5.0f }, 3, 2, 2, 0));
+            // Nor is a high first cell its higher neighbour: its flag holds the summed bit (32) and no code.
+            byte[] baEdgeFlags = new byte[6];
+            QUAMERA.HMES.Filter.Neighbor8.FindUpflows(new[] { 5.0f, 5.0f, 5.0f, 9.0f, 5.0f, 5.0f }, baEdgeFlags, new byte[6], 3, 2);
+            Assert.Equal(32, baEdgeFlags[2]);
         }
 
         /// <summary>
