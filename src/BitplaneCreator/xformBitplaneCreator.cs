@@ -1234,6 +1234,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask1Delete);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask1Delete);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -1290,6 +1292,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask2Delete);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask2Delete);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -1348,6 +1352,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask3Delete);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask3Delete);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -1405,6 +1411,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask4Delete);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask4Delete);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -1568,6 +1576,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 				pictureEditMask1.Image = m_bitmapBufferMask1;
 				pictureEditMask1.Refresh();
 
+				QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+				QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 				m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 				pictureEditOutput.Image = m_bitmapBufferOutput;
 				pictureEditOutput.Refresh();
@@ -1684,6 +1694,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 				pictureEditMask2.Image = m_bitmapBufferMask2;
 				pictureEditMask2.Refresh();
 
+				QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+				QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 				m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 				pictureEditOutput.Image = m_bitmapBufferOutput;
 				pictureEditOutput.Refresh();
@@ -1796,6 +1808,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 				pictureEditMask3.Image = m_bitmapBufferMask3;
 				pictureEditMask3.Refresh();
 
+				QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+				QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 				m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 				pictureEditOutput.Image = m_bitmapBufferOutput;
 				pictureEditOutput.Refresh();
@@ -1908,6 +1922,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 				pictureEditMask4.Image = m_bitmapBufferMask4;
 				pictureEditMask4.Refresh();
 
+				QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+				QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 				m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 				pictureEditOutput.Image = m_bitmapBufferOutput;
 				pictureEditOutput.Refresh();
@@ -1969,10 +1985,14 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask1FlipRotate);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask1FlipRotate);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditMask1);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferMask1);
 			m_bitmapBufferMask1 = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapMask1);
 			pictureEditMask1.Image = m_bitmapBufferMask1;
 			pictureEditMask1.Refresh();
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -2022,10 +2042,14 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask2FlipRotate);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask2FlipRotate);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditMask2);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferMask2);
 			m_bitmapBufferMask2 = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapMask2);
 			pictureEditMask2.Image = m_bitmapBufferMask2;
 			pictureEditMask2.Refresh();
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -2075,10 +2099,14 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask3FlipRotate);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask3FlipRotate);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditMask3);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferMask3);
 			m_bitmapBufferMask3 = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapMask3);
 			pictureEditMask3.Image = m_bitmapBufferMask3;
 			pictureEditMask3.Refresh();
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();
@@ -2128,10 +2156,14 @@ namespace QUAMERA.HMES.BitplaneCreator
 			m_backgroundWorker.DoWork -= new DoWorkEventHandler(backgroundWorker_DoWork_Mask4FlipRotate);
 			m_backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted_Mask4FlipRotate);
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditMask4);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferMask4);
 			m_bitmapBufferMask4 = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapMask4);
 			pictureEditMask4.Image = m_bitmapBufferMask4;
 			pictureEditMask4.Refresh();
 
+			QUAMERA.HMES.DevExpressx.PictureEditx.ClearImage(pictureEditOutput);
+			QUAMERA.HMES.GDIDrawing.Bitmapx.Dispose(ref m_bitmapBufferOutput);
 			m_bitmapBufferOutput = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput);
 			pictureEditOutput.Image = m_bitmapBufferOutput;
 			pictureEditOutput.Refresh();

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 using QUAMERA.HMES.BitplaneCreator;
 using QUAMERA.HMES.ImportTile;
@@ -112,6 +113,54 @@ namespace HMES.Tests
                     Assert.True(cFile.Enabled, "a view run started on the dropped output");
                     Assert.True(((CheckButton)cForm.Controls.Find("checkButtonOutputViewRGB", true).Single()).Checked);
                     Assert.Equal(string.Empty, cFile.Text);
+                    cForm.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(zFilespec);
+            }
+        }
+
+        [Fact]
+        public void BitplaneCreatorReleasesThePreviewsItReplaces()
+        {
+            string zFilespec = Path.Combine(Path.GetTempPath(), "HMES.ToolWindowsTests." + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap cBitmap = new Bitmap(4, 4, PixelFormat.Format32bppArgb)) cBitmap.Save(zFilespec, ImageFormat.Png);
+            Func<Image, bool> fDisposed = cImage => { try { return cImage.Width < 0; } catch (ArgumentException) { return true; } };
+            try
+            {
+                using (xformBitplaneCreator cForm = new xformBitplaneCreator())
+                {
+                    cForm.Show();
+                    Application.DoEvents();
+                    Control cFile = cForm.Controls.Find("buttonEditMask1File", true).Single();
+                    PictureEdit cMask1 = (PictureEdit)cForm.Controls.Find("pictureEditMask1", true).Single();
+                    PictureEdit cOutput = (PictureEdit)cForm.Controls.Find("pictureEditOutput", true).Single();
+                    // Each step calls a form handler as the user's drop, click or delete does and waits for its run to end.
+                    Action<string, EventArgs> fRun = (zHandler, cArgs) =>
+                    {
+                        typeof(xformBitplaneCreator).GetMethod(zHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cForm, new object[] { null, cArgs });
+                        for (int i = 0; i < 500 && !cFile.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                        Assert.True(cFile.Enabled, zHandler + " did not end");
+                    };
+                    DragEventArgs cDrop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { zFilespec }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                    fRun("pictureEditMask1_DragDrop", cDrop);
+
+                    // Flip: both the mask's and the output's old previews are let go; the new ones stay usable.
+                    Image cOldMask = cMask1.Image, cOldOutput = cOutput.Image;
+                    fRun("simpleButtonMask1FlipHorizontal_Click", EventArgs.Empty);
+                    Assert.True(fDisposed(cOldMask) && fDisposed(cOldOutput), "a flip kept its old previews");
+                    Assert.False(fDisposed(cMask1.Image) || fDisposed(cOutput.Image));
+
+                    // Load and delete of another mask each replace the output preview.
+                    cOldOutput = cOutput.Image;
+                    fRun("pictureEditMask2_DragDrop", cDrop);
+                    Assert.True(fDisposed(cOldOutput), "a load kept the old output preview");
+                    cOldOutput = cOutput.Image;
+                    fRun("buttonEditMask2File_ButtonClick", new ButtonPressedEventArgs(((ButtonEdit)cForm.Controls.Find("buttonEditMask2File", true).Single()).Properties.Buttons[1]));
+                    Assert.True(fDisposed(cOldOutput), "a delete kept the old output preview");
+                    Assert.False(fDisposed(cOutput.Image));
                     cForm.Close();
                 }
             }
