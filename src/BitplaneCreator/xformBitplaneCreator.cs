@@ -2284,8 +2284,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 			DisableForm();
 			ProgressPanelShowSaving();
 
-			// Create bitmap to save
-			m_bitmapSave = QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput.Width, m_bitmapOutput.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			// Create bitmap to save (at the output's size; a load whose rebuild failed leaves no output)
+			m_bitmapSave = (m_bitmapOutput == null) ? null : QUAMERA.HMES.GDIDrawing.Bitmapx.NewBitmap(m_bitmapOutput.Width, m_bitmapOutput.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			if (m_bitmapSave == null)
 			{
 				ProgressPanelHide();
