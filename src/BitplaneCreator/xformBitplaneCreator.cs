@@ -52,8 +52,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 		/// One worker is shared by every load, delete, flip/rotate and view operation. Each
 		/// operation attaches its own DoWork and RunWorkerCompleted handlers and detaches them in
 		/// its completed handler. If a detach is missed, the next run would also execute the stale
-		/// handler. A second start while busy is kept out only because DisableForm runs before
-		/// every RunWorkerAsync.
+		/// handler. A second start while busy is kept out because DisableForm runs before every
+		/// RunWorkerAsync and the mask pictures, which it leaves enabled, refuse drops while busy.
 		/// </summary>
 		private BackgroundWorker m_backgroundWorker = new BackgroundWorker();
 
@@ -441,7 +441,8 @@ namespace QUAMERA.HMES.BitplaneCreator
 
 		/// <summary>
 		/// Only the first dropped file is used, and only if it passes the image filter and path
-		/// checks. A rejected drop leaves the current mask unchanged.
+		/// checks and no run is on (the pictures stay enabled during one). A rejected drop leaves
+		/// the current mask unchanged.
 		/// </summary>
 		private void pictureEditMask1_DragDrop(object sender, DragEventArgs e)
 		{
@@ -464,7 +465,7 @@ namespace QUAMERA.HMES.BitplaneCreator
 				return;
 			}
 
-			if (FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
+			if (!m_backgroundWorker.IsBusy && FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
 			{
 				buttonEditMask1File.Text = zItem;
 				m_zMask1Filespec = zItem;
@@ -556,7 +557,7 @@ namespace QUAMERA.HMES.BitplaneCreator
 				return;
 			}
 
-			if (FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
+			if (!m_backgroundWorker.IsBusy && FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
 			{
 				buttonEditMask2File.Text = zItem;
 				m_zMask2Filespec = zItem;
@@ -644,7 +645,7 @@ namespace QUAMERA.HMES.BitplaneCreator
 				return;
 			}
 
-			if (FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
+			if (!m_backgroundWorker.IsBusy && FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
 			{
 				buttonEditMask3File.Text = zItem;
 				m_zMask3Filespec = zItem;
@@ -732,7 +733,7 @@ namespace QUAMERA.HMES.BitplaneCreator
 				return;
 			}
 
-			if (FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
+			if (!m_backgroundWorker.IsBusy && FileFilter.IsImageFilter(zItem) && QUAMERA.HMES.FileSystem.Filespec.Validate(zItem))
 			{
 				buttonEditMask4File.Text = zItem;
 				m_zMask4Filespec = zItem;

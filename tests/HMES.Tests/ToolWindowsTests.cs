@@ -171,6 +171,44 @@ namespace HMES.Tests
         }
 
         [Fact]
+        public void BitplaneCreatorRefusesADropWhileALoadRuns()
+        {
+            string zFilespec = Path.Combine(Path.GetTempPath(), "HMES.ToolWindowsTests." + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap cBitmap = new Bitmap(4, 4, PixelFormat.Format32bppArgb)) cBitmap.Save(zFilespec, ImageFormat.Png);
+            try
+            {
+                using (xformBitplaneCreator cForm = new xformBitplaneCreator())
+                {
+                    cForm.Show();
+                    Application.DoEvents();
+                    Control cFile1 = cForm.Controls.Find("buttonEditMask1File", true).Single();
+                    Control cFile2 = cForm.Controls.Find("buttonEditMask2File", true).Single();
+                    Action<string> fDrop = zHandler => typeof(xformBitplaneCreator).GetMethod(zHandler, BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(cForm, new object[] { null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { zFilespec }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+                    // The mask pictures take drops while the form is disabled; a second drop during the first load is not started.
+                    fDrop("pictureEditMask1_DragDrop");
+                    fDrop("pictureEditMask2_DragDrop");
+                    for (int i = 0; i < 500 && !cFile1.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Assert.True(cFile1.Enabled, "the load did not end");
+                    Assert.Equal(zFilespec, cFile1.Text);
+                    Assert.Equal(string.Empty, cFile2.Text);
+
+                    // Once the load has ended the same drop loads.
+                    fDrop("pictureEditMask2_DragDrop");
+                    for (int i = 0; i < 500 && !cFile2.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Assert.Equal(zFilespec, cFile2.Text);
+                    Assert.NotNull(((PictureEdit)cForm.Controls.Find("pictureEditMask2", true).Single()).Image);
+                    cForm.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(zFilespec);
+            }
+        }
+
+        [Fact]
         public void GisEnumTagEditorStartsAtTheCallersValueSoOKKeepsIt()
         {
             using (QUAMERA.HMES.GIS.xformTagEditorEnum cForm = new QUAMERA.HMES.GIS.xformTagEditorEnum())
