@@ -487,8 +487,8 @@ m_iTileX = MapperExplorer.Common.GetFavoritesItemTileX(iIndex);
 m_iTileY = MapperExplorer.Common.GetFavoritesItemTileY(iIndex);
 
 // Clamp so a saved favourite cannot place the grid past the right or bottom edge. At zoom 2 the
-// limit is 1.
-int iMaximum = GetMaximumTileNumber() - 2;
+// limit is 0.
+int iMaximum = GetMaximumTileNumber() - 3;
 
 if (m_iTileX > iMaximum) m_iTileX = iMaximum;
 if (m_iTileY > iMaximum) m_iTileY = iMaximum;
@@ -907,7 +907,7 @@ m_iZoomLevel = iZoom;
 if (m_iTileX < TILE_MINIMUM) m_iTileX = TILE_MINIMUM;
 if (m_iTileY < TILE_MINIMUM) m_iTileY = TILE_MINIMUM;
 
-int iMaximum = GetMaximumTileNumber() - 2;
+int iMaximum = GetMaximumTileNumber() - 3;
 
 if (m_iTileX > iMaximum) m_iTileX = iMaximum;
 if (m_iTileY > iMaximum) m_iTileY = iMaximum;
@@ -938,7 +938,7 @@ DevExpressx.ComboBoxEditx.SelectIndexBlank(comboBoxEditFavorites);
 // here.
 m_iTileX = (int)spinEditTileX.Value;
 
-int iMaximum = GetMaximumTileNumber() - 2;
+int iMaximum = GetMaximumTileNumber() - 3;
 
 if (m_iTileX > iMaximum)
 {
@@ -967,7 +967,7 @@ DevExpressx.ComboBoxEditx.SelectIndexBlank(comboBoxEditFavorites);
 
 m_iTileY = (int)spinEditTileY.Value;
 
-int iMaximum = GetMaximumTileNumber() - 2;
+int iMaximum = GetMaximumTileNumber() - 3;
 
 if (m_iTileY > iMaximum)
 {

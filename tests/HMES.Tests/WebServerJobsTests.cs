@@ -16,7 +16,8 @@ namespace HMES.Tests
     /// <summary>
     /// The jobs that ask web servers, run against the web server stand-in on a free port with the WebServerAddress
     /// setting pointing at it: the update check reads its version, a map tile loads as a picture, the Topography
-    /// Explorer downloads the tiles of the section shown, and an elevation tile decodes to the heights it encoded.
+    /// Explorer downloads the tiles of the section shown and keeps its view inside the map, and an elevation tile decodes
+    /// to the heights it encoded.
     /// </summary>
     public class WebServerJobsTests : IDisposable
     {
@@ -123,6 +124,80 @@ namespace HMES.Tests
             {
                 Console.SetOut(cOut);
                 System.IO.File.Delete(zFilespec);
+                QUAMERA.HMES.TopographyExplorer.Common.TileServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisSatmap;
+                QUAMERA.HMES.TopographyExplorer.Common.ZoomLevel = 2;
+                QUAMERA.HMES.TopographyExplorer.Common.TileX = 0;
+                QUAMERA.HMES.TopographyExplorer.Common.TileY = 0;
+            }
+        }
+
+        [Fact]
+        public void TopographyExplorerKeepsTheViewGridInsideTheMap()
+        {
+            // The view is 4x4 tiles from its start tile, so the last start is 2^zoom - 4 on each axis. A case's last step asks
+            // the sixteen tiles of the start it ends on, or none (east from the last start); past the last start the fourth
+            // column or row would ask the last tile again, as the tile fetch keeps indices inside the map.
+            string zFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "HMES.WebServerJobsTests." + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(zFolder, "Demenzun Media", "TerreSculptor"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(zFolder, "Demenzun Media", "TerreSculptor", "Mapper Favorites.csv"), "5,31,31,Edge\r\n");
+            Func<int, int, int, string[]> fView = (iZoom, iX, iY) => (from y in Enumerable.Range(iY, 4) from x in Enumerable.Range(iX, 4) select "/" + iZoom + "/" + x + "/" + y + ".png").ToArray();
+            Func<string, decimal, Action<Form>> fSet = (zName, dValue) => f => ((NumericUpDown)f.Controls.Find(zName, true).Single()).Value = dValue;
+            Action<Form> fEast = f => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.Controls.Find("simpleButtonE", true).Single(), new object[] { EventArgs.Empty });
+            Action<Form> fFavorite = f => ((ComboBox)f.Controls.Find("comboBoxEditFavorites", true).Single()).SelectedIndex = 0;
+            var aCases = new[]
+            {
+                new { iZoom = 5, iX = 28, iY = 0, aSteps = new[] { fSet("spinEditTileY", 31) }, aTiles = fView(5, 28, 28) },
+                new { iZoom = 5, iX = 0, iY = 28, aSteps = new[] { fSet("spinEditTileX", 31), fEast }, aTiles = new string[0] },
+                new { iZoom = 4, iX = 12, iY = 12, aSteps = new[] { fSet("spinEditZoomLevel", 2) }, aTiles = fView(2, 0, 0) },
+                new { iZoom = 3, iX = 0, iY = 0, aSteps = new[] { fFavorite }, aTiles = fView(5, 28, 28) },
+                new { iZoom = 2, iX = 0, iY = 0, aSteps = new[] { fSet("spinEditLatitude", 0) }, aTiles = fView(2, 0, 0) },
+                new { iZoom = 2, iX = 0, iY = 0, aSteps = new[] { fSet("spinEditLongitude", 180) }, aTiles = fView(2, 0, 0) },
+            };
+            string zSaved = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            System.IO.TextWriter cOut = Console.Out;
+            System.IO.StringWriter cRequests = new System.IO.StringWriter();
+            try
+            {
+                // The favourites are read from the private data folder, which follows XDG_DATA_HOME under Mono.
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", zFolder);
+                QUAMERA.HMES.TopographyExplorer.Common.TileServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.OpenStreetmap;
+                foreach (var c in aCases)
+                {
+                    QUAMERA.HMES.TopographyExplorer.Common.ZoomLevel = c.iZoom;
+                    QUAMERA.HMES.TopographyExplorer.Common.TileX = c.iX;
+                    QUAMERA.HMES.TopographyExplorer.Common.TileY = c.iY;
+                    using (var cForm = new QUAMERA.HMES.TopographyExplorer.xformTopography())
+                    {
+                        Control cDownload = cForm.Controls.Find("simpleButtonDownload", true).Single();
+                        Control cRenderTime = cForm.Controls.Find("labelControlRenderTime", true).Single();
+                        // A fetch disables the form's controls until it ends.
+                        Action fWait = () =>
+                        {
+                            for (int i = 0; i < 6000 && (string.IsNullOrEmpty(cRenderTime.Text) || cRenderTime.Text == "-" || !cDownload.Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                            Assert.True(cDownload.Enabled, "the fetch did not end");
+                        };
+                        cForm.Show();
+                        fWait();
+                        foreach (Action<Form> fStep in c.aSteps)
+                        {
+                            cRequests.GetStringBuilder().Clear();
+                            Console.SetOut(System.IO.TextWriter.Synchronized(cRequests));
+                            fStep(cForm);
+                            fWait();
+                            Console.SetOut(cOut);
+                        }
+                        cForm.Close();
+                    }
+
+                    string[] aAsked = Regex.Matches(cRequests.ToString(), @"/\d+/\d+/\d+\.png").Cast<Match>().Select(m => m.Value).ToArray();
+                    Assert.Equal(c.aTiles.OrderBy(z => z), aAsked.OrderBy(z => z));
+                }
+            }
+            finally
+            {
+                Console.SetOut(cOut);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", zSaved);
+                System.IO.Directory.Delete(zFolder, true);
                 QUAMERA.HMES.TopographyExplorer.Common.TileServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisSatmap;
                 QUAMERA.HMES.TopographyExplorer.Common.ZoomLevel = 2;
                 QUAMERA.HMES.TopographyExplorer.Common.TileX = 0;
