@@ -428,17 +428,14 @@ return;
 
 // Factor that converts a tile index at the view zoom to the index of its top-left tile at the
 // maximum zoom. With maximum 14 and view zoom 12 this is 2^2 = 4, so view tile 100 becomes
-// download tile 400.
-int iZoomDivisor = (int)(Math.Pow(2, m_iZoomMaximum - m_iZoomLevel));
-
-// When the view zoom is above the source maximum, for example zoom 14 with a zoom-12 source, the
-// exponent is negative. Math.Pow then returns 0.25, which truncates to 0. Forcing 1 keeps the
-// start tile from collapsing to 0.
-if (iZoomDivisor == 0) iZoomDivisor = 1;
+// download tile 400. When the view zoom is above the source maximum, for example zoom 14 with a
+// zoom-12 source, the exponent is negative and the factor is 0.25, so view tile 4800 becomes
+// download tile 1200, the zoom-12 tile that holds it.
+double dZoomDivisor = Math.Pow(2, m_iZoomMaximum - m_iZoomLevel);
 
 // .................... we are downloading tiles at the maximum zoom; thus we need to adjust the tiles
-m_iDownloadTileX = m_iTileX * iZoomDivisor;
-m_iDownloadTileY = m_iTileY * iZoomDivisor;
+m_iDownloadTileX = (int)(m_iTileX * dZoomDivisor);
+m_iDownloadTileY = (int)(m_iTileY * dZoomDivisor);
 
 // Clamp the start tile to the zoom-14 range. The multiplied index can exceed 16383 only if the
 // view tile was itself out of range.

@@ -72,14 +72,16 @@ namespace HMES.Tests
         }
 
         [Fact]
-        public void TopographyExplorerDownloadsTheBottomRightSectionOfTheView()
+        public void TopographyExplorerDownloadsTheSectionOfTheView()
         {
-            // The 3x3 section leaves out the view's first column and row of tiles: one view tile is 2^(max - zoom) tiles at
-            // the source's maximum zoom (14, or 12 for NatGeo, here the source saved from the last session).
+            // The bottom-right 3x3 section leaves out the view's first column and row of tiles: one view tile is 2^(max - zoom)
+            // tiles at the source's maximum zoom (14, or 12 for NatGeo, here the source saved from the last session). Above
+            // that maximum a source tile holds 2^(zoom - max) view tiles per side, so the 4x4 view at zoom 14 is one tile.
             var aCases = new[]
             {
-                new { eServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisTopomap, iZoom = 13, iX = 100, iY = 200, iMax = 14, iStartX = 202, iStartY = 402, iCount = 6 },
-                new { eServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisNatGeo, iZoom = 12, iX = 1200, iY = 1400, iMax = 12, iStartX = 1201, iStartY = 1401, iCount = 3 },
+                new { eServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisTopomap, iZoom = 13, iX = 100, iY = 200, iSection = 4, iMax = 14, iStartX = 202, iStartY = 402, iCount = 6 },
+                new { eServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisNatGeo, iZoom = 12, iX = 1200, iY = 1400, iSection = 4, iMax = 12, iStartX = 1201, iStartY = 1401, iCount = 3 },
+                new { eServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisNatGeo, iZoom = 14, iX = 4800, iY = 5600, iSection = 0, iMax = 12, iStartX = 1200, iStartY = 1400, iCount = 1 },
             };
             string zFilespec = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "HMES.WebServerJobsTests." + Guid.NewGuid().ToString("N") + ".png");
             System.IO.TextWriter cOut = Console.Out;
@@ -103,7 +105,7 @@ namespace HMES.Tests
                         };
                         cForm.Show();
                         fWait();
-                        ((ComboBox)cForm.Controls.Find("comboBoxEditSection", true).Single()).SelectedIndex = 4;
+                        ((ComboBox)cForm.Controls.Find("comboBoxEditSection", true).Single()).SelectedIndex = c.iSection;
                         cForm.Controls.Find("buttonEditOutputImage", true).Single().Text = zFilespec;
 
                         // The stand-in writes a line for each request it answers.
