@@ -601,8 +601,8 @@ namespace QUAMERA.HMES.MapperExplorer
 
       m_iTileY = Common.GetFavoritesItemTileY(iFavoritesIndex);
 
-      // The favourite's tiles are clamped to the map. Zoom comes from the favourite unchanged.
-      Int32 iMaximumTile = this.GetMaximumTileNumber() - 2;
+      // The favourite's tiles are clamped so the 4x4 grid stays on the map. Zoom comes from the favourite unchanged.
+      Int32 iMaximumTile = this.GetMaximumTileNumber() - 3;
 
       if (m_iTileX > iMaximumTile) m_iTileX = iMaximumTile;
 

@@ -194,6 +194,18 @@ namespace HMES.Tests
                     string[] aAsked = Regex.Matches(cRequests.ToString(), @"/\d+/\d+/\d+\.png").Cast<Match>().Select(m => m.Value).ToArray();
                     Assert.Equal(c.aTiles.OrderBy(z => z), aAsked.OrderBy(z => z));
                 }
+                // The Mapper Explorer's view is 4x4 tiles too, and it places the same favourite at the same last start.
+                using (var cMapper = new QUAMERA.HMES.MapperExplorer.xformMapper())
+                {
+                    Control cFavorites = cMapper.Controls.Find("comboBoxEditFavorites", true).Single();
+                    Action fIdle = () => { for (int i = 0; i < 6000 && (i < 50 || !cFavorites.Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } };
+                    cMapper.Show();
+                    fIdle();
+                    fFavorite(cMapper);
+                    fIdle();
+                    Assert.Equal(new decimal[] { 28, 28 }, new[] { "spinEditTileX", "spinEditTileY" }.Select(z => ((NumericUpDown)cMapper.Controls.Find(z, true).Single()).Value));
+                    cMapper.Close();
+                }
             }
             finally
             {
