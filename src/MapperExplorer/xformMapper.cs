@@ -3182,16 +3182,15 @@ namespace QUAMERA.HMES.MapperExplorer
 
           iTileOffsetY = 0;
 
-          // Start offset in level-14 tiles for the chosen 3x3 section. It is 2^(14 - zoom) * 1.5,
-          // which at zoom 12 is 6. Top Left keeps 0, 0. At zoom 14 the guard leaves both offsets
-          // 0.
+          // Start offset in level-14 tiles for the chosen 3x3 section: one preview tile, 2^(14 - zoom),
+          // which at zoom 12 is 4 and at zoom 14 is 1. Top Left keeps 0, 0.
           switch (m_eDownloadSection)
           {
             case EDownloadSection.TopRight3x3:
 
-              if ((ZOOM_MAXIMUM - m_iZoomLevel) > 0)
+              if ((ZOOM_MAXIMUM - m_iZoomLevel) >= 0)
               {
-                iTileOffsetX = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetX = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
               }
 
               break;
@@ -3200,9 +3199,9 @@ namespace QUAMERA.HMES.MapperExplorer
 
             case EDownloadSection.BottomLeft3x3:
 
-              if ((ZOOM_MAXIMUM - m_iZoomLevel) > 0)
+              if ((ZOOM_MAXIMUM - m_iZoomLevel) >= 0)
               {
-                iTileOffsetY = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetY = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
               }
 
               break;
@@ -3211,11 +3210,11 @@ namespace QUAMERA.HMES.MapperExplorer
 
             case EDownloadSection.BottomRight3x3:
 
-              if ((ZOOM_MAXIMUM - m_iZoomLevel) > 0)
+              if ((ZOOM_MAXIMUM - m_iZoomLevel) >= 0)
               {
-                iTileOffsetX = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetX = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
 
-                iTileOffsetY = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetY = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
               }
 
               break;
@@ -3269,9 +3268,9 @@ namespace QUAMERA.HMES.MapperExplorer
           {
             case EDownloadSection.TopRight3x3:
 
-              if ((ZOOM_MAXIMUM - m_iZoomLevel) > 0)
+              if ((ZOOM_MAXIMUM - m_iZoomLevel) >= 0)
               {
-                iTileOffsetX = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetX = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
               }
 
               break;
@@ -3280,9 +3279,9 @@ namespace QUAMERA.HMES.MapperExplorer
 
             case EDownloadSection.BottomLeft3x3:
 
-              if ((ZOOM_MAXIMUM - m_iZoomLevel) > 0)
+              if ((ZOOM_MAXIMUM - m_iZoomLevel) >= 0)
               {
-                iTileOffsetY = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetY = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
               }
 
               break;
@@ -3291,11 +3290,11 @@ namespace QUAMERA.HMES.MapperExplorer
 
             case EDownloadSection.BottomRight3x3:
 
-              if ((ZOOM_MAXIMUM - m_iZoomLevel) > 0)
+              if ((ZOOM_MAXIMUM - m_iZoomLevel) >= 0)
               {
-                iTileOffsetX = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetX = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
 
-                iTileOffsetY = (Int32)(Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel)) * 1.5);
+                iTileOffsetY = (Int32)Math.Pow(2d, (Double)(ZOOM_MAXIMUM - m_iZoomLevel));
               }
 
               break;

@@ -121,11 +121,35 @@ namespace HMES.Tests
                     Assert.Equal(aExpected.OrderBy(z => z), aAsked.OrderBy(z => z));
                     cRequests.GetStringBuilder().Clear();
                 }
+                // The Mapper Explorer's bottom-right 3x3 at zoom 14 leaves out one level-14 tile, its view's first column and row
+                // (its first tile is asked once more after the loop).
+                if (QUAMERA.HMES.TerrainStack.Stack.Count == 0) QUAMERA.HMES.TerrainStack.Stack.Initialize(null, null);
+                QUAMERA.HMES.MapperExplorer.Common.ZoomLevel = 14;
+                QUAMERA.HMES.MapperExplorer.Common.TileX = 8000;
+                QUAMERA.HMES.MapperExplorer.Common.TileY = 5000;
+                using (var cMapper = new QUAMERA.HMES.MapperExplorer.xformMapper())
+                {
+                    Control cFavorites = cMapper.Controls.Find("comboBoxEditFavorites", true).Single();
+                    Action fIdle = () => { for (int i = 0; i < 6000 && (i < 50 || !cFavorites.Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } };
+                    cMapper.Show();
+                    fIdle();
+                    ((ComboBox)cMapper.Controls.Find("comboBoxEditSection", true).Single()).SelectedIndex = 4;
+                    Console.SetOut(System.IO.TextWriter.Synchronized(cRequests));
+                    ((DevExpress.XtraEditors.SimpleButton)cMapper.Controls.Find("simpleButtonDownload", true).Single()).PerformClick();
+                    fIdle();
+                    Console.SetOut(cOut);
+                    cMapper.Close();
+                }
+                string[] aMapperAsked = Regex.Matches(cRequests.ToString(), @"/geotiff/14/\d+/\d+\.tif").Cast<Match>().Select(m => m.Value).Distinct().ToArray();
+                Assert.Equal((from x in Enumerable.Range(8001, 3) from y in Enumerable.Range(5001, 3) select "/geotiff/14/" + x + "/" + y + ".tif").OrderBy(z => z), aMapperAsked.OrderBy(z => z));
             }
             finally
             {
                 Console.SetOut(cOut);
                 System.IO.File.Delete(zFilespec);
+                QUAMERA.HMES.MapperExplorer.Common.ZoomLevel = 2;
+                QUAMERA.HMES.MapperExplorer.Common.TileX = 0;
+                QUAMERA.HMES.MapperExplorer.Common.TileY = 0;
                 QUAMERA.HMES.TopographyExplorer.Common.TileServer = QUAMERA.HMES.TopographyExplorer.Common.ETileServer.ArcGisSatmap;
                 QUAMERA.HMES.TopographyExplorer.Common.ZoomLevel = 2;
                 QUAMERA.HMES.TopographyExplorer.Common.TileX = 0;
