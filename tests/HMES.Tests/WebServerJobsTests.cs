@@ -39,6 +39,15 @@ namespace HMES.Tests
             m_cServer.Close();
         }
 
+        /// <summary>
+        /// The Mapper Explorer's fetch or download has started and ended once its favourites are enabled again.
+        /// </summary>
+        static void WaitForMapper(Form cMapper)
+        {
+            Control cFavorites = cMapper.Controls.Find("comboBoxEditFavorites", true).Single();
+            for (int i = 0; i < 6000 && (i < 50 || !cFavorites.Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         static void SetAddress(string zAddress)
         {
             Configuration cConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
@@ -129,14 +138,12 @@ namespace HMES.Tests
                 QUAMERA.HMES.MapperExplorer.Common.TileY = 5000;
                 using (var cMapper = new QUAMERA.HMES.MapperExplorer.xformMapper())
                 {
-                    Control cFavorites = cMapper.Controls.Find("comboBoxEditFavorites", true).Single();
-                    Action fIdle = () => { for (int i = 0; i < 6000 && (i < 50 || !cFavorites.Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } };
                     cMapper.Show();
-                    fIdle();
+                    WaitForMapper(cMapper);
                     ((ComboBox)cMapper.Controls.Find("comboBoxEditSection", true).Single()).SelectedIndex = 4;
                     Console.SetOut(System.IO.TextWriter.Synchronized(cRequests));
                     ((DevExpress.XtraEditors.SimpleButton)cMapper.Controls.Find("simpleButtonDownload", true).Single()).PerformClick();
-                    fIdle();
+                    WaitForMapper(cMapper);
                     Console.SetOut(cOut);
                     cMapper.Close();
                 }
@@ -221,12 +228,10 @@ namespace HMES.Tests
                 // The Mapper Explorer's view is 4x4 tiles too, and it places the same favourite at the same last start.
                 using (var cMapper = new QUAMERA.HMES.MapperExplorer.xformMapper())
                 {
-                    Control cFavorites = cMapper.Controls.Find("comboBoxEditFavorites", true).Single();
-                    Action fIdle = () => { for (int i = 0; i < 6000 && (i < 50 || !cFavorites.Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } };
                     cMapper.Show();
-                    fIdle();
+                    WaitForMapper(cMapper);
                     fFavorite(cMapper);
-                    fIdle();
+                    WaitForMapper(cMapper);
                     Assert.Equal(new decimal[] { 28, 28 }, new[] { "spinEditTileX", "spinEditTileY" }.Select(z => ((NumericUpDown)cMapper.Controls.Find(z, true).Single()).Value));
                     cMapper.Close();
                 }
